@@ -1,0 +1,4 @@
+namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
+{
+    public enum Darstellungsart { TfzKontrollfenster, TfzFuehrer }
+}

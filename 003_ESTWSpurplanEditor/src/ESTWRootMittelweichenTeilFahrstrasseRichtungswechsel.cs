@@ -1,0 +1,182 @@
+namespace ESTWSpurplanEditor {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class ESTWRootMittelweichenTeilFahrstrasseRichtungswechsel: ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung {
+
+        private ESTWRootPrellbockgruppeEinbaurichtung verwendungsrichtungField;
+
+        private string teilaufloesungField;
+
+        private string valueField;
+
+		[System.Xml.Serialization.XmlAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public ESTWRootPrellbockgruppeEinbaurichtung Verwendungsrichtung {
+            get {
+                return this.verwendungsrichtungField;
+            }
+            set {
+                this.verwendungsrichtungField = value;
+            }
+        }
+
+		[System.Xml.Serialization.XmlAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, DataType="IDREF")]
+        public string Teilaufloesung {
+            get {
+                return this.teilaufloesungField;
+            }
+            set {
+                this.teilaufloesungField = value;
+            }
+        }
+
+		[System.Xml.Serialization.XmlText(DataType="IDREF")]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+
+        public ESTWRootMittelweichenTeilFahrstrasseRichtungswechsel() { }
+
+        public ESTWRootMittelweichenTeilFahrstrasseRichtungswechsel(string strTeilaufloesung, string strValue,
+            ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
+            this.Teilaufloesung = strTeilaufloesung;
+            this.Value = strValue;
+            this.Verwendungsrichtung = enumVerwendungsrichtung;
+        }
+        public IFahrwegelement Copy() {
+            ESTWRootMittelweichenTeilFahrstrasseRichtungswechsel other = new ESTWRootMittelweichenTeilFahrstrasseRichtungswechsel(null,
+                Value, Verwendungsrichtung);
+            return other;
+        }
+
+        public bool IsValid(object enclosingObject) {
+            if(enclosingObject == null)
+                throw new System.ArgumentNullException();
+            ESTWRootMittelweichenTeilFahrstrasse _ref;
+            if(enclosingObject is ESTWRootMittelweichenTeilFahrstrasse) {
+                _ref = enclosingObject as ESTWRootMittelweichenTeilFahrstrasse;
+            }
+            else
+                throw new System.ArgumentException();
+            if(this.Teilaufloesung == null)
+                return false;
+            if(_ref.FindAufloseung(this.Teilaufloesung) < 0)
+                return false;
+            if(this.Value == null)
+                return false;
+            if(!Form1.EstwExist)
+                return false;
+            if(!this.IsValidVerwendungsrichtung())
+                return false;
+            return true;
+        }
+        public bool IsValidVerwendungsrichtung() {
+            string[] liste = this.GetAllVerwendungsrichtung();
+            foreach(string l in liste) {
+                if(l == this.Verwendungsrichtung.ToString())
+                    return true;
+            }
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public string WeichenantriebProperty
+        {
+            get { return null; }
+            set { }
+        }
+        public bool ImplementsWeichenantrieb() {
+            return false;
+        }
+        public bool IsValidKmh(string kmh) {
+            return false;
+        }
+        public bool ImplementsLokGeschwindigkeitSenden() {
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool SignalUnabhaengigLokGeschwindigkeitSenden { get { return false; } set { } }
+        [System.Xml.Serialization.XmlIgnore]
+        public string SignalAbhaengigLokGeschwindigkeitSenden { get { return null; } set { } }
+        [System.Xml.Serialization.XmlIgnore]
+        public string GeschwindigkeitBeiFahrtbegriff { get { return null; } set { } }
+        [System.Xml.Serialization.XmlIgnore]
+        public string GeschwindigkeitBeiHaltbegriff { get { return null; } set { } }
+        public bool ImplementsHaltfallverhinderung() {
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool Haltfallverhinderung { get { return false; } set { } }
+        public bool ImplementsBremsabschnitt() {
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool Bremsabschnitt { get { return false; } set { } }
+        public bool ImplementsHaltabschnitt() {
+            return false;
+        }
+        public bool ImplementsHaltpruefung() {
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool Haltabschnitt { get { return false; } set { } }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool Haltpruefung { get { return false; } set { } }
+        public bool ImplementsRequiredState() {
+            return false;
+        }
+        [System.Xml.Serialization.XmlIgnore]
+        public string RequiredState {
+            get { return null; }
+            set { }
+        }
+        public string[] GetAllStates() {
+            return null;
+        }
+        public bool ImplementsTeilaufloesung() {
+            return true;
+        }
+
+        public bool ImplementsVerwendungsrichtung() {
+            return true;
+        }
+
+        public string[] GetAllVerwendungsrichtung() {
+            return new string[] {
+              ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2.ToString(),
+              ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1.ToString(),
+            };
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public string VerwendungsrichtungProperty
+        {
+            get { return this.Verwendungsrichtung.ToString(); }
+            set { this.Verwendungsrichtung = (ESTWRootPrellbockgruppeEinbaurichtung)System.Enum.Parse(typeof(ESTWRootPrellbockgruppeEinbaurichtung), value); }
+        }
+
+
+        public bool ImplementsGleisfreimeldung() {
+            return false;
+        }
+        public string Gleisfreimeldung { get { return null; } set { } }
+        public bool ImplementsKontakt() {
+            return false;
+        }
+        public string Kontakt { get { return null; } set { } }
+        public bool ImplementsFahrwegPosition() {
+            return false;
+        }
+        public string FahrwegPosition {
+            get { return null; }
+            set { }
+        }
+
+    }
+}

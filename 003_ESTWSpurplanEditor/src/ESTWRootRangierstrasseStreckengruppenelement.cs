@@ -1,0 +1,383 @@
+namespace ESTWSpurplanEditor
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public class ESTWRootRangierstrasseStreckengruppenelement : ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung
+
+    {
+        private bool haltfallverhinderungField;
+        private string teilaufloesungField;
+        private ESTWRootPrellbockgruppeEinbaurichtung verwendungsrichtungField;
+        private string valueField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public bool Haltfallverhinderung
+        {
+            get
+            {
+                return this.haltfallverhinderungField;
+            }
+            set
+            {
+                this.haltfallverhinderungField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified, DataType = "IDREF")]
+        public string Teilaufloesung
+        {
+            get
+            {
+                return this.teilaufloesungField;
+            }
+            set
+            {
+                this.teilaufloesungField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public ESTWRootPrellbockgruppeEinbaurichtung Verwendungsrichtung
+        {
+            get
+            {
+                return this.verwendungsrichtungField;
+            }
+            set
+            {
+                this.verwendungsrichtungField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlTextAttribute(DataType = "IDREF")]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+
+
+        public ESTWRootRangierstrasseStreckengruppenelement()
+        {
+        }
+
+        public ESTWRootRangierstrasseStreckengruppenelement(bool bHaltfallverhinderung,
+                                                           string strTeilaufloesung,
+                                                           string strValue,
+                                                           ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung)
+        {
+            this.Haltfallverhinderung = bHaltfallverhinderung;
+            this.Teilaufloesung = strTeilaufloesung;
+            this.Value = strValue;
+            this.Verwendungsrichtung = enumVerwendungsrichtung;
+        }
+
+        public IFahrwegelement Copy()
+        {
+            ESTWRootRangierstrasseStreckengruppenelement ret = new ESTWRootRangierstrasseStreckengruppenelement(this.Haltfallverhinderung, null, this.Value, this.Verwendungsrichtung);
+
+            return ret;
+        }
+
+        public bool IsValid(object enclosingObject)
+        {
+            if (null == enclosingObject)
+            {
+                throw new System.ArgumentNullException();
+            }
+            ESTWRootRangierstrasse enclosingRangierstrasse;
+            if (enclosingObject is ESTWRootRangierstrasse)
+            {
+                enclosingRangierstrasse = enclosingObject as ESTWRootRangierstrasse;
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+            if (null == this.Teilaufloesung)
+            {
+                return false;
+            }
+            else if (enclosingRangierstrasse.FindAufloseung(this.Teilaufloesung) < 0)
+            {
+                return false;
+            }
+            if (null == this.Value)
+            {
+                return false;
+            }
+
+            if (!Form1.EstwExist)
+            {
+                return false;
+            }
+            if (Form1.m_estwRoot.FindStreckenGruppe(this.Value) < 0)
+            {
+                return false;
+            }
+
+            if (!IsValidVerwendungsrichtung())
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public bool IsValidVerwendungsrichtung()
+        {
+            string[] arrVerwendungsrichtungen = GetAllVerwendungsrichtung();
+            for (int i = 0; i < arrVerwendungsrichtungen.Length; ++i)
+            {
+                if (arrVerwendungsrichtungen[i] == this.Verwendungsrichtung.ToString())
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        public bool IsValidKmh(string kmh)
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public string WeichenantriebProperty
+        {
+            get
+            {
+                // not relevant
+                return null;
+            }
+            set
+            {
+                // not relevant
+            }
+        }
+
+        public bool ImplementsWeichenantrieb()
+        {
+            return false;
+        }
+
+        public bool ImplementsHaltfallverhinderung()
+        {
+            return true;
+        }
+
+        public bool ImplementsBremsabschnitt()
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public bool Bremsabschnitt
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsHaltabschnitt()
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public bool Haltabschnitt
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsHaltpruefung()
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public bool Haltpruefung
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsRequiredState()
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public string RequiredState
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public string[] GetAllStates()
+        {
+            return null;
+        }
+
+        public bool ImplementsTeilaufloesung()
+        {
+            return true;
+        }
+
+        public bool ImplementsVerwendungsrichtung()
+        {
+            return true;
+        }
+
+        public string[] GetAllVerwendungsrichtung()
+        {
+            return new string[] { ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2.ToString(), ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1.ToString() };
+        }
+
+        [XmlIgnore]
+        public string VerwendungsrichtungProperty
+        {
+            get
+            {
+                return this.Verwendungsrichtung.ToString();
+            }
+            set
+            {
+                this.Verwendungsrichtung = (ESTWRootPrellbockgruppeEinbaurichtung)System.Enum.Parse(typeof(ESTWRootPrellbockgruppeEinbaurichtung), value);
+            }
+        }
+
+        public bool ImplementsGleisfreimeldung()
+        {
+            return false;
+        }
+
+        public string Gleisfreimeldung
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsKontakt()
+        {
+            return false;
+        }
+
+        public string Kontakt
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsFahrwegPosition()
+        {
+            return false;
+        }
+
+        public string FahrwegPosition
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsLokGeschwindigkeitSenden()
+        {
+            return false;
+        }
+
+        [XmlIgnore]
+        public bool SignalUnabhaengigLokGeschwindigkeitSenden
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        [XmlIgnore]
+        public string SignalAbhaengigLokGeschwindigkeitSenden
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        [XmlIgnore]
+        public string GeschwindigkeitBeiFahrtbegriff
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        [XmlIgnore]
+        public string GeschwindigkeitBeiHaltbegriff
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,217 @@
+using System;
+using System.Xml.Serialization;
+
+namespace ESTWSpurplanEditor
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public class ESTWRootZugstrasseAllDWegeDurchrutschwegDWGleis : IVerwendungsrichtungDWeg, IDurchrutschwegelement, IValidate, IFlankenschutzFuerWeiche
+    {
+        private bool belegtpruefungField;
+        private string flankenSchutzFuerWeicheField;
+        private ESTWRootPrellbockgruppeEinbaurichtung verwendungsrichtungField;
+        private string valueField;
+
+        [XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public bool Belegtpruefung
+        {
+            get
+            {
+                return this.belegtpruefungField;
+            }
+            set
+            {
+                this.belegtpruefungField = value;
+            }
+        }
+
+        [XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified, DataType = "IDREF")]
+        public string FlankenSchutzFuerWeiche
+        {
+            get
+            {
+                return this.flankenSchutzFuerWeicheField;
+            }
+            set
+            {
+                this.flankenSchutzFuerWeicheField = value;
+            }
+        }
+
+        [XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public ESTWRootPrellbockgruppeEinbaurichtung Verwendungsrichtung
+        {
+            get
+            {
+                return this.verwendungsrichtungField;
+            }
+            set
+            {
+                this.verwendungsrichtungField = value;
+            }
+        }
+
+        [XmlTextAttribute(DataType = "IDREF")]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+
+        public ESTWRootZugstrasseAllDWegeDurchrutschwegDWGleis()
+        {
+        }
+
+        public ESTWRootZugstrasseAllDWegeDurchrutschwegDWGleis(string strValue,
+            ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung,
+            bool bBelegtpruefung,
+            string strFlankenSchutzFuerWeiche)
+        {
+            Value = strValue;
+            Verwendungsrichtung = enumVerwendungsrichtung;
+            Belegtpruefung = bBelegtpruefung;
+            FlankenSchutzFuerWeiche = strFlankenSchutzFuerWeiche;
+        }
+
+        public IDurchrutschwegelement Copy()
+        {
+            ESTWRootZugstrasseAllDWegeDurchrutschwegDWGleis item = new ESTWRootZugstrasseAllDWegeDurchrutschwegDWGleis(this.Value, this.Verwendungsrichtung, this.Belegtpruefung, this.FlankenSchutzFuerWeiche);
+            return item;
+        }
+
+        public bool IsValid(object enclosingObject)
+        {
+            if (Value == null)
+                return false;
+            if (Form1.EstwExist == false)
+                return false;
+            if (Form1.m_estwRoot.FindGleisGruppe(Value) < 0)
+                return false;
+            if (FlankenSchutzFuerWeiche != null)
+            {
+                if (Form1.m_estwRoot.FindWeiche(FlankenSchutzFuerWeiche) < 0)
+                    return false;
+            }
+
+            return true;
+        }
+
+        [XmlIgnoreAttribute()]
+        public string WeichenantriebProperty
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsWeichenantrieb()
+        {
+            return false;
+        }
+
+        public bool ImplementsBelegtpruefung()
+        {
+            return true;
+        }
+
+        public bool ImplementsKeinVerschluss()
+        {
+            return false;
+        }
+
+        public bool ImplementsVerwendungsrichtung()
+        {
+            return true;
+        }
+
+        public string[] GetAllVerwendungsrichtung()
+        {
+            return new string[] { ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2.ToString(), ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1.ToString() };
+        }
+
+        [XmlIgnoreAttribute()]
+        public string VerwendungsrichtungProperty
+        {
+            get
+            {
+                return Verwendungsrichtung.ToString();
+            }
+            set
+            {
+                this.Verwendungsrichtung = (ESTWRootPrellbockgruppeEinbaurichtung)Enum.Parse(typeof(ESTWRootPrellbockgruppeEinbaurichtung), value);
+            }
+        }
+
+        public bool ImplementsFlankenSchutzFuerWeiche()
+        {
+            return true;
+        }
+
+        public bool ImplementsRequiredState()
+        {
+            return false;
+        }
+
+        [XmlIgnoreAttribute()]
+        public string RequiredState
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public string[] GetAllStates()
+        {
+            return null;
+        }
+
+        public bool ImplementsExt_DWegID()
+        {
+            return false;
+        }
+
+        public string ExtDWegId
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public bool ImplementsExt_FlankenschutzID()
+        {
+            return false;
+        }
+
+        public string ExtFlankenschutzId
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+namespace ESTWSpurplanEditor
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class ESTWRootZugstrasseZNWeiterschaltungWeiterschaltung
+    {
+
+        private string vonGleisField;
+
+        private string nachGleisField;
+
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        public string VonGleis
+        {
+            get
+            {
+                return this.vonGleisField;
+            }
+            set
+            {
+                this.vonGleisField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        public string NachGleis
+        {
+            get
+            {
+                return this.nachGleisField;
+            }
+            set
+            {
+                this.nachGleisField = value;
+            }
+        }
+    }
+}
