@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -604,7 +605,7 @@ namespace ESTWSpurplanEditor
 
         private SchaltmittelParameterFahrstrasse waehrendDerFahrtField;
 
-        private Schaltmittelzustandtyp zustandField;
+        private SwitchState zustandField;
 
         private string gleisfreimeldungField;
 
@@ -648,7 +649,7 @@ namespace ESTWSpurplanEditor
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Schaltmittelzustandtyp Zustand
+        public SwitchState Zustand
         {
             get
             {
@@ -768,7 +769,7 @@ namespace ESTWSpurplanEditor
         {
         }
 
-        public ESTWRootRangierstrasseSchaltmittelStellen(Schaltmittelzustandtyp enumZustand, string strGleisfreimeldung, string strKontakt, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung, bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden, string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff)
+        public ESTWRootRangierstrasseSchaltmittelStellen(SwitchState enumZustand, string strGleisfreimeldung, string strKontakt, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung, bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden, string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff)
         {
             Zustand = enumZustand;
             Gleisfreimeldung = strGleisfreimeldung;
@@ -810,13 +811,13 @@ namespace ESTWSpurplanEditor
                 return false;
             if (Kontakt != null && Form1.m_estwRoot.FindGleiskontaktGruppe(Kontakt) < 0)
                 return false;
-            if (Gleisfreimeldung == null && Kontakt == null && Zustand is not Schaltmittelzustandtyp.AUS
-                                                                  and not Schaltmittelzustandtyp.Impulsausgabe
-                                                                  and not Schaltmittelzustandtyp.Umschalter_Pos2
-                                                                  and not Schaltmittelzustandtyp.Umschalter_Pos3
-                                                                  and not Schaltmittelzustandtyp.Umschalter_Pos4)
+            if (Gleisfreimeldung == null && Kontakt == null && Zustand is not SwitchState.AUS
+                                                                  and not SwitchState.Impulsausgabe
+                                                                  and not SwitchState.Umschalter_Pos2
+                                                                  and not SwitchState.Umschalter_Pos3
+                                                                  and not SwitchState.Umschalter_Pos4)
                 return false;
-            if (Zustand is Schaltmittelzustandtyp.Undefined)
+            if (Zustand is SwitchState.Undefined)
                 return false;
             if (!IsValidVerwendungsrichtung())
                 return false;
@@ -944,21 +945,21 @@ namespace ESTWSpurplanEditor
             {
                 if (value is not null)
                 {
-                    Zustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), value);
+                    Zustand = (SwitchState)Enum.Parse(typeof(SwitchState), value);
                 }
                 else
-                    Zustand = Schaltmittelzustandtyp.Undefined;
+                    Zustand = SwitchState.Undefined;
             }
         }
 
         public string[]? GetAllStates()
         {
-            return new string[] { Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.AUS)!,
-                                  Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.Impulsausgabe)!,
-                                  Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.Umschalter_Pos1)!,
-                                  Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.Umschalter_Pos2)!,
-                                  Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.Umschalter_Pos3)!,
-                                  Enum.GetName(typeof(Schaltmittelzustandtyp), Schaltmittelzustandtyp.Umschalter_Pos4)!};
+            return new string[] { Enum.GetName(typeof(SwitchState), SwitchState.AUS)!,
+                                  Enum.GetName(typeof(SwitchState), SwitchState.Impulsausgabe)!,
+                                  Enum.GetName(typeof(SwitchState), SwitchState.Umschalter_Pos1)!,
+                                  Enum.GetName(typeof(SwitchState), SwitchState.Umschalter_Pos2)!,
+                                  Enum.GetName(typeof(SwitchState), SwitchState.Umschalter_Pos3)!,
+                                  Enum.GetName(typeof(SwitchState), SwitchState.Umschalter_Pos4)!};
         }
 
         public bool ImplementsTeilaufloesung()

@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor {
     
@@ -716,7 +717,7 @@ namespace ESTWSpurplanEditor {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class ESTWRootRangierstrasseFWSignal : ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung{
         
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
         
         private bool haltpruefungField;
         
@@ -731,7 +732,7 @@ namespace ESTWSpurplanEditor {
 
         
         [System.Xml.Serialization.XmlAttributeAttribute(Form= System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff {
+        public SignalSign Signalbegriff {
             get {
                 return this.signalbegriffField;
             }
@@ -794,7 +795,7 @@ namespace ESTWSpurplanEditor {
         public ESTWRootRangierstrasseFWSignal() {
         }
         
-        public ESTWRootRangierstrasseFWSignal(Lichtsignalbegriff enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
+        public ESTWRootRangierstrasseFWSignal(SignalSign enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
             this.Signalbegriff = enumSignalbegriff;
             this.Haltpruefung = bHaltpruefung;
             this.Teilaufloesung = strTeilaufloesung;
@@ -818,7 +819,7 @@ namespace ESTWSpurplanEditor {
             else {
                 throw new System.ArgumentException();
             }
-            if (this.Signalbegriff == Lichtsignalbegriff.undef) {
+            if (this.Signalbegriff == SignalSign.undef) {
                 return false;
             }
             if (!this.IsValidSignalbegriff()) {
@@ -1011,10 +1012,10 @@ namespace ESTWSpurplanEditor {
             }
             set {
                 if (value != null) {
-                    this.Signalbegriff = (Lichtsignalbegriff)(System.Enum.Parse(typeof(Lichtsignalbegriff), value));
+                    this.Signalbegriff = (SignalSign)(System.Enum.Parse(typeof(SignalSign), value));
                 }
                 else {
-                    this.Signalbegriff = Lichtsignalbegriff.undef;
+                    this.Signalbegriff = SignalSign.undef;
                 }
             }
         }

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     
     
@@ -514,8 +515,8 @@ namespace ESTWSpurplanEditor {
             return false;
         }
 
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1) {
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP1) {
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1) {
+            if (vbtyp == ConnectionPoint.CP1) {
                 NextGruppeType ng = NextGruppe1;
                 NextGruppe1 = null;
                 if (ng != null) {
@@ -530,7 +531,7 @@ namespace ESTWSpurplanEditor {
                 }
                 return;
             }
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP2) {
+            if (vbtyp == ConnectionPoint.CP2) {
                 NextGruppeType ng = NextGruppe2;
                 NextGruppe2 = null;
                 if (ng != null) {
@@ -545,7 +546,7 @@ namespace ESTWSpurplanEditor {
                 }
                 return;
             }
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP3) {
+            if (vbtyp == ConnectionPoint.CP3) {
                 NextGruppeType ng = NextGruppe3;
                 NextGruppe3 = null;
                 if (ng != null) {
@@ -560,7 +561,7 @@ namespace ESTWSpurplanEditor {
                 }
                 return;
             }
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP4) {
+            if (vbtyp == ConnectionPoint.CP4) {
                 NextGruppeType ng = NextGruppe4;
                 NextGruppe4 = null;
                 if (ng != null) {

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -12,7 +13,7 @@ namespace ESTWSpurplanEditor
   public class ESTWRootBlockabschnittFSSignalHalt : IFlankenschutz, IValidate, ITeilaufloesungFs
   {
 
-    private Lichtsignalbegriff signalbegriffField;
+    private SignalSign signalbegriffField;
 
     private string teilaufloesungField;
 
@@ -22,7 +23,7 @@ namespace ESTWSpurplanEditor
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-    public Lichtsignalbegriff Signalbegriff
+    public SignalSign Signalbegriff
     {
       get
       {
@@ -84,7 +85,7 @@ namespace ESTWSpurplanEditor
       string strTeilaufloesung,
       string strValue,
       string strFlankenSchutzFuerWeiche,
-      Lichtsignalbegriff enumSignalbegriff )
+      SignalSign enumSignalbegriff )
     {
       this.Teilaufloesung = strTeilaufloesung;
       this.Value = strValue;
@@ -119,7 +120,7 @@ namespace ESTWSpurplanEditor
         throw new ArgumentException();
 
       //Signalbegriff überprüfen auf  gültigkeit
-      if (this.Signalbegriff == Lichtsignalbegriff.undef)
+      if (this.Signalbegriff == SignalSign.undef)
         return false;
 
       //ParameterReference überprüfen auf  gültigkeit
@@ -244,9 +245,9 @@ namespace ESTWSpurplanEditor
       set
       {
         if (value != null)
-          this.Signalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), value);
+          this.Signalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), value);
         else
-          this.Signalbegriff = Lichtsignalbegriff.undef;
+          this.Signalbegriff = SignalSign.undef;
       }
     }
 

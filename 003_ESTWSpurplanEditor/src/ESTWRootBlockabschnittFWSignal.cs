@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     using System;
     using System.Xml.Serialization;
@@ -9,7 +10,7 @@ namespace ESTWSpurplanEditor {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class ESTWRootBlockabschnittFWSignal : ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung {
         
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
         
         private bool haltpruefungField;
         
@@ -22,7 +23,7 @@ namespace ESTWSpurplanEditor {
         private string valueField;
         
         [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff {
+        public SignalSign Signalbegriff {
             get {
                 return this.signalbegriffField;
             }
@@ -84,7 +85,7 @@ namespace ESTWSpurplanEditor {
         public ESTWRootBlockabschnittFWSignal() {
         }
 
-        public ESTWRootBlockabschnittFWSignal(Lichtsignalbegriff enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue,
+        public ESTWRootBlockabschnittFWSignal(SignalSign enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue,
             ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
             this.Signalbegriff = enumSignalbegriff;
             this.Haltpruefung = bHaltpruefung;
@@ -106,7 +107,7 @@ namespace ESTWSpurplanEditor {
             } else {
                 throw new System.ArgumentException();
             }
-            if(this.Signalbegriff == Lichtsignalbegriff.undef) {
+            if(this.Signalbegriff == SignalSign.undef) {
                 return false;
             }
             if(!IsValidSignalbegriff()) {
@@ -282,9 +283,9 @@ namespace ESTWSpurplanEditor {
             }
             set {
                 if (value != null) {
-                    Signalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), value);
+                    Signalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), value);
                 } else {
-                    Signalbegriff = Lichtsignalbegriff.undef;
+                    Signalbegriff = SignalSign.undef;
                 }
             }
         }

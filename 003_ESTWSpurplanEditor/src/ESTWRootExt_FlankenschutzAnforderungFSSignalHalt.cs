@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     using System;
     using System.Xml.Serialization;
@@ -8,14 +9,14 @@ namespace ESTWSpurplanEditor {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class ESTWRootExt_FlankenschutzAnforderungFSSignalHalt : IFlankenschutz, IValidate {
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
 
         private string flankenSchutzFuerWeicheField;
 
         private string valueField;
 
         [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff {
+        public SignalSign Signalbegriff {
             get {
                 return this.signalbegriffField;
             }
@@ -45,7 +46,7 @@ namespace ESTWSpurplanEditor {
         }
         #region Sonstige Konstruktoren
         public ESTWRootExt_FlankenschutzAnforderungFSSignalHalt() { }
-        public ESTWRootExt_FlankenschutzAnforderungFSSignalHalt(string strValue, string strFlankenSchutzFuerWeiche, Lichtsignalbegriff enumSignalbegriff) {
+        public ESTWRootExt_FlankenschutzAnforderungFSSignalHalt(string strValue, string strFlankenSchutzFuerWeiche, SignalSign enumSignalbegriff) {
             this.Value = strValue;
             this.FlankenSchutzFuerWeiche = strFlankenSchutzFuerWeiche;
             this.Signalbegriff = enumSignalbegriff;
@@ -61,7 +62,7 @@ namespace ESTWSpurplanEditor {
         #region IValidate Members
         public bool IsValid(System.Object enclosingObject) {
             // IFlankenschutz line has to be valid
-            if (Signalbegriff == Lichtsignalbegriff.undef) {
+            if (Signalbegriff == SignalSign.undef) {
                 return false;
             }
             if (Value == null) {
@@ -154,9 +155,9 @@ namespace ESTWSpurplanEditor {
             }
             set {
                 if (value != null) {
-                    Signalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), value);
+                    Signalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), value);
                 } else {
-                    Signalbegriff = Lichtsignalbegriff.undef;
+                    Signalbegriff = SignalSign.undef;
                 }
             }
         }

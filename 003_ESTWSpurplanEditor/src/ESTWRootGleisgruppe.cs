@@ -1,5 +1,6 @@
 using EditorInterfaces;
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -443,9 +444,9 @@ namespace ESTWSpurplanEditor
             this.einbaurichtungField = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
         }
 
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
         {
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP1)
+            if (vbtyp == ConnectionPoint.CP1)
             {
                 NextGruppeType ngrpTmp = NextGruppe1;
                 NextGruppe1 = null;
@@ -459,7 +460,7 @@ namespace ESTWSpurplanEditor
                     }
                 }
             }
-            else if (vbtyp == NextGruppeTypeVerbindungMit.CP2)
+            else if (vbtyp == ConnectionPoint.CP2)
             {
                 NextGruppeType ngrpTmp = NextGruppe2;
                 NextGruppe2 = null;

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 #pragma warning disable 1591
 
 namespace ESTWSpurplanEditor {
@@ -112,8 +113,8 @@ namespace ESTWSpurplanEditor {
 
 
         /***************************************************************************/
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1) {
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP1) {
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1) {
+            if (vbtyp == ConnectionPoint.CP1) {
                 NextGruppeType tempNextGruppe = this.NextGruppe1;
                 this.NextGruppe1 = null;
                 if (tempNextGruppe != null) {
@@ -125,7 +126,7 @@ namespace ESTWSpurplanEditor {
                     }
                 }
 
-            } else if (vbtyp == NextGruppeTypeVerbindungMit.CP2) {
+            } else if (vbtyp == ConnectionPoint.CP2) {
                 NextGruppeType tempNextGruppe = this.NextGruppe2;
                 this.NextGruppe2 = null;
                 if (tempNextGruppe != null) {

@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -12,7 +13,7 @@ namespace ESTWSpurplanEditor
     public class ESTWRootMittelweichenTeilFahrstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilaufloesungFs
     {
         
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
         private string teilaufloesungField;
 
         private string flankenSchutzFuerWeicheField;
@@ -20,7 +21,7 @@ namespace ESTWSpurplanEditor
         private string valueField;
 
         [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff
+        public SignalSign Signalbegriff
         {
             get
             {
@@ -73,7 +74,7 @@ namespace ESTWSpurplanEditor
         }
 
         public ESTWRootMittelweichenTeilFahrstrasseFSSignalHalt() { }
-        public ESTWRootMittelweichenTeilFahrstrasseFSSignalHalt(string strTeilaufloesung, string strValue,string strFlankenSchutzFuerWeiche, Lichtsignalbegriff enumSignalbegriff)
+        public ESTWRootMittelweichenTeilFahrstrasseFSSignalHalt(string strTeilaufloesung, string strValue,string strFlankenSchutzFuerWeiche, SignalSign enumSignalbegriff)
         {
             this.Teilaufloesung = strTeilaufloesung;
             this.Value = strValue;
@@ -96,7 +97,7 @@ namespace ESTWSpurplanEditor
                 tfs = enclosingObject as ESTWRootMittelweichenTeilFahrstrasse;
             }
             else { throw new ArgumentException(); }
-            if (this.Signalbegriff == Lichtsignalbegriff.undef) { return false; }
+            if (this.Signalbegriff == SignalSign.undef) { return false; }
             if (this.Teilaufloesung == null) { return false; }
             if (tfs.FindAufloseung(this.Teilaufloesung) < 0) { return false; }
             if (this.Value == null) { return false; }
@@ -144,9 +145,9 @@ namespace ESTWSpurplanEditor
             {
                 if (value != null)
                 {
-                    this.Signalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), value);
+                    this.Signalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), value);
                 }
-                else { this.Signalbegriff = Lichtsignalbegriff.undef; }
+                else { this.Signalbegriff = SignalSign.undef; }
             }
         }
 

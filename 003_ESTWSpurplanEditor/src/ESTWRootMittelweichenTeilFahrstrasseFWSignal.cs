@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
 
@@ -10,7 +11,7 @@ namespace ESTWSpurplanEditor
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
 public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung {
     
-    private Lichtsignalbegriff signalbegriffField;
+    private SignalSign signalbegriffField;
     
     private bool haltpruefungField;
     
@@ -24,7 +25,7 @@ public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFa
     
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-    public Lichtsignalbegriff Signalbegriff {
+    public SignalSign Signalbegriff {
         get {
             return this.signalbegriffField;
         }
@@ -93,7 +94,7 @@ public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFa
 
     }
 
-    public ESTWRootMittelweichenTeilFahrstrasseFWSignal(Lichtsignalbegriff enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung)
+    public ESTWRootMittelweichenTeilFahrstrasseFWSignal(SignalSign enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung)
     {
         Signalbegriff = enumSignalbegriff;
         Haltpruefung = bHaltpruefung;
@@ -127,7 +128,7 @@ public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFa
             throw new System.ArgumentException();
         }
 
-        if (Signalbegriff == Lichtsignalbegriff.undef)
+        if (Signalbegriff == SignalSign.undef)
             return false;
         if (IsValidSignalbegriff() == false)
             return false;
@@ -359,9 +360,9 @@ public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFa
         set
         {
             if(value != null)
-                Signalbegriff = (Lichtsignalbegriff)System.Enum.Parse(typeof(Lichtsignalbegriff), value);
+                Signalbegriff = (SignalSign)System.Enum.Parse(typeof(SignalSign), value);
             else
-                Signalbegriff = Lichtsignalbegriff.undef;
+                Signalbegriff = SignalSign.undef;
         }
     }
     public string[] GetAllStates()

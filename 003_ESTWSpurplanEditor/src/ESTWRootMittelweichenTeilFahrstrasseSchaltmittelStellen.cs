@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
@@ -9,7 +10,7 @@ namespace ESTWSpurplanEditor {
 
         private SchaltmittelParameterFahrstrasse waehrendDerFahrtField;
 
-        private Schaltmittelzustandtyp zustandField;
+        private SwitchState zustandField;
 
         private string gleisfreimeldungField;
 
@@ -47,7 +48,7 @@ namespace ESTWSpurplanEditor {
         }
 
 		[System.Xml.Serialization.XmlAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Schaltmittelzustandtyp Zustand {
+        public SwitchState Zustand {
             get {
                 return this.zustandField;
             }
@@ -138,7 +139,7 @@ namespace ESTWSpurplanEditor {
 
         public ESTWRootMittelweichenTeilFahrstrasseSchaltmittelStellen() { }
 
-        public ESTWRootMittelweichenTeilFahrstrasseSchaltmittelStellen(Schaltmittelzustandtyp enumZustand,
+        public ESTWRootMittelweichenTeilFahrstrasseSchaltmittelStellen(SwitchState enumZustand,
                    string strGleisfreimeldung, string strKontakt, string strTeilaufloesung, string strValue,
                    ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung, bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden,
                    string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff) {
@@ -184,13 +185,13 @@ namespace ESTWSpurplanEditor {
             if(this.Kontakt != null && Form1.m_estwRoot.FindGleiskontaktGruppe(this.Kontakt) < 0)
                 return false;
             if(this.Gleisfreimeldung == null && this.Kontakt == null &&
-                 this.Zustand != Schaltmittelzustandtyp.AUS &&
-                 this.Zustand != Schaltmittelzustandtyp.Impulsausgabe &&
-                 this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos2 &&
-                 this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos3 &&
-                 this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos4)
+                 this.Zustand != SwitchState.AUS &&
+                 this.Zustand != SwitchState.Impulsausgabe &&
+                 this.Zustand != SwitchState.Umschalter_Pos2 &&
+                 this.Zustand != SwitchState.Umschalter_Pos3 &&
+                 this.Zustand != SwitchState.Umschalter_Pos4)
                 return false;
-            if(this.Zustand == Schaltmittelzustandtyp.Undefined)
+            if(this.Zustand == SwitchState.Undefined)
                 return false;
             if(!this.IsValidVerwendungsrichtung())
                 return false;
@@ -274,19 +275,19 @@ namespace ESTWSpurplanEditor {
         [System.Xml.Serialization.XmlIgnore]
         public string RequiredState {
             get { return this.Zustand.ToString(); }
-            set { if(value != null) { this.Zustand = (Schaltmittelzustandtyp)System.Enum.Parse(typeof(Schaltmittelzustandtyp), value); }
+            set { if(value != null) { this.Zustand = (SwitchState)System.Enum.Parse(typeof(SwitchState), value); }
                 else
-                    this.Zustand = Schaltmittelzustandtyp.Undefined;
+                    this.Zustand = SwitchState.Undefined;
             }
         }
         public string[] GetAllStates() {
             return new string[] {
-              Schaltmittelzustandtyp.AUS.ToString(),
-              Schaltmittelzustandtyp.Impulsausgabe.ToString(),
-              Schaltmittelzustandtyp.Umschalter_Pos1.ToString(),
-              Schaltmittelzustandtyp.Umschalter_Pos2.ToString(),
-              Schaltmittelzustandtyp.Umschalter_Pos3.ToString(),
-              Schaltmittelzustandtyp.Umschalter_Pos4.ToString(),
+              SwitchState.AUS.ToString(),
+              SwitchState.Impulsausgabe.ToString(),
+              SwitchState.Umschalter_Pos1.ToString(),
+              SwitchState.Umschalter_Pos2.ToString(),
+              SwitchState.Umschalter_Pos3.ToString(),
+              SwitchState.Umschalter_Pos4.ToString(),
             };
         }
         public bool ImplementsTeilaufloesung() {

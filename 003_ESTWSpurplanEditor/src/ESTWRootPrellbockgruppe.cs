@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
 	using System;
@@ -80,11 +81,11 @@ namespace ESTWSpurplanEditor
 			}
 		}
 
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
         {
             switch (vbtyp)
             {
-                case NextGruppeTypeVerbindungMit.CP1:
+                case ConnectionPoint.CP1:
                     {
                         NextGruppeType ngt = NextGruppe1;
                         NextGruppe1 = null;

@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor {
     [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
@@ -400,9 +401,9 @@ namespace ESTWSpurplanEditor {
         /// </summary>
         /// <param name="vbtyp">name of the connection</param>
         /// <param name="form1">Form1 form</param>
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
         {
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP1) {
+            if (vbtyp == ConnectionPoint.CP1) {
                 NextGruppeType ngt = this.NextGruppe1;
                 this.NextGruppe1 = null;
                 if (ngt != null && !string.IsNullOrEmpty(ngt.Item)) {
@@ -414,7 +415,7 @@ namespace ESTWSpurplanEditor {
                     }
                 }
             }
-            else if (vbtyp == NextGruppeTypeVerbindungMit.CP2) {
+            else if (vbtyp == ConnectionPoint.CP2) {
                 NextGruppeType ngt = this.NextGruppe2;
                 this.NextGruppe2 = null;
                 if (ngt != null && !string.IsNullOrEmpty(ngt.Item)) {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 // Dieser Quellcode wurde automatisch generiert von xsd, Version=4.7.3081.0.
 
@@ -152,10 +153,10 @@ public class ESTWRootSchaltmittel : IValidate, IUniqueName, IRemoveNextGruppe, I
         }
     }
 
-	public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+	public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
 	{
 
-		if (vbtyp == NextGruppeTypeVerbindungMit.CP1)
+		if (vbtyp == ConnectionPoint.CP1)
 		{
 			NextGruppeType _nexttype = NextGruppe1;
 			NextGruppe1 = null;
@@ -175,7 +176,7 @@ public class ESTWRootSchaltmittel : IValidate, IUniqueName, IRemoveNextGruppe, I
 			}
 
 		}
-		else if (vbtyp == NextGruppeTypeVerbindungMit.CP2)
+		else if (vbtyp == ConnectionPoint.CP2)
 		{
 			NextGruppeType _nexttype = NextGruppe2;
 			NextGruppe2 = null;
@@ -654,30 +655,30 @@ public class ESTWRootSchaltmittel : IValidate, IUniqueName, IRemoveNextGruppe, I
 		return new System.Drawing.Color[] { System.Drawing.Color.Red, System.Drawing.Color.LimeGreen, System.Drawing.Color.Yellow, System.Drawing.Color.Orange };
 	}
 
-	public System.Drawing.Bitmap GetStatePicture(Schaltmittelzustandtyp schaltmittelStellenZustand)
+	public System.Drawing.Bitmap GetStatePicture(SwitchState schaltmittelStellenZustand)
 	{
 		if (this.Type == ESTWRootSchaltmittelType.Impulsausgabe)
 		{
-			if (schaltmittelStellenZustand == Schaltmittelzustandtyp.Impulsausgabe)
+			if (schaltmittelStellenZustand == SwitchState.Impulsausgabe)
 			{
 				return new Bitmap(ESTWSpurplanEditor.Properties.Resources.Impulsausgabe_2121);
 			}
 		}
 		else if (this.Type == ESTWRootSchaltmittelType.Umschalter)
 		{
-			if (schaltmittelStellenZustand == Schaltmittelzustandtyp.Umschalter_Pos1)
+			if (schaltmittelStellenZustand == SwitchState.Umschalter_Pos1)
 			{
 				return new Bitmap(ESTWSpurplanEditor.Properties.Resources.Schaltmittel_POS1_2121);
 			}
-			else if (schaltmittelStellenZustand == Schaltmittelzustandtyp.Umschalter_Pos2)
+			else if (schaltmittelStellenZustand == SwitchState.Umschalter_Pos2)
 			{
 				return new Bitmap(ESTWSpurplanEditor.Properties.Resources.Schaltmittel_POS2_2121);
 			}
-			else if (schaltmittelStellenZustand == Schaltmittelzustandtyp.Umschalter_Pos3)
+			else if (schaltmittelStellenZustand == SwitchState.Umschalter_Pos3)
 			{
 				return new Bitmap(ESTWSpurplanEditor.Properties.Resources.Schaltmittel_POS3_2121);
 			}
-			else if (schaltmittelStellenZustand == Schaltmittelzustandtyp.Umschalter_Pos4)
+			else if (schaltmittelStellenZustand == SwitchState.Umschalter_Pos4)
 			{
 				return new Bitmap(ESTWSpurplanEditor.Properties.Resources.Schaltmittel_POS4_2121);
 			}

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
     using System.Linq;
@@ -375,7 +376,7 @@ namespace ESTWSpurplanEditor
 
         /// <remarks/>
         [XmlAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff SbkFahrtbegriff
+        public SignalSign SbkFahrtbegriff
         {
             get
             {
@@ -481,7 +482,7 @@ namespace ESTWSpurplanEditor
 
         private bool isMehrabschnittsignalFieldSpecified;
 
-        private Lichtsignalbegriff sbkFahrtbegriffField;
+        private SignalSign sbkFahrtbegriffField;
 
         private bool sbkFahrtbegriffFieldSpecified;
 
@@ -615,63 +616,63 @@ namespace ESTWSpurplanEditor
             {
                 case ESTWRootSignalgruppeType.Abdruecksignal:
                     return new string[]{
-							Lichtsignalbegriff.RA_6.ToString()
+							SignalSign.RA_6.ToString()
 						};
                 case ESTWRootSignalgruppeType.Abfahrauftragsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZP_9_AUS.ToString()
+							SignalSign.ZP_9_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Ersatzsignal:
-                    return new string[] { Lichtsignalbegriff.ZS_1_AUS.ToString() };
+                    return new string[] { SignalSign.ZS_1_AUS.ToString() };
                 case ESTWRootSignalgruppeType.Richtungsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2_AUS.ToString()
+							SignalSign.ZS_2_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Richtungsvoranzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_2V_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_2V_AUS.ToString()};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3_AUS.ToString()
+							SignalSign.ZS_3_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_3V_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_3V_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Gleiswechselanzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_6_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_6_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Hauptsignal:
-                    return new string[]{Lichtsignalbegriff.HP_0.ToString()};
+                    return new string[]{SignalSign.HP_0.ToString()};
                 case ESTWRootSignalgruppeType.Hauptsperrsignal:
-                    return new string[]{Lichtsignalbegriff.HP_00.ToString()};
+                    return new string[]{SignalSign.HP_00.ToString()};
                 case ESTWRootSignalgruppeType.HLSignal:
-                    return new string[]{Lichtsignalbegriff.HL_13.ToString()};
+                    return new string[]{SignalSign.HL_13.ToString()};
                 case ESTWRootSignalgruppeType.HLVorsignal:
-                    return new string[]{Lichtsignalbegriff.HL_10.ToString()};
+                    return new string[]{SignalSign.HL_10.ToString()};
                 case ESTWRootSignalgruppeType.KSsignal:
-                    return new string[]{Lichtsignalbegriff.HP_0.ToString()};
+                    return new string[]{SignalSign.HP_0.ToString()};
                 case ESTWRootSignalgruppeType.KSVorsignal:
                     System.Collections.Generic.List<string> listKsVorsignalHaltBegriffe = new System.Collections.Generic.List<string>();
                     if(IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
                     }
                     else if (IsVorsignalWiederholerSpecified && IsVorsignalWiederholer)
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
                     }
                     else
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2.ToString());
                     }
                     return listKsVorsignalHaltBegriffe.ToArray();
                 case ESTWRootSignalgruppeType.Lichtsperrsignal:
-                    return new string[]{Lichtsignalbegriff.SH_0.ToString()};
+                    return new string[]{SignalSign.SH_0.ToString()};
                 case ESTWRootSignalgruppeType.Vorsichtsignal:
-                    return new string[]{Lichtsignalbegriff.ZS_7_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_7_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Vorsignal_alleinstehend:
                     System.Collections.Generic.List<string> listVorsignal_alleinstehend = new System.Collections.Generic.List<string>();
-                    listVorsignal_alleinstehend.Add(Lichtsignalbegriff.VR_0.ToString());
+                    listVorsignal_alleinstehend.Add(SignalSign.VR_0.ToString());
                     if((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVorsignal_alleinstehend.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVorsignal_alleinstehend.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     return listVorsignal_alleinstehend.ToArray();
                 case ESTWRootSignalgruppeType.Vorsignal_am_Mast:
@@ -679,21 +680,21 @@ namespace ESTWSpurplanEditor
 
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVorsignal_am_Mast.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVorsignal_am_Mast.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVorsignal_am_Mast.Add(Lichtsignalbegriff.VR_0.ToString());
+                        listVorsignal_am_Mast.Add(SignalSign.VR_0.ToString());
                     }
                     return listVorsignal_am_Mast.ToArray();
                 case ESTWRootSignalgruppeType.Wartezeichen:
-                    return new string[]{Lichtsignalbegriff.RA_11.ToString()};
+                    return new string[]{SignalSign.RA_11.ToString()};
                 case ESTWRootSignalgruppeType.Zugdeckungssignal:
-                    return new string[]{Lichtsignalbegriff.SH_0.ToString()};
+                    return new string[]{SignalSign.SH_0.ToString()};
                 case ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer:
-                    return new string[]{Lichtsignalbegriff.VR_AUS.ToString(), Lichtsignalbegriff.VR_EIN.ToString()};
+                    return new string[]{SignalSign.VR_AUS.ToString(), SignalSign.VR_EIN.ToString()};
                 case ESTWRootSignalgruppeType.BUEUeberwachungssignal:
-                    return new string[]{Lichtsignalbegriff.BUE_0.ToString()};
+                    return new string[]{SignalSign.BUE_0.ToString()};
             }
             return null;
         }
@@ -703,115 +704,115 @@ namespace ESTWSpurplanEditor
             switch (Type)
             {
                 case ESTWRootSignalgruppeType.Abdruecksignal:
-                    return new string[]{Lichtsignalbegriff.RA_7.ToString()};
+                    return new string[]{SignalSign.RA_7.ToString()};
                 case ESTWRootSignalgruppeType.Abfahrauftragsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZP_9.ToString(),
-							Lichtsignalbegriff.ZP_9_Tueren.ToString(), 
-							Lichtsignalbegriff.ZP_9_AUS.ToString()
+							SignalSign.ZP_9.ToString(),
+							SignalSign.ZP_9_Tueren.ToString(), 
+							SignalSign.ZP_9_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Ersatzsignal:
                     return new string[] { 
-                            Lichtsignalbegriff.ZS_1.ToString(), 
-                        Lichtsignalbegriff.ZS_1_blinkend.ToString()};
+                            SignalSign.ZS_1.ToString(), 
+                        SignalSign.ZS_1_blinkend.ToString()};
                 case ESTWRootSignalgruppeType.Richtungsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2.ToString(),
-							Lichtsignalbegriff.ZS_2_AUS.ToString()
+							SignalSign.ZS_2.ToString(),
+							SignalSign.ZS_2_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Richtungsvoranzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2V.ToString(),
-							Lichtsignalbegriff.ZS_2V_AUS.ToString()
+							SignalSign.ZS_2V.ToString(),
+							SignalSign.ZS_2V_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3.ToString(),
-							Lichtsignalbegriff.ZS_3_AUS.ToString()
+							SignalSign.ZS_3.ToString(),
+							SignalSign.ZS_3_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3V.ToString(),
-							Lichtsignalbegriff.ZS_3V_AUS.ToString()
+							SignalSign.ZS_3V.ToString(),
+							SignalSign.ZS_3V_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Gleiswechselanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_6.ToString(),
-							Lichtsignalbegriff.ZS_6_AUS.ToString()
+							SignalSign.ZS_6.ToString(),
+							SignalSign.ZS_6_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Hauptsignal:
                     System.Collections.Generic.List<string> listHpFahrBegriff = new System.Collections.Generic.List<string>();
-                    listHpFahrBegriff.Add(Lichtsignalbegriff.HP_1.ToString());
-                    listHpFahrBegriff.Add(Lichtsignalbegriff.HP_2.ToString());
+                    listHpFahrBegriff.Add(SignalSign.HP_1.ToString());
+                    listHpFahrBegriff.Add(SignalSign.HP_2.ToString());
                     if (SupportKennlicht)
                     {
-                        listHpFahrBegriff.Add(Lichtsignalbegriff.HP_Kennlicht.ToString());
+                        listHpFahrBegriff.Add(SignalSign.HP_Kennlicht.ToString());
                     }
                     return listHpFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Hauptsperrsignal:
 
                     System.Collections.Generic.List<string> listHpsFahrBegriff = new System.Collections.Generic.List<string>();
-                    listHpsFahrBegriff.Add(Lichtsignalbegriff.HP_1.ToString());
-                    listHpsFahrBegriff.Add(Lichtsignalbegriff.HP_2.ToString());
-                    listHpsFahrBegriff.Add(Lichtsignalbegriff.HP_0_SH1.ToString());
+                    listHpsFahrBegriff.Add(SignalSign.HP_1.ToString());
+                    listHpsFahrBegriff.Add(SignalSign.HP_2.ToString());
+                    listHpsFahrBegriff.Add(SignalSign.HP_0_SH1.ToString());
                     if (SupportKennlicht)
                     {
-                        listHpsFahrBegriff.Add(Lichtsignalbegriff.HP_Kennlicht.ToString());
+                        listHpsFahrBegriff.Add(SignalSign.HP_Kennlicht.ToString());
                     }
                     return listHpsFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.HLSignal:
                     return new string[] { 
-                            Lichtsignalbegriff.HL_1.ToString(),
-                            Lichtsignalbegriff.HL_2.ToString(), 
-                            Lichtsignalbegriff.HL_3A.ToString(), 
-                            Lichtsignalbegriff.HL_3B.ToString(),
-                            Lichtsignalbegriff.HL_4.ToString(), 
-                            Lichtsignalbegriff.HL_5.ToString(), 
-                            Lichtsignalbegriff.HL_6A.ToString(),
-                            Lichtsignalbegriff.HL_6B.ToString(),
-                            Lichtsignalbegriff.HL_7.ToString(),
-                            Lichtsignalbegriff.HL_8.ToString(),
-                            Lichtsignalbegriff.HL_9A.ToString(), 
-                            Lichtsignalbegriff.HL_9B.ToString(), 
-                            Lichtsignalbegriff.HL_11.ToString(), 
-                            Lichtsignalbegriff.HL_12A.ToString(),
-                            Lichtsignalbegriff.HL_12B.ToString(), 
-                            Lichtsignalbegriff.HL_13_RA12.ToString(),
-                            Lichtsignalbegriff.HL_13_ZS1.ToString()
+                            SignalSign.HL_1.ToString(),
+                            SignalSign.HL_2.ToString(), 
+                            SignalSign.HL_3A.ToString(), 
+                            SignalSign.HL_3B.ToString(),
+                            SignalSign.HL_4.ToString(), 
+                            SignalSign.HL_5.ToString(), 
+                            SignalSign.HL_6A.ToString(),
+                            SignalSign.HL_6B.ToString(),
+                            SignalSign.HL_7.ToString(),
+                            SignalSign.HL_8.ToString(),
+                            SignalSign.HL_9A.ToString(), 
+                            SignalSign.HL_9B.ToString(), 
+                            SignalSign.HL_11.ToString(), 
+                            SignalSign.HL_12A.ToString(),
+                            SignalSign.HL_12B.ToString(), 
+                            SignalSign.HL_13_RA12.ToString(),
+                            SignalSign.HL_13_ZS1.ToString()
                         };
                 case ESTWRootSignalgruppeType.HLVorsignal:
                     return new string[] { 
-                            Lichtsignalbegriff.HL_1.ToString(),
-                            Lichtsignalbegriff.HL_4.ToString(),
-                            Lichtsignalbegriff.HL_7.ToString()
+                            SignalSign.HL_1.ToString(),
+                            SignalSign.HL_4.ToString(),
+                            SignalSign.HL_7.ToString()
                         };
                 case ESTWRootSignalgruppeType.KSsignal:
                     System.Collections.Generic.List<string> listKsFahrBegriff = new System.Collections.Generic.List<string>();
                     if (IsVerkuerzterBremswegAbstand)
                     {
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_oben.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1_Zusatzlicht_oben.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1_blinkend_Zusatzlicht_oben.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
                     }
                     else if(IsVorsignalWiederholer)
                     {
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_unten.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1_Zusatzlicht_unten.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1_blinkend_Zusatzlicht_unten.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
                     }
                     else
                     {
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_2.ToString());
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_2.ToString());
+                        listKsFahrBegriff.Add(SignalSign.KS_1_blinkend.ToString());
                     }
                     if (IsHauptsperrsignal)
                     {
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.HP_0_SH1.ToString());
+                        listKsFahrBegriff.Add(SignalSign.HP_0_SH1.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listKsFahrBegriff.Add(Lichtsignalbegriff.HP_Kennlicht.ToString());
+                        listKsFahrBegriff.Add(SignalSign.HP_Kennlicht.ToString());
                     }
                     return listKsFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.KSVorsignal:
@@ -822,83 +823,83 @@ namespace ESTWSpurplanEditor
                     }
                     else if (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
                     {
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_oben.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1_Zusatzlicht_oben.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1_blinkend_Zusatzlicht_oben.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
                     }
                     else if (IsVorsignalWiederholerSpecified && IsVorsignalWiederholer)
                     {
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_unten.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1_Zusatzlicht_unten.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1_blinkend_Zusatzlicht_unten.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
                     }
                     else
                     {
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_1_blinkend.ToString());
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.KS_2.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_1_blinkend.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.KS_2.ToString());
                     }
 
                     if (SupportKennlicht)
                     {
-                        listKsVrFahrBegriff.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listKsVrFahrBegriff.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listKsVrFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Lichtsperrsignal:
-                    return new string[]{Lichtsignalbegriff.SH_1.ToString(), 
-							Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{SignalSign.SH_1.ToString(), 
+							SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Vorsichtsignal:
-                    return new string[]{Lichtsignalbegriff.ZS_7.ToString()};
+                    return new string[]{SignalSign.ZS_7.ToString()};
                 case ESTWRootSignalgruppeType.Vorsignal_alleinstehend:
                     System.Collections.Generic.List<string> listVsRaFahrBegriff = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsRaFahrBegriff.Add(Lichtsignalbegriff.VR_1_Zusatzlicht.ToString());
-                        listVsRaFahrBegriff.Add(Lichtsignalbegriff.VR_2_Zusatzlicht.ToString());
+                        listVsRaFahrBegriff.Add(SignalSign.VR_1_Zusatzlicht.ToString());
+                        listVsRaFahrBegriff.Add(SignalSign.VR_2_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsRaFahrBegriff.Add(Lichtsignalbegriff.VR_1.ToString());
-                        listVsRaFahrBegriff.Add(Lichtsignalbegriff.VR_2.ToString());
+                        listVsRaFahrBegriff.Add(SignalSign.VR_1.ToString());
+                        listVsRaFahrBegriff.Add(SignalSign.VR_2.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsRaFahrBegriff.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsRaFahrBegriff.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsRaFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Vorsignal_am_Mast:
                     System.Collections.Generic.List<string> listVsAmMastRaFahrBegriff = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsAmMastRaFahrBegriff.Add(Lichtsignalbegriff.VR_1_Zusatzlicht.ToString());
-                        listVsAmMastRaFahrBegriff.Add(Lichtsignalbegriff.VR_2_Zusatzlicht.ToString());
+                        listVsAmMastRaFahrBegriff.Add(SignalSign.VR_1_Zusatzlicht.ToString());
+                        listVsAmMastRaFahrBegriff.Add(SignalSign.VR_2_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsAmMastRaFahrBegriff.Add(Lichtsignalbegriff.VR_1.ToString());
-                        listVsAmMastRaFahrBegriff.Add(Lichtsignalbegriff.VR_2.ToString());
+                        listVsAmMastRaFahrBegriff.Add(SignalSign.VR_1.ToString());
+                        listVsAmMastRaFahrBegriff.Add(SignalSign.VR_2.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsAmMastRaFahrBegriff.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsAmMastRaFahrBegriff.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsAmMastRaFahrBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Wartezeichen:
                     return new string[] { 
-                            Lichtsignalbegriff.RA_11_SH1.ToString(), 
-                            Lichtsignalbegriff.RA_12.ToString(),
-                            Lichtsignalbegriff.VE_6.ToString()
+                            SignalSign.RA_11_SH1.ToString(), 
+                            SignalSign.RA_12.ToString(),
+                            SignalSign.VE_6.ToString()
                         };
                 case ESTWRootSignalgruppeType.Zugdeckungssignal:
-                    return new string[]{Lichtsignalbegriff.SH_1.ToString(), 
-                         Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{SignalSign.SH_1.ToString(), 
+                         SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer:
-                    return new string[]{Lichtsignalbegriff.VR_EIN.ToString(), 
-                        Lichtsignalbegriff.VR_AUS.ToString()};
+                    return new string[]{SignalSign.VR_EIN.ToString(), 
+                        SignalSign.VR_AUS.ToString()};
                 case ESTWRootSignalgruppeType.BUEUeberwachungssignal:
-                    return new string[]{Lichtsignalbegriff.BUE_1.ToString()};
+                    return new string[]{SignalSign.BUE_1.ToString()};
             }
             return null;
         }
@@ -908,113 +909,113 @@ namespace ESTWSpurplanEditor
             switch (Type)
             {
                 case ESTWRootSignalgruppeType.Abdruecksignal:
-                    return new string[]{Lichtsignalbegriff.RA_7.ToString()};
+                    return new string[]{SignalSign.RA_7.ToString()};
                 case ESTWRootSignalgruppeType.Abfahrauftragsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZP_9_AUS.ToString()
+							SignalSign.ZP_9_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Ersatzsignal:
-                    return new string[] { Lichtsignalbegriff.ZS_1_AUS.ToString() };
+                    return new string[] { SignalSign.ZS_1_AUS.ToString() };
                 case ESTWRootSignalgruppeType.Richtungsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2_AUS.ToString()
+							SignalSign.ZS_2_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Richtungsvoranzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_2V_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_2V_AUS.ToString()};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3_AUS.ToString()
+							SignalSign.ZS_3_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_3V_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_3V_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Gleiswechselanzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_6_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_6_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Hauptsignal:
-                    return new string[]{Lichtsignalbegriff.HP_Kennlicht.ToString()};
+                    return new string[]{SignalSign.HP_Kennlicht.ToString()};
                 case ESTWRootSignalgruppeType.Hauptsperrsignal:
                     return new string[]{
-							Lichtsignalbegriff.HP_0_SH1.ToString(),
-							Lichtsignalbegriff.HP_Kennlicht.ToString()
+							SignalSign.HP_0_SH1.ToString(),
+							SignalSign.HP_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.HLSignal:
-                    return new string[] { Lichtsignalbegriff.HL_13_RA12.ToString() };
+                    return new string[] { SignalSign.HL_13_RA12.ToString() };
                 case ESTWRootSignalgruppeType.HLVorsignal:
-                    return new string[] { Lichtsignalbegriff.HL_10.ToString() };
+                    return new string[] { SignalSign.HL_10.ToString() };
                 case ESTWRootSignalgruppeType.KSsignal:
                     return new string[]{
-							Lichtsignalbegriff.HP_0_SH1.ToString(),
-							Lichtsignalbegriff.HP_Kennlicht.ToString()
+							SignalSign.HP_0_SH1.ToString(),
+							SignalSign.HP_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.KSVorsignal:
                     System.Collections.Generic.List<string> listKsVorsignalHaltBegriffe = new System.Collections.Generic.List<string>();
                     if(IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
                     }
                     else if (IsVorsignalWiederholerSpecified && IsVorsignalWiederholer)
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
                     }
                     else
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.KS_2.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.KS_2.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listKsVorsignalHaltBegriffe.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listKsVorsignalHaltBegriffe.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listKsVorsignalHaltBegriffe.ToArray();
                 case ESTWRootSignalgruppeType.Lichtsperrsignal:
-                    return new string[]{Lichtsignalbegriff.SH_1.ToString(), 
-							Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{SignalSign.SH_1.ToString(), 
+							SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Vorsichtsignal:
-                    return new string[]{Lichtsignalbegriff.ZS_7_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_7_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Vorsignal_alleinstehend:
                     System.Collections.Generic.List<string> listVsAlleinstehendHaltBegriff = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsAlleinstehendHaltBegriff.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVsAlleinstehendHaltBegriff.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsAlleinstehendHaltBegriff.Add(Lichtsignalbegriff.VR_0.ToString());
+                        listVsAlleinstehendHaltBegriff.Add(SignalSign.VR_0.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsAlleinstehendHaltBegriff.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsAlleinstehendHaltBegriff.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsAlleinstehendHaltBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Vorsignal_am_Mast:
                     System.Collections.Generic.List<string> listVsAmMastHaltBegriff = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsAmMastHaltBegriff.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVsAmMastHaltBegriff.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsAmMastHaltBegriff.Add(Lichtsignalbegriff.VR_0.ToString());
+                        listVsAmMastHaltBegriff.Add(SignalSign.VR_0.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsAmMastHaltBegriff.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsAmMastHaltBegriff.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsAmMastHaltBegriff.ToArray();
                 case ESTWRootSignalgruppeType.Wartezeichen:
                     return new string[] { 
-                            Lichtsignalbegriff.RA_11_SH1.ToString(), 
-                            Lichtsignalbegriff.RA_12.ToString(),
-                            Lichtsignalbegriff.VE_6.ToString()
+                            SignalSign.RA_11_SH1.ToString(), 
+                            SignalSign.RA_12.ToString(),
+                            SignalSign.VE_6.ToString()
                         };
                 case ESTWRootSignalgruppeType.Zugdeckungssignal:
-                    return new string[]{Lichtsignalbegriff.SH_1.ToString(), 
-							Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{SignalSign.SH_1.ToString(), 
+							SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer:
-                    return new string[]{Lichtsignalbegriff.VR_EIN.ToString(), 
-                        Lichtsignalbegriff.VR_AUS.ToString()};
+                    return new string[]{SignalSign.VR_EIN.ToString(), 
+                        SignalSign.VR_AUS.ToString()};
                 case ESTWRootSignalgruppeType.BUEUeberwachungssignal:
-                    return new string[]{Lichtsignalbegriff.BUE_1.ToString()};
+                    return new string[]{SignalSign.BUE_1.ToString()};
             }
             return null;
         }
@@ -1024,201 +1025,201 @@ namespace ESTWSpurplanEditor
             switch (Type)
             {
                 case ESTWRootSignalgruppeType.Abdruecksignal:
-                    return new string[]{Lichtsignalbegriff.RA_6.ToString(),
-							Lichtsignalbegriff.RA_7.ToString()
+                    return new string[]{SignalSign.RA_6.ToString(),
+							SignalSign.RA_7.ToString()
 						};
                 case ESTWRootSignalgruppeType.Abfahrauftragsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZP_9_AUS.ToString(),
-							Lichtsignalbegriff.ZP_9.ToString(),
-							Lichtsignalbegriff.ZP_9_Tueren.ToString()
+							SignalSign.ZP_9_AUS.ToString(),
+							SignalSign.ZP_9.ToString(),
+							SignalSign.ZP_9_Tueren.ToString()
 						};
                 case ESTWRootSignalgruppeType.Ersatzsignal:
                     return new string[] { 
-                            Lichtsignalbegriff.ZS_1.ToString(), 
-                            Lichtsignalbegriff.ZS_1_AUS.ToString(),
-                        Lichtsignalbegriff.ZS_1_blinkend.ToString()};
+                            SignalSign.ZS_1.ToString(), 
+                            SignalSign.ZS_1_AUS.ToString(),
+                        SignalSign.ZS_1_blinkend.ToString()};
                 case ESTWRootSignalgruppeType.Richtungsanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2.ToString(),
-							Lichtsignalbegriff.ZS_2_AUS.ToString()
+							SignalSign.ZS_2.ToString(),
+							SignalSign.ZS_2_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Richtungsvoranzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_2V.ToString(),
-							Lichtsignalbegriff.ZS_2V_AUS.ToString()
+							SignalSign.ZS_2V.ToString(),
+							SignalSign.ZS_2V_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3.ToString(),
-							Lichtsignalbegriff.ZS_3_AUS.ToString()
+							SignalSign.ZS_3.ToString(),
+							SignalSign.ZS_3_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger:
                     return new string[]{
-							Lichtsignalbegriff.ZS_3V.ToString(),
-							Lichtsignalbegriff.ZS_3V_AUS.ToString()
+							SignalSign.ZS_3V.ToString(),
+							SignalSign.ZS_3V_AUS.ToString()
 						};
                 case ESTWRootSignalgruppeType.Gleiswechselanzeiger:
-                    return new string[]{Lichtsignalbegriff.ZS_6.ToString(),Lichtsignalbegriff.ZS_6_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_6.ToString(),SignalSign.ZS_6_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Hauptsignal:
-                    return new string[]{Lichtsignalbegriff.HP_0.ToString(), 
-							Lichtsignalbegriff.HP_1.ToString(),
-							Lichtsignalbegriff.HP_2.ToString(),
-                            Lichtsignalbegriff.HP_Kennlicht.ToString()
+                    return new string[]{SignalSign.HP_0.ToString(), 
+							SignalSign.HP_1.ToString(),
+							SignalSign.HP_2.ToString(),
+                            SignalSign.HP_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Hauptsperrsignal:
-                    return new string[]{Lichtsignalbegriff.HP_00.ToString(), 
-							Lichtsignalbegriff.HP_0_SH1.ToString(),
-							Lichtsignalbegriff.HP_1.ToString(),
-							Lichtsignalbegriff.HP_2.ToString(),
-                            Lichtsignalbegriff.HP_Kennlicht.ToString()
+                    return new string[]{SignalSign.HP_00.ToString(), 
+							SignalSign.HP_0_SH1.ToString(),
+							SignalSign.HP_1.ToString(),
+							SignalSign.HP_2.ToString(),
+                            SignalSign.HP_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.HLSignal:
                     return new string[] { 
-                            Lichtsignalbegriff.HL_1.ToString(),
-                            Lichtsignalbegriff.HL_2.ToString(), 
-                            Lichtsignalbegriff.HL_3A.ToString(), 
-                            Lichtsignalbegriff.HL_3B.ToString(),
-                            Lichtsignalbegriff.HL_4.ToString(), 
-                            Lichtsignalbegriff.HL_5.ToString(), 
-                            Lichtsignalbegriff.HL_6A.ToString(),
-                            Lichtsignalbegriff.HL_6B.ToString(),
-                            Lichtsignalbegriff.HL_7.ToString(),
-                            Lichtsignalbegriff.HL_8.ToString(),
-                            Lichtsignalbegriff.HL_9A.ToString(), 
-                            Lichtsignalbegriff.HL_9B.ToString(),
-                            Lichtsignalbegriff.HL_11.ToString(), 
-                            Lichtsignalbegriff.HL_12A.ToString(),
-                            Lichtsignalbegriff.HL_12B.ToString(), 
-                            Lichtsignalbegriff.HL_13.ToString(), 
-                            Lichtsignalbegriff.HL_13_RA12.ToString(),
-                            Lichtsignalbegriff.HL_13_ZS1.ToString()
+                            SignalSign.HL_1.ToString(),
+                            SignalSign.HL_2.ToString(), 
+                            SignalSign.HL_3A.ToString(), 
+                            SignalSign.HL_3B.ToString(),
+                            SignalSign.HL_4.ToString(), 
+                            SignalSign.HL_5.ToString(), 
+                            SignalSign.HL_6A.ToString(),
+                            SignalSign.HL_6B.ToString(),
+                            SignalSign.HL_7.ToString(),
+                            SignalSign.HL_8.ToString(),
+                            SignalSign.HL_9A.ToString(), 
+                            SignalSign.HL_9B.ToString(),
+                            SignalSign.HL_11.ToString(), 
+                            SignalSign.HL_12A.ToString(),
+                            SignalSign.HL_12B.ToString(), 
+                            SignalSign.HL_13.ToString(), 
+                            SignalSign.HL_13_RA12.ToString(),
+                            SignalSign.HL_13_ZS1.ToString()
                         };
                 case ESTWRootSignalgruppeType.HLVorsignal:
                     return new string[] { 
-                            Lichtsignalbegriff.HL_1.ToString(),
-                            Lichtsignalbegriff.HL_4.ToString(),
-                            Lichtsignalbegriff.HL_7.ToString(),
-                            Lichtsignalbegriff.HL_10.ToString()
+                            SignalSign.HL_1.ToString(),
+                            SignalSign.HL_4.ToString(),
+                            SignalSign.HL_7.ToString(),
+                            SignalSign.HL_10.ToString()
                         };
                 case ESTWRootSignalgruppeType.KSsignal:
                     System.Collections.Generic.List<string> listKs = new System.Collections.Generic.List<string>();
-                    listKs.Add(Lichtsignalbegriff.HP_0.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_2.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1_blinkend.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_oben.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_unten.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten.ToString());
-                    listKs.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
-                    listKs.Add(Lichtsignalbegriff.ZS_1.ToString());
-                    listKs.Add(Lichtsignalbegriff.ZS_1_blinkend.ToString());
-                    listKs.Add(Lichtsignalbegriff.ZS_7.ToString());
-                    listKs.Add(Lichtsignalbegriff.ZS_3.ToString());
-                    listKs.Add(Lichtsignalbegriff.ZS_3V.ToString());
+                    listKs.Add(SignalSign.HP_0.ToString());
+                    listKs.Add(SignalSign.KS_1.ToString());
+                    listKs.Add(SignalSign.KS_2.ToString());
+                    listKs.Add(SignalSign.KS_1_blinkend.ToString());
+                    listKs.Add(SignalSign.KS_1_Zusatzlicht_oben.ToString());
+                    listKs.Add(SignalSign.KS_1_blinkend_Zusatzlicht_oben.ToString());
+                    listKs.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
+                    listKs.Add(SignalSign.KS_1_Zusatzlicht_unten.ToString());
+                    listKs.Add(SignalSign.KS_1_blinkend_Zusatzlicht_unten.ToString());
+                    listKs.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
+                    listKs.Add(SignalSign.ZS_1.ToString());
+                    listKs.Add(SignalSign.ZS_1_blinkend.ToString());
+                    listKs.Add(SignalSign.ZS_7.ToString());
+                    listKs.Add(SignalSign.ZS_3.ToString());
+                    listKs.Add(SignalSign.ZS_3V.ToString());
                     if (IsHauptsperrsignal)
                     {
-                        listKs.Add(Lichtsignalbegriff.HP_0_SH1.ToString());
+                        listKs.Add(SignalSign.HP_0_SH1.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listKs.Add(Lichtsignalbegriff.HP_Kennlicht.ToString());
+                        listKs.Add(SignalSign.HP_Kennlicht.ToString());
                     }
                     return listKs.ToArray();
                 case ESTWRootSignalgruppeType.KSVorsignal:
                     System.Collections.Generic.List<string> listKsVr = new System.Collections.Generic.List<string>();
                     if (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
                     {
-                        listKsVr.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_oben.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_oben.ToString());
+                        listKsVr.Add(SignalSign.KS_1_Zusatzlicht_oben.ToString());
+                        listKsVr.Add(SignalSign.KS_1_blinkend_Zusatzlicht_oben.ToString());
+                        listKsVr.Add(SignalSign.KS_2_Zusatzlicht_oben.ToString());
                     }
                     else if (IsVorsignalWiederholerSpecified && IsVorsignalWiederholer)
                     {
-                        listKsVr.Add(Lichtsignalbegriff.KS_1_Zusatzlicht_unten.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_2_Zusatzlicht_unten.ToString());
+                        listKsVr.Add(SignalSign.KS_1_Zusatzlicht_unten.ToString());
+                        listKsVr.Add(SignalSign.KS_1_blinkend_Zusatzlicht_unten.ToString());
+                        listKsVr.Add(SignalSign.KS_2_Zusatzlicht_unten.ToString());
                     }
                     else
                     {
-                        listKsVr.Add(Lichtsignalbegriff.KS_1.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_1_blinkend.ToString());
-                        listKsVr.Add(Lichtsignalbegriff.KS_2.ToString());
+                        listKsVr.Add(SignalSign.KS_1.ToString());
+                        listKsVr.Add(SignalSign.KS_1_blinkend.ToString());
+                        listKsVr.Add(SignalSign.KS_2.ToString());
                     }
 
                     if (SupportKennlicht)
                     {
-                        listKsVr.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listKsVr.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listKsVr.ToArray();
                 case ESTWRootSignalgruppeType.Lichtsperrsignal:
-                    return new string[]{Lichtsignalbegriff.SH_0.ToString(), 
-							Lichtsignalbegriff.SH_1.ToString(), 
-							Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{SignalSign.SH_0.ToString(), 
+							SignalSign.SH_1.ToString(), 
+							SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Vorsichtsignal:
-                    return new string[]{Lichtsignalbegriff.ZS_7.ToString(),Lichtsignalbegriff.ZS_7_AUS.ToString()};
+                    return new string[]{SignalSign.ZS_7.ToString(),SignalSign.ZS_7_AUS.ToString()};
                 case ESTWRootSignalgruppeType.Vorsignal_alleinstehend:
                     System.Collections.Generic.List<string> listVsRa = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsRa.Add(Lichtsignalbegriff.VR_1_Zusatzlicht.ToString());
-                        listVsRa.Add(Lichtsignalbegriff.VR_2_Zusatzlicht.ToString());
-                        listVsRa.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVsRa.Add(SignalSign.VR_1_Zusatzlicht.ToString());
+                        listVsRa.Add(SignalSign.VR_2_Zusatzlicht.ToString());
+                        listVsRa.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsRa.Add(Lichtsignalbegriff.VR_1.ToString());
-                        listVsRa.Add(Lichtsignalbegriff.VR_2.ToString());
-                        listVsRa.Add(Lichtsignalbegriff.VR_0.ToString());
+                        listVsRa.Add(SignalSign.VR_1.ToString());
+                        listVsRa.Add(SignalSign.VR_2.ToString());
+                        listVsRa.Add(SignalSign.VR_0.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsRa.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsRa.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsRa.ToArray();
                 case ESTWRootSignalgruppeType.Vorsignal_am_Mast:
                     System.Collections.Generic.List<string> listVsAmMast = new System.Collections.Generic.List<string>();
                     if ((IsVorsignalWiederholerSpecified && IsVorsignalWiederholer) || (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand))
                     {
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_1_Zusatzlicht.ToString());
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_2_Zusatzlicht.ToString());
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_0_Zusatzlicht.ToString());
+                        listVsAmMast.Add(SignalSign.VR_1_Zusatzlicht.ToString());
+                        listVsAmMast.Add(SignalSign.VR_2_Zusatzlicht.ToString());
+                        listVsAmMast.Add(SignalSign.VR_0_Zusatzlicht.ToString());
                     }
                     else
                     {
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_1.ToString());
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_2.ToString());
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_0.ToString());
+                        listVsAmMast.Add(SignalSign.VR_1.ToString());
+                        listVsAmMast.Add(SignalSign.VR_2.ToString());
+                        listVsAmMast.Add(SignalSign.VR_0.ToString());
                     }
                     if (SupportKennlicht)
                     {
-                        listVsAmMast.Add(Lichtsignalbegriff.VR_Kennlicht.ToString());
+                        listVsAmMast.Add(SignalSign.VR_Kennlicht.ToString());
                     }
                     return listVsAmMast.ToArray();
                 case ESTWRootSignalgruppeType.Wartezeichen:
                     return new string[] { 
-                            Lichtsignalbegriff.RA_11.ToString(), 
-                            Lichtsignalbegriff.RA_11_SH1.ToString(),
-                            Lichtsignalbegriff.RA_12.ToString(),
-                            Lichtsignalbegriff.VE_6.ToString()
+                            SignalSign.RA_11.ToString(), 
+                            SignalSign.RA_11_SH1.ToString(),
+                            SignalSign.RA_12.ToString(),
+                            SignalSign.VE_6.ToString()
                         };
                 case ESTWRootSignalgruppeType.Zugdeckungssignal:
-                    return new string[]{  Lichtsignalbegriff.SH_0.ToString(),Lichtsignalbegriff.SH_1.ToString(), 
-                         Lichtsignalbegriff.SH_Kennlicht.ToString()
+                    return new string[]{  SignalSign.SH_0.ToString(),SignalSign.SH_1.ToString(), 
+                         SignalSign.SH_Kennlicht.ToString()
 						};
                 case ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer:
-                    return new string[]{Lichtsignalbegriff.VR_EIN.ToString(), 
-                        Lichtsignalbegriff.VR_AUS.ToString()};
+                    return new string[]{SignalSign.VR_EIN.ToString(), 
+                        SignalSign.VR_AUS.ToString()};
                 case ESTWRootSignalgruppeType.BUEUeberwachungssignal:
-                    return new string[]{Lichtsignalbegriff.BUE_0.ToString(), Lichtsignalbegriff.BUE_1.ToString()};
+                    return new string[]{SignalSign.BUE_0.ToString(), SignalSign.BUE_1.ToString()};
             }
             return null;
         }
 
-        public System.Drawing.Bitmap GetStatePicture(Lichtsignalbegriff signalbegriff, bool showMechSignalbilder)
+        public System.Drawing.Bitmap GetStatePicture(SignalSign signalbegriff, bool showMechSignalbilder)
         {
             System.Drawing.Bitmap state = null;
             switch (Type)
@@ -1226,10 +1227,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Abdruecksignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.RA_6:
+                        case SignalSign.RA_6:
                             state = new System.Drawing.Bitmap(Properties.Resources.RA6_2121);
                             break;
-                        case Lichtsignalbegriff.RA_7:
+                        case SignalSign.RA_7:
                             state = new System.Drawing.Bitmap(Properties.Resources.RA7_2121);
                             break;
                     }
@@ -1237,13 +1238,13 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Abfahrauftragsanzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZP_9_AUS:
+                        case SignalSign.ZP_9_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZP9_AUS_2121);
                             break;
-                        case Lichtsignalbegriff.ZP_9:
+                        case SignalSign.ZP_9:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZP9_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZP_9_Tueren:
+                        case SignalSign.ZP_9_Tueren:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZP9_Tueren_2121);
                             break;
                     }
@@ -1251,13 +1252,13 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Ersatzsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_1:
+                        case SignalSign.ZS_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS1_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_1_AUS:
+                        case SignalSign.ZS_1_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS1_AUS_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_1_blinkend:
+                        case SignalSign.ZS_1_blinkend:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS1_EIN_2121_blinkend);
                             break;
                     }
@@ -1265,10 +1266,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Richtungsanzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_2:
+                        case SignalSign.ZS_2:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS2_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_2_AUS:
+                        case SignalSign.ZS_2_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS2_AUS_2121);
                             break;
                     }
@@ -1276,10 +1277,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Richtungsvoranzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_2V:
+                        case SignalSign.ZS_2V:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS2V_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_2V_AUS:
+                        case SignalSign.ZS_2V_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS2V_AUS_2121);
                             break;
                     }
@@ -1287,10 +1288,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_3:
+                        case SignalSign.ZS_3:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_3_AUS:
+                        case SignalSign.ZS_3_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3_AUS_2121);
                             break;
                     }
@@ -1298,10 +1299,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_3V:
+                        case SignalSign.ZS_3V:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3V_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_3V_AUS:
+                        case SignalSign.ZS_3V_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3V_AUS_2121
                                 );
                             break;
@@ -1310,10 +1311,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Gleiswechselanzeiger:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_6:
+                        case SignalSign.ZS_6:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS6_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_6_AUS:
+                        case SignalSign.ZS_6_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS6_AUS_2121);
                             break;
                     }
@@ -1321,7 +1322,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Hauptsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.HP_0:
+                        case SignalSign.HP_0:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1333,7 +1334,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_1:
+                        case SignalSign.HP_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1345,7 +1346,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_2:
+                        case SignalSign.HP_2:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1357,7 +1358,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_Kennlicht:
+                        case SignalSign.HP_Kennlicht:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1375,7 +1376,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Hauptsperrsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.HP_00:
+                        case SignalSign.HP_00:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1387,7 +1388,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_0_SH1:
+                        case SignalSign.HP_0_SH1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1399,7 +1400,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_1:
+                        case SignalSign.HP_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1411,7 +1412,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_2:
+                        case SignalSign.HP_2:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1423,7 +1424,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.HP_Kennlicht:
+                        case SignalSign.HP_Kennlicht:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1440,55 +1441,55 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.KSsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.HP_0:
+                        case SignalSign.HP_0:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalHP_0_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1:
+                        case SignalSign.KS_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2:
+                        case SignalSign.KS_2:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend:
+                        case SignalSign.KS_1_blinkend:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_blinkend_2121);
                             break;
-                        case Lichtsignalbegriff.HP_0_SH1:
+                        case SignalSign.HP_0_SH1:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalHP_0_SH1_2121);
                             break;
-                        case Lichtsignalbegriff.HP_Kennlicht:
+                        case SignalSign.HP_Kennlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalHP_Kennlicht_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_Zusatzlicht_oben:
+                        case SignalSign.KS_1_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_Zlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_Zusatzlicht_unten:
+                        case SignalSign.KS_1_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_Zlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben:
+                        case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_bliZlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten:
+                        case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_bliZlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2_Zusatzlicht_oben:
+                        case SignalSign.KS_2_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_Zlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2_Zusatzlicht_unten:
+                        case SignalSign.KS_2_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_Zlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_1:
+                        case SignalSign.ZS_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS1_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_1_blinkend:
+                        case SignalSign.ZS_1_blinkend:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS1_EIN_2121_blinkend);
                             break;
-                        case Lichtsignalbegriff.ZS_7:
+                        case SignalSign.ZS_7:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS7_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_3:
+                        case SignalSign.ZS_3:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_3V:
+                        case SignalSign.ZS_3V:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS3V_EIN_2121);
                             break;
                     }
@@ -1496,34 +1497,34 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.KSVorsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.KS_1:
+                        case SignalSign.KS_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2:
+                        case SignalSign.KS_2:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend:
+                        case SignalSign.KS_1_blinkend:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_blinkend_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_Zusatzlicht_oben:
+                        case SignalSign.KS_1_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_Zlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_Zusatzlicht_unten:
+                        case SignalSign.KS_1_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_Zlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_oben:
+                        case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_bliZlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_1_blinkend_Zusatzlicht_unten:
+                        case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_1_bliZlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2_Zusatzlicht_oben:
+                        case SignalSign.KS_2_Zusatzlicht_oben:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_Zlicht_oben_2121);
                             break;
-                        case Lichtsignalbegriff.KS_2_Zusatzlicht_unten:
+                        case SignalSign.KS_2_Zusatzlicht_unten:
                             state = new System.Drawing.Bitmap(Properties.Resources.KssignalKS_2_Zlicht_unten_2121);
                             break;
-                        case Lichtsignalbegriff.VR_Kennlicht:
+                        case SignalSign.VR_Kennlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_Kennlicht_2121);
                             break;
                     }
@@ -1531,58 +1532,58 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.HLSignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.HL_1:
+                        case SignalSign.HL_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_1_2121);
                             break;
-                        case Lichtsignalbegriff.HL_2:
+                        case SignalSign.HL_2:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_2_2121);
                             break;
-                        case Lichtsignalbegriff.HL_3A:
+                        case SignalSign.HL_3A:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_3A_2121);
                             break;
-                        case Lichtsignalbegriff.HL_3B:
+                        case SignalSign.HL_3B:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_3B_2121);
                             break;
-                        case Lichtsignalbegriff.HL_4:
+                        case SignalSign.HL_4:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_4_2121);
                             break;
-                        case Lichtsignalbegriff.HL_5:
+                        case SignalSign.HL_5:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_5_2121);
                             break;
-                        case Lichtsignalbegriff.HL_6A:
+                        case SignalSign.HL_6A:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_6A_2121);
                             break;
-                        case Lichtsignalbegriff.HL_6B:
+                        case SignalSign.HL_6B:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_6B_2121);
                             break;
-                        case Lichtsignalbegriff.HL_7:
+                        case SignalSign.HL_7:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_7_2121);
                             break;
-                        case Lichtsignalbegriff.HL_8:
+                        case SignalSign.HL_8:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_8_2121);
                             break;
-                        case Lichtsignalbegriff.HL_9A:
+                        case SignalSign.HL_9A:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_9A_2121);
                             break;
-                        case Lichtsignalbegriff.HL_9B:
+                        case SignalSign.HL_9B:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_9B_2121);
                             break;
-                        case Lichtsignalbegriff.HL_11:
+                        case SignalSign.HL_11:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_11_2121);
                             break;
-                        case Lichtsignalbegriff.HL_12A:
+                        case SignalSign.HL_12A:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_12A_2121);
                             break;
-                        case Lichtsignalbegriff.HL_12B:
+                        case SignalSign.HL_12B:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_12B_2121);
                             break;
-                        case Lichtsignalbegriff.HL_13:
+                        case SignalSign.HL_13:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_13_2121);
                             break;
-                        case Lichtsignalbegriff.HL_13_RA12:
+                        case SignalSign.HL_13_RA12:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_13_RA_12_2121);
                             break;
-                        case Lichtsignalbegriff.HL_13_ZS1:
+                        case SignalSign.HL_13_ZS1:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_13_ZS_1_2121);
                             break;
                     }
@@ -1590,16 +1591,16 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.HLVorsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.HL_1:
+                        case SignalSign.HL_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_1_2121);
                             break;
-                        case Lichtsignalbegriff.HL_4:
+                        case SignalSign.HL_4:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_4_2121);
                             break;
-                        case Lichtsignalbegriff.HL_7:
+                        case SignalSign.HL_7:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_7_2121);
                             break;
-                        case Lichtsignalbegriff.HL_10:
+                        case SignalSign.HL_10:
                             state = new System.Drawing.Bitmap(Properties.Resources.HLsignalHL_10_2121);
                             break;
                     }
@@ -1607,7 +1608,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Lichtsperrsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.SH_0:
+                        case SignalSign.SH_0:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1619,7 +1620,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.SH_1:
+                        case SignalSign.SH_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1631,7 +1632,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.SH_Kennlicht:
+                        case SignalSign.SH_Kennlicht:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1648,10 +1649,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Vorsichtsignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.ZS_7:
+                        case SignalSign.ZS_7:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS7_EIN_2121);
                             break;
-                        case Lichtsignalbegriff.ZS_7_AUS:
+                        case SignalSign.ZS_7_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.ZS7_AUS_2121);
                             break;
                     }
@@ -1659,7 +1660,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Vorsignal_alleinstehend:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.VR_0:
+                        case SignalSign.VR_0:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1671,7 +1672,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.VR_1:
+                        case SignalSign.VR_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1683,7 +1684,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.VR_2:
+                        case SignalSign.VR_2:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1695,16 +1696,16 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.VR_Kennlicht:
+                        case SignalSign.VR_Kennlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_Kennlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_0_Zusatzlicht:
+                        case SignalSign.VR_0_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_0_Zusatzlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_1_Zusatzlicht:
+                        case SignalSign.VR_1_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_1_Zusatzlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_2_Zusatzlicht:
+                        case SignalSign.VR_2_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_2_Zusatzlicht_2121);
                             break;
                     }
@@ -1712,7 +1713,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Vorsignal_am_Mast:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.VR_0:
+                        case SignalSign.VR_0:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1724,7 +1725,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.VR_1:
+                        case SignalSign.VR_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1737,7 +1738,7 @@ namespace ESTWSpurplanEditor
 
                             }
                             break;
-                        case Lichtsignalbegriff.VR_2:
+                        case SignalSign.VR_2:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1749,16 +1750,16 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.VR_Kennlicht:
+                        case SignalSign.VR_Kennlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_Kennlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_0_Zusatzlicht:
+                        case SignalSign.VR_0_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_0_Zusatzlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_1_Zusatzlicht:
+                        case SignalSign.VR_1_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_1_Zusatzlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_2_Zusatzlicht:
+                        case SignalSign.VR_2_Zusatzlicht:
                             state = new System.Drawing.Bitmap(Properties.Resources.VorssignalVR_2_Zusatzlicht_2121);
                             break;
                     }
@@ -1766,13 +1767,13 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Wartezeichen:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.RA_11:
+                        case SignalSign.RA_11:
                             state = new System.Drawing.Bitmap(Properties.Resources.RA11_2121);
                             break;
-                        case Lichtsignalbegriff.RA_11_SH1:
+                        case SignalSign.RA_11_SH1:
                             state = new System.Drawing.Bitmap(Properties.Resources.RA11_SH_0_2121);
                             break;
-                        case Lichtsignalbegriff.VE_6:
+                        case SignalSign.VE_6:
                             state = new System.Drawing.Bitmap(Properties.Resources.VE6_2121);
                             break;
                     }
@@ -1780,7 +1781,7 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Zugdeckungssignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.SH_0:
+                        case SignalSign.SH_0:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1792,7 +1793,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.SH_1:
+                        case SignalSign.SH_1:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1804,7 +1805,7 @@ namespace ESTWSpurplanEditor
                                 }
                             }
                             break;
-                        case Lichtsignalbegriff.SH_Kennlicht:
+                        case SignalSign.SH_Kennlicht:
                             {
                                 if (showMechSignalbilder)
                                 {
@@ -1821,10 +1822,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.VR_EIN:
+                        case SignalSign.VR_EIN:
                             state = new System.Drawing.Bitmap(Properties.Resources.VR_EIN_Zusatzlicht_2121);
                             break;
-                        case Lichtsignalbegriff.VR_AUS:
+                        case SignalSign.VR_AUS:
                             state = new System.Drawing.Bitmap(Properties.Resources.VR_AUS_Zusatzlicht_2121);
                             break;
                     }
@@ -1832,10 +1833,10 @@ namespace ESTWSpurplanEditor
                 case ESTWRootSignalgruppeType.BUEUeberwachungssignal:
                     switch (signalbegriff)
                     {
-                        case Lichtsignalbegriff.BUE_0:
+                        case SignalSign.BUE_0:
                             state = new System.Drawing.Bitmap(Properties.Resources.BUE_0_2121);
                             break;
-                        case Lichtsignalbegriff.BUE_1:
+                        case SignalSign.BUE_1:
                             state = new System.Drawing.Bitmap(Properties.Resources.BUE_1_2121);
                             break;
                     }

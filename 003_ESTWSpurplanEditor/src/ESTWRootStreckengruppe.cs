@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
     using System;
@@ -471,9 +472,9 @@ namespace ESTWSpurplanEditor
         /// Funktion entfernt die Verbindung zur Nachbargruppe aus dem Estw-Objekt. Diese Funktion wird zpaarallel zum Löschen aufgerufen
         /// </summary>
         /// <param name="vbtyp">Connector-Typ der gelöscht werden soll</param>
-        public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+        public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
         {
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP1)
+            if (vbtyp == ConnectionPoint.CP1)
             {
                 NextGruppeType nextGrp = this.NextGruppe1;
                 this.NextGruppe1 = null;
@@ -487,7 +488,7 @@ namespace ESTWSpurplanEditor
                 }
                 return;
             }
-            if (vbtyp == NextGruppeTypeVerbindungMit.CP2)
+            if (vbtyp == ConnectionPoint.CP2)
             {
                 NextGruppeType nextGrp = this.NextGruppe2;
                 this.NextGruppe2 = null;

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -10,12 +11,12 @@ namespace ESTWSpurplanEditor
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
     public class ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt : IDurchrutschwegelement, IValidate, IFlankenschutzFuerWeiche
     {
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
         private string flankenSchutzFuerWeicheField;
         private string valueField;
 
         [XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff
+        public SignalSign Signalbegriff
         {
             get
             {
@@ -53,7 +54,7 @@ namespace ESTWSpurplanEditor
             }
         }
 
-        public ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt(string strValue, string strFlankenSchutzFuerWeiche, Lichtsignalbegriff enumSignalbegriff)
+        public ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt(string strValue, string strFlankenSchutzFuerWeiche, SignalSign enumSignalbegriff)
         {
             Value = strValue;
             FlankenSchutzFuerWeiche = strFlankenSchutzFuerWeiche;
@@ -68,14 +69,14 @@ namespace ESTWSpurplanEditor
 
         public ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt()
         {
-            this.signalbegriffField = Lichtsignalbegriff.undef;
+            this.signalbegriffField = SignalSign.undef;
         }
 
         public bool IsValid(object enclosingObject)
         {
             if (FlankenSchutzFuerWeiche == null)
                 return false;
-            if (Signalbegriff == Lichtsignalbegriff.undef)
+            if (Signalbegriff == SignalSign.undef)
                 return false;
             if (Value == null)
                 return false;
@@ -169,11 +170,11 @@ namespace ESTWSpurplanEditor
             {
                 if (value != null)
                 {
-                    Signalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), value);
+                    Signalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), value);
                 }
                 else
                 {
-                    Signalbegriff = Lichtsignalbegriff.undef;
+                    Signalbegriff = SignalSign.undef;
                 }
             }
         }

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     using System.Xml.Serialization;
     
@@ -9,7 +10,7 @@ namespace ESTWSpurplanEditor {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class ESTWRootZugstrasseFWSignal : ITeilaufloesung, IFahrwegelement, IValidate, IVerwendungsrichtung {
         
-        private Lichtsignalbegriff signalbegriffField;
+        private SignalSign signalbegriffField;
         
         private bool haltpruefungField;
         
@@ -22,7 +23,7 @@ namespace ESTWSpurplanEditor {
         private string valueField;
         
         [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Lichtsignalbegriff Signalbegriff {
+        public SignalSign Signalbegriff {
             get {
                 return this.signalbegriffField;
             }
@@ -84,7 +85,7 @@ namespace ESTWSpurplanEditor {
         public ESTWRootZugstrasseFWSignal() {
         }
 
-        public ESTWRootZugstrasseFWSignal(Lichtsignalbegriff enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
+        public ESTWRootZugstrasseFWSignal(SignalSign enumSignalbegriff, bool bHaltpruefung, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung) {
             this.Signalbegriff = enumSignalbegriff;
             this.Haltpruefung = bHaltpruefung;
             this.Teilaufloesung = strTeilaufloesung;
@@ -105,8 +106,8 @@ namespace ESTWSpurplanEditor {
             if (enclosingObject is ESTWRootZugstrasse) enclosing = enclosingObject as ESTWRootZugstrasse;
             else throw new System.ArgumentException();
 
-            // Lichtsignalbegriff
-            if (this.Signalbegriff == Lichtsignalbegriff.undef) return false;
+            // SignalSign
+            if (this.Signalbegriff == SignalSign.undef) return false;
 
             if (!this.IsValidSignalbegriff()) return false;
 
@@ -253,10 +254,10 @@ namespace ESTWSpurplanEditor {
             get { return this.Signalbegriff.ToString(); }
             set {
                 if (value != null) {
-                    this.Signalbegriff = (Lichtsignalbegriff)(System.Enum.Parse(typeof(Lichtsignalbegriff), value));
+                    this.Signalbegriff = (SignalSign)(System.Enum.Parse(typeof(SignalSign), value));
                 }
                 else {
-                    this.Signalbegriff = Lichtsignalbegriff.undef;
+                    this.Signalbegriff = SignalSign.undef;
                 }
             }
         }

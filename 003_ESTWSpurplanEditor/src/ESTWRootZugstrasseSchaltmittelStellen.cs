@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
     using System;
     using System.CodeDom.Compiler;
@@ -19,7 +20,7 @@ namespace ESTWSpurplanEditor {
 
         private SchaltmittelParameterFahrstrasse waehrendDerFahrtField;
 
-        private Schaltmittelzustandtyp zustandField;
+        private SwitchState zustandField;
         
         private string gleisfreimeldungField;
 
@@ -59,7 +60,7 @@ namespace ESTWSpurplanEditor {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Schaltmittelzustandtyp Zustand {
+        public SwitchState Zustand {
             get {
                 return this.zustandField;
             }
@@ -178,7 +179,7 @@ namespace ESTWSpurplanEditor {
         /// <param name="signalAbhaengigLokGeschwindigkeitSenden">Gibt den Namen des Signals für die Geschwindigkeitsausgabe an.</param>
         /// <param name="geschwindigkeitBeiFahrbegriff">Gibt die zu sendende Geschwindigkeit bei einem Fahrbegriff an.</param>
         /// <param name="geschwindigkeitBeiHaltbegriff">Gibt die zu sendende Geschwindigkeit bei einem Haltbegriff an.</param>
-        public ESTWRootZugstrasseSchaltmittelStellen(Schaltmittelzustandtyp enumZustand, string strGleisfreimeldung, string strKontakt, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung, bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden, string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff) {
+        public ESTWRootZugstrasseSchaltmittelStellen(SwitchState enumZustand, string strGleisfreimeldung, string strKontakt, string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung, bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden, string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff) {
             this.Zustand = enumZustand;
             this.Gleisfreimeldung = strGleisfreimeldung;
             this.Kontakt = strKontakt;
@@ -243,11 +244,11 @@ namespace ESTWSpurplanEditor {
             }
             // weder GFM noch Kontakt, dann dürfen die Zustände nur AUS, Impuls oder Umschalter Pos2 bis Pos4 sein
             if ((this.Gleisfreimeldung == null) && (this.Kontakt == null)) {
-                if ((Zustand != Schaltmittelzustandtyp.AUS) && (Zustand != Schaltmittelzustandtyp.Impulsausgabe) && (Zustand != Schaltmittelzustandtyp.Umschalter_Pos2) && (Zustand != Schaltmittelzustandtyp.Umschalter_Pos3) && (Zustand != Schaltmittelzustandtyp.Umschalter_Pos4)) {
+                if ((Zustand != SwitchState.AUS) && (Zustand != SwitchState.Impulsausgabe) && (Zustand != SwitchState.Umschalter_Pos2) && (Zustand != SwitchState.Umschalter_Pos3) && (Zustand != SwitchState.Umschalter_Pos4)) {
                     return false;
                 }
             }
-            if (this.Zustand == Schaltmittelzustandtyp.Undefined) {
+            if (this.Zustand == SwitchState.Undefined) {
                 return false;
             }
             // ist die Verwendungsrichtung in Ordnung?
@@ -378,15 +379,15 @@ namespace ESTWSpurplanEditor {
             }
             set {
                 if (value != null) {
-                    this.Zustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), value);
+                    this.Zustand = (SwitchState)Enum.Parse(typeof(SwitchState), value);
                 }
                 else {
-                    this.Zustand = Schaltmittelzustandtyp.Undefined;
+                    this.Zustand = SwitchState.Undefined;
                 }
             }
         }
         public string[] GetAllStates() {
-            string[] allStates = new string[] { Schaltmittelzustandtyp.AUS.ToString(), Schaltmittelzustandtyp.Impulsausgabe.ToString(), Schaltmittelzustandtyp.Umschalter_Pos1.ToString(), Schaltmittelzustandtyp.Umschalter_Pos2.ToString(), Schaltmittelzustandtyp.Umschalter_Pos3.ToString(), Schaltmittelzustandtyp.Umschalter_Pos4.ToString() };
+            string[] allStates = new string[] { SwitchState.AUS.ToString(), SwitchState.Impulsausgabe.ToString(), SwitchState.Umschalter_Pos1.ToString(), SwitchState.Umschalter_Pos2.ToString(), SwitchState.Umschalter_Pos3.ToString(), SwitchState.Umschalter_Pos4.ToString() };
             return allStates;
         }
         public bool ImplementsTeilaufloesung() {

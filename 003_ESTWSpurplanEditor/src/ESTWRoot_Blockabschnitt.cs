@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -15,7 +16,7 @@ namespace ESTWSpurplanEditor
 
 		private SchaltmittelParameterFahrstrasse waehrendDerFahrtField;
 
-		private Schaltmittelzustandtyp zustandField;
+		private SwitchState zustandField;
 
 		private string gleisfreimeldungField;
 
@@ -62,7 +63,7 @@ namespace ESTWSpurplanEditor
 
 		/// <remarks/>
 		[System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-		public Schaltmittelzustandtyp Zustand
+		public SwitchState Zustand
 		{
 			get
 			{
@@ -190,7 +191,7 @@ namespace ESTWSpurplanEditor
 		{
 		}
 
-		public ESTWRootBlockabschnittSchaltmittelStellen(Schaltmittelzustandtyp enumZustand, string strGleisfreimeldung, string strKontakt, 
+		public ESTWRootBlockabschnittSchaltmittelStellen(SwitchState enumZustand, string strGleisfreimeldung, string strKontakt, 
 			string strTeilaufloesung, string strValue, ESTWRootPrellbockgruppeEinbaurichtung enumVerwendungsrichtung,
 			bool signalUnabhaengigLokGeschwindigkeitSenden, string signalAbhaengigLokGeschwindigkeitSenden, 
 			string geschwindigkeitBeiFahrbegriff, string geschwindigkeitBeiHaltbegriff)
@@ -280,15 +281,15 @@ namespace ESTWSpurplanEditor
 
 			if (this.Gleisfreimeldung == null && this.Kontakt == null)
 			{
-				if (this.Zustand != Schaltmittelzustandtyp.AUS && this.Zustand != Schaltmittelzustandtyp.Undefined &&
-					this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos2 && this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos3 && this.Zustand != Schaltmittelzustandtyp.Umschalter_Pos4)
+				if (this.Zustand != SwitchState.AUS && this.Zustand != SwitchState.Undefined &&
+					this.Zustand != SwitchState.Umschalter_Pos2 && this.Zustand != SwitchState.Umschalter_Pos3 && this.Zustand != SwitchState.Umschalter_Pos4)
 				{
 					return false;
 				}
 			}
 
 			//Der Zustand darf nicht unbestimmt sein.
-			if (this.Zustand == Schaltmittelzustandtyp.Undefined)
+			if (this.Zustand == SwitchState.Undefined)
 			{
 				return false;
 			}
@@ -487,22 +488,22 @@ namespace ESTWSpurplanEditor
 			{
 				if (value != null)
 				{		
-					this.Zustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), value);
+					this.Zustand = (SwitchState)Enum.Parse(typeof(SwitchState), value);
 				}
 				else
 				{
-					this.Zustand = Schaltmittelzustandtyp.Undefined;
+					this.Zustand = SwitchState.Undefined;
 				}
 			}
 		}
 		public string[] GetAllStates()
 		{
-			return new string[]{Schaltmittelzustandtyp.AUS.ToString(), 
-				Schaltmittelzustandtyp.Impulsausgabe.ToString(),
-				Schaltmittelzustandtyp.Umschalter_Pos1.ToString(), 
-				Schaltmittelzustandtyp.Umschalter_Pos2.ToString(), 
-				Schaltmittelzustandtyp.Umschalter_Pos3.ToString(), 
-				Schaltmittelzustandtyp.Umschalter_Pos4.ToString()};
+			return new string[]{SwitchState.AUS.ToString(), 
+				SwitchState.Impulsausgabe.ToString(),
+				SwitchState.Umschalter_Pos1.ToString(), 
+				SwitchState.Umschalter_Pos2.ToString(), 
+				SwitchState.Umschalter_Pos3.ToString(), 
+				SwitchState.Umschalter_Pos4.ToString()};
 		}
 		#endregion
 		#region ITeilaufloesung Member

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor {
 	using System;
 	using System.CodeDom.Compiler;
@@ -438,9 +439,9 @@ namespace ESTWSpurplanEditor {
 			}
 		}
 		
-		public void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1)
+		public void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1)
 		{
-			if (vbtyp == NextGruppeTypeVerbindungMit.CP1)
+			if (vbtyp == ConnectionPoint.CP1)
 			{
 				NextGruppeType ng = this.NextGruppe1;
 				this.NextGruppe1 = null;
@@ -460,7 +461,7 @@ namespace ESTWSpurplanEditor {
 					}
 				}
 			}
-			else if (vbtyp == NextGruppeTypeVerbindungMit.CP2)
+			else if (vbtyp == ConnectionPoint.CP2)
 			{
 				NextGruppeType ng = this.NextGruppe2;
 				this.NextGruppe2 = null;

@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 
 using ESTWSpurplanEditor;
 using ProgramObject;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -443,7 +444,7 @@ namespace ESTWSpurplanEditor
     {
         string Item { get; set; }
         ItemChoiceType ItemElementName { get; set; }
-        NextGruppeTypeVerbindungMit VerbindungMit { get; set; }
+        ConnectionPoint VerbindungMit { get; set; }
     }
     public interface INextGruppe1 {bool NextGruppe1Exist(); INextGruppe NextGruppe1 {get;set;}}
     public interface INextGruppe2 {bool NextGruppe2Exist(); INextGruppe NextGruppe2 { get; set; }}
@@ -496,7 +497,7 @@ namespace ESTWSpurplanEditor
 
     public interface IRemoveNextGruppe : IIconSelection, IUniqueID
     {
-        void RemoveNextGruppe(NextGruppeTypeVerbindungMit vbtyp, Form1 form1);
+        void RemoveNextGruppe(ConnectionPoint vbtyp, Form1 form1);
     }
 
     public interface ISchaltmittelWaehrendFahrstrasse

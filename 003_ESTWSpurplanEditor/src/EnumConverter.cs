@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -245,7 +246,7 @@ namespace ESTWSpurplanEditor
         /// Maps a switching-device state to its label. Only the switch positions 1 to 4 are spelled
         /// out, and "AUS" and "Undefined" pass through unchanged. A fifth position would throw.
         /// </summary>
-        public string EstwRootRangierstrasseSchaltmittelStellenZustand(Schaltmittelzustandtyp enumvalue)
+        public string EstwRootRangierstrasseSchaltmittelStellenZustand(SwitchState enumvalue)
         {
             if (enumvalue.ToString() == "Umschalter_Pos1")
             {
@@ -341,7 +342,7 @@ namespace ESTWSpurplanEditor
         /// such as "KS_1_blinkend_Zusatzlicht_unten" and "KS_1_Zusatzlicht_unten", or "HP_0_ZS_1"
         /// and "ZS_1".
         /// </summary>
-        public string Lichtsignalbegriff(Lichtsignalbegriff enumvalue)
+        public string Lichtsignalbegriff(SignalSign enumvalue)
         {
             if (enumvalue.ToString() == "undef")
             {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -3134,7 +3135,7 @@ namespace ESTWSpurplanEditor
                     {
                         SchaltmittelParameterFahrstrasse objRef = new SchaltmittelParameterFahrstrasse();
                         objRef.Aktivitaet = new SchaltmittelParameterFahrstrasseAktivitaet();
-                        objRef.Aktivitaet.NeuerZustand = Schaltmittelzustandtyp.Undefined;
+                        objRef.Aktivitaet.NeuerZustand = SwitchState.Undefined;
                         objRef.Aktivitaet.Zeitverzoegerung = "0";
                         objRef.GFM1 = new SchaltmittelParameterFahrstrasseGFM1();
                         objRef.GFM1.Value = null;
@@ -3142,7 +3143,7 @@ namespace ESTWSpurplanEditor
                         objRef.GFM2 = new SchaltmittelParameterFahrstrasseGFM2();
                         objRef.GFM2.Value = null;
                         objRef.GFM2.BesetztZustand = BesetztFlankenType.FreiNachBesetzt;
-                        objRef.GFM2.Verknuepfung = VerknuepfungType.UND;
+                        objRef.GFM2.Verknuepfung = ESTW.Verknuepfung.UND;
 
                         objSchaltmittel.WaehrendDerFahrt = objRef;
                     }

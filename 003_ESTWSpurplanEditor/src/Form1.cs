@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using EstwEditorInterfaces;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 
 namespace ESTWSpurplanEditor
@@ -471,7 +472,7 @@ public class ESTWRootZugstrasseFSGleis : IFlankenschutz, IValidate, ITeilaufloes
 public class ESTWRootZugstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilaufloesungFs
 {
 
-    private Lichtsignalbegriff signalbegriffField;
+    private SignalSign signalbegriffField;
 
     private string teilaufloesungField;
 
@@ -480,7 +481,7 @@ public class ESTWRootZugstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilau
     private string valueField;
 
     [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-    public Lichtsignalbegriff Signalbegriff
+    public SignalSign Signalbegriff
     {
         get
         {
@@ -535,7 +536,7 @@ public class ESTWRootZugstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilau
 
     }
 
-    public ESTWRootZugstrasseFSSignalHalt(string strTeilaufloesung, string strValue, string strFlankenSchutzFuerWeiche, Lichtsignalbegriff enumSignalbegriff)
+    public ESTWRootZugstrasseFSSignalHalt(string strTeilaufloesung, string strValue, string strFlankenSchutzFuerWeiche, SignalSign enumSignalbegriff)
     {
         this.Teilaufloesung = strTeilaufloesung;
         this.Value = strValue;
@@ -585,7 +586,7 @@ public class ESTWRootZugstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilau
             throw new System.ArgumentException();
         }
 
-        if (this.FlankenSchutzFuerWeiche != null && this.Signalbegriff == Lichtsignalbegriff.undef)
+        if (this.FlankenSchutzFuerWeiche != null && this.Signalbegriff == SignalSign.undef)
         {
             return false;
         }
@@ -665,11 +666,11 @@ public class ESTWRootZugstrasseFSSignalHalt : IFlankenschutz, IValidate, ITeilau
         {
             if (value != null)
             {
-                this.Signalbegriff = (ESTWSpurplanEditor.Lichtsignalbegriff)System.Enum.Parse(typeof(ESTWSpurplanEditor.Lichtsignalbegriff), value);
+                this.Signalbegriff = (SignalSign)System.Enum.Parse(typeof(SignalSign), value);
             }
             else
             {
-                Signalbegriff = Lichtsignalbegriff.undef;
+                Signalbegriff = SignalSign.undef;
             }
         }
     }
@@ -1049,7 +1050,7 @@ public class ESTWRootZugstrasseFSWeichenelement : IFlankenschutz, IValidate, ITe
         {
             if (value != null)
             {
-                this.Weichenantrieb = (ESTWSpurplanEditor.Weichenantriebtyp)System.Enum.Parse(typeof(ESTWSpurplanEditor.Weichenantriebtyp), value);
+                this.Weichenantrieb = (Weichenantriebtyp)System.Enum.Parse(typeof(Weichenantriebtyp), value);
             }
             else
             {

@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
     using System;
@@ -760,15 +761,15 @@ namespace ESTWSpurplanEditor
                     errorProvider.SetError( labelErrorProtokoll, "" );
                     // Only a specified protocol sets a radio. An unknown enum value leaves all
                     // radios as they were and shows the error.
-                    if( m_objRef.Protokoll == ProtokollType.DCC )
+                    if( m_objRef.Protokoll == HwPortProtokoll.DCC )
                         radioButtonDCC.Checked = true;
-                    else if( m_objRef.Protokoll == ProtokollType.RS )
+                    else if( m_objRef.Protokoll == HwPortProtokoll.RS )
                         radioButtonRS.Checked = true;
-                    else if( m_objRef.Protokoll == ProtokollType.S88 )
+                    else if( m_objRef.Protokoll == HwPortProtokoll.S88 )
                         radioButtonS88.Checked = true;
-                    else if( m_objRef.Protokoll == ProtokollType.Selectrix )
+                    else if( m_objRef.Protokoll == HwPortProtokoll.Selectrix )
                         radioButtonSelectrix.Checked = true;
-                    else if( m_objRef.Protokoll == ProtokollType.Zimo )
+                    else if( m_objRef.Protokoll == HwPortProtokoll.Zimo )
                         radioButtonZimo.Checked = true;
                     else
                         errorProvider.SetError( labelErrorProtokoll, "Auswahl fehlt" );
@@ -1273,15 +1274,15 @@ namespace ESTWSpurplanEditor
                 {
                     m_objRef.ProtokollSpecified = true;
                     if( radioButtonS88.Checked == true )
-                        m_objRef.Protokoll = ProtokollType.S88;
+                        m_objRef.Protokoll = HwPortProtokoll.S88;
                     else if( radioButtonDCC.Checked == true )
-                        m_objRef.Protokoll = ProtokollType.DCC;
+                        m_objRef.Protokoll = HwPortProtokoll.DCC;
                     else if( radioButtonZimo.Checked == true )
-                        m_objRef.Protokoll = ProtokollType.Zimo;
+                        m_objRef.Protokoll = HwPortProtokoll.Zimo;
                     else if( radioButtonRS.Checked == true )
-                        m_objRef.Protokoll = ProtokollType.RS;
+                        m_objRef.Protokoll = HwPortProtokoll.RS;
                     else if( radioButtonSelectrix.Checked == true )
-                        m_objRef.Protokoll = ProtokollType.Selectrix;
+                        m_objRef.Protokoll = HwPortProtokoll.Selectrix;
                 }
 
                 //--------------------------
@@ -2090,7 +2091,7 @@ namespace ESTWSpurplanEditor
         /// <param name="strVersion"></param>
         /// <param name="protokollTyp"></param>
         /// <returns></returns>
-        private int GetAusgangsbitsFromHersteller( string strHersteller, string strDevice, string strVersion, ProtokollType protokollTyp )
+        private int GetAusgangsbitsFromHersteller( string strHersteller, string strDevice, string strVersion, HwPortProtokoll protokollTyp )
         {
             // A user-defined manufacturer or device always allows the full 32 bits.
             if( strHersteller == HerstellerID.UserDefined.ToString() || strDevice == "UserDefined" )
@@ -2173,8 +2174,8 @@ namespace ESTWSpurplanEditor
                     // Zimo outputs allow 16 bits on DCC, 32 on the Zimo protocol and 8 otherwise.
                     switch( protokollTyp )
                     {
-                        case ProtokollType.DCC: return 16;
-                        case ProtokollType.Zimo: return 32;
+                        case HwPortProtokoll.DCC: return 16;
+                        case HwPortProtokoll.Zimo: return 32;
                     }
                     return 8;
                 }
@@ -2191,7 +2192,7 @@ namespace ESTWSpurplanEditor
         /// <param name="strVersion"></param>
         /// <param name="protokollTyp"></param>
         /// <returns></returns>
-        private int GetEingangsbitsFromHersteller( string strHersteller, string strDevice, string strVersion, ProtokollType protokollTyp )
+        private int GetEingangsbitsFromHersteller( string strHersteller, string strDevice, string strVersion, HwPortProtokoll protokollTyp )
         {
             if( strHersteller == HerstellerID.UserDefined.ToString() || strDevice == "UserDefined" )
                 return 32;
@@ -2204,8 +2205,8 @@ namespace ESTWSpurplanEditor
                     // protocols. For example, Lenz with S88 gives 16 and Lenz with RS gives 8.
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2213,8 +2214,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2222,8 +2223,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2231,8 +2232,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2246,8 +2247,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2255,8 +2256,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2264,8 +2265,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2277,8 +2278,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2286,8 +2287,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2295,8 +2296,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2304,8 +2305,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2317,8 +2318,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2326,8 +2327,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2335,8 +2336,8 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
                     }
                     return 8;
                 }
@@ -2344,11 +2345,11 @@ namespace ESTWSpurplanEditor
                 {
                     switch( protokollTyp )
                     {
-                        case ProtokollType.S88:
-                        case ProtokollType.DCC: return 16;
-                        case ProtokollType.RS: return 8;
+                        case HwPortProtokoll.S88:
+                        case HwPortProtokoll.DCC: return 16;
+                        case HwPortProtokoll.RS: return 8;
                         // Zimo inputs also allow 32 bits on the Zimo protocol and 8 on RS.
-                        case ProtokollType.Zimo: return 32;// 32 Bits = 4 Byte
+                        case HwPortProtokoll.Zimo: return 32;// 32 Bits = 4 Byte
                     }
                     return 8;
                 }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -1096,11 +1097,11 @@ namespace ESTWSpurplanEditor
                 panel.Bit = this.Bit;
                 panel.UsedBits = AnzahlZustaende;
                 panel.AnzBits = this.AnzBits;
-                Schaltmittelzustandtyp zustand = Schaltmittelzustandtyp.Undefined;
-                // Same rule as above: only names that exactly match a Schaltmittelzustandtyp
+                SwitchState zustand = SwitchState.Undefined;
+                // Same rule as above: only names that exactly match a SwitchState
                 // member get their own picture, and all others get Undefined.
-                if (Enum.IsDefined(typeof(Schaltmittelzustandtyp), names[i]))
-                    zustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), names[i]);
+                if (Enum.IsDefined(typeof(SwitchState), names[i]))
+                    zustand = (SwitchState)Enum.Parse(typeof(SwitchState), names[i]);
                 panel.Picture = sm.GetStatePicture(zustand);
 
                 if (stateMapping[names[i]] != null)
@@ -1702,10 +1703,10 @@ namespace ESTWSpurplanEditor
                 panel.Bit = this.Bit;
                 panel.UsedBits = AnzahlZustaende;
                 panel.AnzBits = this.AnzBits;
-                Lichtsignalbegriff begriff = Lichtsignalbegriff.undef;
-                // Names that are not exact Lichtsignalbegriff member names get the undef picture.
-                if (Enum.IsDefined(typeof(Lichtsignalbegriff), names[i]))
-                    begriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), names[i]);
+                SignalSign begriff = SignalSign.undef;
+                // Names that are not exact SignalSign member names get the undef picture.
+                if (Enum.IsDefined(typeof(SignalSign), names[i]))
+                    begriff = (SignalSign)Enum.Parse(typeof(SignalSign), names[i]);
                 // The picture follows the same mechanical-aspect flag as the defaults, so both
                 // change together.
                 panel.Picture = sg.GetStatePicture(begriff, ms_showMechSignalbilder);
@@ -1786,9 +1787,9 @@ namespace ESTWSpurplanEditor
                     HwPortStatePanel panel = tableLayoutPanel.Controls[index: i] as HwPortStatePanel;
                     if (panel != null)
                     {
-                        // Every panel's StateName must be a Lichtsignalbegriff name here.
+                        // Every panel's StateName must be a SignalSign name here.
                         // Enum.Parse throws for any other name, such as a "Zustand N" placeholder.
-                        Lichtsignalbegriff begriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), panel.StateName);
+                        SignalSign begriff = (SignalSign)Enum.Parse(typeof(SignalSign), panel.StateName);
                         panel.Picture = sg.GetStatePicture(begriff, ms_showMechSignalbilder);
                         // The default array is indexed by control position. It must have at least
                         // as many entries as there are panels, or this throws

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -16,7 +17,7 @@ namespace ESTWSpurplanEditor
     {
         private string itemField;
         private ItemChoiceType itemElementNameField;
-        private NextGruppeTypeVerbindungMit verbindungMitField;
+        private ConnectionPoint verbindungMitField;
 
         [XmlElementAttribute("BahnuebergangsgruppeREF", typeof(string), DataType="IDREF")]
         [XmlElementAttribute("ESTWwechsel", typeof(string))]
@@ -44,7 +45,7 @@ namespace ESTWSpurplanEditor
         }
 
         [XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public NextGruppeTypeVerbindungMit VerbindungMit
+        public ConnectionPoint VerbindungMit
         {
             get { return this.verbindungMitField; }
             set { this.verbindungMitField = value; }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 
 namespace ESTWSpurplanEditor
@@ -15,12 +16,12 @@ namespace ESTWSpurplanEditor
     [XmlTypeAttribute(AnonymousType=true)]
     public class SchaltmittelParameterFahrstrasseAktivitaet
     {
-        private Schaltmittelzustandtyp neuerZustandField;
+        private SwitchState neuerZustandField;
 
         private string zeitverzoegerungField;
 
         [XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public Schaltmittelzustandtyp NeuerZustand
+        public SwitchState NeuerZustand
         {
             get
             {

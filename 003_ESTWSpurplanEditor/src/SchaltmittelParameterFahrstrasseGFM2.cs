@@ -17,7 +17,7 @@ namespace ESTWSpurplanEditor
     {
         private BesetztFlankenType besetztZustandField;
 
-        private VerknuepfungType verknuepfungField;
+        private ESTW.Verknuepfung verknuepfungField;
 
         private string valueField;
 
@@ -35,7 +35,7 @@ namespace ESTWSpurplanEditor
         }
 
         [XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public VerknuepfungType Verknuepfung
+        public ESTW.Verknuepfung Verknuepfung
         {
             get
             {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -35,7 +36,7 @@ namespace ESTWSpurplanEditor
         private void buttonApply_Click(object sender, EventArgs e)
         {
             // Zeitwert in 100 Millisekunden
-            m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.Aktivitaet.NeuerZustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), (string)listBoxRequiredState.SelectedItem);
+            m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.Aktivitaet.NeuerZustand = (SwitchState)Enum.Parse(typeof(SwitchState), (string)listBoxRequiredState.SelectedItem);
             // An empty box is stored as "0". The regex in Validating also accepts the empty
             // string, so empty input reaches this point.
             m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.Aktivitaet.Zeitverzoegerung = "0";
@@ -117,14 +118,14 @@ namespace ESTWSpurplanEditor
             {
                 if (m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2 != null)
                 {
-                    m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung = VerknuepfungType.UND;
+                    m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung = ESTW.Verknuepfung.UND;
                 }
             }
             else
             {
                 if (m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2 != null)
                 {
-                    m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung = VerknuepfungType.ODER;
+                    m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung = ESTW.Verknuepfung.ODER;
                 }
             }
 
@@ -145,11 +146,11 @@ namespace ESTWSpurplanEditor
             //***********************************
             listBoxRequiredState.Items.Clear();
 
-            string[] strZustaende = Enum.GetNames(typeof(Schaltmittelzustandtyp));
+            string[] strZustaende = Enum.GetNames(typeof(SwitchState));
             listBoxRequiredState.Items.AddRange(strZustaende);
 
             // Info: Init wird vor dem Laden aufgerufen wird, danach steht 'm_schaltmittelWaehrendFahrstrasse' zur verfügung
-            Schaltmittelzustandtyp zustand = m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.Aktivitaet.NeuerZustand;
+            SwitchState zustand = m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.Aktivitaet.NeuerZustand;
             // Selection is done by name because the items are the strings from Enum.GetNames.
             listBoxRequiredState.SelectedItem = zustand.ToString();
 
@@ -261,7 +262,7 @@ namespace ESTWSpurplanEditor
                 radioButtonBesetztFrei2.Checked = true;
             }
 
-            if (m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2 != null && m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung == VerknuepfungType.UND)
+            if (m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2 != null && m_schaltmittelWaehrendFahrstrasse.WaehrendDerFahrt.GFM2.Verknuepfung == ESTW.Verknuepfung.UND)
             {
                 radioButtonUND.Checked = true;
             }

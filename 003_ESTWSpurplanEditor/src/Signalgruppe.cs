@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -792,14 +793,14 @@ namespace ESTWSpurplanEditor
 
                 }
 
-                Lichtsignalbegriff cEnum;
+                SignalSign cEnum;
                 //Fahrtbegriff bei Selbstblocksignal
                 if (m_objRef.IsSelbstblocksignalSpecified && checkBoxIsSelbstblocksignal.Checked)
                 {
                     if (listBoxSbkFahrtbegriff.SelectedIndex >= 0)
                     {
                         m_objRef.SbkFahrtbegriffSpecified = true;
-                        // If the item text is no Lichtsignalbegriff name, TryParse fails and cEnum
+                        // If the item text is no SignalSign name, TryParse fails and cEnum
                         // holds the enum's default value, which is then stored.
                         Enum.TryParse((string) listBoxSbkFahrtbegriff.SelectedItem, out cEnum);
                         m_objRef.SbkFahrtbegriff = cEnum;
@@ -807,13 +808,13 @@ namespace ESTWSpurplanEditor
                     else
                     {
                         m_objRef.SbkFahrtbegriffSpecified = false;
-                        m_objRef.SbkFahrtbegriff = Lichtsignalbegriff.undef;
+                        m_objRef.SbkFahrtbegriff = SignalSign.undef;
                     }
                 }
                 else
                 {
                     m_objRef.SbkFahrtbegriffSpecified = false;
-                    m_objRef.SbkFahrtbegriff = Lichtsignalbegriff.undef;
+                    m_objRef.SbkFahrtbegriff = SignalSign.undef;
                 }
 
                 //verkürzter Bremswegabstand (Zs8a) unterstuetzt

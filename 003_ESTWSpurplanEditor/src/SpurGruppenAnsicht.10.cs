@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -61,8 +62,8 @@ namespace ESTWSpurplanEditor
                     {
                         INextGruppe objNextGruppe;
                         INextGruppe objNextGruppeControl;
-                        NextGruppeTypeVerbindungMit objNextVerbindungOfGruppe;
-                        NextGruppeTypeVerbindungMit objNextVerbindung;
+                        ConnectionPoint objNextVerbindungOfGruppe;
+                        ConnectionPoint objNextVerbindung;
                         // Of the outputs, the connector held on the neighbour selects the branch,
                         // the other connector becomes the new slot's VerbindungMit, and
                         // objNextGruppeControl receives the neighbour's new connector.
@@ -76,7 +77,7 @@ namespace ESTWSpurplanEditor
                             {
                                 // A plain switch swaps only between CP2 and CP3. A link found on
                                 // any other connector is left as it is, and only the redraw runs.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     // A fresh NextGruppeType is built, so only Item,
                                     // ItemElementName and VerbindungMit carry over from the old
@@ -94,19 +95,19 @@ namespace ESTWSpurplanEditor
                                     // This updates the current group's side of the link so both
                                     // records name the same neighbour connector. Skipping it
                                     // leaves the two sides disagreeing about where they meet.
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     // Clearing the old slot keeps the link on exactly one
                                     // connector. Without it the neighbour would point at the
                                     // current group from both CP2 and CP3.
                                     objKomponente.NextGruppe2 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
                             }
@@ -115,16 +116,16 @@ namespace ESTWSpurplanEditor
                                 // A three-way switch rotates the link instead of swapping it: CP3
                                 // goes to CP2, CP2 to CP4 and CP4 to CP3. Three double-clicks
                                 // starting on CP2 pass through CP4 and CP3 and end on CP2 again.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     // CP2 moves on to CP4, not back to CP3, which is what turns
                                     // the three-way switch into a cycle rather than a pair.
@@ -132,17 +133,17 @@ namespace ESTWSpurplanEditor
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe2 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     // CP4 closes the cycle by moving into CP3.
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe4 = null;
                                 }
                             }
@@ -150,40 +151,40 @@ namespace ESTWSpurplanEditor
                             {
                                 // A crossing pairs CP1 with CP4 and CP2 with CP3. A link on CP1
                                 // moves to CP4, and a second double-click moves it back.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                 {
                                     objKomponente.NextGruppe4 = new NextGruppeType();
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe1 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     objKomponente.NextGruppe1 = new NextGruppeType();
                                     objKomponente.NextGruppe1.Item = m_objRef.ID;
                                     objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                     objKomponente.NextGruppe4 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe2 = null;
                                 }
                             }
@@ -191,40 +192,40 @@ namespace ESTWSpurplanEditor
                             {
                                 // A slip switch uses the same pairing as a crossing: CP1 with CP4
                                 // and CP2 with CP3.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                 {
                                     objKomponente.NextGruppe4 = new NextGruppeType();
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe1 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     objKomponente.NextGruppe1 = new NextGruppeType();
                                     objKomponente.NextGruppe1.Item = m_objRef.ID;
                                     objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                     objKomponente.NextGruppe4 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe2 = null;
                                 }
                             }
@@ -252,8 +253,8 @@ namespace ESTWSpurplanEditor
                     {
                         INextGruppe objNextGruppe;
                         INextGruppe objNextGruppeControl;
-                        NextGruppeTypeVerbindungMit objNextVerbindungOfGruppe;
-                        NextGruppeTypeVerbindungMit objNextVerbindung;
+                        ConnectionPoint objNextVerbindungOfGruppe;
+                        ConnectionPoint objNextVerbindung;
                         // The same outputs and the same null test as in the left handler decide
                         // whether anything moves.
                         FindIdenticalId(objKomponente, m_objRef, out objNextGruppe, out objNextGruppeControl, out objNextVerbindungOfGruppe, out objNextVerbindung);
@@ -261,7 +262,7 @@ namespace ESTWSpurplanEditor
                         {
                             if (objKomponente.Type == ESTWRootWeichengruppeType.Weiche)
                             {
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
@@ -269,16 +270,16 @@ namespace ESTWSpurplanEditor
                                     // cleared, as in the left handler.
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe2 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
                             }
@@ -286,110 +287,110 @@ namespace ESTWSpurplanEditor
                             {
                                 // Same rotation as the left handler: CP3 to CP2, CP2 to CP4, CP4
                                 // to CP3.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe4 = new NextGruppeType();
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe2 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe4 = null;
                                 }
                             }
                             else if (objKomponente.Type == ESTWRootWeichengruppeType.Kreuzung)
                             {
                                 // Same pairs as the left handler: CP1 with CP4 and CP2 with CP3.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                 {
                                     objKomponente.NextGruppe4 = new NextGruppeType();
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe1 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     objKomponente.NextGruppe1 = new NextGruppeType();
                                     objKomponente.NextGruppe1.Item = m_objRef.ID;
                                     objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                     objKomponente.NextGruppe4 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe2 = null;
                                 }
                             }
                             else if (objKomponente.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                             {
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                 {
                                     objKomponente.NextGruppe4 = new NextGruppeType();
                                     objKomponente.NextGruppe4.Item = m_objRef.ID;
                                     objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                     objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                     objKomponente.NextGruppe1 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                 {
                                     objKomponente.NextGruppe1 = new NextGruppeType();
                                     objKomponente.NextGruppe1.Item = m_objRef.ID;
                                     objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                     objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                     objKomponente.NextGruppe4 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                 {
                                     objKomponente.NextGruppe2 = new NextGruppeType();
                                     objKomponente.NextGruppe2.Item = m_objRef.ID;
                                     objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe3 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     objKomponente.NextGruppe3 = new NextGruppeType();
                                     objKomponente.NextGruppe3.Item = m_objRef.ID;
                                     objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                     objKomponente.NextGruppe2 = null;
                                 }
                             }
@@ -418,14 +419,14 @@ namespace ESTWSpurplanEditor
                     {
                             INextGruppe objNextGruppe;
                             INextGruppe objNextGruppeControl;
-                            NextGruppeTypeVerbindungMit objNextVerbindungOfGruppe;
-                            NextGruppeTypeVerbindungMit objNextVerbindung;
+                            ConnectionPoint objNextVerbindungOfGruppe;
+                            ConnectionPoint objNextVerbindung;
                             FindIdenticalId(objKomponente, m_objRef, out objNextGruppe, out objNextGruppeControl, out objNextVerbindungOfGruppe, out objNextVerbindung);
                             if (objNextGruppe != null && objNextGruppeControl != null)
                             {
                                 // A direction-change group swaps only between CP1 and CP2. Any
                                 // other connector leaves the group unchanged.
-                                if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                 {
                                     // Connector 1 is hidden once the link leaves CP1 and shown
                                     // again when the link returns, so the drawing follows the
@@ -439,10 +440,10 @@ namespace ESTWSpurplanEditor
                                     // The connector on the current group's side stays as found.
                                     // Only the neighbour's side moves from CP1 to CP2.
                                     objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                     objKomponente.NextGruppe1 = null;
                                 }
-                                else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                 {
                                     // Moving the link back onto CP1 makes connector 1 visible
                                     // again.
@@ -453,7 +454,7 @@ namespace ESTWSpurplanEditor
                                     // same order as in every other branch.
                                     objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                     objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                    objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                     objKomponente.NextGruppe2 = null;
                                 }
                             }
@@ -470,30 +471,30 @@ namespace ESTWSpurplanEditor
                         {
                             INextGruppe objNextGruppe;
                             INextGruppe objNextGruppeControl;
-                            NextGruppeTypeVerbindungMit objNextVerbindungOfGruppe;
-                            NextGruppeTypeVerbindungMit objNextVerbindung;
+                            ConnectionPoint objNextVerbindungOfGruppe;
+                            ConnectionPoint objNextVerbindung;
                             FindIdenticalId(objKomponente, m_objRef, out objNextGruppe, out objNextGruppeControl, out objNextVerbindungOfGruppe, out objNextVerbindung);
                             if (objNextGruppe != null && objNextGruppeControl != null)
                             {
                                 if (objKomponente.Type == ESTWRootWeichengruppeType.Weiche)
                                 {
                                     // A plain switch swaps between CP2 and CP3 only.
-                                    if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                    if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                     {
                                         objKomponente.NextGruppe3 = new NextGruppeType();
                                         objKomponente.NextGruppe3.Item = m_objRef.ID;
                                         objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                         objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                         objKomponente.NextGruppe2 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                     {
                                         objKomponente.NextGruppe2 = new NextGruppeType();
                                         objKomponente.NextGruppe2.Item = m_objRef.ID;
                                         objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                         objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                         objKomponente.NextGruppe3 = null;
                                     }
                                 }
@@ -501,111 +502,111 @@ namespace ESTWSpurplanEditor
                                 {
                                     // Rotation CP3 to CP2, CP2 to CP4, CP4 to CP3, as in the other
                                     // handlers.
-                                    if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                    if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                     {
                                         objKomponente.NextGruppe2 = new NextGruppeType();
                                         objKomponente.NextGruppe2.Item = m_objRef.ID;
                                         objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                         objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                         objKomponente.NextGruppe3 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                     {
                                         objKomponente.NextGruppe4 = new NextGruppeType();
                                         objKomponente.NextGruppe4.Item = m_objRef.ID;
                                         objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                         objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                         objKomponente.NextGruppe2 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                     {
                                         objKomponente.NextGruppe3 = new NextGruppeType();
                                         objKomponente.NextGruppe3.Item = m_objRef.ID;
                                         objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                         objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                         objKomponente.NextGruppe4 = null;
                                     }
                                 }
                                 else if (objKomponente.Type == ESTWRootWeichengruppeType.Kreuzung)
                                 {
                                     // Crossing pairs CP1 with CP4 and CP2 with CP3.
-                                    if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                    if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                     {
                                         objKomponente.NextGruppe4 = new NextGruppeType();
                                         objKomponente.NextGruppe4.Item = m_objRef.ID;
                                         objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                         objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                         objKomponente.NextGruppe1 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                     {
                                         objKomponente.NextGruppe1 = new NextGruppeType();
                                         objKomponente.NextGruppe1.Item = m_objRef.ID;
                                         objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                         objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                         objKomponente.NextGruppe4 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                     {
                                         objKomponente.NextGruppe2 = new NextGruppeType();
                                         objKomponente.NextGruppe2.Item = m_objRef.ID;
                                         objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                         objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                         objKomponente.NextGruppe3 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                     {
                                         objKomponente.NextGruppe3 = new NextGruppeType();
                                         objKomponente.NextGruppe3.Item = m_objRef.ID;
                                         objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                         objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                         objKomponente.NextGruppe2 = null;
                                     }
                                 }
                                 else if (objKomponente.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                                 {
                                     // Slip switch, same pairs as the crossing.
-                                    if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP1)
+                                    if (objNextVerbindungOfGruppe == ConnectionPoint.CP1)
                                     {
                                         objKomponente.NextGruppe4 = new NextGruppeType();
                                         objKomponente.NextGruppe4.Item = m_objRef.ID;
                                         objKomponente.NextGruppe4.ItemElementName = objKomponente.NextGruppe1.ItemElementName;
                                         objKomponente.NextGruppe4.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP4;
                                         objKomponente.NextGruppe1 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP4)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP4)
                                     {
                                         objKomponente.NextGruppe1 = new NextGruppeType();
                                         objKomponente.NextGruppe1.Item = m_objRef.ID;
                                         objKomponente.NextGruppe1.ItemElementName = objKomponente.NextGruppe4.ItemElementName;
                                         objKomponente.NextGruppe1.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP1;
                                         objKomponente.NextGruppe4 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP3)
                                     {
                                         objKomponente.NextGruppe2 = new NextGruppeType();
                                         objKomponente.NextGruppe2.Item = m_objRef.ID;
                                         objKomponente.NextGruppe2.ItemElementName = objKomponente.NextGruppe3.ItemElementName;
                                         objKomponente.NextGruppe2.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP2;
                                         objKomponente.NextGruppe3 = null;
                                     }
-                                    else if (objNextVerbindungOfGruppe == NextGruppeTypeVerbindungMit.CP2)
+                                    else if (objNextVerbindungOfGruppe == ConnectionPoint.CP2)
                                     {
                                         objKomponente.NextGruppe3 = new NextGruppeType();
                                         objKomponente.NextGruppe3.Item = m_objRef.ID;
                                         objKomponente.NextGruppe3.ItemElementName = objKomponente.NextGruppe2.ItemElementName;
                                         objKomponente.NextGruppe3.VerbindungMit = objNextVerbindung;
-                                        objNextGruppeControl.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                        objNextGruppeControl.VerbindungMit = ConnectionPoint.CP3;
                                         objKomponente.NextGruppe2 = null;
                                     }
                                 }

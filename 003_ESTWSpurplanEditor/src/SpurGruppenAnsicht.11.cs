@@ -1,3 +1,4 @@
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
     using EditorInterfaces;
@@ -20,8 +21,8 @@ namespace ESTWSpurplanEditor
                 {
                     INextGruppe next1;
                     INextGruppe next2;
-                    NextGruppeTypeVerbindungMit c1;
-                    NextGruppeTypeVerbindungMit c2;
+                    ConnectionPoint c1;
+                    ConnectionPoint c2;
                     // FindIdenticalId fills the out values. As they are used here, c1 is the port
                     // of the root group that holds the link to m_objRef. c2 is the port on
                     // m_objRef's side, and next2 is m_objRef's link back to the root group. If
@@ -32,7 +33,7 @@ namespace ESTWSpurplanEditor
                         // A direction-change group swaps its link between CP1 and CP2. Each
                         // double-click moves it to the other port, so two double-clicks restore
                         // the original state.
-                        if (c1 == NextGruppeTypeVerbindungMit.CP1)//NextGruppe1
+                        if (c1 == ConnectionPoint.CP1)//NextGruppe1
                         {
                             // IsShowConnector1 follows which port is in use: it is false while the
                             // link sits in NextGruppe2 and true while it sits in NextGruppe1.
@@ -47,17 +48,17 @@ namespace ESTWSpurplanEditor
                             // The neighbour's back link has to name the root group's new port.
                             // Without this line the two sides of the connection would point at
                             // different ports.
-                            next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                            next2.VerbindungMit = ConnectionPoint.CP2;
                             rootGW.NextGruppe1 = null;
                         }
-                        else if (c1 == NextGruppeTypeVerbindungMit.CP2)//NextGruppe2
+                        else if (c1 == ConnectionPoint.CP2)//NextGruppe2
                         {
                             rootGW.IsShowConnector1 = true;
                             rootGW.NextGruppe1 = new NextGruppeType();
                             rootGW.NextGruppe1.Item = m_objRef.ID;
                             rootGW.NextGruppe1.ItemElementName = rootGW.NextGruppe2.ItemElementName;
                             rootGW.NextGruppe1.VerbindungMit = c2;
-                            next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                            next2.VerbindungMit = ConnectionPoint.CP1;
                             rootGW.NextGruppe2 = null;
                         }
                     }
@@ -72,8 +73,8 @@ namespace ESTWSpurplanEditor
                     {
                         INextGruppe next1;
                         INextGruppe next2;
-                        NextGruppeTypeVerbindungMit c1;
-                        NextGruppeTypeVerbindungMit c2;
+                        ConnectionPoint c1;
+                        ConnectionPoint c2;
                         FindIdenticalId(rootWE, m_objRef, out next1, out next2, out c1, out c2);
                         if (next1 != null && next2 != null)
                         {
@@ -81,37 +82,37 @@ namespace ESTWSpurplanEditor
                             // CP1 matches no branch and stays where it is.
                             if (rootWE.Type == ESTWRootWeichengruppeType.Weiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
 
                                     // The link moves from CP2 to CP4 here, not back to CP3. This
@@ -121,94 +122,94 @@ namespace ESTWSpurplanEditor
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe2 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe4 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Kreuzung)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (c1 == ConnectionPoint.CP1)
                                 {
                                     rootWE.NextGruppe4 = new NextGruppeType();
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe1.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe1 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe1 = new NextGruppeType();
                                     rootWE.NextGruppe1.Item = m_objRef.ID;
                                     rootWE.NextGruppe1.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe1.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    next2.VerbindungMit = ConnectionPoint.CP1;
                                     rootWE.NextGruppe4 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (c1 == ConnectionPoint.CP1)
                                 {
                                     rootWE.NextGruppe4 = new NextGruppeType();
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe1.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe1 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe1 = new NextGruppeType();
                                     rootWE.NextGruppe1.Item = m_objRef.ID;
                                     rootWE.NextGruppe1.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe1.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    next2.VerbindungMit = ConnectionPoint.CP1;
                                     rootWE.NextGruppe4 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
                             }
@@ -234,14 +235,14 @@ namespace ESTWSpurplanEditor
                 {
                     INextGruppe next1;
                     INextGruppe next2;
-                    NextGruppeTypeVerbindungMit c1;
-                    NextGruppeTypeVerbindungMit c2;
+                    ConnectionPoint c1;
+                    ConnectionPoint c2;
                     // As in the upper-right handler, c1 is the root group's port, c2 is the port
                     // on m_objRef's side, and next2 is the neighbour's back link.
                     FindIdenticalId(rootGW, m_objRef, out next1, out next2, out c1, out c2);
                     if (next1 != null && next2 != null)
                     {
-                        if (c1 == NextGruppeTypeVerbindungMit.CP1)//NextGruppe1
+                        if (c1 == ConnectionPoint.CP1)//NextGruppe1
                         {
                             rootGW.IsShowConnector1 = false;
                             // The new link is created before the old one is cleared, because
@@ -250,17 +251,17 @@ namespace ESTWSpurplanEditor
                             rootGW.NextGruppe2.Item = m_objRef.ID;
                             rootGW.NextGruppe2.ItemElementName = rootGW.NextGruppe1.ItemElementName;
                             rootGW.NextGruppe2.VerbindungMit = c2;
-                            next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                            next2.VerbindungMit = ConnectionPoint.CP2;
                             rootGW.NextGruppe1 = null;
                         }
-                        else if (c1 == NextGruppeTypeVerbindungMit.CP2)//NextGruppe2
+                        else if (c1 == ConnectionPoint.CP2)//NextGruppe2
                         {
                             rootGW.IsShowConnector1 = true;
                             rootGW.NextGruppe1 = new NextGruppeType();
                             rootGW.NextGruppe1.Item = m_objRef.ID;
                             rootGW.NextGruppe1.ItemElementName = rootGW.NextGruppe2.ItemElementName;
                             rootGW.NextGruppe1.VerbindungMit = c2;
-                            next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                            next2.VerbindungMit = ConnectionPoint.CP1;
                             rootGW.NextGruppe2 = null;
                         }
                     }
@@ -274,45 +275,45 @@ namespace ESTWSpurplanEditor
                     {
                         INextGruppe next1;
                         INextGruppe next2;
-                        NextGruppeTypeVerbindungMit c1;
-                        NextGruppeTypeVerbindungMit c2;
+                        ConnectionPoint c1;
+                        ConnectionPoint c2;
                         FindIdenticalId(rootWE, m_objRef, out next1, out next2, out c1, out c2);
                         if (next1 != null && next2 != null)
                         {
 
                             if (rootWE.Type == ESTWRootWeichengruppeType.Weiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
 
                                     // The three-way rotation runs CP3 to CP2, CP2 to CP4, then CP4
@@ -321,95 +322,95 @@ namespace ESTWSpurplanEditor
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe2 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe4 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Kreuzung)
                             {
                                 // The crossing swaps are CP1 with CP4 and CP2 with CP3.
-                                if (c1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (c1 == ConnectionPoint.CP1)
                                 {
                                     rootWE.NextGruppe4 = new NextGruppeType();
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe1.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe1 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe1 = new NextGruppeType();
                                     rootWE.NextGruppe1.Item = m_objRef.ID;
                                     rootWE.NextGruppe1.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe1.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    next2.VerbindungMit = ConnectionPoint.CP1;
                                     rootWE.NextGruppe4 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
                             }
                             else if (rootWE.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                             {
-                                if (c1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (c1 == ConnectionPoint.CP1)
                                 {
                                     rootWE.NextGruppe4 = new NextGruppeType();
                                     rootWE.NextGruppe4.Item = m_objRef.ID;
                                     rootWE.NextGruppe4.ItemElementName = rootWE.NextGruppe1.ItemElementName;
                                     rootWE.NextGruppe4.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    next2.VerbindungMit = ConnectionPoint.CP4;
                                     rootWE.NextGruppe1 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (c1 == ConnectionPoint.CP4)
                                 {
                                     rootWE.NextGruppe1 = new NextGruppeType();
                                     rootWE.NextGruppe1.Item = m_objRef.ID;
                                     rootWE.NextGruppe1.ItemElementName = rootWE.NextGruppe4.ItemElementName;
                                     rootWE.NextGruppe1.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    next2.VerbindungMit = ConnectionPoint.CP1;
                                     rootWE.NextGruppe4 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (c1 == ConnectionPoint.CP3)
                                 {
                                     rootWE.NextGruppe2 = new NextGruppeType();
                                     rootWE.NextGruppe2.Item = m_objRef.ID;
                                     rootWE.NextGruppe2.ItemElementName = rootWE.NextGruppe3.ItemElementName;
                                     rootWE.NextGruppe2.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    next2.VerbindungMit = ConnectionPoint.CP2;
                                     rootWE.NextGruppe3 = null;
                                 }
-                                else if (c1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (c1 == ConnectionPoint.CP2)
                                 {
                                     rootWE.NextGruppe3 = new NextGruppeType();
                                     rootWE.NextGruppe3.Item = m_objRef.ID;
                                     rootWE.NextGruppe3.ItemElementName = rootWE.NextGruppe2.ItemElementName;
                                     rootWE.NextGruppe3.VerbindungMit = c2;
-                                    next2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    next2.VerbindungMit = ConnectionPoint.CP3;
                                     rootWE.NextGruppe2 = null;
                                 }
                             }
@@ -534,7 +535,7 @@ namespace ESTWSpurplanEditor
                                 root.NextGruppe2 = new NextGruppeType
                                 {
                                     ItemElementName = ItemChoiceType.ESTWwechsel,
-                                    VerbindungMit = NextGruppeTypeVerbindungMit.CPESTWwechsel,
+                                    VerbindungMit = ConnectionPoint.CPESTWwechsel,
 
                                     Item = ""
                                 };
@@ -544,7 +545,7 @@ namespace ESTWSpurplanEditor
                                 root.NextGruppe1 = new NextGruppeType
                                 {
                                     ItemElementName = ItemChoiceType.ESTWwechsel,
-                                    VerbindungMit = NextGruppeTypeVerbindungMit.CPESTWwechsel,
+                                    VerbindungMit = ConnectionPoint.CPESTWwechsel,
                                     Item = ""
                                 };
                             }
@@ -606,7 +607,7 @@ namespace ESTWSpurplanEditor
                                     root.NextGruppe2 = new NextGruppeType
                                     {
                                         ItemElementName = ItemChoiceType.ESTWwechsel,
-                                        VerbindungMit = NextGruppeTypeVerbindungMit.CPESTWwechsel,
+                                        VerbindungMit = ConnectionPoint.CPESTWwechsel,
                                         Item = ""
                                     };
                                 }
@@ -615,7 +616,7 @@ namespace ESTWSpurplanEditor
                                     root.NextGruppe1 = new NextGruppeType
                                     {
                                         ItemElementName = ItemChoiceType.ESTWwechsel,
-                                        VerbindungMit = NextGruppeTypeVerbindungMit.CPESTWwechsel,
+                                        VerbindungMit = ConnectionPoint.CPESTWwechsel,
                                         Item = ""
                                     };
                                 }

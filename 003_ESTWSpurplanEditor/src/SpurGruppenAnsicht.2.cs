@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
 	/// <summary>
@@ -12,22 +13,22 @@ namespace ESTWSpurplanEditor
         /// Shows the connection button and labels it with the enum name minus its first two
         /// characters. Every name passed here must therefore be at least two characters long.
         /// </summary>
-        private void SetConnectionPoint(Control bt,NextGruppeTypeVerbindungMit vbtyp)
+        private void SetConnectionPoint(Control bt,ConnectionPoint vbtyp)
         {
             bt.Visible = true;
             // Three names are first swapped for short forms so their labels fit the button.
             // CPESTWwechsel becomes "<>", CPSchlitten1 becomes "S1" and CPSchlitten2 becomes "S2".
             // Any other name keeps everything after its first two characters.
             string paratext = vbtyp.ToString();
-            if (paratext == NextGruppeTypeVerbindungMit.CPESTWwechsel.ToString())
+            if (paratext == ConnectionPoint.CPESTWwechsel.ToString())
             {
                 paratext = "CP<>";
             }
-            else if(paratext == NextGruppeTypeVerbindungMit.CPSchlitten1.ToString())
+            else if(paratext == ConnectionPoint.CPSchlitten1.ToString())
             {
                 paratext = "CPS1";
             }
-            else if (paratext == NextGruppeTypeVerbindungMit.CPSchlitten2.ToString())
+            else if (paratext == ConnectionPoint.CPSchlitten2.ToString())
             {
                 paratext = "CPS2";
             }

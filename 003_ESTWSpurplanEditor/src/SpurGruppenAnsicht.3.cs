@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using EditorInterfaces;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -360,7 +361,7 @@ namespace ESTWSpurplanEditor
                                     // AddCpInNextGruppe is given CP3 for this switch's side, and
                                     // its result records the partner's connection side that now
                                     // points back here.
-                                    tmpESTWRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, NextGruppeTypeVerbindungMit.CP3);
+                                    tmpESTWRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, ConnectionPoint.CP3);
                                     // Setting this marks the plan as changed, so the edit counts
                                     // as unsaved.
                                     m_parentCtrl.ValueChanged = true;
@@ -392,7 +393,7 @@ namespace ESTWSpurplanEditor
                                     tmpESTWRootWeichengruppe.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(objData);
                                     // This is the same linking as for Item3linksoben: both
                                     // mounting directions place the upper-left side on slot 3.
-                                    tmpESTWRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, NextGruppeTypeVerbindungMit.CP3);
+                                    tmpESTWRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, ConnectionPoint.CP3);
                                     m_parentCtrl.ValueChanged = true;
 
                                     ESTWRootRichtungswechselgruppe tmp = objData as ESTWRootRichtungswechselgruppe;
@@ -421,7 +422,7 @@ namespace ESTWSpurplanEditor
                                     tmpESTWRootWeichengruppe.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(objData);
                                     // CP4 tells the partner it is joined to this switch's fourth
                                     // connection point.
-                                    tmpESTWRootWeichengruppe.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, NextGruppeTypeVerbindungMit.CP4);
+                                    tmpESTWRootWeichengruppe.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksOben, objData, ConnectionPoint.CP4);
                                     m_parentCtrl.ValueChanged = true;
                                     
                                     ESTWRootRichtungswechselgruppe tmp = objData as ESTWRootRichtungswechselgruppe;

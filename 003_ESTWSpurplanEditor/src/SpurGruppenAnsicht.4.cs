@@ -10,6 +10,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using ESTWCtrlLib;
 using ESTWSpurplanEditor.InstallHelper;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -23,7 +24,7 @@ namespace ESTWSpurplanEditor
         /// connectionPointPosition. In some cases the user is asked in a dialog. An element class
         /// not listed below gets no link at all and only receives CPESTWwechsel.
         /// </summary>
-        private NextGruppeTypeVerbindungMit AddCpInNextGruppe(ConnectionPointPosition connectionPointPosition, IUniqueID o, NextGruppeTypeVerbindungMit cp)
+        private ConnectionPoint AddCpInNextGruppe(ConnectionPointPosition connectionPointPosition, IUniqueID o, ConnectionPoint cp)
         {
             // Weiche
             if (o is ESTWRootWeichengruppe)
@@ -46,10 +47,10 @@ namespace ESTWSpurplanEditor
                             // The flag pattern (false, true, true, false) appears wherever the
                             // only outcomes are CP2 and CP3. The pattern (true, false, false,
                             // true) appears with CP1 and CP4.
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
                             // Only an explicit CP2 answer lands in NextGruppe2. Every other value
                             // the dialog returns falls to the else and writes NextGruppe3.
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 // Each branch assigns a fresh NextGruppeType before filling it in.
                                 // Any link the slot held before is therefore dropped, not merged.
@@ -60,7 +61,7 @@ namespace ESTWSpurplanEditor
                                 // the connection point of m_objRef that this slot meets.
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -68,7 +69,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -78,14 +79,14 @@ namespace ESTWSpurplanEditor
                         // CpLinksOben.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -93,7 +94,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -103,14 +104,14 @@ namespace ESTWSpurplanEditor
                         // assigned without asking.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -118,7 +119,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -130,7 +131,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 // 3wege
@@ -142,15 +143,15 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
                             // Only CP2 is tested, so any other answer ends in NextGruppe3.
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -158,7 +159,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -166,14 +167,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -181,7 +182,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -189,14 +190,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -204,7 +205,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -215,7 +216,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 // 3wege
@@ -227,14 +228,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -242,7 +243,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -251,14 +252,14 @@ namespace ESTWSpurplanEditor
                         // CpRechtsUnten gets the same CP2/CP3 question as CpRechtsOben.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -266,7 +267,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -275,14 +276,14 @@ namespace ESTWSpurplanEditor
                         // A straight right join also asks, with the same flags.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -290,7 +291,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -301,7 +302,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 // 3wege
@@ -313,14 +314,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -328,7 +329,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -336,14 +337,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -351,7 +352,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -359,14 +360,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -374,7 +375,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -386,7 +387,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 // mLS/mSH
@@ -399,14 +400,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -414,7 +415,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -422,14 +423,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -437,7 +438,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -446,14 +447,14 @@ namespace ESTWSpurplanEditor
                         // CpLinks is grouped with the other left positions and offered CP2 or CP3.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -461,7 +462,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -471,15 +472,15 @@ namespace ESTWSpurplanEditor
                         // match.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
                             // Only CP1 is tested. Any other answer writes NextGruppe4.
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -487,7 +488,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -496,14 +497,14 @@ namespace ESTWSpurplanEditor
                         // CpRechtsUnten is offered the same CP1/CP4 pair as CpRechtsOben.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -511,7 +512,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -521,14 +522,14 @@ namespace ESTWSpurplanEditor
                         // get the CP1/CP4 question.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -536,7 +537,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -550,15 +551,15 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
                             // Anything other than CP1 writes NextGruppe4.
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -566,7 +567,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -574,14 +575,14 @@ namespace ESTWSpurplanEditor
                     {
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -589,7 +590,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -598,14 +599,14 @@ namespace ESTWSpurplanEditor
                         // CpLinks shares the CP1/CP4 question with the other left positions.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, true, false, false, true);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                             {
                                 obj.NextGruppe1 = new NextGruppeType();
                                 obj.NextGruppe1.Item = m_objRef.ID;
                                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe1.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP1;
+                                return ConnectionPoint.CP1;
                             }
                             else
                             {
@@ -613,7 +614,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe4.Item = m_objRef.ID;
                                 obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe4.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP4;
+                                return ConnectionPoint.CP4;
                             }
                         }
                     }
@@ -622,14 +623,14 @@ namespace ESTWSpurplanEditor
                         // The right side of this orientation offers CP2 or CP3.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -637,7 +638,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -646,14 +647,14 @@ namespace ESTWSpurplanEditor
                         // CpRechtsUnten is offered the same CP2/CP3 pair.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -661,7 +662,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -670,14 +671,14 @@ namespace ESTWSpurplanEditor
                         // Any position not named above gets the right-hand CP2/CP3 question.
                         using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                         {
-                            NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
-                            if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                            ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, false);
+                            if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                             {
                                 obj.NextGruppe2 = new NextGruppeType();
                                 obj.NextGruppe2.Item = m_objRef.ID;
                                 obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe2.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP2;
+                                return ConnectionPoint.CP2;
                             }
                             else
                             {
@@ -685,7 +686,7 @@ namespace ESTWSpurplanEditor
                                 obj.NextGruppe3.Item = m_objRef.ID;
                                 obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                 obj.NextGruppe3.VerbindungMit = cp;
-                                return NextGruppeTypeVerbindungMit.CP3;
+                                return ConnectionPoint.CP3;
                             }
                         }
                     }
@@ -709,22 +710,22 @@ namespace ESTWSpurplanEditor
                                 {
                                     // The flag pattern (false, true, true, true) goes with a
                                     // three-way answer: CP2, CP3, or otherwise CP4.
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if(nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if(nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -734,7 +735,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -744,22 +745,22 @@ namespace ESTWSpurplanEditor
                                 // three-way question.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -767,7 +768,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -778,22 +779,22 @@ namespace ESTWSpurplanEditor
                                 // this side.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -801,7 +802,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -813,7 +814,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                     else if (connectionPointPosition == ConnectionPointPosition.CpLinksUnten)
@@ -828,22 +829,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -851,7 +852,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -861,22 +862,22 @@ namespace ESTWSpurplanEditor
                                 // again with the same question.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -884,7 +885,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -894,22 +895,22 @@ namespace ESTWSpurplanEditor
                                 // question.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -917,7 +918,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -929,7 +930,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                     else if (connectionPointPosition == ConnectionPointPosition.CpLinks)
@@ -942,22 +943,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -965,7 +966,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -973,22 +974,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -996,7 +997,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1004,22 +1005,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1027,7 +1028,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1035,22 +1036,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1058,7 +1059,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1068,22 +1069,22 @@ namespace ESTWSpurplanEditor
                                 // slots.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1091,7 +1092,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1103,7 +1104,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                     else if(connectionPointPosition == ConnectionPointPosition.CpRechtsOben || connectionPointPosition == ConnectionPointPosition.CpRechtsUnten)
@@ -1113,7 +1114,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else
                     {
@@ -1122,7 +1123,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 else if (obj.ChangeIcon == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
@@ -1135,7 +1136,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else if (connectionPointPosition == ConnectionPointPosition.CpLinks)
                     {
@@ -1144,7 +1145,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else if (connectionPointPosition == ConnectionPointPosition.CpRechtsOben)
                     {
@@ -1158,22 +1159,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1181,7 +1182,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1191,22 +1192,22 @@ namespace ESTWSpurplanEditor
                                 // question.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1214,7 +1215,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1224,22 +1225,22 @@ namespace ESTWSpurplanEditor
                                 // way.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1247,7 +1248,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1260,7 +1261,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                     else if (connectionPointPosition == ConnectionPointPosition.CpRechtsUnten)
@@ -1273,22 +1274,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1296,7 +1297,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1304,22 +1305,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1327,7 +1328,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1337,22 +1338,22 @@ namespace ESTWSpurplanEditor
                                 // question.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1360,7 +1361,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1372,7 +1373,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                     else
@@ -1387,22 +1388,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1410,7 +1411,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1418,22 +1419,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1441,7 +1442,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1449,22 +1450,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1472,7 +1473,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1480,22 +1481,22 @@ namespace ESTWSpurplanEditor
                             {
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1503,7 +1504,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1513,22 +1514,22 @@ namespace ESTWSpurplanEditor
                                 // three-way choice.
                                 using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                                 {
-                                    NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
-                                    if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                                    ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj.Type, obj.Einbaurichtung, false, true, true, true);
+                                    if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                                     {
                                         obj.NextGruppe2 = new NextGruppeType();
                                         obj.NextGruppe2.Item = m_objRef.ID;
                                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe2.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP2;
+                                        return ConnectionPoint.CP2;
                                     }
-                                    else if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP3)
+                                    else if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP3)
                                     {
                                         obj.NextGruppe3 = new NextGruppeType();
                                         obj.NextGruppe3.Item = m_objRef.ID;
                                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe3.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP3;
+                                        return ConnectionPoint.CP3;
                                     }
                                     else
                                     {
@@ -1536,7 +1537,7 @@ namespace ESTWSpurplanEditor
                                         obj.NextGruppe4.Item = m_objRef.ID;
                                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                                         obj.NextGruppe4.VerbindungMit = cp;
-                                        return NextGruppeTypeVerbindungMit.CP4;
+                                        return ConnectionPoint.CP4;
                                     }
                                 }
                             }
@@ -1549,7 +1550,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                 }
@@ -1570,7 +1571,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos2)
                         {
@@ -1579,7 +1580,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe4.Item = m_objRef.ID;
                             obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe4.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP4;
+                            return ConnectionPoint.CP4;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos3)
                         {
@@ -1587,7 +1588,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe6.Item = m_objRef.ID;
                             obj.NextGruppe6.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe6.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP6;
+                            return ConnectionPoint.CP6;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos4)
                         {
@@ -1595,7 +1596,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe8.Item = m_objRef.ID;
                             obj.NextGruppe8.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe8.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP8;
+                            return ConnectionPoint.CP8;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos5)
                         {
@@ -1603,7 +1604,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe10.Item = m_objRef.ID;
                             obj.NextGruppe10.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe10.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP10;
+                            return ConnectionPoint.CP10;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos6)
                         {
@@ -1611,7 +1612,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe12.Item = m_objRef.ID;
                             obj.NextGruppe12.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe12.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP12;
+                            return ConnectionPoint.CP12;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos7)
                         {
@@ -1619,7 +1620,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe14.Item = m_objRef.ID;
                             obj.NextGruppe14.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe14.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP14;
+                            return ConnectionPoint.CP14;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos8)
                         {
@@ -1627,7 +1628,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe16.Item = m_objRef.ID;
                             obj.NextGruppe16.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe16.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP16;
+                            return ConnectionPoint.CP16;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos9)
                         {
@@ -1635,7 +1636,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe18.Item = m_objRef.ID;
                             obj.NextGruppe18.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe18.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP18;
+                            return ConnectionPoint.CP18;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos10)
                         {
@@ -1643,7 +1644,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe20.Item = m_objRef.ID;
                             obj.NextGruppe20.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe20.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP20;
+                            return ConnectionPoint.CP20;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos11)
                         {
@@ -1651,7 +1652,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe22.Item = m_objRef.ID;
                             obj.NextGruppe22.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe22.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP22;
+                            return ConnectionPoint.CP22;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos12)
                         {
@@ -1659,7 +1660,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe24.Item = m_objRef.ID;
                             obj.NextGruppe24.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe24.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP24;
+                            return ConnectionPoint.CP24;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
@@ -1669,7 +1670,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppeSchlitten1.Item = m_objRef.ID;
                             obj.NextGruppeSchlitten1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppeSchlitten1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CPSchlitten1;
+                            return ConnectionPoint.CPSchlitten1;
                         }
                         else
                         {
@@ -1679,7 +1680,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppeSchlitten2.Item = m_objRef.ID;
                             obj.NextGruppeSchlitten2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppeSchlitten2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CPSchlitten2;
+                            return ConnectionPoint.CPSchlitten2;
                         }
                     }
                     else
@@ -1693,7 +1694,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe1.Item = m_objRef.ID;
                             obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP1;
+                            return ConnectionPoint.CP1;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos2)
                         {
@@ -1702,7 +1703,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe3.Item = m_objRef.ID;
                             obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe3.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP3;
+                            return ConnectionPoint.CP3;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos3)
                         {
@@ -1710,7 +1711,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe5.Item = m_objRef.ID;
                             obj.NextGruppe5.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe5.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP5;
+                            return ConnectionPoint.CP5;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos4)
                         {
@@ -1718,7 +1719,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe7.Item = m_objRef.ID;
                             obj.NextGruppe7.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe7.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP7;
+                            return ConnectionPoint.CP7;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos5)
                         {
@@ -1726,7 +1727,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe9.Item = m_objRef.ID;
                             obj.NextGruppe9.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe9.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP9;
+                            return ConnectionPoint.CP9;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos6)
                         {
@@ -1734,7 +1735,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe11.Item = m_objRef.ID;
                             obj.NextGruppe11.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe11.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP11;
+                            return ConnectionPoint.CP11;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos7)
                         {
@@ -1742,7 +1743,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe13.Item = m_objRef.ID;
                             obj.NextGruppe13.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe13.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP13;
+                            return ConnectionPoint.CP13;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos8)
                         {
@@ -1750,7 +1751,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe15.Item = m_objRef.ID;
                             obj.NextGruppe15.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe15.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP15;
+                            return ConnectionPoint.CP15;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos9)
                         {
@@ -1758,7 +1759,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe17.Item = m_objRef.ID;
                             obj.NextGruppe17.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe17.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP17;
+                            return ConnectionPoint.CP17;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos10)
                         {
@@ -1766,7 +1767,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe19.Item = m_objRef.ID;
                             obj.NextGruppe19.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe19.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP19;
+                            return ConnectionPoint.CP19;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos11)
                         {
@@ -1774,7 +1775,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe21.Item = m_objRef.ID;
                             obj.NextGruppe21.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe21.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP21;
+                            return ConnectionPoint.CP21;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos12)
                         {
@@ -1782,7 +1783,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe23.Item = m_objRef.ID;
                             obj.NextGruppe23.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe23.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP23;
+                            return ConnectionPoint.CP23;
                         }
                         else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
@@ -1791,7 +1792,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppeSchlitten1.Item = m_objRef.ID;
                             obj.NextGruppeSchlitten1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppeSchlitten1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CPSchlitten1;
+                            return ConnectionPoint.CPSchlitten1;
                         }
                         else
                         {
@@ -1801,7 +1802,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppeSchlitten2.Item = m_objRef.ID;
                             obj.NextGruppeSchlitten2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppeSchlitten2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CPSchlitten2;
+                            return ConnectionPoint.CPSchlitten2;
                         }
                     }
                 }
@@ -1817,7 +1818,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos2)
                     {
@@ -1825,7 +1826,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos3)
                     {
@@ -1833,7 +1834,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe3.Item = m_objRef.ID;
                         obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe3.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP3;
+                        return ConnectionPoint.CP3;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos4)
                     {
@@ -1841,7 +1842,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe4.Item = m_objRef.ID;
                         obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe4.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP4;
+                        return ConnectionPoint.CP4;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos5)
                     {
@@ -1849,7 +1850,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe5.Item = m_objRef.ID;
                         obj.NextGruppe5.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe5.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP5;
+                        return ConnectionPoint.CP5;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos6)
                     {
@@ -1857,7 +1858,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe6.Item = m_objRef.ID;
                         obj.NextGruppe6.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe6.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP6;
+                        return ConnectionPoint.CP6;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos7)
                     {
@@ -1865,7 +1866,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe7.Item = m_objRef.ID;
                         obj.NextGruppe7.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe7.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP7;
+                        return ConnectionPoint.CP7;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos8)
                     {
@@ -1873,7 +1874,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe8.Item = m_objRef.ID;
                         obj.NextGruppe8.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe8.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP8;
+                        return ConnectionPoint.CP8;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos9)
                     {
@@ -1881,7 +1882,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe9.Item = m_objRef.ID;
                         obj.NextGruppe9.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe9.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP9;
+                        return ConnectionPoint.CP9;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos10)
                     {
@@ -1889,7 +1890,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe10.Item = m_objRef.ID;
                         obj.NextGruppe10.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe10.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP10;
+                        return ConnectionPoint.CP10;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos11)
                     {
@@ -1897,7 +1898,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe11.Item = m_objRef.ID;
                         obj.NextGruppe11.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe11.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP11;
+                        return ConnectionPoint.CP11;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos12)
                     {
@@ -1905,7 +1906,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe12.Item = m_objRef.ID;
                         obj.NextGruppe12.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe12.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP12;
+                        return ConnectionPoint.CP12;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos13)
                     {
@@ -1913,7 +1914,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe13.Item = m_objRef.ID;
                         obj.NextGruppe13.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe13.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP13;
+                        return ConnectionPoint.CP13;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos14)
                     {
@@ -1921,7 +1922,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe14.Item = m_objRef.ID;
                         obj.NextGruppe14.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe14.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP14;
+                        return ConnectionPoint.CP14;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos15)
                     {
@@ -1929,7 +1930,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe15.Item = m_objRef.ID;
                         obj.NextGruppe15.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe15.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP15;
+                        return ConnectionPoint.CP15;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos16)
                     {
@@ -1937,7 +1938,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe16.Item = m_objRef.ID;
                         obj.NextGruppe16.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe16.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP16;
+                        return ConnectionPoint.CP16;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos17)
                     {
@@ -1945,7 +1946,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe17.Item = m_objRef.ID;
                         obj.NextGruppe17.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe17.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP17;
+                        return ConnectionPoint.CP17;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos18)
                     {
@@ -1953,7 +1954,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe18.Item = m_objRef.ID;
                         obj.NextGruppe18.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe18.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP18;
+                        return ConnectionPoint.CP18;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos19)
                     {
@@ -1961,7 +1962,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe19.Item = m_objRef.ID;
                         obj.NextGruppe19.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe19.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP19;
+                        return ConnectionPoint.CP19;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos20)
                     {
@@ -1969,7 +1970,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe20.Item = m_objRef.ID;
                         obj.NextGruppe20.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe20.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP20;
+                        return ConnectionPoint.CP20;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos21)
                     {
@@ -1977,7 +1978,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe21.Item = m_objRef.ID;
                         obj.NextGruppe21.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe21.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP21;
+                        return ConnectionPoint.CP21;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos22)
                     {
@@ -1985,7 +1986,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe22.Item = m_objRef.ID;
                         obj.NextGruppe22.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe22.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP22;
+                        return ConnectionPoint.CP22;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos23)
                     {
@@ -1993,7 +1994,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe23.Item = m_objRef.ID;
                         obj.NextGruppe23.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe23.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP23;
+                        return ConnectionPoint.CP23;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos24)
                     {
@@ -2001,7 +2002,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe24.Item = m_objRef.ID;
                         obj.NextGruppe24.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe24.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP24;
+                        return ConnectionPoint.CP24;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos25)
                     {
@@ -2009,7 +2010,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe25.Item = m_objRef.ID;
                         obj.NextGruppe25.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe25.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP25;
+                        return ConnectionPoint.CP25;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos26)
                     {
@@ -2017,7 +2018,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe26.Item = m_objRef.ID;
                         obj.NextGruppe26.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe26.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP26;
+                        return ConnectionPoint.CP26;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos27)
                     {
@@ -2025,7 +2026,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe27.Item = m_objRef.ID;
                         obj.NextGruppe27.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe27.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP27;
+                        return ConnectionPoint.CP27;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos28)
                     {
@@ -2033,7 +2034,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe28.Item = m_objRef.ID;
                         obj.NextGruppe28.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe28.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP28;
+                        return ConnectionPoint.CP28;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos29)
                     {
@@ -2041,7 +2042,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe29.Item = m_objRef.ID;
                         obj.NextGruppe29.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe29.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP29;
+                        return ConnectionPoint.CP29;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos30)
                     {
@@ -2049,7 +2050,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe30.Item = m_objRef.ID;
                         obj.NextGruppe30.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe30.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP30;
+                        return ConnectionPoint.CP30;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos31)
                     {
@@ -2057,7 +2058,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe31.Item = m_objRef.ID;
                         obj.NextGruppe31.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe31.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP31;
+                        return ConnectionPoint.CP31;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos32)
                     {
@@ -2065,7 +2066,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe32.Item = m_objRef.ID;
                         obj.NextGruppe32.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe32.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP32;
+                        return ConnectionPoint.CP32;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos33)
                     {
@@ -2073,7 +2074,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe33.Item = m_objRef.ID;
                         obj.NextGruppe33.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe33.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP33;
+                        return ConnectionPoint.CP33;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos34)
                     {
@@ -2081,7 +2082,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe34.Item = m_objRef.ID;
                         obj.NextGruppe34.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe34.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP34;
+                        return ConnectionPoint.CP34;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos35)
                     {
@@ -2089,7 +2090,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe35.Item = m_objRef.ID;
                         obj.NextGruppe35.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe35.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP35;
+                        return ConnectionPoint.CP35;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos36)
                     {
@@ -2097,7 +2098,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe36.Item = m_objRef.ID;
                         obj.NextGruppe36.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe36.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP36;
+                        return ConnectionPoint.CP36;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos37)
                     {
@@ -2105,7 +2106,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe37.Item = m_objRef.ID;
                         obj.NextGruppe37.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe37.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP37;
+                        return ConnectionPoint.CP37;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos38)
                     {
@@ -2113,7 +2114,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe38.Item = m_objRef.ID;
                         obj.NextGruppe38.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe38.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP38;
+                        return ConnectionPoint.CP38;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos39)
                     {
@@ -2121,7 +2122,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe39.Item = m_objRef.ID;
                         obj.NextGruppe39.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe39.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP39;
+                        return ConnectionPoint.CP39;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos40)
                     {
@@ -2129,7 +2130,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe40.Item = m_objRef.ID;
                         obj.NextGruppe40.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe40.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP40;
+                        return ConnectionPoint.CP40;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos41)
                     {
@@ -2137,7 +2138,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe41.Item = m_objRef.ID;
                         obj.NextGruppe41.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe41.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP41;
+                        return ConnectionPoint.CP41;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos42)
                     {
@@ -2145,7 +2146,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe42.Item = m_objRef.ID;
                         obj.NextGruppe42.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe42.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP42;
+                        return ConnectionPoint.CP42;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos43)
                     {
@@ -2153,7 +2154,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe43.Item = m_objRef.ID;
                         obj.NextGruppe43.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe43.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP43;
+                        return ConnectionPoint.CP43;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos44)
                     {
@@ -2161,7 +2162,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe44.Item = m_objRef.ID;
                         obj.NextGruppe44.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe44.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP44;
+                        return ConnectionPoint.CP44;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos45)
                     {
@@ -2169,7 +2170,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe45.Item = m_objRef.ID;
                         obj.NextGruppe45.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe45.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP45;
+                        return ConnectionPoint.CP45;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos46)
                     {
@@ -2177,7 +2178,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe46.Item = m_objRef.ID;
                         obj.NextGruppe46.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe46.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP46;
+                        return ConnectionPoint.CP46;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos47)
                     {
@@ -2185,7 +2186,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe47.Item = m_objRef.ID;
                         obj.NextGruppe47.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe47.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP47;
+                        return ConnectionPoint.CP47;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Pos48)
                     {
@@ -2193,7 +2194,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe48.Item = m_objRef.ID;
                         obj.NextGruppe48.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe48.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP48;
+                        return ConnectionPoint.CP48;
                     }
                     else if (obj.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                     {
@@ -2202,7 +2203,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppeSchlitten1.Item = m_objRef.ID;
                         obj.NextGruppeSchlitten1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppeSchlitten1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CPSchlitten1;
+                        return ConnectionPoint.CPSchlitten1;
                     }
                     else
                     {
@@ -2212,7 +2213,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppeSchlitten2.Item = m_objRef.ID;
                         obj.NextGruppeSchlitten2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppeSchlitten2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CPSchlitten2;
+                        return ConnectionPoint.CPSchlitten2;
                     }
                 }
             }
@@ -2231,7 +2232,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe2.Item = m_objRef.ID;
                     obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe2.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP2;
+                    return ConnectionPoint.CP2;
                 }
                 else
                 {
@@ -2240,7 +2241,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe1.Item = m_objRef.ID;
                     obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe1.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP1;
+                    return ConnectionPoint.CP1;
                 }
             }
             // Richtungswechsel
@@ -2257,15 +2258,15 @@ namespace ESTWSpurplanEditor
                     {
                         // This call passes the element itself, not its Type as the point branches
                         // do.
-                        NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, true, false, false);
+                        ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, true, false, false);
                         // Only CP1 is tested. Any other answer writes NextGruppe2.
-                        if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                        if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                         {
                             obj.NextGruppe1 = new NextGruppeType();
                             obj.NextGruppe1.Item = m_objRef.ID;
                             obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP1;
+                            return ConnectionPoint.CP1;
                         }
                         else
                         {
@@ -2273,7 +2274,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                 }
@@ -2283,14 +2284,14 @@ namespace ESTWSpurplanEditor
                     {
                         // The non-left side asks the identical question, so the user always
                         // chooses between CP1 and CP2 here.
-                        NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, true, false, false);
-                        if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                        ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, true, false, false);
+                        if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                         {
                             obj.NextGruppe1 = new NextGruppeType();
                             obj.NextGruppe1.Item = m_objRef.ID;
                             obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP1;
+                            return ConnectionPoint.CP1;
                         }
                         else
                         {
@@ -2298,7 +2299,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                     }
                 }
@@ -2315,7 +2316,7 @@ namespace ESTWSpurplanEditor
                 obj.NextGruppe1.Item = m_objRef.ID;
                 obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                 obj.NextGruppe1.VerbindungMit = cp;
-                return NextGruppeTypeVerbindungMit.CP1;
+                return ConnectionPoint.CP1;
             }
             // Gleiskontakt
             else if (o is ESTWRootGleiskontakt)
@@ -2330,7 +2331,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe2.Item = m_objRef.ID;
                     obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe2.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP2;
+                    return ConnectionPoint.CP2;
                 }
                 else
                 {
@@ -2338,7 +2339,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe1.Item = m_objRef.ID;
                     obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe1.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP1;
+                    return ConnectionPoint.CP1;
                 }
             }
             // Fahrstrasse
@@ -2357,7 +2358,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                     else
                     {
@@ -2365,7 +2366,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 else
@@ -2377,7 +2378,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else
                     {
@@ -2385,7 +2386,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                 }
             }
@@ -2405,7 +2406,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                     else
                     {
@@ -2413,7 +2414,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 else
@@ -2425,7 +2426,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else
                     {
@@ -2433,7 +2434,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                 }
             }
@@ -2451,7 +2452,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe2.Item = m_objRef.ID;
                     obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe2.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP2;
+                    return ConnectionPoint.CP2;
                 }
                 else
                 {
@@ -2459,7 +2460,7 @@ namespace ESTWSpurplanEditor
                     obj.NextGruppe1.Item = m_objRef.ID;
                     obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                     obj.NextGruppe1.VerbindungMit = cp;
-                    return NextGruppeTypeVerbindungMit.CP1;
+                    return ConnectionPoint.CP1;
                 }
             }
             // Bahnübergang
@@ -2475,15 +2476,15 @@ namespace ESTWSpurplanEditor
                     using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                     {
                         // The flags (false, true, false, true) match the even pair, CP2 and CP4.
-                        NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, false, true, false, true);
+                        ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, false, true, false, true);
                         // Anything other than CP2 writes NextGruppe4.
-                        if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP2)
+                        if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP2)
                         {
                             obj.NextGruppe2 = new NextGruppeType();
                             obj.NextGruppe2.Item = m_objRef.ID;
                             obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe2.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP2;
+                            return ConnectionPoint.CP2;
                         }
                         else
                         {
@@ -2491,7 +2492,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe4.Item = m_objRef.ID;
                             obj.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe4.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP4;
+                            return ConnectionPoint.CP4;
                         }
                     }
                 }
@@ -2500,15 +2501,15 @@ namespace ESTWSpurplanEditor
                     using (VerbindungspunktNachfrageDialog dialog = new VerbindungspunktNachfrageDialog())
                     {
                         // The flags (true, false, true, false) match the odd pair, CP1 and CP3.
-                        NextGruppeTypeVerbindungMit nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, false, true, false);
+                        ConnectionPoint nextgruppeTypeVerbindungMit = dialog.GetConnectionPoint(obj, obj.Einbaurichtung, true, false, true, false);
                         // Anything other than CP1 writes NextGruppe3.
-                        if (nextgruppeTypeVerbindungMit == NextGruppeTypeVerbindungMit.CP1)
+                        if (nextgruppeTypeVerbindungMit == ConnectionPoint.CP1)
                         {
                             obj.NextGruppe1 = new NextGruppeType();
                             obj.NextGruppe1.Item = m_objRef.ID;
                             obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe1.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP1;
+                            return ConnectionPoint.CP1;
                         }
                         else
                         {
@@ -2516,7 +2517,7 @@ namespace ESTWSpurplanEditor
                             obj.NextGruppe3.Item = m_objRef.ID;
                             obj.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                             obj.NextGruppe3.VerbindungMit = cp;
-                            return NextGruppeTypeVerbindungMit.CP3;
+                            return ConnectionPoint.CP3;
                         }
                     }
                 }
@@ -2537,7 +2538,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                     else
                     {
@@ -2545,7 +2546,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                 }
                 else
@@ -2557,7 +2558,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe1.Item = m_objRef.ID;
                         obj.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe1.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP1;
+                        return ConnectionPoint.CP1;
                     }
                     else
                     {
@@ -2565,7 +2566,7 @@ namespace ESTWSpurplanEditor
                         obj.NextGruppe2.Item = m_objRef.ID;
                         obj.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(this.m_objRef);
                         obj.NextGruppe2.VerbindungMit = cp;
-                        return NextGruppeTypeVerbindungMit.CP2;
+                        return ConnectionPoint.CP2;
                     }
                 }
             }
@@ -2574,7 +2575,7 @@ namespace ESTWSpurplanEditor
             {
                 // Every element class not tested above ends here. No NextGruppe of any element is
                 // changed, and only the CPESTWwechsel marker goes back to the caller.
-                return NextGruppeTypeVerbindungMit.CPESTWwechsel;
+                return ConnectionPoint.CPESTWwechsel;
             }
         }
     }

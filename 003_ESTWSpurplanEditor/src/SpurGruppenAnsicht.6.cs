@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using ESTWClientServerInterfaces;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -73,7 +74,7 @@ namespace ESTWSpurplanEditor
                 // AddCpInNextGruppe receives this field's position and the slot CP3. The value it
                 // returns is stored as VerbindungMit, and that value is what RemoveConnection is
                 // given when this link is later replaced.
-                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, NextGruppeTypeVerbindungMit.CP3);
+                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, ConnectionPoint.CP3);
 
                 // A direction-change group dropped on the lower-left field is set to run 2 to 1,
                 // with connector 1 hidden. The upper-right field sets the opposite: 1 to 2, with
@@ -100,7 +101,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppe4 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppe4.Item = data.ID;
                 estwRootWeichengruppe.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, NextGruppeTypeVerbindungMit.CP4);
+                estwRootWeichengruppe.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, ConnectionPoint.CP4);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)
@@ -125,7 +126,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppe3 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppe3.Item = data.ID;
                 estwRootWeichengruppe.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, NextGruppeTypeVerbindungMit.CP3);
+                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, ConnectionPoint.CP3);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)
@@ -151,7 +152,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppeSchlitten1 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppeSchlitten1.Item = data.ID;
                 estwRootWeichengruppe.NextGruppeSchlitten1.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppeSchlitten1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, data, NextGruppeTypeVerbindungMit.CPSchlitten1);
+                estwRootWeichengruppe.NextGruppeSchlitten1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, data, ConnectionPoint.CPSchlitten1);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)
@@ -204,7 +205,7 @@ namespace ESTWSpurplanEditor
               estwRootBahnuebergang.NextGruppe3 = new NextGruppeType();
               estwRootBahnuebergang.NextGruppe3.Item = data.ID;
               estwRootBahnuebergang.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(data);
-              estwRootBahnuebergang.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, NextGruppeTypeVerbindungMit.CP3);
+              estwRootBahnuebergang.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, ConnectionPoint.CP3);
 
               var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
               if (estwRootRichtungswechselgruppe != null)
@@ -432,7 +433,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppe3 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppe3.Item = data.ID;
                 estwRootWeichengruppe.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, NextGruppeTypeVerbindungMit.CP3);
+                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, ConnectionPoint.CP3);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)
@@ -458,7 +459,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppe3 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppe3.Item = data.ID;
                 estwRootWeichengruppe.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, NextGruppeTypeVerbindungMit.CP3);
+                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, ConnectionPoint.CP3);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)
@@ -483,7 +484,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppe3 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppe3.Item = data.ID;
                 estwRootWeichengruppe.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, NextGruppeTypeVerbindungMit.CP3);
+                estwRootWeichengruppe.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsOben, data, ConnectionPoint.CP3);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)

@@ -12,6 +12,7 @@ using System.Security.Policy;
 using ESTWSpurplanEditor;
 using System.Diagnostics.PerformanceData;
 using System.Diagnostics.Eventing.Reader;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -107,7 +108,7 @@ namespace ESTWSpurplanEditor
                                     // The CP argument must name the same slot that is being
                                     // written, here CP1 for NextGruppe1. Every branch of this
                                     // handler keeps slot number and CP number equal.
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     // A direction-change element dropped here is turned to
                                     // Item1nach2 with connector 1 shown, whatever its direction
@@ -142,7 +143,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -171,7 +172,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -200,7 +201,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -230,7 +231,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -260,7 +261,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -296,7 +297,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe2 = new NextGruppeType();
                                         refff.NextGruppe2.Item = facet.ID;
                                         refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -326,7 +327,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe4 = new NextGruppeType();
                                         refff.NextGruppe4.Item = facet.ID;
                                         refff.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP4);
+                                        refff.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP4);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -356,7 +357,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe6 = new NextGruppeType();
                                         refff.NextGruppe6.Item = facet.ID;
                                         refff.NextGruppe6.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe6.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP6);
+                                        refff.NextGruppe6.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP6);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -385,7 +386,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe8 = new NextGruppeType();
                                         refff.NextGruppe8.Item = facet.ID;
                                         refff.NextGruppe8.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe8.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP8);
+                                        refff.NextGruppe8.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP8);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -414,7 +415,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe10 = new NextGruppeType();
                                         refff.NextGruppe10.Item = facet.ID;
                                         refff.NextGruppe10.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe10.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP10);
+                                        refff.NextGruppe10.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP10);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -443,7 +444,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe12 = new NextGruppeType();
                                         refff.NextGruppe12.Item = facet.ID;
                                         refff.NextGruppe12.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe12.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP12);
+                                        refff.NextGruppe12.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP12);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -472,7 +473,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe14 = new NextGruppeType();
                                         refff.NextGruppe14.Item = facet.ID;
                                         refff.NextGruppe14.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe14.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP14);
+                                        refff.NextGruppe14.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP14);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -501,7 +502,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe16 = new NextGruppeType();
                                         refff.NextGruppe16.Item = facet.ID;
                                         refff.NextGruppe16.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe16.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP16);
+                                        refff.NextGruppe16.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP16);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -530,7 +531,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe18 = new NextGruppeType();
                                         refff.NextGruppe18.Item = facet.ID;
                                         refff.NextGruppe18.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe18.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP18);
+                                        refff.NextGruppe18.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP18);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -559,7 +560,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe20 = new NextGruppeType();
                                         refff.NextGruppe20.Item = facet.ID;
                                         refff.NextGruppe20.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe20.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP20);
+                                        refff.NextGruppe20.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP20);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -588,7 +589,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe22 = new NextGruppeType();
                                         refff.NextGruppe22.Item = facet.ID;
                                         refff.NextGruppe22.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe22.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP22);
+                                        refff.NextGruppe22.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP22);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -617,7 +618,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe24 = new NextGruppeType();
                                         refff.NextGruppe24.Item = facet.ID;
                                         refff.NextGruppe24.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe24.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP24);
+                                        refff.NextGruppe24.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP24);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -655,7 +656,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe25 = new NextGruppeType();
                                         refff.NextGruppe25.Item = facet.ID;
                                         refff.NextGruppe25.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe25.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP25);
+                                        refff.NextGruppe25.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP25);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -684,7 +685,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe26 = new NextGruppeType();
                                         refff.NextGruppe26.Item = facet.ID;
                                         refff.NextGruppe26.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe26.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP26);
+                                        refff.NextGruppe26.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP26);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -713,7 +714,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe27 = new NextGruppeType();
                                         refff.NextGruppe27.Item = facet.ID;
                                         refff.NextGruppe27.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe27.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP27);
+                                        refff.NextGruppe27.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP27);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -742,7 +743,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe28 = new NextGruppeType();
                                         refff.NextGruppe28.Item = facet.ID;
                                         refff.NextGruppe28.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe28.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP28);
+                                        refff.NextGruppe28.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP28);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -771,7 +772,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe29 = new NextGruppeType();
                                         refff.NextGruppe29.Item = facet.ID;
                                         refff.NextGruppe29.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe29.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP29);
+                                        refff.NextGruppe29.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP29);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -800,7 +801,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe30 = new NextGruppeType();
                                         refff.NextGruppe30.Item = facet.ID;
                                         refff.NextGruppe30.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe30.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP30);
+                                        refff.NextGruppe30.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP30);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -829,7 +830,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe31 = new NextGruppeType();
                                         refff.NextGruppe31.Item = facet.ID;
                                         refff.NextGruppe31.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe31.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP31);
+                                        refff.NextGruppe31.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP31);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -858,7 +859,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe32 = new NextGruppeType();
                                         refff.NextGruppe32.Item = facet.ID;
                                         refff.NextGruppe32.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe32.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP32);
+                                        refff.NextGruppe32.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP32);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -887,7 +888,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe33 = new NextGruppeType();
                                         refff.NextGruppe33.Item = facet.ID;
                                         refff.NextGruppe33.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe33.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP33);
+                                        refff.NextGruppe33.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP33);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -916,7 +917,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe34 = new NextGruppeType();
                                         refff.NextGruppe34.Item = facet.ID;
                                         refff.NextGruppe34.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe34.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP34);
+                                        refff.NextGruppe34.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP34);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -945,7 +946,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe35 = new NextGruppeType();
                                         refff.NextGruppe35.Item = facet.ID;
                                         refff.NextGruppe35.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe35.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP35);
+                                        refff.NextGruppe35.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP35);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -974,7 +975,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe36 = new NextGruppeType();
                                         refff.NextGruppe36.Item = facet.ID;
                                         refff.NextGruppe36.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe36.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP36);
+                                        refff.NextGruppe36.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP36);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1003,7 +1004,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe37 = new NextGruppeType();
                                         refff.NextGruppe37.Item = facet.ID;
                                         refff.NextGruppe37.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe37.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP37);
+                                        refff.NextGruppe37.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP37);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1032,7 +1033,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe38 = new NextGruppeType();
                                         refff.NextGruppe38.Item = facet.ID;
                                         refff.NextGruppe38.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe38.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP38);
+                                        refff.NextGruppe38.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP38);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1061,7 +1062,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe39 = new NextGruppeType();
                                         refff.NextGruppe39.Item = facet.ID;
                                         refff.NextGruppe39.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe39.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP39);
+                                        refff.NextGruppe39.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP39);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1090,7 +1091,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe40 = new NextGruppeType();
                                         refff.NextGruppe40.Item = facet.ID;
                                         refff.NextGruppe40.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe40.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP40);
+                                        refff.NextGruppe40.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP40);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1119,7 +1120,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe41 = new NextGruppeType();
                                         refff.NextGruppe41.Item = facet.ID;
                                         refff.NextGruppe41.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe41.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP41);
+                                        refff.NextGruppe41.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP41);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1148,7 +1149,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe42 = new NextGruppeType();
                                         refff.NextGruppe42.Item = facet.ID;
                                         refff.NextGruppe42.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe42.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP42);
+                                        refff.NextGruppe42.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP42);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1177,7 +1178,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe43 = new NextGruppeType();
                                         refff.NextGruppe43.Item = facet.ID;
                                         refff.NextGruppe43.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe43.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP43);
+                                        refff.NextGruppe43.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP43);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1206,7 +1207,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe44 = new NextGruppeType();
                                         refff.NextGruppe44.Item = facet.ID;
                                         refff.NextGruppe44.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe44.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP44);
+                                        refff.NextGruppe44.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP44);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1235,7 +1236,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe45 = new NextGruppeType();
                                         refff.NextGruppe45.Item = facet.ID;
                                         refff.NextGruppe45.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe45.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP45);
+                                        refff.NextGruppe45.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP45);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1264,7 +1265,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe46 = new NextGruppeType();
                                         refff.NextGruppe46.Item = facet.ID;
                                         refff.NextGruppe46.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe46.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP46);
+                                        refff.NextGruppe46.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP46);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1293,7 +1294,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe47 = new NextGruppeType();
                                         refff.NextGruppe47.Item = facet.ID;
                                         refff.NextGruppe47.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe47.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP47);
+                                        refff.NextGruppe47.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP47);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1322,7 +1323,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe48 = new NextGruppeType();
                                         refff.NextGruppe48.Item = facet.ID;
                                         refff.NextGruppe48.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe48.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP48);
+                                        refff.NextGruppe48.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP48);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1383,7 +1384,7 @@ namespace ESTWSpurplanEditor
                                 refff.NextGruppe2 = new NextGruppeType();
                                 refff.NextGruppe2.Item = facet.ID;
                                 refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                 if (facet is ESTWRootRichtungswechselgruppe)
                                 {
@@ -1441,7 +1442,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe2 = new NextGruppeType();
                                         refff.NextGruppe2.Item = facet.ID;
                                         refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1480,7 +1481,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe1 = new NextGruppeType();
                                         refff.NextGruppe1.Item = facet.ID;
                                         refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                        refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1514,7 +1515,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe1 = new NextGruppeType();
                                         refff.NextGruppe1.Item = facet.ID;
                                         refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                        refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1550,7 +1551,7 @@ namespace ESTWSpurplanEditor
                                         refff.NextGruppe2 = new NextGruppeType();
                                         refff.NextGruppe2.Item = facet.ID;
                                         refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                        refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                         if (facet is ESTWRootRichtungswechselgruppe)
                                         {
@@ -1600,7 +1601,7 @@ namespace ESTWSpurplanEditor
                                 refff.NextGruppe2 = new NextGruppeType();
                                 refff.NextGruppe2.Item = facet.ID;
                                 refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                 if (facet is ESTWRootRichtungswechselgruppe)
                                 {
@@ -1647,7 +1648,7 @@ namespace ESTWSpurplanEditor
                                 refff.NextGruppe2 = new NextGruppeType();
                                 refff.NextGruppe2.Item = facet.ID;
                                 refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                 if (facet is ESTWRootRichtungswechselgruppe)
                                 {
@@ -1697,7 +1698,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1726,7 +1727,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1778,7 +1779,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1807,7 +1808,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1858,7 +1859,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1887,7 +1888,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1938,7 +1939,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -1989,7 +1990,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe2 = new NextGruppeType();
                                     refff.NextGruppe2.Item = facet.ID;
                                     refff.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP2);
+                                    refff.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP2);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {
@@ -2018,7 +2019,7 @@ namespace ESTWSpurplanEditor
                                     refff.NextGruppe1 = new NextGruppeType();
                                     refff.NextGruppe1.Item = facet.ID;
                                     refff.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(facet);
-                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, NextGruppeTypeVerbindungMit.CP1);
+                                    refff.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechts, facet, ConnectionPoint.CP1);
 
                                     if (facet is ESTWRootRichtungswechselgruppe)
                                     {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -90,7 +91,7 @@ namespace ESTWSpurplanEditor
                                     // AddCpInNextGruppe also works out which connection point of
                                     // the dropped element faces this switch. Its result is stored
                                     // as the partner point of the new link.
-                                    weiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, NextGruppeTypeVerbindungMit.CP3);
+                                    weiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, ConnectionPoint.CP3);
                                     // A direction-change element that is attached here is forced
                                     // to run "1 to 2" with connector 1 shown. This keeps its
                                     // orientation consistent with the new link.
@@ -116,7 +117,7 @@ namespace ESTWSpurplanEditor
                                     weiche.NextGruppe4 = new NextGruppeType();
                                     weiche.NextGruppe4.Item = obj.ID;
                                     weiche.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(obj);
-                                    weiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, NextGruppeTypeVerbindungMit.CP4);
+                                    weiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, ConnectionPoint.CP4);
                                     var ric = obj as ESTWRootRichtungswechselgruppe;
                                     if (ric != null)
                                     {
@@ -139,7 +140,7 @@ namespace ESTWSpurplanEditor
                                     weiche.NextGruppe4 = new NextGruppeType();
                                     weiche.NextGruppe4.Item = obj.ID;
                                     weiche.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(obj);
-                                    weiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, NextGruppeTypeVerbindungMit.CP4);
+                                    weiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, ConnectionPoint.CP4);
                                     var ric = obj as ESTWRootRichtungswechselgruppe;
                                     if (ric != null)
                                     {
@@ -163,7 +164,7 @@ namespace ESTWSpurplanEditor
                                     weiche.NextGruppeSchlitten2 = new NextGruppeType();
                                     weiche.NextGruppeSchlitten2.Item = obj.ID;
                                     weiche.NextGruppeSchlitten2.ItemElementName = CreateItemChoiceTypeFromObj(obj);
-                                    weiche.NextGruppeSchlitten2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, obj, NextGruppeTypeVerbindungMit.CPSchlitten2);
+                                    weiche.NextGruppeSchlitten2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, obj, ConnectionPoint.CPSchlitten2);
                                     var ric = obj as ESTWRootRichtungswechselgruppe;
                                     if (ric != null)
                                     {
@@ -218,7 +219,7 @@ namespace ESTWSpurplanEditor
                                 bue.NextGruppe4 = new NextGruppeType();
                                 bue.NextGruppe4.Item = obj.ID;
                                 bue.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(obj);
-                                bue.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, NextGruppeTypeVerbindungMit.CP4);
+                                bue.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, ConnectionPoint.CP4);
                                 var ric = obj as ESTWRootRichtungswechselgruppe;
                                 if (ric != null)
                                 {
@@ -286,8 +287,8 @@ namespace ESTWSpurplanEditor
                     ESTWRootRichtungswechselgruppe ric = ConnectionObjRechtsOben as ESTWRootRichtungswechselgruppe;
                     INextGruppe ng1;
                     INextGruppe ng2;
-                    NextGruppeTypeVerbindungMit engnext1;
-                    NextGruppeTypeVerbindungMit engnext2;
+                    ConnectionPoint engnext1;
+                    ConnectionPoint engnext2;
                     // FindIdenticalId returns the two link records joining the two elements. ng1
                     // and engnext1 belong to the neighbour's side, and ng2 and engnext2 to
                     // m_objRef's side. If either record is missing, nothing is swapped.
@@ -298,7 +299,7 @@ namespace ESTWSpurplanEditor
                         // to the other slot and the old slot is cleared, so exactly one slot
                         // refers to m_objRef. Connector visibility follows: shown when it is
                         // linked on CP2, hidden when it is linked on CP1.
-                        if (engnext1 == NextGruppeTypeVerbindungMit.CP1)
+                        if (engnext1 == ConnectionPoint.CP1)
                         {
                            ric.IsShowConnector1 = true;
                             ric.NextGruppe2 = new NextGruppeType();
@@ -309,17 +310,17 @@ namespace ESTWSpurplanEditor
                             ric.NextGruppe2.VerbindungMit = engnext2;
                             // The back-link on m_objRef is updated too, so both ends name the new
                             // point.
-                            ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                            ng2.VerbindungMit = ConnectionPoint.CP2;
                             ric.NextGruppe1 = null;
                         }
-                        else if (engnext1 == NextGruppeTypeVerbindungMit.CP2)
+                        else if (engnext1 == ConnectionPoint.CP2)
                         {
                             ric.IsShowConnector1 = false;   
                             ric.NextGruppe1 = new NextGruppeType();
                             ric.NextGruppe1.Item = m_objRef.ID;
                             ric.NextGruppe1.ItemElementName = ric.NextGruppe2.ItemElementName;
                             ric.NextGruppe1.VerbindungMit = engnext2;
-                            ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                            ng2.VerbindungMit = ConnectionPoint.CP1;
                             ric.NextGruppe2 = null;
                         }
                     }
@@ -336,30 +337,30 @@ namespace ESTWSpurplanEditor
                     {
                         INextGruppe ng1;
                         INextGruppe ng2;
-                        NextGruppeTypeVerbindungMit engnext1;
-                        NextGruppeTypeVerbindungMit engnext2;
+                        ConnectionPoint engnext1;
+                        ConnectionPoint engnext2;
                         FindIdenticalId(weiche, m_objRef,out ng1, out ng2, out engnext1, out engnext2);
                         if (ng1 != null && ng2 != null)
                         {
                             if (weiche.Type == ESTWRootWeichengruppeType.Weiche)
                             {
                                 // A simple switch toggles between the branch points CP2 and CP3.
-                                if (engnext1 == NextGruppeTypeVerbindungMit.CP2)
+                                if (engnext1 == ConnectionPoint.CP2)
                                 {
                                     weiche.NextGruppe3 = new NextGruppeType();
                                     weiche.NextGruppe3.Item = m_objRef.ID;
                                     weiche.NextGruppe3.ItemElementName = weiche.NextGruppe2.ItemElementName;
                                     weiche.NextGruppe3.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    ng2.VerbindungMit = ConnectionPoint.CP3;
                                     weiche.NextGruppe2 = null;
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (engnext1 == ConnectionPoint.CP3)
                                 {
                                     weiche.NextGruppe2 = new NextGruppeType();
                                     weiche.NextGruppe2.Item = m_objRef.ID;
                                     weiche.NextGruppe2.ItemElementName = weiche.NextGruppe3.ItemElementName;
                                     weiche.NextGruppe2.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    ng2.VerbindungMit = ConnectionPoint.CP2;
                                     weiche.NextGruppe3 = null;
                                 }
                             }
@@ -367,33 +368,33 @@ namespace ESTWSpurplanEditor
                             {
                                 // A three-way switch cycles through its branch points on each
                                 // double-click: CP3 to CP2, CP2 to CP4, and CP4 to CP3.
-                                if (engnext1 == NextGruppeTypeVerbindungMit.CP3)
+                                if (engnext1 == ConnectionPoint.CP3)
                                 {
                                     weiche.NextGruppe2 = new NextGruppeType();
                                     weiche.NextGruppe2.Item = m_objRef.ID;
                                     weiche.NextGruppe2.ItemElementName = weiche.NextGruppe3.ItemElementName;
                                     weiche.NextGruppe2.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    ng2.VerbindungMit = ConnectionPoint.CP2;
                                     weiche.NextGruppe3 = null;
 
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (engnext1 == ConnectionPoint.CP2)
                                 {
                                     weiche.NextGruppe4 = new NextGruppeType();
                                     weiche.NextGruppe4.Item = m_objRef.ID;
                                     weiche.NextGruppe4.ItemElementName = weiche.NextGruppe2.ItemElementName;
                                     weiche.NextGruppe4.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    ng2.VerbindungMit = ConnectionPoint.CP4;
                                     weiche.NextGruppe2 = null;
 
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (engnext1 == ConnectionPoint.CP4)
                                 {
                                     weiche.NextGruppe3 = new NextGruppeType();
                                     weiche.NextGruppe3.Item = m_objRef.ID;
                                     weiche.NextGruppe3.ItemElementName = weiche.NextGruppe4.ItemElementName;
                                     weiche.NextGruppe3.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    ng2.VerbindungMit = ConnectionPoint.CP3;
                                     weiche.NextGruppe4 = null;
 
                                 }
@@ -402,81 +403,81 @@ namespace ESTWSpurplanEditor
                             {
                                 // Crossings and slip crossings swap in pairs: CP1 with CP4, and
                                 // CP2 with CP3. A link on any other point is left as it is.
-                                if (engnext1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (engnext1 == ConnectionPoint.CP1)
                                 {
                                     weiche.NextGruppe4 = new NextGruppeType();
                                     weiche.NextGruppe4.Item = m_objRef.ID;
                                     weiche.NextGruppe4.ItemElementName = weiche.NextGruppe1.ItemElementName;
                                     weiche.NextGruppe4.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    ng2.VerbindungMit = ConnectionPoint.CP4;
                                     weiche.NextGruppe1 = null;
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (engnext1 == ConnectionPoint.CP4)
                                 {
                                     weiche.NextGruppe1 = new NextGruppeType();
                                     weiche.NextGruppe1.Item = m_objRef.ID;
                                     weiche.NextGruppe1.ItemElementName = weiche.NextGruppe4.ItemElementName;
                                     weiche.NextGruppe1.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    ng2.VerbindungMit = ConnectionPoint.CP1;
                                     weiche.NextGruppe4 = null;
 
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (engnext1 == ConnectionPoint.CP3)
                                 {
                                     weiche.NextGruppe2 = new NextGruppeType();
                                     weiche.NextGruppe2.Item = m_objRef.ID;
                                     weiche.NextGruppe2.ItemElementName = weiche.NextGruppe3.ItemElementName;
                                     weiche.NextGruppe2.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    ng2.VerbindungMit = ConnectionPoint.CP2;
                                     weiche.NextGruppe3 = null;
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (engnext1 == ConnectionPoint.CP2)
                                 {
                                     weiche.NextGruppe3 = new NextGruppeType();
                                     weiche.NextGruppe3.Item = m_objRef.ID;
                                     weiche.NextGruppe3.ItemElementName = weiche.NextGruppe2.ItemElementName;
                                     weiche.NextGruppe3.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    ng2.VerbindungMit = ConnectionPoint.CP3;
                                     weiche.NextGruppe2 = null;
                                 }
                             }
                             else if (weiche.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                             {
-                                if (engnext1 == NextGruppeTypeVerbindungMit.CP1)
+                                if (engnext1 == ConnectionPoint.CP1)
                                 {
                                     weiche.NextGruppe4 = new NextGruppeType();
                                     weiche.NextGruppe4.Item = m_objRef.ID;
                                     weiche.NextGruppe4.ItemElementName = weiche.NextGruppe1.ItemElementName;
                                     weiche.NextGruppe4.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP4;
+                                    ng2.VerbindungMit = ConnectionPoint.CP4;
                                     weiche.NextGruppe1 = null;
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP4)
+                                else if (engnext1 == ConnectionPoint.CP4)
                                 {
                                     weiche.NextGruppe1 = new NextGruppeType();
                                     weiche.NextGruppe1.Item = m_objRef.ID;
                                     weiche.NextGruppe1.ItemElementName = weiche.NextGruppe4.ItemElementName;
                                     weiche.NextGruppe1.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP1;
+                                    ng2.VerbindungMit = ConnectionPoint.CP1;
                                     weiche.NextGruppe4 = null;
 
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP3)
+                                else if (engnext1 == ConnectionPoint.CP3)
                                 {
                                     weiche.NextGruppe2 = new NextGruppeType();
                                     weiche.NextGruppe2.Item = m_objRef.ID;
                                     weiche.NextGruppe2.ItemElementName = weiche.NextGruppe3.ItemElementName;
                                     weiche.NextGruppe2.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP2;
+                                    ng2.VerbindungMit = ConnectionPoint.CP2;
                                     weiche.NextGruppe3 = null;
                                 }
-                                else if (engnext1 == NextGruppeTypeVerbindungMit.CP2)
+                                else if (engnext1 == ConnectionPoint.CP2)
                                 {
                                     weiche.NextGruppe3 = new NextGruppeType();
                                     weiche.NextGruppe3.Item = m_objRef.ID;
                                     weiche.NextGruppe3.ItemElementName = weiche.NextGruppe2.ItemElementName;
                                     weiche.NextGruppe3.VerbindungMit = engnext2;
-                                    ng2.VerbindungMit = NextGruppeTypeVerbindungMit.CP3;
+                                    ng2.VerbindungMit = ConnectionPoint.CP3;
                                     weiche.NextGruppe2 = null;
                                 }
                             }

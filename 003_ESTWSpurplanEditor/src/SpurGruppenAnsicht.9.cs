@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Schema;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -17,7 +18,7 @@ namespace ESTWSpurplanEditor
         /// connection point number on each side. concp is the slot of connobj, and objCp is the
         /// slot of objRef.
         /// </summary>
-        void FindIdenticalId(IUniqueID connobj,IUniqueID objRef,out INextGruppe congrp, out INextGruppe objGrp,out NextGruppeTypeVerbindungMit concp,out NextGruppeTypeVerbindungMit objCp)
+        void FindIdenticalId(IUniqueID connobj,IUniqueID objRef,out INextGruppe congrp, out INextGruppe objGrp,out ConnectionPoint concp,out ConnectionPoint objCp)
         {
             // congrp and objGrp stay null when no mutual link is found, and that is the only
             // reliable "not found" signal. The point numbers keep CP1, which is also a real
@@ -27,8 +28,8 @@ namespace ESTWSpurplanEditor
             objGrp = null ;
             // C# requires every out parameter to be assigned on every path. These values cover the
             // path where no block below finds a match.
-            concp = NextGruppeTypeVerbindungMit.CP1 ;
-            objCp= NextGruppeTypeVerbindungMit.CP1 ;
+            concp = ConnectionPoint.CP1 ;
+            objCp= ConnectionPoint.CP1 ;
             // Only connobj's first four slots are probed. A link that runs through a
             // higher-numbered slot of connobj is never reported, whatever objRef holds.
             INextGruppe1 cg1, og1;cg1 = null; og1= null;
@@ -159,384 +160,384 @@ namespace ESTWSpurplanEditor
                         // connobj.NextGruppe1.Item equal to objRef.ID, and an objRef whose only
                         // set group is NextGruppe2 with Item equal to connobj.ID. The result is
                         // concp = CP1 and objCp = CP2.
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP1;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP1;
                     }
                 } else if (og2 != null && og2.NextGruppe2 != null) {
                     if(tgs.Item == objRef.ID && og2.NextGruppe2.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og2.NextGruppe2;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP2;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP2;
                     }
                 } else if (og3 != null && og3.NextGruppe3 != null) {
                     if(tgs.Item == objRef.ID && og3.NextGruppe3.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og3.NextGruppe3;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP3;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP3;
                     }
                 } else if (og4 != null && og4.NextGruppe4 != null) {
                     if(tgs.Item == objRef.ID && og4.NextGruppe4.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og4.NextGruppe4;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP4;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP4;
                     }
                 } else if (og5 != null && og5.NextGruppe5 != null) {
                     if(tgs.Item == objRef.ID && og5.NextGruppe5.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og5.NextGruppe5;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP5;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP5;
                     }
                 } else if (og6 != null && og6.NextGruppe6 != null) {
                     if(tgs.Item == objRef.ID && og6.NextGruppe6.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og6.NextGruppe6;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP6;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP6;
                     }
                 } else if (og7 != null && og7.NextGruppe7 != null) {
                     if(tgs.Item == objRef.ID && og7.NextGruppe7.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og7.NextGruppe7;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP7;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP7;
                     }
                 } else if (og8 != null && og8.NextGruppe8 != null) {
                     if(tgs.Item == objRef.ID && og8.NextGruppe8.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og8.NextGruppe8;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP8;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP8;
                     }
                 } else if (og9 != null && og9.NextGruppe9 != null) {
                     if(tgs.Item == objRef.ID && og9.NextGruppe9.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og9.NextGruppe9;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP9;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP9;
                     }
                 } else if (og10 != null && og10.NextGruppe10 != null) {
                     if(tgs.Item == objRef.ID && og10.NextGruppe10.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og10.NextGruppe10;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP10;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP10;
                     }
                 } else if (og11 != null && og11.NextGruppe11 != null) {
                     if(tgs.Item == objRef.ID && og11.NextGruppe11.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og11.NextGruppe11;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP11;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP11;
                     }
                 } else if (og12 != null && og12.NextGruppe12 != null) {
                     if(tgs.Item == objRef.ID && og12.NextGruppe12.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og12.NextGruppe12;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP12;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP12;
                     }
                 } else if (og13 != null && og13.NextGruppe13 != null) {
                     if(tgs.Item == objRef.ID && og13.NextGruppe13.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og13.NextGruppe13;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP13;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP13;
                     }
                 } else if (og14 != null && og14.NextGruppe14 != null) {
                     if(tgs.Item == objRef.ID && og14.NextGruppe14.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og14.NextGruppe14;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP14;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP14;
                     }
                 } else if (og15 != null && og15.NextGruppe15 != null) {
                     if(tgs.Item == objRef.ID && og15.NextGruppe15.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og15.NextGruppe15;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP15;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP15;
                     }
                 } else if (og16 != null && og16.NextGruppe16 != null) {
                     if(tgs.Item == objRef.ID && og16.NextGruppe16.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og16.NextGruppe16;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP16;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP16;
                     }
                 } else if (og17 != null && og17.NextGruppe17 != null) {
                     if(tgs.Item == objRef.ID && og17.NextGruppe17.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og17.NextGruppe17;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP17;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP17;
                     }
                 } else if (og18 != null && og18.NextGruppe18 != null) {
                     if(tgs.Item == objRef.ID && og18.NextGruppe18.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og18.NextGruppe18;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP18;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP18;
                     }
                 } else if (og19 != null && og19.NextGruppe19 != null) {
                     if(tgs.Item == objRef.ID && og19.NextGruppe19.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og19.NextGruppe19;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP19;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP19;
                     }
                 } else if (og20 != null && og20.NextGruppe20 != null) {
                     if(tgs.Item == objRef.ID && og20.NextGruppe20.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og20.NextGruppe20;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP20;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP20;
                     }
                 } else if (og21 != null && og21.NextGruppe21 != null) {
                     if(tgs.Item == objRef.ID && og21.NextGruppe21.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og21.NextGruppe21;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP21;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP21;
                     }
                 } else if (og22 != null && og22.NextGruppe22 != null) {
                     if(tgs.Item == objRef.ID && og22.NextGruppe22.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og22.NextGruppe22;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP22;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP22;
                     }
                 } else if (og23 != null && og23.NextGruppe23 != null) {
                     if(tgs.Item == objRef.ID && og23.NextGruppe23.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og23.NextGruppe23;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP23;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP23;
                     }
                 } else if (og24 != null && og24.NextGruppe24 != null) {
                     if(tgs.Item == objRef.ID && og24.NextGruppe24.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og24.NextGruppe24;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP24;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP24;
                     }
                 } else if (og25 != null && og25.NextGruppe25 != null) {
                     if(tgs.Item == objRef.ID && og25.NextGruppe25.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og25.NextGruppe25;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP25;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP25;
                     }
                 } else if (og26 != null && og26.NextGruppe26 != null) {
                     if(tgs.Item == objRef.ID && og26.NextGruppe26.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og26.NextGruppe26;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP26;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP26;
                     }
                 } else if (og27 != null && og27.NextGruppe27 != null) {
                     if(tgs.Item == objRef.ID && og27.NextGruppe27.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og27.NextGruppe27;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP27;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP27;
                     }
                 } else if (og28 != null && og28.NextGruppe28 != null) {
                     if(tgs.Item == objRef.ID && og28.NextGruppe28.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og28.NextGruppe28;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP28;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP28;
                     }
                 } else if (og29 != null && og29.NextGruppe29 != null) {
                     if(tgs.Item == objRef.ID && og29.NextGruppe29.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og29.NextGruppe29;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP29;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP29;
                     }
                 } else if (og30 != null && og30.NextGruppe30 != null) {
                     if(tgs.Item == objRef.ID && og30.NextGruppe30.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og30.NextGruppe30;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP30;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP30;
                     }
                 } else if (og31 != null && og31.NextGruppe31 != null) {
                     if(tgs.Item == objRef.ID && og31.NextGruppe31.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og31.NextGruppe31;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP31;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP31;
                     }
                 } else if (og32 != null && og32.NextGruppe32 != null) {
                     if(tgs.Item == objRef.ID && og32.NextGruppe32.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og32.NextGruppe32;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP32;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP32;
                     }
                 } else if (og33 != null && og33.NextGruppe33 != null) {
                     if(tgs.Item == objRef.ID && og33.NextGruppe33.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og33.NextGruppe33;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP33;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP33;
                     }
                 } else if (og34 != null && og34.NextGruppe34 != null) {
                     if(tgs.Item == objRef.ID && og34.NextGruppe34.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og34.NextGruppe34;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP34;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP34;
                     }
                 } else if (og35 != null && og35.NextGruppe35 != null) {
                     if(tgs.Item == objRef.ID && og35.NextGruppe35.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og35.NextGruppe35;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP35;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP35;
                     }
                 } else if (og36 != null && og36.NextGruppe36 != null) {
                     if(tgs.Item == objRef.ID && og36.NextGruppe36.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og36.NextGruppe36;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP36;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP36;
                     }
                 } else if (og37 != null && og37.NextGruppe37 != null) {
                     if(tgs.Item == objRef.ID && og37.NextGruppe37.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og37.NextGruppe37;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP37;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP37;
                     }
                 } else if (og38 != null && og38.NextGruppe38 != null) {
                     if(tgs.Item == objRef.ID && og38.NextGruppe38.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og38.NextGruppe38;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP38;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP38;
                     }
                 } else if (og39 != null && og39.NextGruppe39 != null) {
                     if(tgs.Item == objRef.ID && og39.NextGruppe39.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og39.NextGruppe39;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP39;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP39;
                     }
                 } else if (og40 != null && og40.NextGruppe40 != null) {
                     if(tgs.Item == objRef.ID && og40.NextGruppe40.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og40.NextGruppe40;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP40;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP40;
                     }
                 } else if (og41 != null && og41.NextGruppe41 != null) {
                     if(tgs.Item == objRef.ID && og41.NextGruppe41.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og41.NextGruppe41;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP41;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP41;
                     }
                 } else if (og42 != null && og42.NextGruppe42 != null) {
                     if(tgs.Item == objRef.ID && og42.NextGruppe42.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og42.NextGruppe42;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP42;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP42;
                     }
                 } else if (og43 != null && og43.NextGruppe43 != null) {
                     if(tgs.Item == objRef.ID && og43.NextGruppe43.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og43.NextGruppe43;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP43;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP43;
                     }
                 } else if (og44 != null && og44.NextGruppe44 != null) {
                     if(tgs.Item == objRef.ID && og44.NextGruppe44.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og44.NextGruppe44;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP44;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP44;
                     }
                 } else if (og45 != null && og45.NextGruppe45 != null) {
                     if(tgs.Item == objRef.ID && og45.NextGruppe45.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og45.NextGruppe45;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP45;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP45;
                     }
                 } else if (og46 != null && og46.NextGruppe46 != null) {
                     if(tgs.Item == objRef.ID && og46.NextGruppe46.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og46.NextGruppe46;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP46;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP46;
                     }
                 } else if (og47 != null && og47.NextGruppe47 != null) {
                     if(tgs.Item == objRef.ID && og47.NextGruppe47.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og47.NextGruppe47;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP47;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP47;
                     }
                 } else if (og48 != null && og48.NextGruppe48 != null) {
                     if(tgs.Item == objRef.ID && og48.NextGruppe48.Item == connobj.ID) { 
                         thisFound = true;
                         congrp = tgs;
                         objGrp = og48.NextGruppe48;
-                        concp = NextGruppeTypeVerbindungMit.CP1;
-                        objCp = NextGruppeTypeVerbindungMit.CP48;
+                        concp = ConnectionPoint.CP1;
+                        objCp = ConnectionPoint.CP48;
                     }
                 }
             }
@@ -559,384 +560,384 @@ namespace ESTWSpurplanEditor
                             // name another element. Given that, connobj.NextGruppe2.Item equal to
                             // objRef.ID and objRef.NextGruppe1.Item equal to connobj.ID gives
                             // concp = CP2 and objCp = CP1.
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP1;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP1;
                         }
                     } else if (og2 != null && og2.NextGruppe2 != null) {
                         if(tgs.Item == objRef.ID && og2.NextGruppe2.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og2.NextGruppe2;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP2;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP2;
                         }
                     } else if (og3 != null && og3.NextGruppe3 != null) {
                         if(tgs.Item == objRef.ID && og3.NextGruppe3.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og3.NextGruppe3;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP3;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP3;
                         }
                     } else if (og4 != null && og4.NextGruppe4 != null) {
                         if(tgs.Item == objRef.ID && og4.NextGruppe4.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og4.NextGruppe4;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP4;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP4;
                         }
                     } else if (og5 != null && og5.NextGruppe5 != null) {
                         if(tgs.Item == objRef.ID && og5.NextGruppe5.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og5.NextGruppe5;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP5;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP5;
                         }
                     } else if (og6 != null && og6.NextGruppe6 != null) {
                         if(tgs.Item == objRef.ID && og6.NextGruppe6.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og6.NextGruppe6;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP6;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP6;
                         }
                     } else if (og7 != null && og7.NextGruppe7 != null) {
                         if(tgs.Item == objRef.ID && og7.NextGruppe7.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og7.NextGruppe7;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP7;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP7;
                         }
                     } else if (og8 != null && og8.NextGruppe8 != null) {
                         if(tgs.Item == objRef.ID && og8.NextGruppe8.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og8.NextGruppe8;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP8;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP8;
                         }
                     } else if (og9 != null && og9.NextGruppe9 != null) {
                         if(tgs.Item == objRef.ID && og9.NextGruppe9.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og9.NextGruppe9;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP9;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP9;
                         }
                     } else if (og10 != null && og10.NextGruppe10 != null) {
                         if(tgs.Item == objRef.ID && og10.NextGruppe10.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og10.NextGruppe10;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP10;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP10;
                         }
                     } else if (og11 != null && og11.NextGruppe11 != null) {
                         if(tgs.Item == objRef.ID && og11.NextGruppe11.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og11.NextGruppe11;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP11;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP11;
                         }
                     } else if (og12 != null && og12.NextGruppe12 != null) {
                         if(tgs.Item == objRef.ID && og12.NextGruppe12.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og12.NextGruppe12;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP12;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP12;
                         }
                     } else if (og13 != null && og13.NextGruppe13 != null) {
                         if(tgs.Item == objRef.ID && og13.NextGruppe13.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og13.NextGruppe13;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP13;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP13;
                         }
                     } else if (og14 != null && og14.NextGruppe14 != null) {
                         if(tgs.Item == objRef.ID && og14.NextGruppe14.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og14.NextGruppe14;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP14;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP14;
                         }
                     } else if (og15 != null && og15.NextGruppe15 != null) {
                         if(tgs.Item == objRef.ID && og15.NextGruppe15.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og15.NextGruppe15;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP15;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP15;
                         }
                     } else if (og16 != null && og16.NextGruppe16 != null) {
                         if(tgs.Item == objRef.ID && og16.NextGruppe16.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og16.NextGruppe16;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP16;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP16;
                         }
                     } else if (og17 != null && og17.NextGruppe17 != null) {
                         if(tgs.Item == objRef.ID && og17.NextGruppe17.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og17.NextGruppe17;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP17;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP17;
                         }
                     } else if (og18 != null && og18.NextGruppe18 != null) {
                         if(tgs.Item == objRef.ID && og18.NextGruppe18.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og18.NextGruppe18;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP18;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP18;
                         }
                     } else if (og19 != null && og19.NextGruppe19 != null) {
                         if(tgs.Item == objRef.ID && og19.NextGruppe19.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og19.NextGruppe19;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP19;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP19;
                         }
                     } else if (og20 != null && og20.NextGruppe20 != null) {
                         if(tgs.Item == objRef.ID && og20.NextGruppe20.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og20.NextGruppe20;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP20;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP20;
                         }
                     } else if (og21 != null && og21.NextGruppe21 != null) {
                         if(tgs.Item == objRef.ID && og21.NextGruppe21.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og21.NextGruppe21;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP21;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP21;
                         }
                     } else if (og22 != null && og22.NextGruppe22 != null) {
                         if(tgs.Item == objRef.ID && og22.NextGruppe22.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og22.NextGruppe22;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP22;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP22;
                         }
                     } else if (og23 != null && og23.NextGruppe23 != null) {
                         if(tgs.Item == objRef.ID && og23.NextGruppe23.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og23.NextGruppe23;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP23;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP23;
                         }
                     } else if (og24 != null && og24.NextGruppe24 != null) {
                         if(tgs.Item == objRef.ID && og24.NextGruppe24.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og24.NextGruppe24;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP24;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP24;
                         }
                     } else if (og25 != null && og25.NextGruppe25 != null) {
                         if(tgs.Item == objRef.ID && og25.NextGruppe25.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og25.NextGruppe25;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP25;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP25;
                         }
                     } else if (og26 != null && og26.NextGruppe26 != null) {
                         if(tgs.Item == objRef.ID && og26.NextGruppe26.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og26.NextGruppe26;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP26;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP26;
                         }
                     } else if (og27 != null && og27.NextGruppe27 != null) {
                         if(tgs.Item == objRef.ID && og27.NextGruppe27.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og27.NextGruppe27;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP27;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP27;
                         }
                     } else if (og28 != null && og28.NextGruppe28 != null) {
                         if(tgs.Item == objRef.ID && og28.NextGruppe28.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og28.NextGruppe28;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP28;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP28;
                         }
                     } else if (og29 != null && og29.NextGruppe29 != null) {
                         if(tgs.Item == objRef.ID && og29.NextGruppe29.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og29.NextGruppe29;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP29;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP29;
                         }
                     } else if (og30 != null && og30.NextGruppe30 != null) {
                         if(tgs.Item == objRef.ID && og30.NextGruppe30.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og30.NextGruppe30;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP30;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP30;
                         }
                     } else if (og31 != null && og31.NextGruppe31 != null) {
                         if(tgs.Item == objRef.ID && og31.NextGruppe31.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og31.NextGruppe31;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP31;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP31;
                         }
                     } else if (og32 != null && og32.NextGruppe32 != null) {
                         if(tgs.Item == objRef.ID && og32.NextGruppe32.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og32.NextGruppe32;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP32;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP32;
                         }
                     } else if (og33 != null && og33.NextGruppe33 != null) {
                         if(tgs.Item == objRef.ID && og33.NextGruppe33.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og33.NextGruppe33;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP33;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP33;
                         }
                     } else if (og34 != null && og34.NextGruppe34 != null) {
                         if(tgs.Item == objRef.ID && og34.NextGruppe34.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og34.NextGruppe34;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP34;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP34;
                         }
                     } else if (og35 != null && og35.NextGruppe35 != null) {
                         if(tgs.Item == objRef.ID && og35.NextGruppe35.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og35.NextGruppe35;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP35;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP35;
                         }
                     } else if (og36 != null && og36.NextGruppe36 != null) {
                         if(tgs.Item == objRef.ID && og36.NextGruppe36.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og36.NextGruppe36;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP36;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP36;
                         }
                     } else if (og37 != null && og37.NextGruppe37 != null) {
                         if(tgs.Item == objRef.ID && og37.NextGruppe37.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og37.NextGruppe37;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP37;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP37;
                         }
                     } else if (og38 != null && og38.NextGruppe38 != null) {
                         if(tgs.Item == objRef.ID && og38.NextGruppe38.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og38.NextGruppe38;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP38;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP38;
                         }
                     } else if (og39 != null && og39.NextGruppe39 != null) {
                         if(tgs.Item == objRef.ID && og39.NextGruppe39.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og39.NextGruppe39;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP39;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP39;
                         }
                     } else if (og40 != null && og40.NextGruppe40 != null) {
                         if(tgs.Item == objRef.ID && og40.NextGruppe40.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og40.NextGruppe40;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP40;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP40;
                         }
                     } else if (og41 != null && og41.NextGruppe41 != null) {
                         if(tgs.Item == objRef.ID && og41.NextGruppe41.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og41.NextGruppe41;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP41;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP41;
                         }
                     } else if (og42 != null && og42.NextGruppe42 != null) {
                         if(tgs.Item == objRef.ID && og42.NextGruppe42.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og42.NextGruppe42;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP42;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP42;
                         }
                     } else if (og43 != null && og43.NextGruppe43 != null) {
                         if(tgs.Item == objRef.ID && og43.NextGruppe43.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og43.NextGruppe43;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP43;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP43;
                         }
                     } else if (og44 != null && og44.NextGruppe44 != null) {
                         if(tgs.Item == objRef.ID && og44.NextGruppe44.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og44.NextGruppe44;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP44;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP44;
                         }
                     } else if (og45 != null && og45.NextGruppe45 != null) {
                         if(tgs.Item == objRef.ID && og45.NextGruppe45.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og45.NextGruppe45;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP45;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP45;
                         }
                     } else if (og46 != null && og46.NextGruppe46 != null) {
                         if(tgs.Item == objRef.ID && og46.NextGruppe46.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og46.NextGruppe46;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP46;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP46;
                         }
                     } else if (og47 != null && og47.NextGruppe47 != null) {
                         if(tgs.Item == objRef.ID && og47.NextGruppe47.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og47.NextGruppe47;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP47;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP47;
                         }
                     } else if (og48 != null && og48.NextGruppe48 != null) {
                         if(tgs.Item == objRef.ID && og48.NextGruppe48.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og48.NextGruppe48;
-                            concp = NextGruppeTypeVerbindungMit.CP2;
-                            objCp = NextGruppeTypeVerbindungMit.CP48;
+                            concp = ConnectionPoint.CP2;
+                            objCp = ConnectionPoint.CP48;
                         }
                     }
                 }
@@ -954,386 +955,386 @@ namespace ESTWSpurplanEditor
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og1.NextGruppe1;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP1;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP1;
                         }
                     } else if (og2 != null && og2.NextGruppe2 != null) {
                         if(tgs.Item == objRef.ID && og2.NextGruppe2.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og2.NextGruppe2;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP2;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP2;
                         }
                     } else if (og3 != null && og3.NextGruppe3 != null) {
                         if(tgs.Item == objRef.ID && og3.NextGruppe3.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og3.NextGruppe3;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
+                            concp = ConnectionPoint.CP3;
                             // The same point number on both sides is a valid result. Here the
                             // third slot of connobj and the third slot of objRef name each other.
-                            objCp = NextGruppeTypeVerbindungMit.CP3;
+                            objCp = ConnectionPoint.CP3;
                         }
                     } else if (og4 != null && og4.NextGruppe4 != null) {
                         if(tgs.Item == objRef.ID && og4.NextGruppe4.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og4.NextGruppe4;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP4;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP4;
                         }
                     } else if (og5 != null && og5.NextGruppe5 != null) {
                         if(tgs.Item == objRef.ID && og5.NextGruppe5.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og5.NextGruppe5;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP5;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP5;
                         }
                     } else if (og6 != null && og6.NextGruppe6 != null) {
                         if(tgs.Item == objRef.ID && og6.NextGruppe6.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og6.NextGruppe6;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP6;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP6;
                         }
                     } else if (og7 != null && og7.NextGruppe7 != null) {
                         if(tgs.Item == objRef.ID && og7.NextGruppe7.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og7.NextGruppe7;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP7;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP7;
                         }
                     } else if (og8 != null && og8.NextGruppe8 != null) {
                         if(tgs.Item == objRef.ID && og8.NextGruppe8.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og8.NextGruppe8;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP8;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP8;
                         }
                     } else if (og9 != null && og9.NextGruppe9 != null) {
                         if(tgs.Item == objRef.ID && og9.NextGruppe9.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og9.NextGruppe9;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP9;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP9;
                         }
                     } else if (og10 != null && og10.NextGruppe10 != null) {
                         if(tgs.Item == objRef.ID && og10.NextGruppe10.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og10.NextGruppe10;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP10;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP10;
                         }
                     } else if (og11 != null && og11.NextGruppe11 != null) {
                         if(tgs.Item == objRef.ID && og11.NextGruppe11.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og11.NextGruppe11;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP11;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP11;
                         }
                     } else if (og12 != null && og12.NextGruppe12 != null) {
                         if(tgs.Item == objRef.ID && og12.NextGruppe12.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og12.NextGruppe12;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP12;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP12;
                         }
                     } else if (og13 != null && og13.NextGruppe13 != null) {
                         if(tgs.Item == objRef.ID && og13.NextGruppe13.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og13.NextGruppe13;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP13;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP13;
                         }
                     } else if (og14 != null && og14.NextGruppe14 != null) {
                         if(tgs.Item == objRef.ID && og14.NextGruppe14.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og14.NextGruppe14;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP14;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP14;
                         }
                     } else if (og15 != null && og15.NextGruppe15 != null) {
                         if(tgs.Item == objRef.ID && og15.NextGruppe15.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og15.NextGruppe15;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP15;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP15;
                         }
                     } else if (og16 != null && og16.NextGruppe16 != null) {
                         if(tgs.Item == objRef.ID && og16.NextGruppe16.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og16.NextGruppe16;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP16;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP16;
                         }
                     } else if (og17 != null && og17.NextGruppe17 != null) {
                         if(tgs.Item == objRef.ID && og17.NextGruppe17.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og17.NextGruppe17;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP17;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP17;
                         }
                     } else if (og18 != null && og18.NextGruppe18 != null) {
                         if(tgs.Item == objRef.ID && og18.NextGruppe18.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og18.NextGruppe18;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP18;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP18;
                         }
                     } else if (og19 != null && og19.NextGruppe19 != null) {
                         if(tgs.Item == objRef.ID && og19.NextGruppe19.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og19.NextGruppe19;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP19;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP19;
                         }
                     } else if (og20 != null && og20.NextGruppe20 != null) {
                         if(tgs.Item == objRef.ID && og20.NextGruppe20.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og20.NextGruppe20;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP20;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP20;
                         }
                     } else if (og21 != null && og21.NextGruppe21 != null) {
                         if(tgs.Item == objRef.ID && og21.NextGruppe21.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og21.NextGruppe21;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP21;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP21;
                         }
                     } else if (og22 != null && og22.NextGruppe22 != null) {
                         if(tgs.Item == objRef.ID && og22.NextGruppe22.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og22.NextGruppe22;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP22;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP22;
                         }
                     } else if (og23 != null && og23.NextGruppe23 != null) {
                         if(tgs.Item == objRef.ID && og23.NextGruppe23.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og23.NextGruppe23;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP23;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP23;
                         }
                     } else if (og24 != null && og24.NextGruppe24 != null) {
                         if(tgs.Item == objRef.ID && og24.NextGruppe24.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og24.NextGruppe24;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP24;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP24;
                         }
                     } else if (og25 != null && og25.NextGruppe25 != null) {
                         if(tgs.Item == objRef.ID && og25.NextGruppe25.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og25.NextGruppe25;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP25;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP25;
                         }
                     } else if (og26 != null && og26.NextGruppe26 != null) {
                         if(tgs.Item == objRef.ID && og26.NextGruppe26.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og26.NextGruppe26;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP26;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP26;
                         }
                     } else if (og27 != null && og27.NextGruppe27 != null) {
                         if(tgs.Item == objRef.ID && og27.NextGruppe27.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og27.NextGruppe27;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP27;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP27;
                         }
                     } else if (og28 != null && og28.NextGruppe28 != null) {
                         if(tgs.Item == objRef.ID && og28.NextGruppe28.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og28.NextGruppe28;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP28;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP28;
                         }
                     } else if (og29 != null && og29.NextGruppe29 != null) {
                         if(tgs.Item == objRef.ID && og29.NextGruppe29.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og29.NextGruppe29;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP29;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP29;
                         }
                     } else if (og30 != null && og30.NextGruppe30 != null) {
                         if(tgs.Item == objRef.ID && og30.NextGruppe30.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og30.NextGruppe30;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP30;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP30;
                         }
                     } else if (og31 != null && og31.NextGruppe31 != null) {
                         if(tgs.Item == objRef.ID && og31.NextGruppe31.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og31.NextGruppe31;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP31;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP31;
                         }
                     } else if (og32 != null && og32.NextGruppe32 != null) {
                         if(tgs.Item == objRef.ID && og32.NextGruppe32.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og32.NextGruppe32;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP32;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP32;
                         }
                     } else if (og33 != null && og33.NextGruppe33 != null) {
                         if(tgs.Item == objRef.ID && og33.NextGruppe33.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og33.NextGruppe33;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP33;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP33;
                         }
                     } else if (og34 != null && og34.NextGruppe34 != null) {
                         if(tgs.Item == objRef.ID && og34.NextGruppe34.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og34.NextGruppe34;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP34;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP34;
                         }
                     } else if (og35 != null && og35.NextGruppe35 != null) {
                         if(tgs.Item == objRef.ID && og35.NextGruppe35.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og35.NextGruppe35;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP35;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP35;
                         }
                     } else if (og36 != null && og36.NextGruppe36 != null) {
                         if(tgs.Item == objRef.ID && og36.NextGruppe36.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og36.NextGruppe36;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP36;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP36;
                         }
                     } else if (og37 != null && og37.NextGruppe37 != null) {
                         if(tgs.Item == objRef.ID && og37.NextGruppe37.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og37.NextGruppe37;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP37;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP37;
                         }
                     } else if (og38 != null && og38.NextGruppe38 != null) {
                         if(tgs.Item == objRef.ID && og38.NextGruppe38.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og38.NextGruppe38;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP38;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP38;
                         }
                     } else if (og39 != null && og39.NextGruppe39 != null) {
                         if(tgs.Item == objRef.ID && og39.NextGruppe39.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og39.NextGruppe39;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP39;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP39;
                         }
                     } else if (og40 != null && og40.NextGruppe40 != null) {
                         if(tgs.Item == objRef.ID && og40.NextGruppe40.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og40.NextGruppe40;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP40;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP40;
                         }
                     } else if (og41 != null && og41.NextGruppe41 != null) {
                         if(tgs.Item == objRef.ID && og41.NextGruppe41.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og41.NextGruppe41;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP41;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP41;
                         }
                     } else if (og42 != null && og42.NextGruppe42 != null) {
                         if(tgs.Item == objRef.ID && og42.NextGruppe42.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og42.NextGruppe42;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP42;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP42;
                         }
                     } else if (og43 != null && og43.NextGruppe43 != null) {
                         if(tgs.Item == objRef.ID && og43.NextGruppe43.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og43.NextGruppe43;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP43;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP43;
                         }
                     } else if (og44 != null && og44.NextGruppe44 != null) {
                         if(tgs.Item == objRef.ID && og44.NextGruppe44.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og44.NextGruppe44;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP44;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP44;
                         }
                     } else if (og45 != null && og45.NextGruppe45 != null) {
                         if(tgs.Item == objRef.ID && og45.NextGruppe45.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og45.NextGruppe45;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP45;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP45;
                         }
                     } else if (og46 != null && og46.NextGruppe46 != null) {
                         if(tgs.Item == objRef.ID && og46.NextGruppe46.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og46.NextGruppe46;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP46;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP46;
                         }
                     } else if (og47 != null && og47.NextGruppe47 != null) {
                         if(tgs.Item == objRef.ID && og47.NextGruppe47.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og47.NextGruppe47;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP47;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP47;
                         }
                     } else if (og48 != null && og48.NextGruppe48 != null) {
                         if(tgs.Item == objRef.ID && og48.NextGruppe48.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og48.NextGruppe48;
-                            concp = NextGruppeTypeVerbindungMit.CP3;
-                            objCp = NextGruppeTypeVerbindungMit.CP48;
+                            concp = ConnectionPoint.CP3;
+                            objCp = ConnectionPoint.CP48;
                         }
                     }
                 }
@@ -1354,361 +1355,361 @@ namespace ESTWSpurplanEditor
                             // whose only set group is NextGruppe1 naming connobj, give concp = CP4
                             // and objCp = CP1. This holds provided connobj's first three slots did
                             // not already match.
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP1;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP1;
                         }
                     } else if (og2 != null && og2.NextGruppe2 != null) {
                         if(tgs.Item == objRef.ID && og2.NextGruppe2.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og2.NextGruppe2;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP2;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP2;
                         }
                     } else if (og3 != null && og3.NextGruppe3 != null) {
                         if(tgs.Item == objRef.ID && og3.NextGruppe3.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og3.NextGruppe3;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP3;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP3;
                         }
                     } else if (og4 != null && og4.NextGruppe4 != null) {
                         if(tgs.Item == objRef.ID && og4.NextGruppe4.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og4.NextGruppe4;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP4;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP4;
                         }
                     } else if (og5 != null && og5.NextGruppe5 != null) {
                         if(tgs.Item == objRef.ID && og5.NextGruppe5.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og5.NextGruppe5;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP5;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP5;
                         }
                     } else if (og6 != null && og6.NextGruppe6 != null) {
                         if(tgs.Item == objRef.ID && og6.NextGruppe6.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og6.NextGruppe6;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP6;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP6;
                         }
                     } else if (og7 != null && og7.NextGruppe7 != null) {
                         if(tgs.Item == objRef.ID && og7.NextGruppe7.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og7.NextGruppe7;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP7;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP7;
                         }
                     } else if (og8 != null && og8.NextGruppe8 != null) {
                         if(tgs.Item == objRef.ID && og8.NextGruppe8.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og8.NextGruppe8;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP8;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP8;
                         }
                     } else if (og9 != null && og9.NextGruppe9 != null) {
                         if(tgs.Item == objRef.ID && og9.NextGruppe9.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og9.NextGruppe9;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP9;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP9;
                         }
                     } else if (og10 != null && og10.NextGruppe10 != null) {
                         if(tgs.Item == objRef.ID && og10.NextGruppe10.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og10.NextGruppe10;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP10;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP10;
                         }
                     } else if (og11 != null && og11.NextGruppe11 != null) {
                         if(tgs.Item == objRef.ID && og11.NextGruppe11.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og11.NextGruppe11;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP11;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP11;
                         }
                     } else if (og12 != null && og12.NextGruppe12 != null) {
                         if(tgs.Item == objRef.ID && og12.NextGruppe12.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og12.NextGruppe12;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP12;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP12;
                         }
                     } else if (og13 != null && og13.NextGruppe13 != null) {
                         if(tgs.Item == objRef.ID && og13.NextGruppe13.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og13.NextGruppe13;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP13;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP13;
                         }
                     } else if (og14 != null && og14.NextGruppe14 != null) {
                         if(tgs.Item == objRef.ID && og14.NextGruppe14.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og14.NextGruppe14;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP14;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP14;
                         }
                     } else if (og15 != null && og15.NextGruppe15 != null) {
                         if(tgs.Item == objRef.ID && og15.NextGruppe15.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og15.NextGruppe15;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP15;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP15;
                         }
                     } else if (og16 != null && og16.NextGruppe16 != null) {
                         if(tgs.Item == objRef.ID && og16.NextGruppe16.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og16.NextGruppe16;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP16;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP16;
                         }
                     } else if (og17 != null && og17.NextGruppe17 != null) {
                         if(tgs.Item == objRef.ID && og17.NextGruppe17.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og17.NextGruppe17;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP17;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP17;
                         }
                     } else if (og18 != null && og18.NextGruppe18 != null) {
                         if(tgs.Item == objRef.ID && og18.NextGruppe18.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og18.NextGruppe18;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP18;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP18;
                         }
                     } else if (og19 != null && og19.NextGruppe19 != null) {
                         if(tgs.Item == objRef.ID && og19.NextGruppe19.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og19.NextGruppe19;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP19;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP19;
                         }
                     } else if (og20 != null && og20.NextGruppe20 != null) {
                         if(tgs.Item == objRef.ID && og20.NextGruppe20.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og20.NextGruppe20;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP20;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP20;
                         }
                     } else if (og21 != null && og21.NextGruppe21 != null) {
                         if(tgs.Item == objRef.ID && og21.NextGruppe21.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og21.NextGruppe21;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP21;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP21;
                         }
                     } else if (og22 != null && og22.NextGruppe22 != null) {
                         if(tgs.Item == objRef.ID && og22.NextGruppe22.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og22.NextGruppe22;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP22;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP22;
                         }
                     } else if (og23 != null && og23.NextGruppe23 != null) {
                         if(tgs.Item == objRef.ID && og23.NextGruppe23.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og23.NextGruppe23;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP23;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP23;
                         }
                     } else if (og24 != null && og24.NextGruppe24 != null) {
                         if(tgs.Item == objRef.ID && og24.NextGruppe24.Item == connobj.ID) {
                             congrp = tgs;
                             objGrp = og24.NextGruppe24;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP24;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP24;
                         }
                     } else if (og25 != null && og25.NextGruppe25 != null) {
                         if(tgs.Item == objRef.ID && og25.NextGruppe25.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og25.NextGruppe25;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP25;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP25;
                         }
                     } else if (og26 != null && og26.NextGruppe26 != null) {
                         if(tgs.Item == objRef.ID && og26.NextGruppe26.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og26.NextGruppe26;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP26;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP26;
                         }
                     } else if (og27 != null && og27.NextGruppe27 != null) {
                         if(tgs.Item == objRef.ID && og27.NextGruppe27.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og27.NextGruppe27;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP27;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP27;
                         }
                     } else if (og28 != null && og28.NextGruppe28 != null) {
                         if(tgs.Item == objRef.ID && og28.NextGruppe28.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og28.NextGruppe28;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP28;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP28;
                         }
                     } else if (og29 != null && og29.NextGruppe29 != null) {
                         if(tgs.Item == objRef.ID && og29.NextGruppe29.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og29.NextGruppe29;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP29;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP29;
                         }
                     } else if (og30 != null && og30.NextGruppe30 != null) {
                         if(tgs.Item == objRef.ID && og30.NextGruppe30.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og30.NextGruppe30;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP30;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP30;
                         }
                     } else if (og31 != null && og31.NextGruppe31 != null) {
                         if(tgs.Item == objRef.ID && og31.NextGruppe31.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og31.NextGruppe31;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP31;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP31;
                         }
                     } else if (og32 != null && og32.NextGruppe32 != null) {
                         if(tgs.Item == objRef.ID && og32.NextGruppe32.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og32.NextGruppe32;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP32;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP32;
                         }
                     } else if (og33 != null && og33.NextGruppe33 != null) {
                         if(tgs.Item == objRef.ID && og33.NextGruppe33.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og33.NextGruppe33;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP33;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP33;
                         }
                     } else if (og34 != null && og34.NextGruppe34 != null) {
                         if(tgs.Item == objRef.ID && og34.NextGruppe34.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og34.NextGruppe34;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP34;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP34;
                         }
                     } else if (og35 != null && og35.NextGruppe35 != null) {
                         if(tgs.Item == objRef.ID && og35.NextGruppe35.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og35.NextGruppe35;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP35;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP35;
                         }
                     } else if (og36 != null && og36.NextGruppe36 != null) {
                         if(tgs.Item == objRef.ID && og36.NextGruppe36.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og36.NextGruppe36;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP36;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP36;
                         }
                     } else if (og37 != null && og37.NextGruppe37 != null) {
                         if(tgs.Item == objRef.ID && og37.NextGruppe37.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og37.NextGruppe37;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP37;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP37;
                         }
                     } else if (og38 != null && og38.NextGruppe38 != null) {
                         if(tgs.Item == objRef.ID && og38.NextGruppe38.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og38.NextGruppe38;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP38;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP38;
                         }
                     } else if (og39 != null && og39.NextGruppe39 != null) {
                         if(tgs.Item == objRef.ID && og39.NextGruppe39.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og39.NextGruppe39;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP39;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP39;
                         }
                     } else if (og40 != null && og40.NextGruppe40 != null) {
                         if(tgs.Item == objRef.ID && og40.NextGruppe40.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og40.NextGruppe40;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP40;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP40;
                         }
                     } else if (og41 != null && og41.NextGruppe41 != null) {
                         if(tgs.Item == objRef.ID && og41.NextGruppe41.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og41.NextGruppe41;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP41;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP41;
                         }
                     } else if (og42 != null && og42.NextGruppe42 != null) {
                         if(tgs.Item == objRef.ID && og42.NextGruppe42.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og42.NextGruppe42;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP42;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP42;
                         }
                     } else if (og43 != null && og43.NextGruppe43 != null) {
                         if(tgs.Item == objRef.ID && og43.NextGruppe43.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og43.NextGruppe43;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP43;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP43;
                         }
                     } else if (og44 != null && og44.NextGruppe44 != null) {
                         if(tgs.Item == objRef.ID && og44.NextGruppe44.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og44.NextGruppe44;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP44;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP44;
                         }
                     } else if (og45 != null && og45.NextGruppe45 != null) {
                         if(tgs.Item == objRef.ID && og45.NextGruppe45.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og45.NextGruppe45;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP45;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP45;
                         }
                     } else if (og46 != null && og46.NextGruppe46 != null) {
                         if(tgs.Item == objRef.ID && og46.NextGruppe46.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og46.NextGruppe46;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP46;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP46;
                         }
                     } else if (og47 != null && og47.NextGruppe47 != null) {
                         if(tgs.Item == objRef.ID && og47.NextGruppe47.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og47.NextGruppe47;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP47;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP47;
                         }
                     } else if (og48 != null && og48.NextGruppe48 != null) {
                         if(tgs.Item == objRef.ID && og48.NextGruppe48.Item == connobj.ID) { 
                             thisFound = true;
                             congrp = tgs;
                             objGrp = og48.NextGruppe48;
-                            concp = NextGruppeTypeVerbindungMit.CP4;
-                            objCp = NextGruppeTypeVerbindungMit.CP48;
+                            concp = ConnectionPoint.CP4;
+                            objCp = ConnectionPoint.CP48;
                         }
                     }
                 }

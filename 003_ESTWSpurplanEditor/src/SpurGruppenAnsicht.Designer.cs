@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -46,7 +47,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe2 = new NextGruppeType();
                                     objWeiche.NextGruppe2.Item = objBasis.ID;
                                     objWeiche.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -70,7 +71,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe1 = new NextGruppeType();
                                     objWeiche.NextGruppe1.Item = objBasis.ID;
                                     objWeiche.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -94,7 +95,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe2 = new NextGruppeType();
                                     objWeiche.NextGruppe2.Item = objBasis.ID;
                                     objWeiche.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -118,7 +119,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe1 = new NextGruppeType();
                                     objWeiche.NextGruppe1.Item = objBasis.ID;
                                     objWeiche.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -142,7 +143,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe1 = new NextGruppeType();
                                     objWeiche.NextGruppe1.Item = objBasis.ID;
                                     objWeiche.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -166,7 +167,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objWeiche.NextGruppe2 = new NextGruppeType();
                                     objWeiche.NextGruppe2.Item = objBasis.ID;
                                     objWeiche.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                    objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -192,7 +193,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe1 = new NextGruppeType();
                                         objWeiche.NextGruppe1.Item = objBasis.ID;
                                         objWeiche.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -216,7 +217,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe3 = new NextGruppeType();
                                         objWeiche.NextGruppe3.Item = objBasis.ID;
                                         objWeiche.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP3);
+                                        objWeiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP3);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -240,7 +241,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe5 = new NextGruppeType();
                                         objWeiche.NextGruppe5.Item = objBasis.ID;
                                         objWeiche.NextGruppe5.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe5.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP5);
+                                        objWeiche.NextGruppe5.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP5);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -264,7 +265,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe7 = new NextGruppeType();
                                         objWeiche.NextGruppe7.Item = objBasis.ID;
                                         objWeiche.NextGruppe7.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe7.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP7);
+                                        objWeiche.NextGruppe7.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP7);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -288,7 +289,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe9 = new NextGruppeType();
                                         objWeiche.NextGruppe9.Item = objBasis.ID;
                                         objWeiche.NextGruppe9.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe9.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP9);
+                                        objWeiche.NextGruppe9.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP9);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -312,7 +313,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe11 = new NextGruppeType();
                                         objWeiche.NextGruppe11.Item = objBasis.ID;
                                         objWeiche.NextGruppe11.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe11.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP11);
+                                        objWeiche.NextGruppe11.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP11);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -336,7 +337,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe13 = new NextGruppeType();
                                         objWeiche.NextGruppe13.Item = objBasis.ID;
                                         objWeiche.NextGruppe13.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe13.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP13);
+                                        objWeiche.NextGruppe13.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP13);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -360,7 +361,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe15 = new NextGruppeType();
                                         objWeiche.NextGruppe15.Item = objBasis.ID;
                                         objWeiche.NextGruppe15.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe15.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP15);
+                                        objWeiche.NextGruppe15.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP15);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -384,7 +385,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe17 = new NextGruppeType();
                                         objWeiche.NextGruppe17.Item = objBasis.ID;
                                         objWeiche.NextGruppe17.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe17.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP17);
+                                        objWeiche.NextGruppe17.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP17);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -408,7 +409,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe19 = new NextGruppeType();
                                         objWeiche.NextGruppe19.Item = objBasis.ID;
                                         objWeiche.NextGruppe19.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe19.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP19);
+                                        objWeiche.NextGruppe19.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP19);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -432,7 +433,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe21 = new NextGruppeType();
                                         objWeiche.NextGruppe21.Item = objBasis.ID;
                                         objWeiche.NextGruppe21.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe21.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP21);
+                                        objWeiche.NextGruppe21.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP21);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -456,7 +457,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe23 = new NextGruppeType();
                                         objWeiche.NextGruppe23.Item = objBasis.ID;
                                         objWeiche.NextGruppe23.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe23.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP23);
+                                        objWeiche.NextGruppe23.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP23);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -483,7 +484,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe1 = new NextGruppeType();
                                         objWeiche.NextGruppe1.Item = objBasis.ID;
                                         objWeiche.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objWeiche.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -507,7 +508,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe2 = new NextGruppeType();
                                         objWeiche.NextGruppe2.Item = objBasis.ID;
                                         objWeiche.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                        objWeiche.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -531,7 +532,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe3 = new NextGruppeType();
                                         objWeiche.NextGruppe3.Item = objBasis.ID;
                                         objWeiche.NextGruppe3.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP3);
+                                        objWeiche.NextGruppe3.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP3);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -555,7 +556,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe4 = new NextGruppeType();
                                         objWeiche.NextGruppe4.Item = objBasis.ID;
                                         objWeiche.NextGruppe4.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP4);
+                                        objWeiche.NextGruppe4.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP4);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -579,7 +580,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe5 = new NextGruppeType();
                                         objWeiche.NextGruppe5.Item = objBasis.ID;
                                         objWeiche.NextGruppe5.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe5.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP5);
+                                        objWeiche.NextGruppe5.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP5);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -603,7 +604,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe6 = new NextGruppeType();
                                         objWeiche.NextGruppe6.Item = objBasis.ID;
                                         objWeiche.NextGruppe6.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe6.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP6);
+                                        objWeiche.NextGruppe6.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP6);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -627,7 +628,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe7 = new NextGruppeType();
                                         objWeiche.NextGruppe7.Item = objBasis.ID;
                                         objWeiche.NextGruppe7.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe7.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP7);
+                                        objWeiche.NextGruppe7.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP7);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -651,7 +652,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe8 = new NextGruppeType();
                                         objWeiche.NextGruppe8.Item = objBasis.ID;
                                         objWeiche.NextGruppe8.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe8.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP8);
+                                        objWeiche.NextGruppe8.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP8);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -675,7 +676,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe9 = new NextGruppeType();
                                         objWeiche.NextGruppe9.Item = objBasis.ID;
                                         objWeiche.NextGruppe9.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe9.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP9);
+                                        objWeiche.NextGruppe9.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP9);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -699,7 +700,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe10 = new NextGruppeType();
                                         objWeiche.NextGruppe10.Item = objBasis.ID;
                                         objWeiche.NextGruppe10.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe10.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP10);
+                                        objWeiche.NextGruppe10.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP10);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -723,7 +724,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe11 = new NextGruppeType();
                                         objWeiche.NextGruppe11.Item = objBasis.ID;
                                         objWeiche.NextGruppe11.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe11.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP11);
+                                        objWeiche.NextGruppe11.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP11);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -747,7 +748,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe12 = new NextGruppeType();
                                         objWeiche.NextGruppe12.Item = objBasis.ID;
                                         objWeiche.NextGruppe12.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe12.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP12);
+                                        objWeiche.NextGruppe12.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP12);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -771,7 +772,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe13 = new NextGruppeType();
                                         objWeiche.NextGruppe13.Item = objBasis.ID;
                                         objWeiche.NextGruppe13.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe13.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP13);
+                                        objWeiche.NextGruppe13.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP13);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -795,7 +796,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe14 = new NextGruppeType();
                                         objWeiche.NextGruppe14.Item = objBasis.ID;
                                         objWeiche.NextGruppe14.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe14.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP14);
+                                        objWeiche.NextGruppe14.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP14);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -819,7 +820,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe15 = new NextGruppeType();
                                         objWeiche.NextGruppe15.Item = objBasis.ID;
                                         objWeiche.NextGruppe15.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe15.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP15);
+                                        objWeiche.NextGruppe15.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP15);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -843,7 +844,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe16 = new NextGruppeType();
                                         objWeiche.NextGruppe16.Item = objBasis.ID;
                                         objWeiche.NextGruppe16.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe16.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP16);
+                                        objWeiche.NextGruppe16.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP16);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -867,7 +868,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe17 = new NextGruppeType();
                                         objWeiche.NextGruppe17.Item = objBasis.ID;
                                         objWeiche.NextGruppe17.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe17.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP17);
+                                        objWeiche.NextGruppe17.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP17);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -891,7 +892,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe18 = new NextGruppeType();
                                         objWeiche.NextGruppe18.Item = objBasis.ID;
                                         objWeiche.NextGruppe18.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe18.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP18);
+                                        objWeiche.NextGruppe18.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP18);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -915,7 +916,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe19 = new NextGruppeType();
                                         objWeiche.NextGruppe19.Item = objBasis.ID;
                                         objWeiche.NextGruppe19.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe19.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP19);
+                                        objWeiche.NextGruppe19.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP19);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -939,7 +940,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe20 = new NextGruppeType();
                                         objWeiche.NextGruppe20.Item = objBasis.ID;
                                         objWeiche.NextGruppe20.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe20.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP20);
+                                        objWeiche.NextGruppe20.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP20);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -963,7 +964,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe21 = new NextGruppeType();
                                         objWeiche.NextGruppe21.Item = objBasis.ID;
                                         objWeiche.NextGruppe21.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe21.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP21);
+                                        objWeiche.NextGruppe21.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP21);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -987,7 +988,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe22 = new NextGruppeType();
                                         objWeiche.NextGruppe22.Item = objBasis.ID;
                                         objWeiche.NextGruppe22.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe22.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP22);
+                                        objWeiche.NextGruppe22.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP22);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1011,7 +1012,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe23 = new NextGruppeType();
                                         objWeiche.NextGruppe23.Item = objBasis.ID;
                                         objWeiche.NextGruppe23.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe23.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP23);
+                                        objWeiche.NextGruppe23.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP23);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1035,7 +1036,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objWeiche.NextGruppe24 = new NextGruppeType();
                                         objWeiche.NextGruppe24.Item = objBasis.ID;
                                         objWeiche.NextGruppe24.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objWeiche.NextGruppe24.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP24);
+                                        objWeiche.NextGruppe24.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP24);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1075,7 +1076,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objGruppe.NextGruppe1 = new NextGruppeType();
                                     objGruppe.NextGruppe1.Item = objBasis.ID;
                                     objGruppe.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objGruppe.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objGruppe.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -1117,7 +1118,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                             objRichtungWechsel.NextGruppe1 = new NextGruppeType();
                                             objRichtungWechsel.NextGruppe1.Item = objBasis.ID;
                                             objRichtungWechsel.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                            objRichtungWechsel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                            objRichtungWechsel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                             ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                             if (objRichtungswechselgruppe != null)
@@ -1141,7 +1142,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                             objRichtungWechsel.NextGruppe2 = new NextGruppeType();
                                             objRichtungWechsel.NextGruppe2.Item = objBasis.ID;
                                             objRichtungWechsel.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                            objRichtungWechsel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                            objRichtungWechsel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                             ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                             if (objRichtungswechselgruppe != null)
@@ -1168,7 +1169,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                             objRichtungWechsel.NextGruppe2 = new NextGruppeType();
                                             objRichtungWechsel.NextGruppe2.Item = objBasis.ID;
                                             objRichtungWechsel.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                            objRichtungWechsel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                            objRichtungWechsel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                             ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                             if (objRichtungswechselgruppe != null)
@@ -1192,7 +1193,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                             objRichtungWechsel.NextGruppe1 = new NextGruppeType();
                                             objRichtungWechsel.NextGruppe1.Item = objBasis.ID;
                                             objRichtungWechsel.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                            objRichtungWechsel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                            objRichtungWechsel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                             ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                             if (objRichtungswechselgruppe != null)
@@ -1232,7 +1233,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objBue.NextGruppe1 = new NextGruppeType();
                                     objBue.NextGruppe1.Item = objBasis.ID;
                                     objBue.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objBue.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objBue.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -1271,7 +1272,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                     objGleiskontakt.NextGruppe1 = new NextGruppeType();
                                     objGleiskontakt.NextGruppe1.Item = objBasis.ID;
                                     objGleiskontakt.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                    objGleiskontakt.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                    objGleiskontakt.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                     ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                     if (objRichtungswechselgruppe != null)
@@ -1311,7 +1312,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objFahrstrasse.NextGruppe1 = new NextGruppeType();
                                         objFahrstrasse.NextGruppe1.Item = objBasis.ID;
                                         objFahrstrasse.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objFahrstrasse.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objFahrstrasse.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1336,7 +1337,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objFahrstrasse.NextGruppe2 = new NextGruppeType();
                                         objFahrstrasse.NextGruppe2.Item = objBasis.ID;
                                         objFahrstrasse.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objFahrstrasse.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                        objFahrstrasse.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1378,7 +1379,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objStrecke.NextGruppe1 = new NextGruppeType();
                                         objStrecke.NextGruppe1.Item = objBasis.ID;
                                         objStrecke.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objStrecke.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objStrecke.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1403,7 +1404,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objStrecke.NextGruppe2 = new NextGruppeType();
                                         objStrecke.NextGruppe2.Item = objBasis.ID;
                                         objStrecke.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objStrecke.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                        objStrecke.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1445,7 +1446,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objRelaisBlGr.NextGruppe1 = new NextGruppeType();
                                         objRelaisBlGr.NextGruppe1.Item = objBasis.ID;
                                         objRelaisBlGr.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objRelaisBlGr.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objRelaisBlGr.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1470,7 +1471,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objRelaisBlGr.NextGruppe2 = new NextGruppeType();
                                         objRelaisBlGr.NextGruppe2.Item = objBasis.ID;
                                         objRelaisBlGr.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objRelaisBlGr.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                        objRelaisBlGr.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1512,7 +1513,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objPrellbock.NextGruppe1 = new NextGruppeType();
                                         objPrellbock.NextGruppe1.Item = objBasis.ID;
                                         objPrellbock.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objPrellbock.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objPrellbock.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1553,7 +1554,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objSchaltMittel.NextGruppe1 = new NextGruppeType();
                                         objSchaltMittel.NextGruppe1.Item = objBasis.ID;
                                         objSchaltMittel.NextGruppe1.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objSchaltMittel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP1);
+                                        objSchaltMittel.NextGruppe1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP1);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)
@@ -1578,7 +1579,7 @@ private void pictureBoxLinks_DragDrop(object sender, System.Windows.Forms.DragEv
                                         objSchaltMittel.NextGruppe2 = new NextGruppeType();
                                         objSchaltMittel.NextGruppe2.Item = objBasis.ID;
                                         objSchaltMittel.NextGruppe2.ItemElementName = CreateItemChoiceTypeFromObj(objBasis);
-                                        objSchaltMittel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, NextGruppeTypeVerbindungMit.CP2);
+                                        objSchaltMittel.NextGruppe2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinks, objBasis, ConnectionPoint.CP2);
 
                                         ESTWRootRichtungswechselgruppe objRichtungswechselgruppe = objBasis as ESTWRootRichtungswechselgruppe;
                                         if (objRichtungswechselgruppe != null)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ESTWSpurplanEditor.Properties;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -71,12 +72,12 @@ namespace ESTWSpurplanEditor
         private ESTWRootPrellbockgruppeEinbaurichtung m_currentEstwRootPrellbockgruppeEinbaurichtungOben;
         #endregion
 
-        private NextGruppeTypeVerbindungMit m_currentIconLinks;
-        private NextGruppeTypeVerbindungMit m_currentIconLinksUnten;
-        private NextGruppeTypeVerbindungMit m_currentIconLinksOben;
-        private NextGruppeTypeVerbindungMit m_currentIconRechts;
-        private NextGruppeTypeVerbindungMit m_currentIconRechtsUnten;
-        private NextGruppeTypeVerbindungMit m_currentIconRechtsOben;
+        private ConnectionPoint m_currentIconLinks;
+        private ConnectionPoint m_currentIconLinksUnten;
+        private ConnectionPoint m_currentIconLinksOben;
+        private ConnectionPoint m_currentIconRechts;
+        private ConnectionPoint m_currentIconRechtsUnten;
+        private ConnectionPoint m_currentIconRechtsOben;
         private System.Windows.Forms.DomainUpDown domainUpDown;
 
 

@@ -1,4 +1,5 @@
 using System;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -10,14 +11,14 @@ namespace Wizard
     {
         #region Felder...
 
-        public ESTWSpurplanEditor.NextGruppeTypeVerbindungMit m_input;
-        public ESTWSpurplanEditor.NextGruppeTypeVerbindungMit m_output;
+        public ConnectionPoint m_input;
+        public ConnectionPoint m_output;
 
         #endregion
 
         #region Konstruktor...
 
-        public CpStorage(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit inp, ESTWSpurplanEditor.NextGruppeTypeVerbindungMit outp)
+        public CpStorage(ConnectionPoint inp, ConnectionPoint outp)
         {
             m_input = inp;
             m_output = outp;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using ESTWSpurplanEditor;
 using System.Windows.Forms;
 using System.Threading;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -594,29 +595,29 @@ namespace Wizard
         {
           if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
           }
         }
         else if (wg.Type == ESTWRootWeichengruppeType.TypeC)
         {
           if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item3));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item4));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item2));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item4));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi3nachWi1  || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We3nachWe3)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item3));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
           }
         }
         else if (wg.Type == ESTWRootWeichengruppeType.TypeB1 || wg.Type == ESTWRootWeichengruppeType.TypeB2)
@@ -625,23 +626,23 @@ namespace Wizard
           // through the crossing part are searched.
           if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item4, NextGruppeTypeVerbindungMit.Item3));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item3, NextGruppeTypeVerbindungMit.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.Item4, ConnectionPoint.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.Item3, ConnectionPoint.Item4));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item2, NextGruppeTypeVerbindungMit.Item4));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item4, NextGruppeTypeVerbindungMit.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.Item2, ConnectionPoint.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.Item4, ConnectionPoint.Item2));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi4nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We4nachWe2)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item3));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item3, NextGruppeTypeVerbindungMit.Item1));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.Item3, ConnectionPoint.Item1));
           }
           else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi5nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We5nachWe1)
           {
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item2));
-            retValue.Add(new CpStorage(NextGruppeTypeVerbindungMit.Item2, NextGruppeTypeVerbindungMit.Item1));
+            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.Item2, ConnectionPoint.Item1));
           }
         }
         if (retValue.Count == 0)
@@ -734,7 +735,7 @@ namespace Wizard
           int signalspurcount = signalspur.Length;
           for(int i = 0; i < signalspurcount; i++)
           {
-            Lichtsignalbegriff vBegriff = CalculateRequiredSignalbegriff(signalspur[i]);
+            SignalSign vBegriff = CalculateRequiredSignalbegriff(signalspur[i]);
             // erstelle DwElement für Signal
             IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(signalspur[i],
               ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2,
@@ -788,7 +789,7 @@ namespace Wizard
         // erstelle DwElement für Weiche
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
           ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, rwgVl, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
           m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
           Weichenantriebtyp.Einzelantrieb, rwgVl);
         // The switch itself gives protection when held in the required position. The first visit
@@ -845,7 +846,7 @@ namespace Wizard
         // 2.1 im Flankenschutz dWeg eintragen (Einzelweichenantrieb)
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
           ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, true, 
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, true, 
           m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
           Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
         // A switch entered at its tip leg is entered without position and the search goes on
@@ -861,13 +862,13 @@ namespace Wizard
         // TypeB1: the entry leg sets the required position. Leg 1 gives links, leg 4 rechts, leg 2
         // plus and leg 3 minus. On a first visit psArray keeps the output-leg successors and the
         // search continues.
-        if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item1)
+        if (retValue.CpInput == ConnectionPoint.Item1)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.links, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
             m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
             Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.links);
           // A repeat visit does not compare positions. It always resets the entry to Unbekannt
@@ -893,13 +894,13 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item4)
+        else if (retValue.CpInput == ConnectionPoint.Item4)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.rechts, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
             m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
             Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.rechts);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
@@ -922,13 +923,13 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item2)
+        else if (retValue.CpInput == ConnectionPoint.Item2)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.plus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
             m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
             Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.plus);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
@@ -951,13 +952,13 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item3)
+        else if (retValue.CpInput == ConnectionPoint.Item3)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.minus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
             m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
             Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.minus);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
@@ -985,13 +986,13 @@ namespace Wizard
       {
         // tricky - der Spurplan verhindert, dass ein Abzweig einen Ablauf zweimal
         // verarbeitet
-        if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item1)
+        if (retValue.CpInput == ConnectionPoint.Item1)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.links, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
             m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
             Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.links);
           // TypeB2 keeps separate entries per half. Legs 1 and 4 use the "CD_B" key, legs 2 and 3
@@ -1075,13 +1076,13 @@ namespace Wizard
           }
 
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item4)
+        else if (retValue.CpInput == ConnectionPoint.Item4)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.rechts, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
             m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
             Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.rechts);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
@@ -1150,13 +1151,13 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item2)
+        else if (retValue.CpInput == ConnectionPoint.Item2)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.plus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
             m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
             Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.plus);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
@@ -1227,13 +1228,13 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == NextGruppeTypeVerbindungMit.Item3)
+        else if (retValue.CpInput == ConnectionPoint.Item3)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
             ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.minus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
             m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
             Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.minus);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
@@ -1324,7 +1325,7 @@ namespace Wizard
         // 2.1 im Flankenschutz dWeg eintragen (Einzelweichenantrieb)
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
           ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false, 
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
           m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
           Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
         // The group is marked complete, but this element is added to the current group without
@@ -1354,7 +1355,7 @@ namespace Wizard
         // für die Tauschweiche im Tauschgleis wird das Flankenschutzelement in den DWeg eingestellt
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
           ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, Lichtsignalbegriff.Hp0, Erlaubnistyp.Haltprüfung, false,
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
           m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
           Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
         // Track groups are entered without a position and the search continues through them. The
@@ -1487,7 +1488,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe currentWg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpInput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpInput == ConnectionPoint.Item1)
         {
           INextGruppe ng = currentWg.NextGruppe2;
           if (ng != null)
@@ -1508,7 +1509,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpInput == ConnectionPoint.Item2)
         {
           INextGruppe ng = currentWg.NextGruppe1;
           if (ng != null)
@@ -1524,7 +1525,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.Item3)
+        else if (ps.CpInput == ConnectionPoint.Item3)
         {
           INextGruppe ng = currentWg.NextGruppe1;
           if (ng != null)
@@ -1540,7 +1541,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.Item4)
+        else if (ps.CpInput == ConnectionPoint.Item4)
         {
           if (currentWg.Type == ESTWRootWeichengruppeType.TypeC)
           {
@@ -1585,7 +1586,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fsgr = (ESTWRootFahrstrassengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = fsgr.NextGruppe1;
           if (ng != null)
@@ -1593,7 +1594,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = fsgr.NextGruppe2;
           if (ng != null)
@@ -1605,7 +1606,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1613,7 +1614,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1621,7 +1622,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item3)
+        else if (ps.CpOutput == ConnectionPoint.Item3)
         {
           INextGruppe ng = wg.NextGruppe3;
           if (ng != null)
@@ -1629,7 +1630,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item4)
+        else if (ps.CpOutput == ConnectionPoint.Item4)
         {
           INextGruppe ng = wg.NextGruppe4;
           if (ng != null)
@@ -1637,7 +1638,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item5)
+        else if (ps.CpOutput == ConnectionPoint.Item5)
         {
           INextGruppe ng = wg.NextGruppe5;
           if (ng != null)
@@ -1645,7 +1646,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item6)
+        else if (ps.CpOutput == ConnectionPoint.Item6)
         {
           INextGruppe ng = wg.NextGruppe6;
           if (ng != null)
@@ -1653,7 +1654,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item7)
+        else if (ps.CpOutput == ConnectionPoint.Item7)
         {
           INextGruppe ng = wg.NextGruppe7;
           if (ng != null)
@@ -1661,7 +1662,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item8)
+        else if (ps.CpOutput == ConnectionPoint.Item8)
         {
           INextGruppe ng = wg.NextGruppe8;
           if (ng != null)
@@ -1669,7 +1670,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item9)
+        else if (ps.CpOutput == ConnectionPoint.Item9)
         {
           INextGruppe ng = wg.NextGruppe9;
           if (ng != null)
@@ -1677,7 +1678,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item10)
+        else if (ps.CpOutput == ConnectionPoint.Item10)
         {
           INextGruppe ng = wg.NextGruppe10;
           if (ng != null)
@@ -1685,7 +1686,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item11)
+        else if (ps.CpOutput == ConnectionPoint.Item11)
         {
           INextGruppe ng = wg.NextGruppe11;
           if (ng != null)
@@ -1693,7 +1694,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item12)
+        else if (ps.CpOutput == ConnectionPoint.Item12)
         {
           INextGruppe ng = wg.NextGruppe12;
           if (ng != null)
@@ -1701,7 +1702,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item13)
+        else if (ps.CpOutput == ConnectionPoint.Item13)
         {
           INextGruppe ng = wg.NextGruppe13;
           if (ng != null)
@@ -1709,7 +1710,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item14)
+        else if (ps.CpOutput == ConnectionPoint.Item14)
         {
           INextGruppe ng = wg.NextGruppe14;
           if (ng != null)
@@ -1717,7 +1718,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item15)
+        else if (ps.CpOutput == ConnectionPoint.Item15)
         {
           INextGruppe ng = wg.NextGruppe15;
           if (ng != null)
@@ -1725,7 +1726,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item16)
+        else if (ps.CpOutput == ConnectionPoint.Item16)
         {
           INextGruppe ng = wg.NextGruppe16;
           if (ng != null)
@@ -1733,7 +1734,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item17)
+        else if (ps.CpOutput == ConnectionPoint.Item17)
         {
           INextGruppe ng = wg.NextGruppe17;
           if (ng != null)
@@ -1741,7 +1742,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item18)
+        else if (ps.CpOutput == ConnectionPoint.Item18)
         {
           INextGruppe ng = wg.NextGruppe18;
           if (ng != null)
@@ -1749,7 +1750,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item19)
+        else if (ps.CpOutput == ConnectionPoint.Item19)
         {
           INextGruppe ng = wg.NextGruppe19;
           if (ng != null)
@@ -1757,7 +1758,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item20)
+        else if (ps.CpOutput == ConnectionPoint.Item20)
         {
           INextGruppe ng = wg.NextGruppe20;
           if (ng != null)
@@ -1765,7 +1766,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item21)
+        else if (ps.CpOutput == ConnectionPoint.Item21)
         {
           INextGruppe ng = wg.NextGruppe21;
           if (ng != null)
@@ -1773,7 +1774,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item22)
+        else if (ps.CpOutput == ConnectionPoint.Item22)
         {
           INextGruppe ng = wg.NextGruppe22;
           if (ng != null)
@@ -1781,7 +1782,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item23)
+        else if (ps.CpOutput == ConnectionPoint.Item23)
         {
           INextGruppe ng = wg.NextGruppe23;
           if (ng != null)
@@ -1789,7 +1790,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item24)
+        else if (ps.CpOutput == ConnectionPoint.Item24)
         {
           INextGruppe ng = wg.NextGruppe24;
           if (ng != null)
@@ -1797,7 +1798,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item25)
+        else if (ps.CpOutput == ConnectionPoint.Item25)
         {
           INextGruppe ng = wg.NextGruppe25;
           if (ng != null)
@@ -1805,7 +1806,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item26)
+        else if (ps.CpOutput == ConnectionPoint.Item26)
         {
           INextGruppe ng = wg.NextGruppe26;
           if (ng != null)
@@ -1813,7 +1814,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item27)
+        else if (ps.CpOutput == ConnectionPoint.Item27)
         {
           INextGruppe ng = wg.NextGruppe27;
           if (ng != null)
@@ -1821,7 +1822,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item28)
+        else if (ps.CpOutput == ConnectionPoint.Item28)
         {
           INextGruppe ng = wg.NextGruppe28;
           if (ng != null)
@@ -1829,7 +1830,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item29)
+        else if (ps.CpOutput == ConnectionPoint.Item29)
         {
           INextGruppe ng = wg.NextGruppe29;
           if (ng != null)
@@ -1837,7 +1838,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item30)
+        else if (ps.CpOutput == ConnectionPoint.Item30)
         {
           INextGruppe ng = wg.NextGruppe30;
           if (ng != null)
@@ -1845,7 +1846,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item31)
+        else if (ps.CpOutput == ConnectionPoint.Item31)
         {
           INextGruppe ng = wg.NextGruppe31;
           if (ng != null)
@@ -1853,7 +1854,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item32)
+        else if (ps.CpOutput == ConnectionPoint.Item32)
         {
           INextGruppe ng = wg.NextGruppe32;
           if (ng != null)
@@ -1861,7 +1862,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item33)
+        else if (ps.CpOutput == ConnectionPoint.Item33)
         {
           INextGruppe ng = wg.NextGruppe33;
           if (ng != null)
@@ -1869,7 +1870,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item34)
+        else if (ps.CpOutput == ConnectionPoint.Item34)
         {
           INextGruppe ng = wg.NextGruppe34;
           if (ng != null)
@@ -1877,7 +1878,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item35)
+        else if (ps.CpOutput == ConnectionPoint.Item35)
         {
           INextGruppe ng = wg.NextGruppe35;
           if (ng != null)
@@ -1885,7 +1886,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item36)
+        else if (ps.CpOutput == ConnectionPoint.Item36)
         {
           INextGruppe ng = wg.NextGruppe36;
           if (ng != null)
@@ -1893,7 +1894,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item37)
+        else if (ps.CpOutput == ConnectionPoint.Item37)
         {
           INextGruppe ng = wg.NextGruppe37;
           if (ng != null)
@@ -1901,7 +1902,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item38)
+        else if (ps.CpOutput == ConnectionPoint.Item38)
         {
           INextGruppe ng = wg.NextGruppe38;
           if (ng != null)
@@ -1909,7 +1910,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item39)
+        else if (ps.CpOutput == ConnectionPoint.Item39)
         {
           INextGruppe ng = wg.NextGruppe39;
           if (ng != null)
@@ -1917,7 +1918,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item40)
+        else if (ps.CpOutput == ConnectionPoint.Item40)
         {
           INextGruppe ng = wg.NextGruppe40;
           if (ng != null)
@@ -1925,7 +1926,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item41)
+        else if (ps.CpOutput == ConnectionPoint.Item41)
         {
           INextGruppe ng = wg.NextGruppe41;
           if (ng != null)
@@ -1933,7 +1934,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item42)
+        else if (ps.CpOutput == ConnectionPoint.Item42)
         {
           INextGruppe ng = wg.NextGruppe42;
           if (ng != null)
@@ -1941,7 +1942,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item43)
+        else if (ps.CpOutput == ConnectionPoint.Item43)
         {
           INextGruppe ng = wg.NextGruppe43;
           if (ng != null)
@@ -1949,7 +1950,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item44)
+        else if (ps.CpOutput == ConnectionPoint.Item44)
         {
           INextGruppe ng = wg.NextGruppe44;
           if (ng != null)
@@ -1957,7 +1958,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item45)
+        else if (ps.CpOutput == ConnectionPoint.Item45)
         {
           INextGruppe ng = wg.NextGruppe45;
           if (ng != null)
@@ -1965,7 +1966,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item46)
+        else if (ps.CpOutput == ConnectionPoint.Item46)
         {
           INextGruppe ng = wg.NextGruppe46;
           if (ng != null)
@@ -1973,7 +1974,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item47)
+        else if (ps.CpOutput == ConnectionPoint.Item47)
         {
           INextGruppe ng = wg.NextGruppe47;
           if (ng != null)
@@ -1981,7 +1982,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item48)
+        else if (ps.CpOutput == ConnectionPoint.Item48)
         {
           INextGruppe ng = wg.NextGruppe48;
           if (ng != null)
@@ -1993,7 +1994,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleisgruppe)
       {
         ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = gg.NextGruppe1;
           if (ng != null)
@@ -2001,7 +2002,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = gg.NextGruppe2;
           if (ng != null)
@@ -2013,7 +2014,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
       {
         ESTWRootBahnuebergangsgruppe bu = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2021,7 +2022,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2029,7 +2030,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item3)
+        else if (ps.CpOutput == ConnectionPoint.Item3)
         {
           INextGruppe ng = bu.NextGruppe3;
           if (ng != null)
@@ -2037,7 +2038,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item4)
+        else if (ps.CpOutput == ConnectionPoint.Item4)
         {
           INextGruppe ng = bu.NextGruppe4;
           if (ng != null)
@@ -2049,7 +2050,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleiskontakt)
       {
         ESTWRootGleiskontakt bu = (ESTWRootGleiskontakt)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2057,7 +2058,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2069,7 +2070,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
       {
         ESTWRootRichtungswechselgruppe bu = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2077,7 +2078,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2089,7 +2090,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootSchaltmittel)
       {
         ESTWRootSchaltmittel bu = (ESTWRootSchaltmittel)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2097,7 +2098,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2109,7 +2110,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1)
+        if (ps.CpOutput == ConnectionPoint.Item1)
         {
           INextGruppe ng = sg.NextGruppe1;
           if (ng != null)
@@ -2117,7 +2118,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2)
+        else if (ps.CpOutput == ConnectionPoint.Item2)
         {
           INextGruppe ng = sg.NextGruppe2;
           if (ng != null)
@@ -2135,18 +2136,18 @@ namespace Wizard
     /// Turns one neighbour link into passes: one per exit leg that GetNextCPs returns for the entry
     /// leg. Empty links and links to a Grenzsignal end here without a pass.
     /// </summary>
-    private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, NextGruppeTypeVerbindungMit cpNextInput)
+    private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
     {
       if (!String.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.Grenzsignal)
       {
         IUniqueID id_ = (IUniqueID)Form1.m_estwRoot.GetObjFRomId(ng.Item);
-        NextGruppeTypeVerbindungMit[] nextCPs = FahrwegsuchePage7.GetNextCPs(id_, ng.VerbindungMit);
+        ConnectionPoint[] nextCPs = FahrwegsuchePage7.GetNextCPs(id_, ng.VerbindungMit);
         if (nextCPs != null)
         {
           for (int i = nextCPs.Length, j = 0; j < i; j++)
           {
             // Exits of the kind nichts are not queued.
-            if (nextCPs[j] != NextGruppeTypeVerbindungMit.nichts)
+            if (nextCPs[j] != ConnectionPoint.nichts)
             {
               retvalue.Add(new PendigSearch(id_, nextCPs[j], cpNextInput));
             }
@@ -2156,7 +2157,7 @@ namespace Wizard
         {
           // A buffer stop without exits still gets one pass, so IsCondition9 and the buffer-stop
           // rule in Flankenschutzsuche can see it.
-          retvalue.Add(new PendigSearch(id_, NextGruppeTypeVerbindungMit.Item1, NextGruppeTypeVerbindungMit.Item1));
+          retvalue.Add(new PendigSearch(id_, ConnectionPoint.Item1, ConnectionPoint.Item1));
         }
       }
     }
@@ -2178,11 +2179,11 @@ namespace Wizard
           || weichengrupppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.We6nachWe1)
         { 
           // Eingabe
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+          if (currentPs.CpInput == ConnectionPoint.Item2)
           {
             retValue = ESTWRootWeichengruppeVorzugslage.oben;
           }
-          else if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item3)
+          else if (currentPs.CpInput == ConnectionPoint.Item3)
           {
             retValue = ESTWRootWeichengruppeVorzugslage.unten;
           }
@@ -2190,11 +2191,11 @@ namespace Wizard
         else 
         {
           // Eingabe
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+          if (currentPs.CpInput == ConnectionPoint.Item2)
           {
             retValue = ESTWRootWeichengruppeVorzugslage.unten;
           }
-          else if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item3)
+          else if (currentPs.CpInput == ConnectionPoint.Item3)
           {
             retValue = ESTWRootWeichengruppeVorzugslage.oben;
           }
@@ -2203,15 +2204,15 @@ namespace Wizard
       else if (weichengrupppe.Type == ESTWRootWeichengruppeType.TypeC)
       {
         // Eingabe
-        if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+        if (currentPs.CpInput == ConnectionPoint.Item2)
         {
           retValue = ESTWRootWeichengruppeVorzugslage.oben;
         }
-        else if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item3)
+        else if (currentPs.CpInput == ConnectionPoint.Item3)
         {
           retValue = ESTWRootWeichengruppeVorzugslage.mitte;
         }
-        else if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item4)
+        else if (currentPs.CpInput == ConnectionPoint.Item4)
         {
           retValue = ESTWRootWeichengruppeVorzugslage.mitte;
         }
@@ -2224,18 +2225,18 @@ namespace Wizard
     }
 
     /// <summary>
-    /// The first halt state of a signal group, parsed as a Lichtsignalbegriff. A name that is not a
+    /// The first halt state of a signal group, parsed as a SignalSign. A name that is not a
     /// member makes Enum.Parse throw. An empty state list throws on [0]. Anything that is not a
     /// signal group gives Hp0.
     /// </summary>
-    private Lichtsignalbegriff CalculateRequiredSignalbegriff(IUniqueID uniqueId)
+    private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
-      Lichtsignalbegriff retValue = Lichtsignalbegriff.Hp0;
+      SignalSign retValue = SignalSign.Hp0;
       if (uniqueId is ESTWRootSignalgruppe)
       {
         ESTWRootSignalgruppe ssgr = (ESTWRootSignalgruppe)uniqueId;
         String[] arrStates = ssgr.GetHaltStates();
-        retValue = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), arrStates[0]);
+        retValue = (SignalSign)Enum.Parse(typeof(SignalSign), arrStates[0]);
       }
       return retValue;
     }
@@ -2257,7 +2258,7 @@ namespace Wizard
           || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
           || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+          if (currentPs.CpInput == ConnectionPoint.Item2)
           {
             if (fstrgr.FirstSignalgruppe != null)
             {
@@ -2302,7 +2303,7 @@ namespace Wizard
         ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
         if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+          if (currentPs.CpInput == ConnectionPoint.Item2)
           {
             if (strgr.FirstSignalgruppe != null)
             {
@@ -2374,7 +2375,7 @@ namespace Wizard
             || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
             || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
           {
-            if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+            if (currentPs.CpInput == ConnectionPoint.Item2)
             {
               if (fstrgr.FirstSignalgruppe != null)
               {
@@ -2392,7 +2393,7 @@ namespace Wizard
           ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
           if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
           {
-            if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+            if (currentPs.CpInput == ConnectionPoint.Item2)
             {
               if (strgr.FirstSignalgruppe != null)
               {
@@ -2430,7 +2431,7 @@ namespace Wizard
               || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
               || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
             {
-              if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+              if (currentPs.CpInput == ConnectionPoint.Item2)
               {
                 if (fstrgr.FirstSignalgruppe != null)
                 {
@@ -2454,7 +2455,7 @@ namespace Wizard
             ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
             if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
             {
-              if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item2)
+              if (currentPs.CpInput == ConnectionPoint.Item2)
               {
                 if (strgr.FirstSignalgruppe != null)
                 {
@@ -2494,7 +2495,7 @@ namespace Wizard
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
           if (((weichengruppe.Type == ESTWRootWeichengruppeType.TypeA
             || weichengruppe.Type == ESTWRootWeichengruppeType.TypeC)
-            && currentPs.CpInput != NextGruppeTypeVerbindungMit.Item1)
+            && currentPs.CpInput != ConnectionPoint.Item1)
             || weichengruppe.Type == ESTWRootWeichengruppeType.Undefiniert)
           {
             return true;
@@ -2520,7 +2521,7 @@ namespace Wizard
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
           if ((weichengruppe.Type == ESTWRootWeichengruppeType.TypeA
             || weichengruppe.Type == ESTWRootWeichengruppeType.TypeC)
-            && currentPs.CpInput == NextGruppeTypeVerbindungMit.Item1)
+            && currentPs.CpInput == ConnectionPoint.Item1)
           {
             return true;
           }
@@ -2606,7 +2607,7 @@ namespace Wizard
           ESTWRootFahrstrassengruppe fsgr = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
           if (fsgr.Type == ESTWRootFahrstrassengruppeType.SonstigeStrasse)
           {
-            if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item1)
+            if (currentPs.CpInput == ConnectionPoint.Item1)
             {
               return true;
             }
@@ -2636,7 +2637,7 @@ namespace Wizard
             || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
             || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
           {
-            if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item1)
+            if (currentPs.CpInput == ConnectionPoint.Item1)
             {
               return true;
             }
@@ -2644,7 +2645,7 @@ namespace Wizard
         }
         else if (currentPs.UniqueId is ESTWRootPrellbockgruppe)
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.Item1)
+          if (currentPs.CpInput == ConnectionPoint.Item1)
           {
            return true;
           }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Wizard.Entities;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -42,9 +43,9 @@ namespace Wizard
         private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.keine;
         private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.keine;
 		private SearchresultDWeg m_currentSearchresultDWeg = null;
-        private ESTWSpurplanEditor.Weichenantriebtyp m_antrieb = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeiche;
-        private ESTWSpurplanEditor.Weichenantriebtyp m_antrieb2 = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeiche;
-		const ESTWSpurplanEditor.Lichtsignalbegriff CURRENT_SIGNALBEGRIFF = ESTWSpurplanEditor.Lichtsignalbegriff.Hp0;
+        private Weichenantriebtyp m_antrieb = Weichenantriebtyp.EinfachWeiche;
+        private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.EinfachWeiche;
+		const SignalSign CURRENT_SIGNALBEGRIFF = SignalSign.Hp0;
 
 		private System.ComponentModel.BackgroundWorker backgroundWorker;
 		private System.Windows.Forms.CheckedListBox checkedListBoxDWege;
@@ -325,7 +326,7 @@ namespace Wizard
 
                 // The search starts at the destination, leaving through its Minus connection. The
                 // constructor takes the exit connection before the entry connection.
-                m_pendingSearches.Push(new PendigSearch(FahrstrWizard.ZielPunkt, ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus, ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus));
+                m_pendingSearches.Push(new PendigSearch(FahrstrWizard.ZielPunkt, ConnectionPoint.Minus, ConnectionPoint.Plus));
 
 				while (! backgroundWorker.CancellationPending && ! bExitCondition)
 				{
@@ -455,7 +456,7 @@ namespace Wizard
 						// branch a dead end.
 						if (nextkvKanten[i].UniqueId.ID == FahrstrWizard.DWegZielPunkt.ID)
 						{
-                            if (nextkvKanten[i].CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                            if (nextkvKanten[i].CpInput == ConnectionPoint.Plus)
 							{
 								bZielGefunden = true;
 							}
@@ -828,7 +829,7 @@ namespace Wizard
                         ESTWSpurplanEditor.IDurchrutschwegelement[] newused = FahrstrWizard.CreateDWegelement(currentPs.UniqueId, m_currentSuchrichtung, m_currentWeichenstellung,
                                 false,
                                 ESTWSpurplanEditor.ESTWRootRangierstrasseBahnuebergangBUEZustand.Geräumt_oder_Gesperrt,
-                                ESTWSpurplanEditor.Lichtsignalbegriff.Hp0,
+                                SignalSign.Hp0,
 							ESTWSpurplanEditor.Erlaubnistyp.Zs1,
 							true,
 							null,
@@ -868,8 +869,8 @@ namespace Wizard
                 // opposite.
                 if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Einfache_Weiche)
                 {
-                    if ((ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
-                    || (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus))
+                    if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
+                    || (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus))
                     {
                         if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_normal
                             || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_verschraenkt)
@@ -881,8 +882,8 @@ namespace Wizard
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.plus;
                         }
                     }
-                    else if ((ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
-                         || (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
+                         || (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus))
                     {
                         if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_normal
                                 || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_verschraenkt)
@@ -898,62 +899,62 @@ namespace Wizard
                 else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Innenbogen_mit_Umkehr
                     || weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Außenbogen_mit_Umkehr)
                 {
-                    if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                    if (ps.CpInput == ConnectionPoint.Plus)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Plus;
-                        m_antrieb = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_antrieb = Weichenantriebtyp.EinfachWeicheMitMBS;
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                    else if (ps.CpInput == ConnectionPoint.Abzw2)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Minus;
-                        m_antrieb = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_antrieb = Weichenantriebtyp.EinfachWeicheMitMBS;
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                    else if (ps.CpInput == ConnectionPoint.Minus)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Plus;
-                        m_antrieb = ESTWSpurplanEditor.Weichenantriebtyp.Doppelweiche;
+                        m_antrieb = Weichenantriebtyp.Doppelweiche;
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                    else if (ps.CpInput == ConnectionPoint.Comp)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Minus;
-                        m_antrieb = ESTWSpurplanEditor.Weichenantriebtyp.Doppelweiche;
+                        m_antrieb = Weichenantriebtyp.Doppelweiche;
                     }
 
-                    if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                    if (ps.CpOutput == ConnectionPoint.Plus)
                     {
                         m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Plus;
-                        m_antrieb2 = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_antrieb2 = Weichenantriebtyp.EinfachWeicheMitMBS;
                     }
-                    else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                    else if (ps.CpOutput == ConnectionPoint.Abzw2)
                     {
                         m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Minus;
-                        m_antrieb2 = ESTWSpurplanEditor.Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_antrieb2 = Weichenantriebtyp.EinfachWeicheMitMBS;
                     }
-                    else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                    else if (ps.CpOutput == ConnectionPoint.Minus)
                     {
                         m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Plus;
-                        m_antrieb2 = ESTWSpurplanEditor.Weichenantriebtyp.Doppelweiche;
+                        m_antrieb2 = Weichenantriebtyp.Doppelweiche;
                     }
-                    else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                    else if (ps.CpOutput == ConnectionPoint.Comp)
                     {
                         m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Minus;
-                        m_antrieb2 = ESTWSpurplanEditor.Weichenantriebtyp.Doppelweiche;
+                        m_antrieb2 = Weichenantriebtyp.Doppelweiche;
                     }
                 }
                 else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreifachweiche)
                 {
-                    if ((ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
-                    || (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus))
+                    if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
+                    || (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus))
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.mitte;
                     }
-                    else if ((ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
-                          || (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2 && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Abzw2)
+                          || (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Plus))
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.minus;
                     }
-                    else if ((ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
-                          || (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
+                          || (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus))
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.plus;
                     }
@@ -968,26 +969,26 @@ namespace Wizard
                     int iInput = (int)ps.CpInput;
                     int iOutput = (int)ps.CpOutput;
                     // These range tests rely on the declaration order of
-                    // NextGruppeTypeVerbindungMit. Connection values up to Minus19 map one to one
+                    // ConnectionPoint. Connection values up to Minus19 map one to one
                     // onto positions counted from Zw1_plus. Example: a connection with numeric
                     // value 3 gives Zw1_plus + 3.
-                    if (ps.CpInput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus19)
+                    if (ps.CpInput <= ConnectionPoint.Minus19)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iInput;
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus48)
+                    else if (ps.CpInput == ConnectionPoint.Minus48)
                     {
                         // Entering through Minus48 takes the position from the exit, limited to
                         // exits up to Plus8. Minus49 below covers exits from Plus9 to Minus19.
-                        if (ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8)
+                        if (ps.CpOutput <= ConnectionPoint.Plus8)
                         {
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput;
                         }
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus49)
+                    else if (ps.CpInput == ConnectionPoint.Minus49)
                     {
-                        if (ps.CpOutput >= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus9
-                            && ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus19)
+                        if (ps.CpOutput >= ConnectionPoint.Plus9
+                            && ps.CpOutput <= ConnectionPoint.Minus19)
                         {
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput;
                         }
@@ -1000,22 +1001,22 @@ namespace Wizard
                     int iOutput = (int)ps.CpOutput;
                     // Two connections share one position. Example: connections with numeric values
                     // 4 and 5 both give Zw1_plus + 2.
-                    if (ps.CpInput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8)
+                    if (ps.CpInput <= ConnectionPoint.Plus8)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iInput / 2;
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus48)
+                    else if (ps.CpInput == ConnectionPoint.Minus48)
                     {
                         // From Minus48 only even exits count, and from Minus49 only odd ones. The
                         // other parity leaves the position unchanged.
-                        if (ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8 && iOutput % 2 == 0)
+                        if (ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 0)
                         {
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput / 2;
                         }
                     }
-                    else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus49)
+                    else if (ps.CpInput == ConnectionPoint.Minus49)
                     {
-                        if (ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8 && iOutput % 2 == 1)
+                        if (ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 1)
                         {
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput / 2;
                         }
@@ -1034,11 +1035,11 @@ namespace Wizard
 		{
 			if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
@@ -1053,61 +1054,61 @@ namespace Wizard
 
                 // These connection pairs are tested before the crossing ranges below, so they
                 // never reach the Kreuzung arithmetic.
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                else if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links_Abzweig;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Abzw2)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links_Abzweig2;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                else if (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Abzw2)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_Abzweig2;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                else if (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig_Links;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Abzw2)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Links;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2 && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Plus)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig2_Links;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2 && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Minus)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig2_Rechts;
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2 && ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Comp)
                 {
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Rechts;
                 }
-                else if (ps.CpInput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus19)
+                else if (ps.CpInput <= ConnectionPoint.Minus19)
                 {
                     //Fahrwege der Kreuzungsweichen liegen fortlaufend ab Kreuzung1
-                    if (bDKW && ps.CpOutput == (ps.CpInput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8
-                        ? ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus48
-                        : ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus49))
+                    if (bDKW && ps.CpOutput == (ps.CpInput <= ConnectionPoint.Plus8
+                        ? ConnectionPoint.Minus48
+                        : ConnectionPoint.Minus49))
                     {
                         // On a DKW, entries up to Plus8 must leave by Minus48 and later ones by
                         // Minus49. Example: an entry with numeric value 3 gives Kreuzung1 + 3.
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iInput;
                     }
-                    else if (bKreuzungsweiche && ps.CpInput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8
+                    else if (bKreuzungsweiche && ps.CpInput <= ConnectionPoint.Plus8
                         && ps.CpOutput == (iInput % 2 == 0
-                        ? ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus48
-                        : ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus49))
+                        ? ConnectionPoint.Minus48
+                        : ConnectionPoint.Minus49))
                     {
                         // On a Kreuzungsweiche_doppelt, even entries pair with Minus48 and odd
                         // entries with Minus49, and two entries share one direction. Example:
@@ -1115,27 +1116,27 @@ namespace Wizard
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iInput / 2;
                     }
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus48)
+                else if (ps.CpInput == ConnectionPoint.Minus48)
                 {
                     // Reverse passage: the same mapping, read from the exit connection.
-                    if (bDKW && ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8)
+                    if (bDKW && ps.CpOutput <= ConnectionPoint.Plus8)
                     {
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput;
                     }
-                    else if (bKreuzungsweiche && ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8 && iOutput % 2 == 0)
+                    else if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 0)
                     {
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput / 2;
                     }
                 }
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus49)
+                else if (ps.CpInput == ConnectionPoint.Minus49)
                 {
                     // The parity rule and the Plus9 to Minus19 range mirror the entry cases above.
-                    if (bKreuzungsweiche && ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8 && iOutput % 2 == 1)
+                    if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 1)
                     {
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput / 2;
                     }
-                    else if (bDKW && ps.CpOutput >= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus9
-                        && ps.CpOutput <= ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus19)
+                    else if (bDKW && ps.CpOutput >= ConnectionPoint.Plus9
+                        && ps.CpOutput <= ConnectionPoint.Minus19)
                     {
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput;
                     }
@@ -1143,74 +1144,74 @@ namespace Wizard
 			}
 			else if (ps.UniqueId is ESTWRootGleisgruppe)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                else if (ps.CpInput == ConnectionPoint.Comp)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.Abzw2)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Rechts;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootGleiskontakt)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootSchaltmittel)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootStreckengruppe)
 			{
-                if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpInput == ConnectionPoint.Plus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
 				}
-                else if (ps.CpInput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpInput == ConnectionPoint.Minus)
 				{
                     m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
 				}
@@ -1242,14 +1243,14 @@ namespace Wizard
             if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootFahrstrassengruppe fstrgr = (ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (fstrgr.NextGruppe1 != null)
                     {
                         NextGrp(fstrgr.NextGruppe1, retValue, fstrgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (fstrgr.NextGruppe2 != null)
                     {
@@ -1263,336 +1264,336 @@ namespace Wizard
                 // For switches the exits map onto NextGruppe1 to NextGruppe48 in the order listed
                 // here. This is not the order of the name suffixes: Plus1, Minus1, Plus2, Plus3,
                 // Minus2 and so on.
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (weichengr.NextGruppe1 != null)
                     {
                         NextGrp(weichengr.NextGruppe1, retValue, weichengr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (weichengr.NextGruppe2 != null)
                     {
                         NextGrp(weichengr.NextGruppe2, retValue, weichengr.NextGruppe2.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                else if (ps.CpOutput == ConnectionPoint.Comp)
                 {
                     if (weichengr.NextGruppe3 != null)
                     {
                         NextGrp(weichengr.NextGruppe3, retValue, weichengr.NextGruppe3.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpOutput == ConnectionPoint.Abzw2)
                 {
                     if (weichengr.NextGruppe4 != null)
                     {
                         NextGrp(weichengr.NextGruppe4, retValue, weichengr.NextGruppe4.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw3)
+                else if (ps.CpOutput == ConnectionPoint.Abzw3)
                 {
                     if (weichengr.NextGruppe5 != null)
                     {
                         NextGrp(weichengr.NextGruppe5, retValue, weichengr.NextGruppe5.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus1)
+                else if (ps.CpOutput == ConnectionPoint.Plus1)
                 {
                     if (weichengr.NextGruppe6 != null)
                     {
                         NextGrp(weichengr.NextGruppe6, retValue, weichengr.NextGruppe6.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus1)
+                else if (ps.CpOutput == ConnectionPoint.Minus1)
                 {
                     if (weichengr.NextGruppe7 != null)
                     {
                         NextGrp(weichengr.NextGruppe7, retValue, weichengr.NextGruppe7.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus2)
+                else if (ps.CpOutput == ConnectionPoint.Plus2)
                 {
                     if (weichengr.NextGruppe8 != null)
                     {
                         NextGrp(weichengr.NextGruppe8, retValue, weichengr.NextGruppe8.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus3)
+                else if (ps.CpOutput == ConnectionPoint.Plus3)
                 {
                     if (weichengr.NextGruppe9 != null)
                     {
                         NextGrp(weichengr.NextGruppe9, retValue, weichengr.NextGruppe9.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus2)
+                else if (ps.CpOutput == ConnectionPoint.Minus2)
                 {
                     if (weichengr.NextGruppe10 != null)
                     {
                         NextGrp(weichengr.NextGruppe10, retValue, weichengr.NextGruppe10.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus3)
+                else if (ps.CpOutput == ConnectionPoint.Minus3)
                 {
                     if (weichengr.NextGruppe11 != null)
                     {
                         NextGrp(weichengr.NextGruppe11, retValue, weichengr.NextGruppe11.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp1)
+                else if (ps.CpOutput == ConnectionPoint.Comp1)
                 {
                     if (weichengr.NextGruppe12 != null)
                     {
                         NextGrp(weichengr.NextGruppe12, retValue, weichengr.NextGruppe12.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp2)
+                else if (ps.CpOutput == ConnectionPoint.Comp2)
                 {
                     if (weichengr.NextGruppe13 != null)
                     {
                         NextGrp(weichengr.NextGruppe13, retValue, weichengr.NextGruppe13.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus4)
+                else if (ps.CpOutput == ConnectionPoint.Plus4)
                 {
                     if (weichengr.NextGruppe14 != null)
                     {
                         NextGrp(weichengr.NextGruppe14, retValue, weichengr.NextGruppe14.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus4)
+                else if (ps.CpOutput == ConnectionPoint.Minus4)
                 {
                     if (weichengr.NextGruppe15 != null)
                     {
                         NextGrp(weichengr.NextGruppe15, retValue, weichengr.NextGruppe15.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2_2)
+                else if (ps.CpOutput == ConnectionPoint.Abzw2_2)
                 {
                     if (weichengr.NextGruppe16 != null)
                     {
                         NextGrp(weichengr.NextGruppe16, retValue, weichengr.NextGruppe16.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw3_2)
+                else if (ps.CpOutput == ConnectionPoint.Abzw3_2)
                 {
                     if (weichengr.NextGruppe17 != null)
                     {
                         NextGrp(weichengr.NextGruppe17, retValue, weichengr.NextGruppe17.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus5)
+                else if (ps.CpOutput == ConnectionPoint.Plus5)
                 {
                     if (weichengr.NextGruppe18 != null)
                     {
                         NextGrp(weichengr.NextGruppe18, retValue, weichengr.NextGruppe18.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus5)
+                else if (ps.CpOutput == ConnectionPoint.Minus5)
                 {
                     if (weichengr.NextGruppe19 != null)
                     {
                         NextGrp(weichengr.NextGruppe19, retValue, weichengr.NextGruppe19.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus6)
+                else if (ps.CpOutput == ConnectionPoint.Plus6)
                 {
                     if (weichengr.NextGruppe20 != null)
                     {
                         NextGrp(weichengr.NextGruppe20, retValue, weichengr.NextGruppe20.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus7)
+                else if (ps.CpOutput == ConnectionPoint.Plus7)
                 {
                     if (weichengr.NextGruppe21 != null)
                     {
                         NextGrp(weichengr.NextGruppe21, retValue, weichengr.NextGruppe21.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus6)
+                else if (ps.CpOutput == ConnectionPoint.Minus6)
                 {
                     if (weichengr.NextGruppe22 != null)
                     {
                         NextGrp(weichengr.NextGruppe22, retValue, weichengr.NextGruppe22.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus7)
+                else if (ps.CpOutput == ConnectionPoint.Minus7)
                 {
                     if (weichengr.NextGruppe23 != null)
                     {
                         NextGrp(weichengr.NextGruppe23, retValue, weichengr.NextGruppe23.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus8)
+                else if (ps.CpOutput == ConnectionPoint.Plus8)
                 {
                     if (weichengr.NextGruppe24 != null)
                     {
                         NextGrp(weichengr.NextGruppe24, retValue, weichengr.NextGruppe24.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus9)
+                else if (ps.CpOutput == ConnectionPoint.Plus9)
                 {
                     if (weichengr.NextGruppe25 != null)
                     {
                         NextGrp(weichengr.NextGruppe25, retValue, weichengr.NextGruppe25.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus8)
+                else if (ps.CpOutput == ConnectionPoint.Minus8)
                 {
                     if (weichengr.NextGruppe26 != null)
                     {
                         NextGrp(weichengr.NextGruppe26, retValue, weichengr.NextGruppe26.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus9)
+                else if (ps.CpOutput == ConnectionPoint.Minus9)
                 {
                     if (weichengr.NextGruppe27 != null)
                     {
                         NextGrp(weichengr.NextGruppe27, retValue, weichengr.NextGruppe27.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp3)
+                else if (ps.CpOutput == ConnectionPoint.Comp3)
                 {
                     if (weichengr.NextGruppe28 != null)
                     {
                         NextGrp(weichengr.NextGruppe28, retValue, weichengr.NextGruppe28.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp4)
+                else if (ps.CpOutput == ConnectionPoint.Comp4)
                 {
                     if (weichengr.NextGruppe29 != null)
                     {
                         NextGrp(weichengr.NextGruppe29, retValue, weichengr.NextGruppe29.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus10)
+                else if (ps.CpOutput == ConnectionPoint.Plus10)
                 {
                     if (weichengr.NextGruppe30 != null)
                     {
                         NextGrp(weichengr.NextGruppe30, retValue, weichengr.NextGruppe30.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus10)
+                else if (ps.CpOutput == ConnectionPoint.Minus10)
                 {
                     if (weichengr.NextGruppe31 != null)
                     {
                         NextGrp(weichengr.NextGruppe31, retValue, weichengr.NextGruppe31.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus11)
+                else if (ps.CpOutput == ConnectionPoint.Plus11)
                 {
                     if (weichengr.NextGruppe32 != null)
                     {
                         NextGrp(weichengr.NextGruppe32, retValue, weichengr.NextGruppe32.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus12)
+                else if (ps.CpOutput == ConnectionPoint.Plus12)
                 {
                     if (weichengr.NextGruppe33 != null)
                     {
                         NextGrp(weichengr.NextGruppe33, retValue, weichengr.NextGruppe33.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus11)
+                else if (ps.CpOutput == ConnectionPoint.Minus11)
                 {
                     if (weichengr.NextGruppe34 != null)
                     {
                         NextGrp(weichengr.NextGruppe34, retValue, weichengr.NextGruppe34.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus12)
+                else if (ps.CpOutput == ConnectionPoint.Minus12)
                 {
                     if (weichengr.NextGruppe35 != null)
                     {
                         NextGrp(weichengr.NextGruppe35, retValue, weichengr.NextGruppe35.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus13)
+                else if (ps.CpOutput == ConnectionPoint.Plus13)
                 {
                     if (weichengr.NextGruppe36 != null)
                     {
                         NextGrp(weichengr.NextGruppe36, retValue, weichengr.NextGruppe36.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus14)
+                else if (ps.CpOutput == ConnectionPoint.Plus14)
                 {
                     if (weichengr.NextGruppe37 != null)
                     {
                         NextGrp(weichengr.NextGruppe37, retValue, weichengr.NextGruppe37.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus15)
+                else if (ps.CpOutput == ConnectionPoint.Plus15)
                 {
                     if (weichengr.NextGruppe38 != null)
                     {
                         NextGrp(weichengr.NextGruppe38, retValue, weichengr.NextGruppe38.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus16)
+                else if (ps.CpOutput == ConnectionPoint.Plus16)
                 {
                     if (weichengr.NextGruppe39 != null)
                     {
                         NextGrp(weichengr.NextGruppe39, retValue, weichengr.NextGruppe39.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus14)
+                else if (ps.CpOutput == ConnectionPoint.Minus14)
                 {
                     if (weichengr.NextGruppe40 != null)
                     {
                         NextGrp(weichengr.NextGruppe40, retValue, weichengr.NextGruppe40.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus15)
+                else if (ps.CpOutput == ConnectionPoint.Minus15)
                 {
                     if (weichengr.NextGruppe41 != null)
                     {
                         NextGrp(weichengr.NextGruppe41, retValue, weichengr.NextGruppe41.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus16)
+                else if (ps.CpOutput == ConnectionPoint.Minus16)
                 {
                     if (weichengr.NextGruppe42 != null)
                     {
                         NextGrp(weichengr.NextGruppe42, retValue, weichengr.NextGruppe42.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus17)
+                else if (ps.CpOutput == ConnectionPoint.Plus17)
                 {
                     if (weichengr.NextGruppe43 != null)
                     {
                         NextGrp(weichengr.NextGruppe43, retValue, weichengr.NextGruppe43.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus18)
+                else if (ps.CpOutput == ConnectionPoint.Plus18)
                 {
                     if (weichengr.NextGruppe44 != null)
                     {
                         NextGrp(weichengr.NextGruppe44, retValue, weichengr.NextGruppe44.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus19)
+                else if (ps.CpOutput == ConnectionPoint.Plus19)
                 {
                     if (weichengr.NextGruppe45 != null)
                     {
                         NextGrp(weichengr.NextGruppe45, retValue, weichengr.NextGruppe45.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus20)
+                else if (ps.CpOutput == ConnectionPoint.Plus20)
                 {
                     if (weichengr.NextGruppe46 != null)
                     {
                         NextGrp(weichengr.NextGruppe46, retValue, weichengr.NextGruppe46.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus18)
+                else if (ps.CpOutput == ConnectionPoint.Minus18)
                 {
                     if (weichengr.NextGruppe47 != null)
                     {
                         NextGrp(weichengr.NextGruppe47, retValue, weichengr.NextGruppe47.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus19)
+                else if (ps.CpOutput == ConnectionPoint.Minus19)
                 {
                     if (weichengr.NextGruppe48 != null)
                     {
@@ -1603,14 +1604,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootGleisgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootGleisgruppe gleisgr = (ESTWSpurplanEditor.ESTWRootGleisgruppe)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (gleisgr.NextGruppe1 != null)
                     {
                         NextGrp(gleisgr.NextGruppe1, retValue, gleisgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (gleisgr.NextGruppe2 != null)
                     {
@@ -1621,28 +1622,28 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe bhugr = (ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (bhugr.NextGruppe1 != null)
                     {
                         NextGrp(bhugr.NextGruppe1, retValue, bhugr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (bhugr.NextGruppe2 != null)
                     {
                         NextGrp(bhugr.NextGruppe2, retValue, bhugr.NextGruppe2.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Comp)
+                else if (ps.CpOutput == ConnectionPoint.Comp)
                 {
                     if (bhugr.NextGruppe3 != null)
                     {
                         NextGrp(bhugr.NextGruppe3, retValue, bhugr.NextGruppe3.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Abzw2)
+                else if (ps.CpOutput == ConnectionPoint.Abzw2)
                 {
                     if (bhugr.NextGruppe4 != null)
                     {
@@ -1653,7 +1654,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootGleiskontakt)
             {
                 ESTWSpurplanEditor.ESTWRootGleiskontakt gskt = (ESTWSpurplanEditor.ESTWRootGleiskontakt)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
 
                     if (gskt.NextGruppe1 != null)
@@ -1661,7 +1662,7 @@ namespace Wizard
                         NextGrp(gskt.NextGruppe1, retValue, gskt.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (gskt.NextGruppe2 != null)
                     {
@@ -1672,14 +1673,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe rwgr = (ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (rwgr.NextGruppe1 != null)
                     {
                         NextGrp(rwgr.NextGruppe1, retValue, rwgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (rwgr.NextGruppe2 != null)
                     {
@@ -1691,14 +1692,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootSchaltmittel)
             {
                 ESTWSpurplanEditor.ESTWRootSchaltmittel symt = (ESTWSpurplanEditor.ESTWRootSchaltmittel)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (symt.NextGruppe1 != null)
                     {
                         NextGrp(symt.NextGruppe1, retValue, symt.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (symt.NextGruppe2 != null)
                     {
@@ -1711,14 +1712,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootStreckengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootStreckengruppe stgr = (ESTWSpurplanEditor.ESTWRootStreckengruppe)ps.UniqueId;
-                if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Plus)
+                if (ps.CpOutput == ConnectionPoint.Plus)
                 {
                     if (stgr.NextGruppe1 != null)
                     {
                         NextGrp(stgr.NextGruppe1, retValue, stgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus)
+                else if (ps.CpOutput == ConnectionPoint.Minus)
                 {
                     if (stgr.NextGruppe2 != null)
                     {
@@ -1741,7 +1742,7 @@ namespace Wizard
 		/// Resolves the neighbour behind one connection. Adds one pending entry for each exit
 		/// GetNextCPs offers when that neighbour is entered at the given connection.
 		/// </summary>
-		private void NextGrp(ESTWSpurplanEditor.INextGruppe ng, System.Collections.Generic.List<PendigSearch> retvalue, ESTWSpurplanEditor.NextGruppeTypeVerbindungMit cpNextInput)
+		private void NextGrp(ESTWSpurplanEditor.INextGruppe ng, System.Collections.Generic.List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
 		{
 			// An empty target, or a connection flagged gruppennichtalsziel, adds nothing, so the
 			// branch ends there.
@@ -1749,14 +1750,14 @@ namespace Wizard
 			{
                 ESTWSpurplanEditor.IUniqueID nkv = (ESTWSpurplanEditor.IUniqueID)ESTWSpurplanEditor.Form1.m_estwRoot.GetObjFRomId(ng.Item);
                 // A null exit list adds nothing.
-                ESTWSpurplanEditor.NextGruppeTypeVerbindungMit[] cpOutputs = FahrwegsuchePage7.GetNextCPs(nkv, ng.VerbindungMit);
+                ConnectionPoint[] cpOutputs = FahrwegsuchePage7.GetNextCPs(nkv, ng.VerbindungMit);
 
 				if (cpOutputs != null)
 				{
 					for (int i = cpOutputs.Length, j=0; j< i ; j++)
 					{
                         // Exits of kind Minus12_2 are never followed.
-                        if (cpOutputs[j] != ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.Minus12_2)
+                        if (cpOutputs[j] != ConnectionPoint.Minus12_2)
 						{
 							retvalue.Add(new PendigSearch(nkv, cpOutputs[j], cpNextInput));
 						}

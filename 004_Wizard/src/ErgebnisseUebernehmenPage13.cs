@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using FahrstrWizardLibrary.Windows.Forms;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -407,7 +408,7 @@ namespace Wizard
 										// returned by CreateDWegelement is used.
 										object[] oDWeg = new object[FahrstrWizard.DWeg.Count + 1];
 
-										ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, Lichtsignalbegriff.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
+										ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, SignalSign.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
 
 										oDWeg[0] = ele[0];
 
@@ -897,7 +898,7 @@ namespace Wizard
 
 									object[] oFahrweg = new object[FahrstrWizard.DWeg.Count + 1];
 
-									ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, Lichtsignalbegriff.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
+									ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, SignalSign.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
 
 									oFahrweg[0] = ele[0];
 
@@ -1166,7 +1167,7 @@ namespace Wizard
 				string zielId = null;
 				// The search starts from the wizard's StartPunkt rather than from fahrstr.Start,
 				// in the Pos direction.
-				PendigSearch search = new PendigSearch(FahrstrWizard.StartPunkt, NextGruppeTypeVerbindungMit.Pos, NextGruppeTypeVerbindungMit.NotSet);
+				PendigSearch search = new PendigSearch(FahrstrWizard.StartPunkt, ConnectionPoint.Pos, ConnectionPoint.NotSet);
 
 				// Walks forward from the start point one element at a time. It stops at a fork
 				// (more than one result), at a dead end, at the first track group carrying a train

@@ -21,6 +21,7 @@ using Wizard.Page5;
 using Wizard.Page9;
 using FahrstrWizardLibrary.Windows.Forms;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -391,8 +392,8 @@ namespace Wizard
                                                   bool bHaltabschnitt,
                                                   bool bHaltpruefung,
                                                   ESTWRootRangierstrasseBahnuebergangBUEZustand bueZustand,
-                                                  Lichtsignalbegriff signalbegriff,
-                                                  Schaltmittelzustandtyp schaltmittelZustand,
+                                                  SignalSign signalbegriff,
+                                                  SwitchState schaltmittelZustand,
                                                   Erlaubnistyp erlaubnisrichtung,
                                                   string strGleisfreimeldung,
                                                   string strKontakt,
@@ -1098,7 +1099,7 @@ namespace Wizard
     /// <param name="obj">Das zu verwendende TopKante-Objekt, welches als Flankenschutz verwendet werden soll.</param>
     /// <param name="strTeilaufloesung">Die zu verwendende Teilaufloesung</param>
     /// <param name="strFlankenSchutzFuerWeiche">ID der Flankenschutzweiche im übergeordneten Objekt</param>
-    /// <param name="enumSignalbegriff">Der gewählte Lichtsignalbegriff</param>
+    /// <param name="enumSignalbegriff">Der gewählte SignalSign</param>
     /// <param name="enumWeichenlage">Das Vorzugslage im Fahrweg</param>
     /// <param name="bBelegtpruefung">Ob die Belegtprüfung erstellt werden soll</param>
     /// <param name="gesamtfunktion">Die Gesamtfunktion soll explizit übergeben werden</param>
@@ -1111,7 +1112,7 @@ namespace Wizard
     public IFlankenschutz CreateFlankenschutz(IUniqueID obj,
                                               string strTeilaufloesung,
                                               string strFlankenSchutzFuerWeiche,
-                                              Lichtsignalbegriff enumSignalbegriff,
+                                              SignalSign enumSignalbegriff,
                                               ESTWRootWeichengruppeVorzugslage enumWeichenlage,
                                               bool bBelegtpruefung,
                                               GesamtfunktionsauswahlPage2.Gesamtfunktion gesamtfunktion,
@@ -1250,7 +1251,7 @@ namespace Wizard
                                                  ESTWRootWeichengruppeVorzugslage enumWeichenStellung,
                                                  bool bHaltpruefung,
                                                  ESTWRootRangierstrasseBahnuebergangBUEZustand bueZustand,
-                                                 Lichtsignalbegriff signalbegriff,
+                                                 SignalSign signalbegriff,
                                                  Erlaubnistyp erlaubnisrichtung,
                                                  bool bBelegtpruefung,
                                                  string strFlankenSchutzFuerWeiche,
@@ -1390,7 +1391,7 @@ namespace Wizard
     /// </summary>
     /// <param name="obj">Das zu verwendende TopKante-Objekt, welches als Flankenschutz verwendet werden soll.</param>
     /// <param name="strFlankenSchutzFuerWeiche">ID der Flankenschutzweiche im übergeordneten Objekt</param>
-    /// <param name="enumSignalbegriff">Der gewählte Lichtsignalbegriff</param>
+    /// <param name="enumSignalbegriff">Der gewählte SignalSign</param>
     /// <param name="enumWeichenlage">Das Vorzugslage im Fahrweg</param>
     /// <param name="bBelegtpruefung">Ob die Belegtprüfung erstellt werden soll</param>
     /// <param name="antrieb">Der Weichenantriebstyp des Flankenschutzobjekts</param>
@@ -1400,7 +1401,7 @@ namespace Wizard
     /// </exception>
     public IDurchrutschwegFlankenschutz CreateDWegFlankenschutz(IUniqueID obj,
                                               string strFlankenSchutzFuerWeiche,
-                                              Lichtsignalbegriff enumSignalbegriff,
+                                              SignalSign enumSignalbegriff,
                                               ESTWRootWeichengruppeVorzugslage enumWeichenlage,
                                               bool bBelegtpruefung,
                                               Weichenantriebtyp antrieb)

@@ -5,6 +5,7 @@ using ESTWSpurplanEditor;
 using ESTWClientServerInterfaces;
 using ESTWClientServerInterfaces.CT;
 using System.Linq;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -50,7 +51,7 @@ namespace Wizard
 					if ((currentPs.UniqueId is ESTWRootFahrstrassengruppe))
 					{
 						ESTWRootFahrstrassengruppe grp = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-						if (currentPs.CpInput == NextGruppeTypeVerbindungMit.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
 						{	
 							// If the path enters through a signal element, the signal chain is
 							// added with the proceed aspect and the block permission is also
@@ -65,7 +66,7 @@ namespace Wizard
 								AddSignalspur(grp, true);
 							}
 						}
-						if (currentPs.CpInput == NextGruppeTypeVerbindungMit.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
 						{
 							AddErlaubnisGrp(grp);
 						}
@@ -73,7 +74,7 @@ namespace Wizard
 					else if ((currentPs.UniqueId is ESTWRootStreckengruppe))
 					{
 						ESTWRootStreckengruppe grp = (ESTWRootStreckengruppe)currentPs.UniqueId;
-						if (currentPs.CpInput == NextGruppeTypeVerbindungMit.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
 						{
 							AddSignalspur(grp, false);
 						}
@@ -84,7 +85,7 @@ namespace Wizard
 								AddSignalspur(grp, true);
 							}
 						}
-						if (currentPs.CpInput == NextGruppeTypeVerbindungMit.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
 						{
 							AddErlaubnisGrp(grp);
 						}
@@ -97,7 +98,7 @@ namespace Wizard
 		{
 			if ((grp != null))
 			{
-				IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(grp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, Schaltmittelzustandtyp.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+				IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(grp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 				if ((result != null))
 				{	
 					// For shunting and intermediate-point part routes, relay block groups never
@@ -131,7 +132,7 @@ namespace Wizard
 				ESTWRootErlaubnisgruppe currentprgrp = (ESTWRootErlaubnisgruppe)Form1.m_estwRoot.GetObjFRomId(grp.BlockZustandsSpiegelung);
 				if ((currentprgrp != null))
 				{
-					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, Schaltmittelzustandtyp.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 					if ((result != null))
 					{
 						if (((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr)) && (!currentprgrp.Bahnhofsblock))
@@ -157,7 +158,7 @@ namespace Wizard
 				ESTWRootErlaubnisgruppe currentprgrp = (ESTWRootErlaubnisgruppe)Form1.m_estwRoot.GetObjFRomId(grp.BlockZustandsSpiegelung);
 				if (currentprgrp != null)
 				{
-					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, Schaltmittelzustandtyp.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 					if (result != null)
 					{ 
 						// Shunting and intermediate-point part routes skip the permission unless
@@ -208,7 +209,7 @@ namespace Wizard
 						// previous signal's aspect.
 						ChangeSignalbegriff(signal, bHaltpruefung);
  
-						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, Schaltmittelzustandtyp.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
 						// In shunting and intermediate-point part routes, only the listed special
 						// signal types are kept, and a RANGIERSIGNAL is kept even if its type is
@@ -296,7 +297,7 @@ namespace Wizard
 						ESTWRootSignalgruppe signal = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId(str);
 						ChangeSignalbegriff(signal, bHaltpruefung);
 
-						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, Schaltmittelzustandtyp.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
 						if (result != null)
 						{ 
@@ -335,9 +336,9 @@ namespace Wizard
 			if (bHaltpruefung)
 			{
 				// On the stop check, the first entry of the signal's halt states becomes the
-				// aspect. Enum.Parse throws if the name is not a Lichtsignalbegriff member, and
+				// aspect. Enum.Parse throws if the name is not a SignalSign member, and
 				// indexing [0] throws if the list is empty.
-				m_currentSignalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), signal.GetHaltStates()[0]);
+				m_currentSignalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), signal.GetHaltStates()[0]);
 			}
 			else
 			{
@@ -347,18 +348,18 @@ namespace Wizard
 					// falls back to HP0 instead of failing.
 					if (!signal.GetFahrtStates().Any())
 					{
-						m_currentSignalbegriff = Lichtsignalbegriff.HP0;
+						m_currentSignalbegriff = SignalSign.HP0;
 					}
 					else
 					{ 
-						m_currentSignalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), signal.GetFahrtStates()[0]);
+						m_currentSignalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), signal.GetFahrtStates()[0]);
 					}
 				}
 				else
 				{
 					// For shunting and intermediate-point part routes, the first shunting proceed
 					// state is used. No fallback exists here, so an empty list throws.
-					m_currentSignalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), signal.GetRangierstrFahrtStates()[0]);
+					m_currentSignalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), signal.GetRangierstrFahrtStates()[0]);
 				}
 			}
 		}

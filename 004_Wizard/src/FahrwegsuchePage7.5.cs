@@ -12,6 +12,7 @@ using FahrstrWizardLibrary.Windows.Forms;
 
 using ESTWClientServerInterfaces;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 #endregion
 
@@ -331,7 +332,7 @@ namespace Wizard
                 ESTWRootFahrstrassengruppe fsg = (ESTWRootFahrstrassengruppe)ps.UniqueId;
                 // Outputs are zero-based while the properties are one-based: Zero maps to
                 // NextGruppe1 and One to NextGruppe2.
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe1;
                     if (nextGruppe != null)
@@ -339,7 +340,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe2;
                     if (nextGruppe != null)
@@ -351,7 +352,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootWeichengruppe)
 			{
 				ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-				if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+				if (ps.CpOutput == ConnectionPoint.Zero)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe1;
 					if (nextGruppe != null)
@@ -359,7 +360,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+				else if (ps.CpOutput == ConnectionPoint.One)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe2;
 					if (nextGruppe != null)
@@ -367,7 +368,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Two)
+				else if (ps.CpOutput == ConnectionPoint.Two)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe3;
 					if (nextGruppe != null)
@@ -375,7 +376,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}		
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Three)
+				else if (ps.CpOutput == ConnectionPoint.Three)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe4;
 					if (nextGruppe != null)
@@ -383,7 +384,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Four)
+				else if (ps.CpOutput == ConnectionPoint.Four)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe5;
 					if (nextGruppe != null)
@@ -391,7 +392,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Five)
+				else if (ps.CpOutput == ConnectionPoint.Five)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe6;
 					if (nextGruppe != null)
@@ -399,7 +400,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Six)
+				else if (ps.CpOutput == ConnectionPoint.Six)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe7;
 					if (nextGruppe != null)
@@ -407,7 +408,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Seven)
+				else if (ps.CpOutput == ConnectionPoint.Seven)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe8;
 					if (nextGruppe != null)
@@ -415,7 +416,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Eight)
+				else if (ps.CpOutput == ConnectionPoint.Eight)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe9;
 					if (nextGruppe != null)
@@ -423,7 +424,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Nine)
+				else if (ps.CpOutput == ConnectionPoint.Nine)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe10;
 					if (nextGruppe != null)
@@ -431,7 +432,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Ten)
+				else if (ps.CpOutput == ConnectionPoint.Ten)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe11;
 					if (nextGruppe != null)
@@ -439,7 +440,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Eleven)
+				else if (ps.CpOutput == ConnectionPoint.Eleven)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe12;
 					if (nextGruppe != null)
@@ -447,7 +448,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Twelve)
+				else if (ps.CpOutput == ConnectionPoint.Twelve)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe13;
 					if (nextGruppe != null)
@@ -455,7 +456,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirteen)
+				else if (ps.CpOutput == ConnectionPoint.Thirteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe14;
 					if (nextGruppe != null)
@@ -463,7 +464,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourteen)
+				else if (ps.CpOutput == ConnectionPoint.Fourteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe15;
 					if (nextGruppe != null)
@@ -471,7 +472,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fifteen)
+				else if (ps.CpOutput == ConnectionPoint.Fifteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe16;
 					if (nextGruppe != null)
@@ -479,7 +480,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Sixteen)
+				else if (ps.CpOutput == ConnectionPoint.Sixteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe17;
 					if (nextGruppe != null)
@@ -487,7 +488,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Seventeen)
+				else if (ps.CpOutput == ConnectionPoint.Seventeen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe18;
 					if (nextGruppe != null)
@@ -495,7 +496,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Eighteen)
+				else if (ps.CpOutput == ConnectionPoint.Eighteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe19;
 					if (nextGruppe != null)
@@ -503,7 +504,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Nineteen)
+				else if (ps.CpOutput == ConnectionPoint.Nineteen)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe20;
 					if (nextGruppe != null)
@@ -511,7 +512,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Twenty)
+				else if (ps.CpOutput == ConnectionPoint.Twenty)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe21;
 					if (nextGruppe != null)
@@ -519,7 +520,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyOne)
+				else if (ps.CpOutput == ConnectionPoint.TwentyOne)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe22;
 					if (nextGruppe != null)
@@ -527,7 +528,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyTwo)
+				else if (ps.CpOutput == ConnectionPoint.TwentyTwo)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe23;
 					if (nextGruppe != null)
@@ -535,7 +536,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyThree)
+				else if (ps.CpOutput == ConnectionPoint.TwentyThree)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe24;
 					if (nextGruppe != null)
@@ -543,7 +544,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyFour)
+				else if (ps.CpOutput == ConnectionPoint.TwentyFour)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe25;
 					if (nextGruppe != null)
@@ -551,7 +552,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyFive)
+				else if (ps.CpOutput == ConnectionPoint.TwentyFive)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe26;
 					if (nextGruppe != null)
@@ -559,7 +560,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentySix)
+				else if (ps.CpOutput == ConnectionPoint.TwentySix)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe27;
 					if (nextGruppe != null)
@@ -567,7 +568,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentySeven)
+				else if (ps.CpOutput == ConnectionPoint.TwentySeven)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe28;
 					if (nextGruppe != null)
@@ -575,7 +576,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyEight)
+				else if (ps.CpOutput == ConnectionPoint.TwentyEight)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe29;
 					if (nextGruppe != null)
@@ -583,7 +584,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.TwentyNine)
+				else if (ps.CpOutput == ConnectionPoint.TwentyNine)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe30;
 					if (nextGruppe != null)
@@ -591,7 +592,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirty)
+				else if (ps.CpOutput == ConnectionPoint.Thirty)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe31;
 					if (nextGruppe != null)
@@ -599,7 +600,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtyone)
+				else if (ps.CpOutput == ConnectionPoint.Thirtyone)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe32;
 					if (nextGruppe != null)
@@ -607,7 +608,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtytwo)
+				else if (ps.CpOutput == ConnectionPoint.Thirtytwo)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe33;
 					if (nextGruppe != null)
@@ -615,7 +616,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtythree)
+				else if (ps.CpOutput == ConnectionPoint.Thirtythree)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe34;
 					if (nextGruppe != null)
@@ -623,7 +624,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}					
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtyfour)
+				else if (ps.CpOutput == ConnectionPoint.Thirtyfour)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe35;
 					if (nextGruppe != null)
@@ -631,7 +632,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtyfive)
+				else if (ps.CpOutput == ConnectionPoint.Thirtyfive)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe36;
 					if (nextGruppe != null)
@@ -639,7 +640,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtysix)
+				else if (ps.CpOutput == ConnectionPoint.Thirtysix)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe37;
 					if (nextGruppe != null)
@@ -647,7 +648,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtyseven)
+				else if (ps.CpOutput == ConnectionPoint.Thirtyseven)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe38;
 					if (nextGruppe != null)
@@ -655,7 +656,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtyeight)
+				else if (ps.CpOutput == ConnectionPoint.Thirtyeight)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe39;
 					if (nextGruppe != null)
@@ -663,7 +664,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Thirtynine)
+				else if (ps.CpOutput == ConnectionPoint.Thirtynine)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe40;
 					if (nextGruppe != null)
@@ -671,7 +672,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourty)
+				else if (ps.CpOutput == ConnectionPoint.Fourty)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe41;
 					if (nextGruppe != null)
@@ -679,7 +680,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtyone)
+				else if (ps.CpOutput == ConnectionPoint.Fourtyone)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe42;
 					if (nextGruppe != null)
@@ -687,7 +688,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtytwo)
+				else if (ps.CpOutput == ConnectionPoint.Fourtytwo)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe43;
 					if (nextGruppe != null)
@@ -695,7 +696,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtythree)
+				else if (ps.CpOutput == ConnectionPoint.Fourtythree)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe44;
 					if (nextGruppe != null)
@@ -703,7 +704,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtyfour)
+				else if (ps.CpOutput == ConnectionPoint.Fourtyfour)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe45;
 					if (nextGruppe != null)
@@ -711,7 +712,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtyfive)
+				else if (ps.CpOutput == ConnectionPoint.Fourtyfive)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe46;
 					if (nextGruppe != null)
@@ -719,7 +720,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtysix)
+				else if (ps.CpOutput == ConnectionPoint.Fourtysix)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe47;
 					if (nextGruppe != null)
@@ -727,7 +728,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtyseven)
+				else if (ps.CpOutput == ConnectionPoint.Fourtyseven)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe48;
 					if (nextGruppe != null)
@@ -735,7 +736,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtyeight)
+				else if (ps.CpOutput == ConnectionPoint.Fourtyeight)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten1;
 					if (nextGruppe != null)
@@ -743,7 +744,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Fourtynine)
+				else if (ps.CpOutput == ConnectionPoint.Fourtynine)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten2;
 					if (nextGruppe != null)
@@ -756,7 +757,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleisgruppe)
             {
                 ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe1;
                     if (nextGruppe != null)
@@ -764,7 +765,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe2;
                     if (nextGruppe != null)
@@ -776,7 +777,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
             {
                 ESTWRootBahnuebergangsgruppe bu = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe1;
                     if (nextGruppe != null)
@@ -784,7 +785,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe2;
                     if (nextGruppe != null)
@@ -792,7 +793,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Two)
+                else if (ps.CpOutput == ConnectionPoint.Two)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe3;
                     if (nextGruppe != null)
@@ -800,7 +801,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Three)
+                else if (ps.CpOutput == ConnectionPoint.Three)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe4;
                     if (nextGruppe != null)
@@ -812,7 +813,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleiskontakt)
             {
                 ESTWRootGleiskontakt gk = (ESTWRootGleiskontakt)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe1;
                     if (nextGruppe != null)
@@ -820,7 +821,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe2;
                     if (nextGruppe != null)
@@ -832,7 +833,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
             {
                 ESTWRootRichtungswechselgruppe rg = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe1;
                     if (nextGruppe != null)
@@ -840,7 +841,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe2;
                     if (nextGruppe != null)
@@ -852,7 +853,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootSchaltmittel)
             {
                 ESTWRootSchaltmittel sg = (ESTWRootSchaltmittel)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -860,7 +861,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -872,7 +873,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootStreckengruppe)
             {
                 ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -880,7 +881,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -892,7 +893,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRelaisBlockgruppe)
             {
                 ESTWRootRelaisBlockgruppe rbg = (ESTWRootRelaisBlockgruppe)ps.UniqueId;
-                if (ps.CpOutput == NextGruppeTypeVerbindungMit.Zero)
+                if (ps.CpOutput == ConnectionPoint.Zero)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe1;
                     if (nextGruppe != null)
@@ -900,7 +901,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == NextGruppeTypeVerbindungMit.One)
+                else if (ps.CpOutput == ConnectionPoint.One)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe2;
                     if (nextGruppe != null)
@@ -920,19 +921,19 @@ namespace Wizard
 		/// GetNextCPs reports for the side it was entered on. Empty items and organisational links
 		/// produce nothing.
 		/// </summary>
-		private static void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, NextGruppeTypeVerbindungMit cpNextInput)
+		private static void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
 		{
 			if (!string.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.pfxorganisatorisch)
 			{
 				IUniqueID unid = (IUniqueID)Form1.m_estwRoot.GetObjFRomId(ng.Item);
-				NextGruppeTypeVerbindungMit[] cps = GetNextCPs(unid, ng.VerbindungMit);
+				ConnectionPoint[] cps = GetNextCPs(unid, ng.VerbindungMit);
 				if (cps != null)
 				{
 					for (int i = 0, n = cps.Length; i < n; i++)
 					{
 						// NULLNextGruppeTypeVerbindungMit entries are placeholders for an absent
 						// exit and are skipped, so they never reach the stack.
-						if (cps[i] != NextGruppeTypeVerbindungMit.NULLNextGruppeTypeVerbindungMit)
+						if (cps[i] != ConnectionPoint.NULLNextGruppeTypeVerbindungMit)
 							retvalue.Add(new PendigSearch(unid, cps[i], cpNextInput));
 					}
 				}

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using ESTWSpurplanEditor;
 using FahrstrWizardLibrary.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -19,7 +20,7 @@ namespace Wizard
 		/// two cases differ. A listed entry point combined with an element type that has no rule
 		/// for it throws InvalidDataException. An entry point with no branch at all returns null.
 		/// </summary>
-		public static ESTWSpurplanEditor.NextGruppeTypeVerbindungMit[] GetNextCPs(IUniqueID ps, ESTWSpurplanEditor.NextGruppeTypeVerbindungMit inputCp)
+		public static ConnectionPoint[] GetNextCPs(IUniqueID ps, ConnectionPoint inputCp)
 		{
 			// This collects the exits. It stays empty when no rule matches, which leads to the
 			// null result at the end.
@@ -29,13 +30,13 @@ namespace Wizard
 			// Any other entry point adds nothing, so the result is null.
 			if (ps is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
 			{
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootWeichengruppe)
@@ -43,13 +44,13 @@ namespace Wizard
 				// This cast cannot fail because of the is test just above.
 				ESTWSpurplanEditor.ESTWRootWeichengruppe w = (ESTWSpurplanEditor.ESTWRootWeichengruppe)ps;
 
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
 					// Inside each entry point, the switch type decides the exits. The
 					// crossing-switch strings are read only for Querweiche and PlWeiche.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
 
 						// The extra exit CP2 is always added for a DW crossing switch. For a PW
 						// crossing switch it is added only when EKWType is Rechts. Both sides of
@@ -58,30 +59,30 @@ namespace Wizard
 						// leaves CP1 as the only exit.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Rechts.ToString()))
-							arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
+							arl.Add(ConnectionPoint.ConnectionPoint2);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
 					{
 						// A PlWeiche entered at CP0 always offers both CP1 and CP2. The
 						// crossing-switch test applies only to entries at CP1, CP2 and CP3.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
 					{
 						// A Dkw entered at CP0 may leave at any of the other three points. Entry
 						// at CP1, CP2 or CP3 leads only back to CP0.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint3);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDWWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
@@ -89,14 +90,14 @@ namespace Wizard
 						// point from CP24 to CP47 leads to CP49. The CP48 and CP49 branches
 						// further down return exactly these two groups. A change on one side needs
 						// the matching change on the other.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
 						// On a Gleis, even points lead to CP48 and odd points lead to CP49, but
 						// only for CP0 to CP23. For example, entry at CP7 leaves at CP49, and
 						// entry at CP49 yields the twelve odd points CP1, CP3 … CP23.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
@@ -106,792 +107,792 @@ namespace Wizard
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
 					// Entry at CP1 of a Querweiche, EinfacheWeiche, Dkw or DWWeiche always leads
 					// only to CP0. Only PlWeiche adds a second exit.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 	
 						// This is the same test as for entry at CP0, but it uses Links. The
 						// CP1/CP3 side of a PW crossing switch opens only for Links, while a DW
 						// crossing switch opens on both sides.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Links.ToString()))
-							arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
+							arl.Add(ConnectionPoint.ConnectionPoint3);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDWWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
 						// Unlike a Strecke, a Gleis sends odd entry points to CP49, so CP1 leaves
 						// at CP49 here.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2)
+				else if (inputCp==ConnectionPoint.ConnectionPoint2)
 				{
 					// The types with a rule for entry at CP2 are Querweiche, PlWeiche,
 					// EinfacheWeiche, Dkw, Strecke and Gleis. Any other type throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
+						arl.Add(ConnectionPoint.ConnectionPoint3);
 						// This mirrors the CP0 case. The exit to CP3 is always present and listed
 						// first. The exit to CP0 is added under the same Rechts condition.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Rechts.ToString()))
-							arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+							arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
+						arl.Add(ConnectionPoint.ConnectionPoint3);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3)
+				else if (inputCp==ConnectionPoint.ConnectionPoint3)
 				{
 					// Only PlWeiche, EinfacheWeiche, Dkw, Strecke and Gleis have a rule for entry
 					// at CP3. Every other switch type reaching this point throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
 						// This mirrors the CP1 case. CP2 is always present, and CP1 is added under
 						// the Links condition.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Links.ToString()))
-							arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+							arl.Add(ConnectionPoint.ConnectionPoint1);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}	
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint4)
+				else if (inputCp==ConnectionPoint.ConnectionPoint4)
 				{
 					// From CP4 to CP23, only a Strecke or a Gleis has rules. Every other switch
 					// type throws InvalidDataException.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint5)
+				else if (inputCp==ConnectionPoint.ConnectionPoint5)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint6)
+				else if (inputCp==ConnectionPoint.ConnectionPoint6)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint7)
+				else if (inputCp==ConnectionPoint.ConnectionPoint7)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint8)
+				else if (inputCp==ConnectionPoint.ConnectionPoint8)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint9)
+				else if (inputCp==ConnectionPoint.ConnectionPoint9)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint10)
+				else if (inputCp==ConnectionPoint.ConnectionPoint10)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint11)
+				else if (inputCp==ConnectionPoint.ConnectionPoint11)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint12)
+				else if (inputCp==ConnectionPoint.ConnectionPoint12)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint13)
+				else if (inputCp==ConnectionPoint.ConnectionPoint13)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint14)
+				else if (inputCp==ConnectionPoint.ConnectionPoint14)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint15)
+				else if (inputCp==ConnectionPoint.ConnectionPoint15)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint16)
+				else if (inputCp==ConnectionPoint.ConnectionPoint16)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint17)
+				else if (inputCp==ConnectionPoint.ConnectionPoint17)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}				
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint18)
+				else if (inputCp==ConnectionPoint.ConnectionPoint18)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint19)
+				else if (inputCp==ConnectionPoint.ConnectionPoint19)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint20)
+				else if (inputCp==ConnectionPoint.ConnectionPoint20)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint21)
+				else if (inputCp==ConnectionPoint.ConnectionPoint21)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint22)
+				else if (inputCp==ConnectionPoint.ConnectionPoint22)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint23)
+				else if (inputCp==ConnectionPoint.ConnectionPoint23)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48);
+						arl.Add(ConnectionPoint.ConnectionPoint48);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint24)
+				else if (inputCp==ConnectionPoint.ConnectionPoint24)
 				{
 					// From CP24 on, only a Strecke has rules, and each of these points leads to
 					// CP49. A Gleis entered here throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint25)
+				else if (inputCp==ConnectionPoint.ConnectionPoint25)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint26)
+				else if (inputCp==ConnectionPoint.ConnectionPoint26)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint27)
+				else if (inputCp==ConnectionPoint.ConnectionPoint27)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint28)
+				else if (inputCp==ConnectionPoint.ConnectionPoint28)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint29)
+				else if (inputCp==ConnectionPoint.ConnectionPoint29)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint30)
+				else if (inputCp==ConnectionPoint.ConnectionPoint30)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint31)
+				else if (inputCp==ConnectionPoint.ConnectionPoint31)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint32)
+				else if (inputCp==ConnectionPoint.ConnectionPoint32)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint33)
+				else if (inputCp==ConnectionPoint.ConnectionPoint33)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint34)
+				else if (inputCp==ConnectionPoint.ConnectionPoint34)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint35)
+				else if (inputCp==ConnectionPoint.ConnectionPoint35)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint36)
+				else if (inputCp==ConnectionPoint.ConnectionPoint36)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint37)
+				else if (inputCp==ConnectionPoint.ConnectionPoint37)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint38)
+				else if (inputCp==ConnectionPoint.ConnectionPoint38)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint39)
+				else if (inputCp==ConnectionPoint.ConnectionPoint39)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint40)
+				else if (inputCp==ConnectionPoint.ConnectionPoint40)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint41)
+				else if (inputCp==ConnectionPoint.ConnectionPoint41)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint42)
+				else if (inputCp==ConnectionPoint.ConnectionPoint42)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint43)
+				else if (inputCp==ConnectionPoint.ConnectionPoint43)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint44)
+				else if (inputCp==ConnectionPoint.ConnectionPoint44)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint45)
+				else if (inputCp==ConnectionPoint.ConnectionPoint45)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint46)
+				else if (inputCp==ConnectionPoint.ConnectionPoint46)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint47)
+				else if (inputCp==ConnectionPoint.ConnectionPoint47)
 				{
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49);
+						arl.Add(ConnectionPoint.ConnectionPoint49);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint48)
+				else if (inputCp==ConnectionPoint.ConnectionPoint48)
 				{
 					// This is the reverse of the Strecke rule above. Entry at CP48 yields 24
 					// exits, CP0 to CP23, in ascending order.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint4);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint5);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint6);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint7);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint8);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint9);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint10);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint11);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint12);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint13);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint14);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint15);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint16);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint17);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint18);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint19);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint20);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint21);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint22);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint23);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint3);
+						arl.Add(ConnectionPoint.ConnectionPoint4);
+						arl.Add(ConnectionPoint.ConnectionPoint5);
+						arl.Add(ConnectionPoint.ConnectionPoint6);
+						arl.Add(ConnectionPoint.ConnectionPoint7);
+						arl.Add(ConnectionPoint.ConnectionPoint8);
+						arl.Add(ConnectionPoint.ConnectionPoint9);
+						arl.Add(ConnectionPoint.ConnectionPoint10);
+						arl.Add(ConnectionPoint.ConnectionPoint11);
+						arl.Add(ConnectionPoint.ConnectionPoint12);
+						arl.Add(ConnectionPoint.ConnectionPoint13);
+						arl.Add(ConnectionPoint.ConnectionPoint14);
+						arl.Add(ConnectionPoint.ConnectionPoint15);
+						arl.Add(ConnectionPoint.ConnectionPoint16);
+						arl.Add(ConnectionPoint.ConnectionPoint17);
+						arl.Add(ConnectionPoint.ConnectionPoint18);
+						arl.Add(ConnectionPoint.ConnectionPoint19);
+						arl.Add(ConnectionPoint.ConnectionPoint20);
+						arl.Add(ConnectionPoint.ConnectionPoint21);
+						arl.Add(ConnectionPoint.ConnectionPoint22);
+						arl.Add(ConnectionPoint.ConnectionPoint23);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
 						// This is the reverse of the Gleis rule. Entry at CP48 yields the 12 even
 						// points CP0 to CP22.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint4);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint6);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint8);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint10);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint12);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint14);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint16);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint18);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint20);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint22);
+						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.ConnectionPoint4);
+						arl.Add(ConnectionPoint.ConnectionPoint6);
+						arl.Add(ConnectionPoint.ConnectionPoint8);
+						arl.Add(ConnectionPoint.ConnectionPoint10);
+						arl.Add(ConnectionPoint.ConnectionPoint12);
+						arl.Add(ConnectionPoint.ConnectionPoint14);
+						arl.Add(ConnectionPoint.ConnectionPoint16);
+						arl.Add(ConnectionPoint.ConnectionPoint18);
+						arl.Add(ConnectionPoint.ConnectionPoint20);
+						arl.Add(ConnectionPoint.ConnectionPoint22);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint49)
+				else if (inputCp==ConnectionPoint.ConnectionPoint49)
 				{
 					// Entry at CP49 of a Strecke yields 24 exits, CP24 to CP47. Together with the
 					// CP48 case, every point from CP0 to CP47 is reached exactly once.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
 					{
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint24);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint25);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint26);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint27);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint28);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint29);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint30);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint31);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint32);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint33);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint34);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint35);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint36);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint37);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint38);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint39);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint40);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint41);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint42);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint43);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint44);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint45);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint46);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint47);
+						arl.Add(ConnectionPoint.ConnectionPoint24);
+						arl.Add(ConnectionPoint.ConnectionPoint25);
+						arl.Add(ConnectionPoint.ConnectionPoint26);
+						arl.Add(ConnectionPoint.ConnectionPoint27);
+						arl.Add(ConnectionPoint.ConnectionPoint28);
+						arl.Add(ConnectionPoint.ConnectionPoint29);
+						arl.Add(ConnectionPoint.ConnectionPoint30);
+						arl.Add(ConnectionPoint.ConnectionPoint31);
+						arl.Add(ConnectionPoint.ConnectionPoint32);
+						arl.Add(ConnectionPoint.ConnectionPoint33);
+						arl.Add(ConnectionPoint.ConnectionPoint34);
+						arl.Add(ConnectionPoint.ConnectionPoint35);
+						arl.Add(ConnectionPoint.ConnectionPoint36);
+						arl.Add(ConnectionPoint.ConnectionPoint37);
+						arl.Add(ConnectionPoint.ConnectionPoint38);
+						arl.Add(ConnectionPoint.ConnectionPoint39);
+						arl.Add(ConnectionPoint.ConnectionPoint40);
+						arl.Add(ConnectionPoint.ConnectionPoint41);
+						arl.Add(ConnectionPoint.ConnectionPoint42);
+						arl.Add(ConnectionPoint.ConnectionPoint43);
+						arl.Add(ConnectionPoint.ConnectionPoint44);
+						arl.Add(ConnectionPoint.ConnectionPoint45);
+						arl.Add(ConnectionPoint.ConnectionPoint46);
+						arl.Add(ConnectionPoint.ConnectionPoint47);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
 					{
 						// Entry at CP49 of a Gleis yields the 12 odd points CP1 to CP23, the
 						// counterpart of the even list at CP48.
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint5);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint7);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint9);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint11);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint13);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint15);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint17);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint19);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint21);
-						arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint23);
+						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.ConnectionPoint3);
+						arl.Add(ConnectionPoint.ConnectionPoint5);
+						arl.Add(ConnectionPoint.ConnectionPoint7);
+						arl.Add(ConnectionPoint.ConnectionPoint9);
+						arl.Add(ConnectionPoint.ConnectionPoint11);
+						arl.Add(ConnectionPoint.ConnectionPoint13);
+						arl.Add(ConnectionPoint.ConnectionPoint15);
+						arl.Add(ConnectionPoint.ConnectionPoint17);
+						arl.Add(ConnectionPoint.ConnectionPoint19);
+						arl.Add(ConnectionPoint.ConnectionPoint21);
+						arl.Add(ConnectionPoint.ConnectionPoint23);
 					}
 					else
 					{
@@ -903,13 +904,13 @@ namespace Wizard
 			{
 				// This follows the same end-to-end rule as a two-ended element. Entry at CP2 or
 				// above gives null.
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-					else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+					else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)
@@ -917,78 +918,78 @@ namespace Wizard
 				// The four points form two independent pairs, CP0 with CP1 and CP2 with CP3. A
 				// path never passes from one pair to the other here. Any point above CP3 gives
 				// null.
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2)
+				else if (inputCp==ConnectionPoint.ConnectionPoint2)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3);
+					arl.Add(ConnectionPoint.ConnectionPoint3);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint3)
+				else if (inputCp==ConnectionPoint.ConnectionPoint3)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint2);
+					arl.Add(ConnectionPoint.ConnectionPoint2);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootGleiskontakt)
 			{
 				// This element and the ones after it pass straight through, from CP0 to CP1 and
 				// back. Any other point gives null.
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)
 			{
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootSchaltmittel)
 			{
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootStreckengruppe)
 			{
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootRelaisBlockgruppe)
 			{
-				if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.ConnectionPoint0)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1);
+					arl.Add(ConnectionPoint.ConnectionPoint1);
 				}
-				else if (inputCp==ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.ConnectionPoint1)
 				{
-					arl.Add(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit.ConnectionPoint0);
+					arl.Add(ConnectionPoint.ConnectionPoint0);
 				}
 			}
 				
@@ -999,7 +1000,7 @@ namespace Wizard
 			// ToArray(Type) builds a typed array from the boxed enum values in the order they were
 			// added. The order of the Add calls above is therefore the order of the exits
 			// returned.
-			return (ESTWSpurplanEditor.NextGruppeTypeVerbindungMit[])arl.ToArray(typeof(ESTWSpurplanEditor.NextGruppeTypeVerbindungMit));
+			return (ConnectionPoint[])arl.ToArray(typeof(ConnectionPoint));
 		}
 	}
 }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using EditorInterfaces;
 using ClientServerInterfaces;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -37,7 +38,7 @@ namespace Wizard
         private string m_strGfm2;
         private Weichenantriebtyp m_antrieb = Weichenantriebtyp.None;
         private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.None;
-        private Lichtsignalbegriff m_currentSignalbegriff = Lichtsignalbegriff.Hp0;
+        private SignalSign m_currentSignalbegriff = SignalSign.Hp0;
         private bool m_bHaltfallverhinderung = true;
         private const bool SIGNAL_UNABHAENGIG_LOK_GESCHWINDIGKEIT_SENDEN = false;
         private const string SIGNAL_ABHAENGIG_LOK_GESCHWINDIGKEIT_SENDEN = null;
@@ -663,8 +664,8 @@ namespace Wizard
                 }
 
                 m_pendingSearches.Push(new PendigSearch(this.FahrstrWizard.StartPunkt,
-                    NextGruppeTypeVerbindungMit.DelegateAllGruppen,
-                    NextGruppeTypeVerbindungMit.DelegateNone));
+                    ConnectionPoint.DelegateAllGruppen,
+                    ConnectionPoint.DelegateNone));
 
                 // Depth-first search driven by m_pendingSearches. Each Fahrwegsuche call hands
                 // back one element. bFound marks a reached goal and bWeicheProcessed marks a
@@ -876,7 +877,7 @@ namespace Wizard
                                                              false,
                                                              ESTWRootRangierstrasseBahnuebergangBUEZustand.WurdeNichtUeberfahren,
                                                              m_currentSignalbegriff,
-                                                             Schaltmittelzustandtyp.zugt,
+                                                             SwitchState.zugt,
                                                              Erlaubnistyp.ZugDurchFahrt, null, null, null, false, null,
                                                              m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff,
                                                              m_antrieb, m_antrieb2, m_currentWeichenstellung2);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ESTWSpurplanEditor;
 using FahrstrWizardLibrary.Windows.Forms;
 using System.ComponentModel;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -652,7 +653,7 @@ namespace Wizard
               m_bFlankenschutzFound = true;
 
               // The required aspect is the signal's first halt state.
-              Lichtsignalbegriff requiredSignalbegriff = CalculateRequiredSignalbegriff(signalspur[i]);
+              SignalSign requiredSignalbegriff = CalculateRequiredSignalbegriff(signalspur[i]);
               IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(signalspur[i], null, m_currentFahrwegWeichenId,
                 requiredSignalbegriff, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, false,
                  FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
@@ -698,7 +699,7 @@ namespace Wizard
           ESTWRootWeichengruppeVorzugslage requiredPosition = CalculateRequiredWeichenlage(retvalue);
           // The entry is built before the duplicate check but is stored only on the first visit.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            Lichtsignalbegriff.Hp0, requiredPosition, false,
+            SignalSign.Hp0, requiredPosition, false,
             FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
 
           // The key is the bare element ID. Example: a switch first reached with required position
@@ -763,7 +764,7 @@ namespace Wizard
           // search goes on past it with the successors from the start of the step. It does not
           // count as found, so DoWork closes the group afterwards.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-                Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
+                SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
                 FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
           if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
           {
@@ -780,10 +781,10 @@ namespace Wizard
           // einfachantrieb; P and L use dreifachantrieb. The first visit records the entry and
           // continues with the successors from the start of the step. A later visit widens the
           // stored entry and searches on once more if it was not yet NichtFestgelegt.
-          if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+          if (retvalue.CpInput == ConnectionPoint.NachfolgerN)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
@@ -808,10 +809,10 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerR)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerR)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
@@ -836,10 +837,10 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerP)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
@@ -864,10 +865,10 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerL)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
@@ -899,10 +900,10 @@ namespace Wizard
           // ID + "CD_B", and those at P or L go under ID + "AB_A". After either half gets a
           // conflicting position, ID + "undef" exists, and from then on neither half takes the
           // first-visit path again. The position mapping is the same as for Kreuzungsweiche.
-          if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+          if (retvalue.CpInput == ConnectionPoint.NachfolgerN)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
@@ -978,11 +979,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerR)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerR)
           {
             // Same handling as the NachfolgerN case, with Spitze as the required position.
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
@@ -1047,11 +1048,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerP)
           {
             // P and L entries use the AB_A half. On conflict the CD_B half is widened as well.
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
@@ -1116,10 +1117,10 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL)
+          else if (retvalue.CpInput == ConnectionPoint.NachfolgerL)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
+              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
               FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
@@ -1205,7 +1206,7 @@ namespace Wizard
           // There is no duplicate check here, so a target route group reached on two branches
           // gives two entries.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, false,
+            SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, false,
             FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
           this.m_taWeichengruppenIDs.Add(m_currentFahrwegWeichenId);
           this.m_tsIFlankenschutz.Add(fs);
@@ -1230,7 +1231,7 @@ namespace Wizard
           // Track groups are recorded every time they are reached, with the sixth argument true,
           // and the search goes on past them.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            Lichtsignalbegriff.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
+            SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
             FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
           this.m_taWeichengruppenIDs.Add(m_currentFahrwegWeichenId);
           this.m_tsIFlankenschutz.Add(fs);
@@ -1360,18 +1361,18 @@ namespace Wizard
     /// </summary>
     /// <param name="uniqueId">Signalgruppe, die geprüft werden soll</param>
     /// <returns>geforderter Signalbegriff</returns>
-    private Lichtsignalbegriff CalculateRequiredSignalbegriff(IUniqueID uniqueId)
+    private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
       // Hp0 unless the element is a signal group.
-      Lichtsignalbegriff requiredSignalbegriff = Lichtsignalbegriff.Hp0;
+      SignalSign requiredSignalbegriff = SignalSign.Hp0;
       if (uniqueId is ESTWRootSignalgruppe)
       {
         // ermittle den geforderter Haltbegriff am Signal
         ESTWRootSignalgruppe signal = (ESTWRootSignalgruppe)uniqueId;
-        // haltStates needs at least one entry that names a Lichtsignalbegriff member; otherwise
+        // haltStates needs at least one entry that names a SignalSign member; otherwise
         // the index access or Enum.Parse throws.
         string[] haltStates = signal.GetHaltStates();
-        requiredSignalbegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), haltStates[0]);
+        requiredSignalbegriff = (SignalSign)Enum.Parse(typeof(SignalSign), haltStates[0]);
       }
       return requiredSignalbegriff;
 
@@ -1395,7 +1396,7 @@ namespace Wizard
           (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (fs.FirstSignalgruppe != null)
@@ -1440,7 +1441,7 @@ namespace Wizard
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
         if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (sg.FirstSignalgruppe != null)
@@ -1507,22 +1508,22 @@ namespace Wizard
         if (wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Linksweiche ||
           wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Rechtsweiche)
         {
-          if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP))
+          if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
           {
             retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
           }
-          else if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL))
+          else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
           {
             retvalue = ESTWRootWeichengruppeVorzugslage.Minus;
           }
         }
         else
         {
-          if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP))
+          if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
           {
             retvalue = ESTWRootWeichengruppeVorzugslage.Minus;
           }
-          else if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL))
+          else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
           {
             retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
           }
@@ -1530,15 +1531,15 @@ namespace Wizard
       }
       else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
       {
-        if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP))
+        if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
         {
           retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
         }
-        else if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL))
+        else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
         {
           retvalue = ESTWRootWeichengruppeVorzugslage.Links;
         }
-        else if ((currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerR))
+        else if ((currentPs.CpInput == ConnectionPoint.NachfolgerR))
         {
           retvalue = ESTWRootWeichengruppeVorzugslage.Links;
         }
@@ -1585,7 +1586,7 @@ namespace Wizard
           (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (fs.FirstSignalgruppe != null)
@@ -1604,7 +1605,7 @@ namespace Wizard
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
         if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (sg.FirstSignalgruppe != null)
@@ -1642,7 +1643,7 @@ namespace Wizard
           (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             return true;
           }
@@ -1653,7 +1654,7 @@ namespace Wizard
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
         if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
         {
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
           {
             return true;
           }
@@ -1678,7 +1679,7 @@ namespace Wizard
         // leg.
         if (((wg.Type == ESTWRootWeichengruppeType.Weiche ||
           wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche) &&
-          currentPs.CpInput != NextGruppeTypeVerbindungMit.NachfolgerN) ||
+          currentPs.CpInput != ConnectionPoint.NachfolgerN) ||
           (wg.Type == ESTWRootWeichengruppeType.Sonderweiche))
         {
           return true;
@@ -1703,7 +1704,7 @@ namespace Wizard
         // The N counterpart of IsCondition3; a Sonderweiche never gets here.
         if ((wg.Type == ESTWRootWeichengruppeType.Weiche ||
           wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche) &&
-          currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+          currentPs.CpInput == ConnectionPoint.NachfolgerN)
         {
           return true;
         }
@@ -1785,7 +1786,7 @@ namespace Wizard
         // Only a Zielfahrstrasse entered at N counts as genuine flank protection.
         if (fs.Type == ESTWRootFahrstrassengruppeType.Zielfahrstrasse)
         {
-          if(currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+          if(currentPs.CpInput == ConnectionPoint.NachfolgerN)
           {
             return true;
           }
@@ -1813,7 +1814,7 @@ namespace Wizard
           (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
         {
           // Other route types, and buffer stops, entered at N end the branch.
-          if (currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+          if (currentPs.CpInput == ConnectionPoint.NachfolgerN)
           {
             return true;
           }
@@ -1821,7 +1822,7 @@ namespace Wizard
       }
       else if(currentPs.UniqueId is ESTWRootPrellbockgruppe)
       {
-        if(currentPs.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if(currentPs.CpInput == ConnectionPoint.NachfolgerN)
         {
           return true;
         }
@@ -1859,7 +1860,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpInput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpInput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1880,7 +1881,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpInput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1897,7 +1898,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.NachfolgerL)
+        else if (ps.CpInput == ConnectionPoint.NachfolgerL)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1914,7 +1915,7 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == NextGruppeTypeVerbindungMit.NachfolgerR)
+        else if (ps.CpInput == ConnectionPoint.NachfolgerR)
         {
           if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
           {
@@ -1961,7 +1962,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = fs.NextGruppe1;
           if (ng != null)
@@ -1969,7 +1970,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = fs.NextGruppe2;
           if (ng != null)
@@ -1981,7 +1982,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1989,7 +1990,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1997,7 +1998,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerL)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerL)
         {
           INextGruppe ng = wg.NextGruppe3;
           if (ng != null)
@@ -2005,7 +2006,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerR)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerR)
         {
           INextGruppe ng = wg.NextGruppe4;
           if (ng != null)
@@ -2013,7 +2014,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1nach2)
+        else if (ps.CpOutput == ConnectionPoint.Item1nach2)
         {
           INextGruppe ng = wg.NextGruppe5;
           if (ng != null)
@@ -2021,7 +2022,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1nach3)
+        else if (ps.CpOutput == ConnectionPoint.Item1nach3)
         {
           INextGruppe ng = wg.NextGruppe6;
           if (ng != null)
@@ -2029,7 +2030,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item1nach4)
+        else if (ps.CpOutput == ConnectionPoint.Item1nach4)
         {
           INextGruppe ng = wg.NextGruppe7;
           if (ng != null)
@@ -2037,7 +2038,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2nach1)
+        else if (ps.CpOutput == ConnectionPoint.Item2nach1)
         {
           INextGruppe ng = wg.NextGruppe8;
           if (ng != null)
@@ -2045,7 +2046,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item2nach4)
+        else if (ps.CpOutput == ConnectionPoint.Item2nach4)
         {
           INextGruppe ng = wg.NextGruppe9;
           if (ng != null)
@@ -2053,7 +2054,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item3nach1)
+        else if (ps.CpOutput == ConnectionPoint.Item3nach1)
         {
           INextGruppe ng = wg.NextGruppe10;
           if (ng != null)
@@ -2061,7 +2062,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item3nach4)
+        else if (ps.CpOutput == ConnectionPoint.Item3nach4)
         {
           INextGruppe ng = wg.NextGruppe11;
           if (ng != null)
@@ -2069,7 +2070,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item4nach1)
+        else if (ps.CpOutput == ConnectionPoint.Item4nach1)
         {
           INextGruppe ng = wg.NextGruppe12;
           if (ng != null)
@@ -2077,7 +2078,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item4nach2)
+        else if (ps.CpOutput == ConnectionPoint.Item4nach2)
         {
           INextGruppe ng = wg.NextGruppe13;
           if (ng != null)
@@ -2085,7 +2086,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item4nach3)
+        else if (ps.CpOutput == ConnectionPoint.Item4nach3)
         {
           INextGruppe ng = wg.NextGruppe14;
           if (ng != null)
@@ -2093,7 +2094,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item5nach6)
+        else if (ps.CpOutput == ConnectionPoint.Item5nach6)
         {
           INextGruppe ng = wg.NextGruppe15;
           if (ng != null)
@@ -2101,7 +2102,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item5nach7)
+        else if (ps.CpOutput == ConnectionPoint.Item5nach7)
         {
           INextGruppe ng = wg.NextGruppe16;
           if (ng != null)
@@ -2109,7 +2110,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item5nach8)
+        else if (ps.CpOutput == ConnectionPoint.Item5nach8)
         {
           INextGruppe ng = wg.NextGruppe17;
           if (ng != null)
@@ -2117,7 +2118,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item6nach5)
+        else if (ps.CpOutput == ConnectionPoint.Item6nach5)
         {
           INextGruppe ng = wg.NextGruppe18;
           if (ng != null)
@@ -2125,7 +2126,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item6nach7)
+        else if (ps.CpOutput == ConnectionPoint.Item6nach7)
         {
           INextGruppe ng = wg.NextGruppe19;
           if (ng != null)
@@ -2133,7 +2134,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item6nach8)
+        else if (ps.CpOutput == ConnectionPoint.Item6nach8)
         {
           INextGruppe ng = wg.NextGruppe20;
           if (ng != null)
@@ -2141,7 +2142,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item7nach5)
+        else if (ps.CpOutput == ConnectionPoint.Item7nach5)
         {
           INextGruppe ng = wg.NextGruppe21;
           if (ng != null)
@@ -2149,7 +2150,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item7nach6)
+        else if (ps.CpOutput == ConnectionPoint.Item7nach6)
         {
           INextGruppe ng = wg.NextGruppe22;
           if (ng != null)
@@ -2157,7 +2158,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item7nach8)
+        else if (ps.CpOutput == ConnectionPoint.Item7nach8)
         {
           INextGruppe ng = wg.NextGruppe23;
           if (ng != null)
@@ -2165,7 +2166,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item8nach5)
+        else if (ps.CpOutput == ConnectionPoint.Item8nach5)
         {
           INextGruppe ng = wg.NextGruppe24;
           if (ng != null)
@@ -2173,7 +2174,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item8nach6)
+        else if (ps.CpOutput == ConnectionPoint.Item8nach6)
         {
           INextGruppe ng = wg.NextGruppe25;
           if (ng != null)
@@ -2181,7 +2182,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item8nach7)
+        else if (ps.CpOutput == ConnectionPoint.Item8nach7)
         {
           INextGruppe ng = wg.NextGruppe26;
           if (ng != null)
@@ -2189,7 +2190,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item9nach10)
+        else if (ps.CpOutput == ConnectionPoint.Item9nach10)
         {
           INextGruppe ng = wg.NextGruppe27;
           if (ng != null)
@@ -2197,7 +2198,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item9nach11)
+        else if (ps.CpOutput == ConnectionPoint.Item9nach11)
         {
           INextGruppe ng = wg.NextGruppe28;
           if (ng != null)
@@ -2205,7 +2206,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item9nach12)
+        else if (ps.CpOutput == ConnectionPoint.Item9nach12)
         {
           INextGruppe ng = wg.NextGruppe29;
           if (ng != null)
@@ -2213,7 +2214,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item10nach9)
+        else if (ps.CpOutput == ConnectionPoint.Item10nach9)
         {
           INextGruppe ng = wg.NextGruppe30;
           if (ng != null)
@@ -2221,7 +2222,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item10nach11)
+        else if (ps.CpOutput == ConnectionPoint.Item10nach11)
         {
           INextGruppe ng = wg.NextGruppe31;
           if (ng != null)
@@ -2229,7 +2230,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item10nach12)
+        else if (ps.CpOutput == ConnectionPoint.Item10nach12)
         {
           INextGruppe ng = wg.NextGruppe32;
           if (ng != null)
@@ -2237,7 +2238,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item11nach9)
+        else if (ps.CpOutput == ConnectionPoint.Item11nach9)
         {
           INextGruppe ng = wg.NextGruppe33;
           if (ng != null)
@@ -2245,7 +2246,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item11nach10)
+        else if (ps.CpOutput == ConnectionPoint.Item11nach10)
         {
           INextGruppe ng = wg.NextGruppe34;
           if (ng != null)
@@ -2253,7 +2254,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item11nach12)
+        else if (ps.CpOutput == ConnectionPoint.Item11nach12)
         {
           INextGruppe ng = wg.NextGruppe35;
           if (ng != null)
@@ -2261,7 +2262,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item12nach9)
+        else if (ps.CpOutput == ConnectionPoint.Item12nach9)
         {
           INextGruppe ng = wg.NextGruppe36;
           if (ng != null)
@@ -2269,7 +2270,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item12nach10)
+        else if (ps.CpOutput == ConnectionPoint.Item12nach10)
         {
           INextGruppe ng = wg.NextGruppe37;
           if (ng != null)
@@ -2277,7 +2278,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item12nach11)
+        else if (ps.CpOutput == ConnectionPoint.Item12nach11)
         {
           INextGruppe ng = wg.NextGruppe38;
           if (ng != null)
@@ -2285,7 +2286,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item13nach14)
+        else if (ps.CpOutput == ConnectionPoint.Item13nach14)
         {
           INextGruppe ng = wg.NextGruppe39;
           if (ng != null)
@@ -2293,7 +2294,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item13nach15)
+        else if (ps.CpOutput == ConnectionPoint.Item13nach15)
         {
           INextGruppe ng = wg.NextGruppe40;
           if (ng != null)
@@ -2301,7 +2302,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item13nach16)
+        else if (ps.CpOutput == ConnectionPoint.Item13nach16)
         {
           INextGruppe ng = wg.NextGruppe41;
           if (ng != null)
@@ -2309,7 +2310,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item14nach13)
+        else if (ps.CpOutput == ConnectionPoint.Item14nach13)
         {
           INextGruppe ng = wg.NextGruppe42;
           if (ng != null)
@@ -2317,7 +2318,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item14nach15)
+        else if (ps.CpOutput == ConnectionPoint.Item14nach15)
         {
           INextGruppe ng = wg.NextGruppe43;
           if (ng != null)
@@ -2325,7 +2326,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item14nach16)
+        else if (ps.CpOutput == ConnectionPoint.Item14nach16)
         {
           INextGruppe ng = wg.NextGruppe44;
           if (ng != null)
@@ -2333,7 +2334,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item15nach13)
+        else if (ps.CpOutput == ConnectionPoint.Item15nach13)
         {
           INextGruppe ng = wg.NextGruppe45;
           if (ng != null)
@@ -2341,7 +2342,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item15nach14)
+        else if (ps.CpOutput == ConnectionPoint.Item15nach14)
         {
           INextGruppe ng = wg.NextGruppe46;
           if (ng != null)
@@ -2349,7 +2350,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item15nach16)
+        else if (ps.CpOutput == ConnectionPoint.Item15nach16)
         {
           INextGruppe ng = wg.NextGruppe47;
           if (ng != null)
@@ -2357,7 +2358,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.Item16nach13)
+        else if (ps.CpOutput == ConnectionPoint.Item16nach13)
         {
           INextGruppe ng = wg.NextGruppe48;
           if (ng != null)
@@ -2369,7 +2370,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleisgruppe)
       {
         ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = gg.NextGruppe1;
           if (ng != null)
@@ -2377,7 +2378,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = gg.NextGruppe2;
           if (ng != null)
@@ -2389,7 +2390,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
       {
         ESTWRootBahnuebergangsgruppe bue = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = bue.NextGruppe1;
           if (ng != null)
@@ -2397,7 +2398,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = bue.NextGruppe2;
           if (ng != null)
@@ -2405,7 +2406,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerL)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerL)
         {
           INextGruppe ng = bue.NextGruppe3;
           if (ng != null)
@@ -2413,7 +2414,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerR)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerR)
         {
           INextGruppe ng = bue.NextGruppe4;
           if (ng != null)
@@ -2425,7 +2426,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleiskontakt)
       {
         ESTWRootGleiskontakt gk = (ESTWRootGleiskontakt)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = gk.NextGruppe1;
           if (ng != null)
@@ -2433,7 +2434,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = gk.NextGruppe2;
           if (ng != null)
@@ -2445,7 +2446,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
       {
         ESTWRootRichtungswechselgruppe rwg = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = rwg.NextGruppe1;
           if (ng != null)
@@ -2453,7 +2454,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = rwg.NextGruppe2;
           if (ng != null)
@@ -2465,7 +2466,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootSchaltmittel)
       {
         ESTWRootSchaltmittel swm = (ESTWRootSchaltmittel)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = swm.NextGruppe1;
           if (ng != null)
@@ -2473,7 +2474,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = swm.NextGruppe2;
           if (ng != null)
@@ -2485,7 +2486,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-        if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
         {
           INextGruppe ng = sg.NextGruppe1;
           if (ng != null)
@@ -2493,7 +2494,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == NextGruppeTypeVerbindungMit.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
         {
           INextGruppe ng = sg.NextGruppe2;
           if (ng != null)
@@ -2514,19 +2515,19 @@ namespace Wizard
     /// without connection points still gets a single N/N search, so it becomes a step and ends its
     /// branch.
     /// </summary>
-    private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, NextGruppeTypeVerbindungMit cpNextInput)
+    private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
     {
       if (string.IsNullOrEmpty(ng.Item) == false && ng.ItemElementName != ItemChoiceType.NULL)
       {
         IUniqueID nextUniqueID = (IUniqueID) Form1.m_estwRoot.GetObjFRomId(ng.Item);
 
-        NextGruppeTypeVerbindungMit[] actualCps = FahrwegsuchePage7.GetNextCPs(nextUniqueID, ng.VerbindungMit);
+        ConnectionPoint[] actualCps = FahrwegsuchePage7.GetNextCPs(nextUniqueID, ng.VerbindungMit);
         if (actualCps != null)
         {
           int len = actualCps.Length;
           for (int i = 0; i < len; i++)
           {
-            if (actualCps[i] != NextGruppeTypeVerbindungMit.Anfrage)
+            if (actualCps[i] != ConnectionPoint.Anfrage)
             {
               retvalue.Add(new PendigSearch(nextUniqueID, actualCps[i], cpNextInput));
             }
@@ -2534,7 +2535,7 @@ namespace Wizard
         }
         else if (nextUniqueID is ESTWRootPrellbockgruppe)
         {
-          retvalue.Add(new PendigSearch(nextUniqueID, NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerN));
+          retvalue.Add(new PendigSearch(nextUniqueID, ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerN));
         }
       }
     }
@@ -2563,12 +2564,12 @@ namespace Wizard
           if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || 
             einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 ||
             einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
           }
         }
         else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
@@ -2576,43 +2577,43 @@ namespace Wizard
           if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || 
             einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerL));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerR));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerR));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || 
             einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerP));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerR));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerR));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4 || 
             einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item8nach2)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerL));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
           }
         }
         else if (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche || wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche)
         {
           if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerR, NextGruppeTypeVerbindungMit.NachfolgerL));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerL, NextGruppeTypeVerbindungMit.NachfolgerR));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerR, ConnectionPoint.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerL, ConnectionPoint.NachfolgerR));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerP, NextGruppeTypeVerbindungMit.NachfolgerR));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerR, NextGruppeTypeVerbindungMit.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerP, ConnectionPoint.NachfolgerR));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerR, ConnectionPoint.NachfolgerP));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item5nach7 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item9nach11)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerL));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerL, NextGruppeTypeVerbindungMit.NachfolgerN));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerL, ConnectionPoint.NachfolgerN));
           }
           else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item7nach8 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item10nach12)
           {
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerN, NextGruppeTypeVerbindungMit.NachfolgerP));
-            retvalue.Add(new CpStorage(NextGruppeTypeVerbindungMit.NachfolgerP, NextGruppeTypeVerbindungMit.NachfolgerN));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerP, ConnectionPoint.NachfolgerN));
           }
         }
         if (retvalue.Count == 0)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using ESTWSpurplanEditor;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -181,7 +182,7 @@ namespace Wizard
             if (reqState != null && reqState != "undef")
             {
                 // if it's a signal, it's implementing 'IRequiredState' but doesn't require 'Belegt' or 'Frei'
-                if (Enum.IsDefined(typeof(Lichtsignalbegriff), reqState))
+                if (Enum.IsDefined(typeof(SignalSign), reqState))
                 {
                     bFrei = false;
                 }

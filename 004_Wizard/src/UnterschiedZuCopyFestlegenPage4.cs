@@ -3,6 +3,7 @@ using FahrstrWizardLibrary.Windows.Forms;
 using ESTWSpurplanEditor;
 using System.Windows.Forms;
 using System.Drawing;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace Wizard
 {
@@ -454,8 +455,8 @@ namespace Wizard
                             ESTWRootPrellbockgruppeEinbaurichtung einbaurichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
                             ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Links;
                             ESTWRootRangierstrasseBahnuebergangBUEZustand bueZustand = ESTWRootRangierstrasseBahnuebergangBUEZustand.Geschlossen;
-                            Lichtsignalbegriff lsBegriff = Lichtsignalbegriff.HP0;
-                            Schaltmittelzustandtyp schaltmittelZustand = Schaltmittelzustandtyp.Aus;
+                            SignalSign lsBegriff = SignalSign.HP0;
+                            SwitchState schaltmittelZustand = SwitchState.Aus;
                             Erlaubnistyp erlaubnis = Erlaubnistyp.ZS1;
                             Weichenantriebtyp weichenantrieb = Weichenantriebtyp.eingruppigohnepsoohne;
 
@@ -489,13 +490,13 @@ namespace Wizard
                                 {
                                     bueZustand = (ESTWRootRangierstrasseBahnuebergangBUEZustand)Enum.Parse(typeof(ESTWRootRangierstrasseBahnuebergangBUEZustand), requiredState);
                                 }
-                                if (Enum.IsDefined(typeof(Lichtsignalbegriff), requiredState))
+                                if (Enum.IsDefined(typeof(SignalSign), requiredState))
                                 {
-                                    lsBegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), requiredState);
+                                    lsBegriff = (SignalSign)Enum.Parse(typeof(SignalSign), requiredState);
                                 }
-                                if (Enum.IsDefined(typeof(Schaltmittelzustandtyp), requiredState))
+                                if (Enum.IsDefined(typeof(SwitchState), requiredState))
                                 {
-                                    schaltmittelZustand = (Schaltmittelzustandtyp)Enum.Parse(typeof(Schaltmittelzustandtyp), requiredState);
+                                    schaltmittelZustand = (SwitchState)Enum.Parse(typeof(SwitchState), requiredState);
                                 }
                                 if (Enum.IsDefined(typeof(Erlaubnistyp), requiredState))
                                 {
@@ -586,7 +587,7 @@ namespace Wizard
                             IFlankenschutz flankenschutz = (IFlankenschutz)(FahrstrWizard.CopyObject.Flankenschutz[i]) as IFlankenschutz;
                             string requiredState = flankenschutz.RequiredState;
 
-                            Lichtsignalbegriff lsBegriff = Lichtsignalbegriff.HP0;
+                            SignalSign lsBegriff = SignalSign.HP0;
                             ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Links;
                             Erlaubnistyp erlaubnis = Erlaubnistyp.ZS1;
                             Weichenantriebtyp weichenantrieb = Weichenantriebtyp.eingruppigohnepsoohne;
@@ -608,9 +609,9 @@ namespace Wizard
                                     weichenVorzugslage = (ESTWRootWeichengruppeVorzugslage)Enum.Parse(typeof(ESTWRootWeichengruppeVorzugslage), requiredState);
                                 }
 
-                                if (Enum.IsDefined(typeof(Lichtsignalbegriff), requiredState))
+                                if (Enum.IsDefined(typeof(SignalSign), requiredState))
                                 {
-                                    lsBegriff = (Lichtsignalbegriff)Enum.Parse(typeof(Lichtsignalbegriff), requiredState);
+                                    lsBegriff = (SignalSign)Enum.Parse(typeof(SignalSign), requiredState);
                                 }
                                 if (Enum.IsDefined(typeof(Erlaubnistyp), requiredState))
                                 {
