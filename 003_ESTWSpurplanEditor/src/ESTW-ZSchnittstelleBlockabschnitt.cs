@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor {
     #region Components

@@ -847,10 +847,10 @@ namespace ESTWSpurplanEditor {
             if (this.NextGruppe4 == null && this.NextGruppe3 != null) {
                 return false;
             }
-            if (this.NextGruppe1.ItemElementName == ItemChoiceType.GRenzzeichenREF && this.NextGruppe1.Item == null) {
+            if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe1.Item == null) {
                 return false; // error
             }
-            if (this.NextGruppe1.ItemElementName == ItemChoiceType.GRenzzeichenREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0) {
+            if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0) {
                 return false; // error
             }
             if (this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe1.Item == null) {
@@ -902,10 +902,10 @@ namespace ESTWSpurplanEditor {
                 return false; // error
             }
 
-            if (this.NextGruppe2.ItemElementName == ItemChoiceType.GRenzzeichenREF && this.NextGruppe2.Item == null) {
+            if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe2.Item == null) {
                 return false; // error
             }
-            if (this.NextGruppe2.ItemElementName == ItemChoiceType.GRenzzeichenREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0) {
+            if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0) {
                 return false; // error
             }
             if (this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe2.Item == null) {
@@ -957,10 +957,10 @@ namespace ESTWSpurplanEditor {
                 return false; // error
             }
             
-            if (this.NextGruppe3 != null && this.NextGruppe3.ItemElementName == ItemChoiceType.GRenzzeichenREF && this.NextGruppe3.Item == null) {
+            if (this.NextGruppe3 != null && this.NextGruppe3.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe3.Item == null) {
                 return false; // error
             }
-            if (this.NextGruppe3 != null && this.NextGruppe3.ItemElementName == ItemChoiceType.GRenzzeichenREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe3.Item) < 0) {
+            if (this.NextGruppe3 != null && this.NextGruppe3.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe3.Item) < 0) {
                 return false; // error
             }
             if (this.NextGruppe3 != null && this.NextGruppe3.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe3.Item == null) {
@@ -1012,10 +1012,10 @@ namespace ESTWSpurplanEditor {
                 return false; // error
             }
 
-            if (this.NextGruppe4 != null && this.NextGruppe4.ItemElementName == ItemChoiceType.GRenzzeichenREF && this.NextGruppe4.Item == null) {
+            if (this.NextGruppe4 != null && this.NextGruppe4.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe4.Item == null) {
                 return false; // error
             }
-            if (this.NextGruppe4 != null && this.NextGruppe4.ItemElementName == ItemChoiceType.GRenzzeichenREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe4.Item) < 0) {
+            if (this.NextGruppe4 != null && this.NextGruppe4.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe4.Item) < 0) {
                 return false; // error
             }
             if (this.NextGruppe4 != null && this.NextGruppe4.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe4.Item == null) {

@@ -1,6 +1,7 @@
 namespace ESTWSpurplanEditor {
     using System;
     using System.Xml.Serialization;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
     [Serializable()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]

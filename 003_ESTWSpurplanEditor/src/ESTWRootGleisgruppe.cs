@@ -1,4 +1,3 @@
-using EditorInterfaces;
 using System;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
@@ -656,11 +655,11 @@ namespace ESTWSpurplanEditor
             {
                 return false;
             }
-            if ((NextGruppe1 != null) && (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangREF) && NextGruppe1.Item == null && (IsForeignESTW == false && OnlyShowZN == false))
+            if ((NextGruppe1 != null) && (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF) && NextGruppe1.Item == null && (IsForeignESTW == false && OnlyShowZN == false))
             {
                 return false;
             }
-            if ((NextGruppe1 != null) && (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangREF)
+            if ((NextGruppe1 != null) && (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 && (Form1.m_estwRoot.FindBahnuebergangGruppe(NextGruppe1.Item) < 0) && (IsForeignESTW == false && OnlyShowZN == false))
             {
                 return false;
@@ -737,11 +736,11 @@ namespace ESTWSpurplanEditor
             {
                 return false;
             }
-            if ((NextGruppe2 != null) && (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangREF) && NextGruppe2.Item == null && (IsForeignESTW == false && OnlyShowZN == false))
+            if ((NextGruppe2 != null) && (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF) && NextGruppe2.Item == null && (IsForeignESTW == false && OnlyShowZN == false))
             {
                 return false;
             }
-            if ((NextGruppe2 != null) && (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangREF)
+            if ((NextGruppe2 != null) && (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 && (Form1.m_estwRoot.FindBahnuebergangGruppe(NextGruppe2.Item) < 0) && (IsForeignESTW == false && OnlyShowZN == false))
             {
                 return false;

@@ -222,9 +222,9 @@ namespace ESTWSpurplanEditor {
                 return false;
             } else if (this.NextGruppe2 == null) {
                 return false;
-            } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangREF && this.NextGruppe1.Item == null) {
+            } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe1.Item == null) {
                 return false;
-            } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0) {
+            } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0) {
                 return false;
             } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe1.Item == null) {
                 return false;
@@ -259,9 +259,9 @@ namespace ESTWSpurplanEditor {
             } else if (this.NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF && Form1.m_estwRoot.FindWeiche(this.NextGruppe1.Item) < 0) {
                 return false;
                 // ==========
-            } else if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangREF && this.NextGruppe2.Item == null) {
+            } else if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe2.Item == null) {
                 return false;
-            } else if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0) {
+            } else if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0) {
                 return false;
             } else if (this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe2.Item == null) {
                 return false;

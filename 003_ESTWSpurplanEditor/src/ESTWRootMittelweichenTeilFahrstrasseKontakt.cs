@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using EditorInterfaces;
 using ESTWSpurplanEditor;
 
 #pragma warning disable 1591

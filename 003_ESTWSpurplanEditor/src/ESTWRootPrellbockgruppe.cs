@@ -147,10 +147,10 @@ namespace ESTWSpurplanEditor
                 return false;
             if (NextGruppe1 == null)
                 return false;
-            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (NextGruppe1.Item == null)
                     return false;
-            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (Form1.m_estwRoot.FindBahnuebergangGruppe(NextGruppe1.Item) < 0)
                     return false;
             if (NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF)

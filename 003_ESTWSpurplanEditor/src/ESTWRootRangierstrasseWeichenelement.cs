@@ -1,6 +1,7 @@
 namespace ESTWSpurplanEditor
 {
     using System.Xml.Serialization;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]

@@ -517,83 +517,83 @@ namespace ESTWSpurplanEditor {
                 return false;
             if (!string.IsNullOrEmpty(this.HWPort) && Form1.m_estwRoot.FindHwPort(this.HWPort) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1 == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1 == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2 == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2 == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.NONE && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.NONE && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && Form1.m_estwRoot.FindFahrstrGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && Form1.m_estwRoot.FindFahrstrGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleisgruppeREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleisgruppeREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleisgruppeREF && Form1.m_estwRoot.FindGleisGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleisgruppeREF && Form1.m_estwRoot.FindGleisGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleiskontaktREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleiskontaktREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleiskontaktREF && Form1.m_estwRoot.FindGleiskontaktGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.GleiskontaktREF && Form1.m_estwRoot.FindGleiskontaktGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.PrellbockREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.PrellbockREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.PrellbockREF && Form1.m_estwRoot.FindPrellbockGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.PrellbockREF && Form1.m_estwRoot.FindPrellbockGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.RichtungswechselREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.RichtungswechselREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.RichtungswechselREF && Form1.m_estwRoot.FindRichtungswechselGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.RichtungswechselREF && Form1.m_estwRoot.FindRichtungswechselGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.SchaltmittelREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.SchaltmittelREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.SchaltmittelREF && Form1.m_estwRoot.FindSchaltmittelGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.SchaltmittelREF && Form1.m_estwRoot.FindSchaltmittelGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.StreckengruppeREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.StreckengruppeREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.StreckengruppeREF && Form1.m_estwRoot.FindStreckenGruppe(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.StreckengruppeREF && Form1.m_estwRoot.FindStreckenGruppe(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF && this.NextGruppe1.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF && this.NextGruppe1.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF && Form1.m_estwRoot.FindWeiche(this.NextGruppe1.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF && Form1.m_estwRoot.FindWeiche(this.NextGruppe1.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.NONE && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.NONE && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && Form1.m_estwRoot.FindFahrstrGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF && Form1.m_estwRoot.FindFahrstrGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleisgruppeREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleisgruppeREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleisgruppeREF && Form1.m_estwRoot.FindGleisGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleisgruppeREF && Form1.m_estwRoot.FindGleisGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleiskontaktREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleiskontaktREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleiskontaktREF && Form1.m_estwRoot.FindGleiskontaktGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.GleiskontaktREF && Form1.m_estwRoot.FindGleiskontaktGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.PrellbockREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.PrellbockREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.PrellbockREF && Form1.m_estwRoot.FindPrellbockGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.PrellbockREF && Form1.m_estwRoot.FindPrellbockGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.RichtungswechselREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.RichtungswechselREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.RichtungswechselREF && Form1.m_estwRoot.FindRichtungswechselGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.RichtungswechselREF && Form1.m_estwRoot.FindRichtungswechselGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.SchaltmittelREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.SchaltmittelREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.SchaltmittelREF && Form1.m_estwRoot.FindSchaltmittelGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.SchaltmittelREF && Form1.m_estwRoot.FindSchaltmittelGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.StreckengruppeREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.StreckengruppeREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.StreckengruppeREF && Form1.m_estwRoot.FindStreckenGruppe(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.StreckengruppeREF && Form1.m_estwRoot.FindStreckenGruppe(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.WeichengruppeREF && this.NextGruppe2.Item == null)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.WeichengruppeREF && this.NextGruppe2.Item == null)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.NextGruppe2.ItemElementName == ItemChoiceType.WeichengruppeREF && Form1.m_estwRoot.FindWeiche(this.NextGruppe2.Item) < 0)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.NextGruppe2.ItemElementName == ItemChoiceType.WeichengruppeREF && Form1.m_estwRoot.FindWeiche(this.NextGruppe2.Item) < 0)
                 return false;
-            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.Standard) && this.Einbaurichtung != ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 && this.Einbaurichtung != ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
+            if ((this.ShowErlaubnisfeld || this.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) && this.Einbaurichtung != ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 && this.Einbaurichtung != ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                 return false;
             if (this.ShowErlaubnisfeld && (!this.GfmRueckblockQuelleCOMSpecified || !this.GfmVorblockQuelleCOMSpecified))
                 return false;

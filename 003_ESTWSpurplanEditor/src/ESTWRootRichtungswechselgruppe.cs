@@ -200,10 +200,10 @@ namespace ESTWSpurplanEditor
                 return false;
             if (NextGruppe2 == null)
                 return false;
-            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (NextGruppe1.Item == null)
                     return false;
-            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (Form1.m_estwRoot.FindBahnuebergangGruppe(NextGruppe1.Item) < 0)
                     return false;
             if (NextGruppe1.ItemElementName == ItemChoiceType.FahrstrassengruppeREF)
@@ -254,10 +254,10 @@ namespace ESTWSpurplanEditor
             if (NextGruppe1.ItemElementName == ItemChoiceType.WeichengruppeREF)
                 if (Form1.m_estwRoot.FindWeiche(NextGruppe1.Item) < 0)
                     return false;
-            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (NextGruppe2.Item == null)
                     return false;
-            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnhofsgleisREF)
+            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
                 if (Form1.m_estwRoot.FindBahnuebergangGruppe(NextGruppe2.Item) < 0)
                     return false;
             if (NextGruppe2.ItemElementName == ItemChoiceType.FahrstrassengruppeREF)

@@ -320,7 +320,7 @@ public class ESTWRootSchaltmittel : IValidate, IUniqueName, IRemoveNextGruppe, I
 			return false;
 		}
 
-		if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangREF)
+		if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
 		{
 			if (this.NextGruppe1.Item == null)
 			{
@@ -421,7 +421,7 @@ public class ESTWRootSchaltmittel : IValidate, IUniqueName, IRemoveNextGruppe, I
 			}
 		}
 
-		if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangREF)
+		if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
 		{
 			if (this.NextGruppe2.Item == null)
 			{

@@ -677,11 +677,11 @@ namespace ESTWSpurplanEditor
                 return false;
             }
 
-            if (this.NextGruppe1.ItemElementName == ItemChoiceType.None && this.NextGruppe1.Item == null)
+            if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe1.Item == null)
             {
                 return false;
             }
-            if (this.NextGruppe1.ItemElementName == ItemChoiceType.None && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0)
+            if (this.NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe1.Item) < 0)
             {
                 return false;
             }
@@ -751,11 +751,11 @@ namespace ESTWSpurplanEditor
             }
 
 
-            if (this.NextGruppe2.ItemElementName == ItemChoiceType.None && this.NextGruppe2.Item == null)
+            if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && this.NextGruppe2.Item == null)
             {
                 return false;
             }
-            if (this.NextGruppe2.ItemElementName == ItemChoiceType.None && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0)
+            if (this.NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF && Form1.m_estwRoot.FindBahnuebergangGruppe(this.NextGruppe2.Item) < 0)
             {
                 return false;
             }

@@ -5,6 +5,7 @@ namespace ESTWSpurplanEditor
     using System.Diagnostics;
     using System.Linq;
     using System.Xml.Serialization;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 
     /// <remarks/>

@@ -648,7 +648,7 @@ namespace ESTWSpurplanEditor {
             //**********************************************************************************
             //	CP 1
             //
-            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangGruppeREF)
+            if (NextGruppe1.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
             {
                 if (NextGruppe1.Item == null)
                 {
@@ -753,7 +753,7 @@ namespace ESTWSpurplanEditor {
             //**********************************************************************************
             //	CP 2
             //
-            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangGruppeREF)
+            if (NextGruppe2.ItemElementName == ItemChoiceType.BahnuebergangsgruppeREF)
             {
                 if (NextGruppe2.Item == null)
                 {
@@ -986,25 +986,25 @@ namespace ESTWSpurplanEditor {
                 return false;
             }
             
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_ZugstrassenIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindZugstrasse(cExtStwVerbindung.int_ZugstrassenIDREF)<0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_ZugstrassenIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindZugstrasse(cExtStwVerbindung.int_ZugstrassenIDREF)<0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_BlockabschnittIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindBlockabschnitt(cExtStwVerbindung.int_BlockabschnittIDREF) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_BlockabschnittIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindBlockabschnitt(cExtStwVerbindung.int_BlockabschnittIDREF) < 0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_RangierstrassenIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindRangierstrasse(cExtStwVerbindung.int_RangierstrassenIDREF) < 0)
-            {
-                return false;
-            }
-
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_FlankenschutzIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindExtFlankenschutz(cExtStwVerbindung.int_FlankenschutzIDREF) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_RangierstrassenIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindRangierstrasse(cExtStwVerbindung.int_RangierstrassenIDREF) < 0)
             {
                 return false;
             }
 
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_DWegIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindExtDWeg(cExtStwVerbindung.int_DWegIDREF) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_FlankenschutzIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindExtFlankenschutz(cExtStwVerbindung.int_FlankenschutzIDREF) < 0)
+            {
+                return false;
+            }
+
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_DWegIDREF) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindExtDWeg(cExtStwVerbindung.int_DWegIDREF) < 0)
             {
                 return false;
             }
@@ -1012,23 +1012,23 @@ namespace ESTWSpurplanEditor {
 
 
 
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt1) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt1) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt1) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt1) < 0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt2) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt2) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt2) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt2) < 0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt3) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt3) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt3) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt3) < 0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt4) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt4) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt4) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt4) < 0)
             {
                 return false;
             }
-            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt5) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.Ziel && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt5) < 0)
+            if (!String.IsNullOrEmpty(cExtStwVerbindung.int_SignalHalt5) && cExtStwVerbindung.Direction == ESTWRootFahrstrassengruppeExt_STW_VerbindungDirection.IN && Form1.m_estwRoot.FindSignal(cExtStwVerbindung.int_SignalHalt5) < 0)
             {
                 return false;
             }

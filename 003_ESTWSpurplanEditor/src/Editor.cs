@@ -2,11 +2,9 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using EditorForms;
 using System.Xml.Serialization;
 
 using ESTWSpurplanEditor;
-using ProgramObject;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
@@ -428,6 +426,17 @@ namespace ESTWSpurplanEditor
         Zimo
     }
 
+    [Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    public enum PCChannelType
+    {
+        COM1,
+        COM2,
+        COM3,
+        COM4,
+        Ethernet
+    }
+
     public interface IGuiChangeObj
     {
         bool ValueChanged { get; set; }
@@ -572,6 +581,24 @@ namespace ESTWSpurplanEditor
     [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
     [XmlType(IncludeInSchema = false)]
     public enum ItemChoiceType6
+    {
+        AAGleisfreimeldung,
+        AAKontakt
+    }
+
+    [Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    [XmlType(IncludeInSchema = false)]
+    public enum ItemChoiceType7
+    {
+        TAGleisfreimeldung,
+        TAKontakt
+    }
+
+    [Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    [XmlType(IncludeInSchema = false)]
+    public enum ItemChoiceType8
     {
         AAGleisfreimeldung,
         AAKontakt

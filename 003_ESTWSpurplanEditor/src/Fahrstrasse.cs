@@ -718,7 +718,7 @@ namespace ESTWSpurplanEditor
 
         /// <summary>
         /// The kind is tested in this order, and the first match decides. A Zugstrasse may start at
-        /// Zugstrasse, Stellwerksuebergang, Fahrstrasse_Namenlos, Fahrstrasse_Elok_Schutz,
+        /// Zugstrasse, Stellwerksuebergang, Fahrstrasse_Deckungssignal, Fahrstrasse_Elok_Schutz,
         /// Rangierstrasse or Fahrstrasse_Mittelweichenstart groups. A Blockabschnitt may start only
         /// at Stellwerksuebergang. All other kinds may start anywhere but Fahrstrasse_DWeg.
         /// </summary>
@@ -729,7 +729,7 @@ namespace ESTWSpurplanEditor
             {
                 if (!(fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Zugstrasse && 
                     fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Stellwerksuebergang &&
-                    fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_Namenlos &&
+                    fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal &&
                     fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz &&
                     fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Rangierstrasse) ||
                     fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart  )

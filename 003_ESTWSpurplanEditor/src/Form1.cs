@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using EstwEditorInterfaces;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 

@@ -3,6 +3,7 @@ namespace ESTWSpurplanEditor
     using System;
     using System.Linq;
     using System.Xml.Serialization;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
     
     
     /// <remarks/>
