@@ -1,5 +1,3 @@
-using ESTW.ClientServerInterfaces.ESTWStellwerk;
-
 namespace ESTWSpurplanEditor
 {
     /// <summary>
@@ -106,7 +104,6 @@ namespace ESTWSpurplanEditor
         bool ImplementsRequiredState();
         bool ImplementsBelegtpruefung();
         bool ImplementsTeilaufloesung();
-        bool ImplementsExt_FlankenschutzID();
         bool ImplementsWeichenantrieb();
         bool ImplementsFlankenSchutzFuerWeiche();
         string[] GetAllStates();
@@ -123,7 +120,6 @@ namespace ESTWSpurplanEditor
         string FlankenSchutzFuerWeiche { get; set; }
         string VerwendungsrichtungProperty { get; set; }
         bool ImplementsBelegtpruefung();
-        bool ImplementsExt_FlankenschutzID();
         bool ImplementsWeichenantrieb();
         bool ImplementsKeinVerschluss();
         bool ImplementsFlankenSchutzFuerWeiche();
@@ -169,11 +165,6 @@ namespace ESTWSpurplanEditor
         bool GesamtaufloesungDurchZielBelegung { get; set; }
         bool GesamtaufloesungDurchZielBelegungUndFreifahren { get; set; }
         bool Restaufloesung { get; set; }
-        void CreateId(int[] ignorelist);
-        bool IsZugstrasseAufloesung();
-        bool IsRangierstrasseAufloesung();
-        bool IsMittelweichenteilfahrstrasseAufloesung();
-        bool IsBlockabschnittAufloesung();
     }
 
     /// <summary>A route: Zugstrasse, Rangierstrasse, Blockabschnitt or MittelweichenTeilFahrstrasse.</summary>
@@ -208,10 +199,8 @@ namespace ESTWSpurplanEditor
     {
         void AddZugnummerWeiterschaltung(string strVonGleis, string strNachGleis);
         void GetZugnummerWeiterschaltung(int index, out string strVonGleis, out string strNachGleis);
-        void SetZugnummerWeiterschaltung(int index, string strVonGleis, string strNachGleis);
         int GetZugnummerWeiterschaltungCount();
         void RemoveZugnummerWeiterschaltung(int index);
-        bool IsValidZnWeiterschaltung();
     }
 
     /// <summary>A group a route can start or end at: Fahrstrassen-, Strecken- or RelaisBlockgruppe.</summary>
@@ -235,10 +224,9 @@ namespace ESTWSpurplanEditor
     {
         int CpCount { get; }
         void GetPos(int index, ref string xPos, ref string yPos);
-        void SetPos(int index, string xPos, string yPos);
-        IConnectionPointType Cp1 { get; }
-        IConnectionPointType Cp2 { get; }
-        IConnectionPointType Cp3 { get; }
+        IConnectionPointType Cp1 { get; set; }
+        IConnectionPointType Cp2 { get; set; }
+        IConnectionPointType Cp3 { get; set; }
     }
 
     public interface IConnectionPointType
