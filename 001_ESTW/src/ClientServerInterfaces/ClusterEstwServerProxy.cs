@@ -182,4 +182,45 @@ namespace ESTW.ClientServerInterfaces
             set { m_currentVersion = value; }
         }
     }
+
+    public class ServerAutoLoadAllEstwEventArgs : System.EventArgs
+    {
+        bool m_bServerAutoLoadAllEstw;
+
+        public ServerAutoLoadAllEstwEventArgs(bool serverAutoLoadAllEstw)
+        {
+            m_bServerAutoLoadAllEstw = serverAutoLoadAllEstw;
+        }
+
+        public bool ServerAutoLoadAllEstw
+        {
+            get { return m_bServerAutoLoadAllEstw; }
+            set { m_bServerAutoLoadAllEstw = value; }
+        }
+    }
+
+    public class RestartServerEventArgs : System.EventArgs
+    {
+        string m_errortext = null;
+        EstwServerErrorNr m_ServerErrorNr;
+        /// <summary>
+        /// errortext is taken by ref but only copied into Errortext, like the urls of
+        /// GetAllClusterServerUrlsEventArgs.
+        /// </summary>
+        public RestartServerEventArgs(ref string errortext, EstwServerErrorNr serverErrorNr)
+        {
+            this.Errortext = errortext;
+            m_ServerErrorNr = serverErrorNr;
+        }
+        public string Errortext
+        {
+            get { return m_errortext; }
+            set { m_errortext = value; }
+        }
+        public EstwServerErrorNr ServerErrorNr
+        {
+            get { return m_ServerErrorNr; }
+            set { m_ServerErrorNr = value; }
+        }
+    }
 }

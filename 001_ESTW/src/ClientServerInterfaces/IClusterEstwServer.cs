@@ -2,7 +2,6 @@ using System;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using ESTW.ClientServerInterfaces.ESTWServer;
 using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
-using ESTW.ClientServerInterfaces.Signalstaende;
 using System.Security;
 
 namespace ESTW.ClientServerInterfaces {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using ESTW.ClientServerInterfaces;
 using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
-using ESTW.Globals;
 
 namespace ESTW.Loksteuerung
 {

@@ -1,5 +1,4 @@
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.Client.Components.Plugin;
 using System;
 using System.Windows.Forms;
 

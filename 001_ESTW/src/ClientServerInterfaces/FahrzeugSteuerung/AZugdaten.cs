@@ -1,5 +1,4 @@
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.ClientServerInterfaces.Geometrie;
 using System;
 using System.Collections.Generic;
 using System.Linq;

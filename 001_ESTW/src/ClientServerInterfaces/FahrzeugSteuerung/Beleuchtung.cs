@@ -1,5 +1,4 @@
 using System;
-using ESTW.ClientServerInterfaces.GleisbildModell;
 
 namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
 {

@@ -1,6 +1,5 @@
 namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung 
 {
-  using ESTW.Editor.ClientServerInterfaces;
 
   /// <summary>
   /// Changes the vehicle list by train id. Both methods report their outcome as a string.

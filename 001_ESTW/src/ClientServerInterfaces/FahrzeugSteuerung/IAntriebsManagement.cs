@@ -1,0 +1,9 @@
+namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
+{
+    /// <summary>
+    /// Drive management of a locomotive instance.
+    /// </summary>
+    public interface IAntriebsManagement
+    {
+    }
+}
