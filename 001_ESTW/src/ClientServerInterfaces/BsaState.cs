@@ -1,12 +1,14 @@
 namespace ESTW.ClientServerInterfaces {
    /// <summary>
-   /// Values 0x01 is not used. Each Blink value is one more than its matching On value.
+   /// State of one BSA display field, packed by BsaValues into three bits (0 to 7). Aus starts
+   /// at 1, and Undefined = 0 is what a field reads before it is first set.
    /// </summary>
    public enum BsaState {
-      Off = 0x00,
-      FehlerOn = 0x02,
-      FehlerBlink = 0x03,
-      StoerungOn = 0x04,
-      StoerungBlink = 0x05
+      Aus = 1,
+      Ein,
+      Blinkt,
+      EinOrange,
+      BlinktOrange,
+      Undefined = 0
    }
 }

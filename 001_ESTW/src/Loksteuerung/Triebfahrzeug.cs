@@ -71,6 +71,10 @@ namespace ESTW.Loksteuerung
         MassStab m_MassStab;
         int m_KompressorLeistungLiterProMin;
         int m_HauptluftBehaelterVolumenLiter;
+        /// <summary>
+        /// Wait in ms of one lock attempt, as AFahrzeug and Wagen use it.
+        /// </summary>
+        const int LockTimeOut = 10;
 
         public Triebfahrzeug()
         {
@@ -1306,7 +1310,7 @@ namespace ESTW.Loksteuerung
             {
                 TriebfahrzeugInstanz?.Tracefile.TraceToFile(
                     TraceKategorie.Loksteuerung,
-                    TraceFile.TraceLevel.Information,
+                    ESTW.ClientServerInterfaces.TraceFile.TraceLevel.Information,
                     DateTime.Now,
                     "Triebfahrzeug " + Name + " Dec-Adr: " + AntriebsdekoderAdresse,
                     "VIst: " + oldValue + " -> " + m_vIst + " " + einheit);

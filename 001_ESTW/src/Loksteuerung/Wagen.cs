@@ -170,6 +170,156 @@ namespace ESTW.Loksteuerung
             m_nichtSichtbareTransportObjekte = bNichtSichtbareTransportObjekte;
         }
 
+        /// <summary>
+        /// Copy constructor used by Clone, built like the one of Triebfahrzeug: parts, transport
+        /// objects, sounds and decoder functions are cloned and re-pointed to the new wagon.
+        /// </summary>
+        public Wagen(ESTW.ClientServerInterfaces.FahrzeugSteuerung.IWagen copyObject)
+            : base(copyObject.Id,
+                copyObject.Name,
+                copyObject.Length,
+                copyObject.WartungsintervallBetriebsstunden,
+                copyObject.LetzteWartungBeiBetriebsstunde,
+                copyObject.Epoche,
+                copyObject.Eigentuemer,
+                copyObject.SerienNr,
+                copyObject.Spurbreite,
+                copyObject.Standort,
+                copyObject.Simulation,
+                copyObject.Baujahr,
+                copyObject.Ausserdienststellungsjahr,
+                copyObject.ErstelltDurch,
+                copyObject.AenderungsNr(),
+                copyObject.HeimatBetriebswerk,
+                copyObject.SymbolFileNameLinks,
+                copyObject.SymbolFileNameRechts,
+                copyObject.Defekt,
+                copyObject.BetriebsstundenSeitLetzterWartung,
+                copyObject.IsSymbolWithOberleitung,
+                copyObject.FahrzeugRichtung,
+                copyObject.ShowSymbolFile,
+                copyObject.Estwguid)
+        {
+            m_Ablaufverbot = copyObject.Ablaufverbot;
+            m_WagenGattung = copyObject.WagenGattung;
+            m_MaxGesamtgewicht_kg = copyObject.MaxGesamtgewichtKg;
+            m_ActGesamtgewicht_kg = copyObject.ActGesamtgewichtKg;
+            m_LademassUeberschreitung = copyObject.LademassUeberschreitung;
+            m_Lastwechsel = copyObject.Lastwechsel;
+            m_LastwechselTypen = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.LastwechselType[])copyObject.LastwechselTypen?.Clone();
+            m_Bremsgewicht_G_Beladen = copyObject.BremsgewichtGBeladen;
+            m_Bremsgewicht_G_Teilbeladen1 = copyObject.BremsgewichtGTeilbeladen1;
+            m_Bremsgewicht_G_Teilbeladen2 = copyObject.BremsgewichtGTeilbeladen2;
+            m_Bremsgewicht_P_Beladen = copyObject.BremsgewichtPBeladen;
+            m_Bremsgewicht_P_Teilbeladen1 = copyObject.BremsgewichtPTeilbeladen1;
+            m_Bremsgewicht_P_Teilbeladen2 = copyObject.BremsgewichtPTeilbeladen2;
+            m_Bremsgewicht_R_Beladen = copyObject.BremsgewichtRBeladen;
+            m_Bremsgewicht_R_Teilbeladen1 = copyObject.BremsgewichtRTeilbeladen1;
+            m_Bremsgewicht_R_Teilbeladen2 = copyObject.BremsgewichtRTeilbeladen2;
+            m_Bremsgewicht_P2_Beladen = copyObject.BremsgewichtP2Beladen;
+            m_Bremsgewicht_P2_Teilbeladen1 = copyObject.BremsgewichtP2Teilbeladen1;
+            m_Bremsgewicht_P2_Teilbeladen2 = copyObject.BremsgewichtP2Teilbeladen2;
+            m_Bremsgewicht_RSEV_Beladen = copyObject.BremsgewichtRsevBeladen;
+            m_Bremsgewicht_RSEV_Teilbeladen1 = copyObject.BremsgewichtRsevTeilbeladen1;
+            m_Bremsgewicht_RSEV_Teilbeladen2 = copyObject.BremsgewichtRsevTeilbeladen2;
+            m_showBremser = copyObject.ShowBremser;
+            m_bremserFileName = copyObject.BremserFileName;
+            m_bremserOffset = copyObject.BremserOffset;
+            m_beladungsEbenenTopOffset = (int[])copyObject.BeladungsEbenenTopOffset?.Clone();
+            m_transportObjekte = copyObject.TransportObjekte?.Select(transportObjekt => (ESTW.ClientServerInterfaces.FahrzeugSteuerung.ITransportObjekt)transportObjekt.Clone()).ToArray();
+            m_erlaubteTransportObjektTypen = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.TransportObjektTyp[])copyObject.ErlaubteTransportObjektTypen?.Clone();
+            m_beladungsBreite = copyObject.BeladungsBreite;
+            m_beladungsOffsetLinks = copyObject.BeladungsOffsetLinks;
+            m_nichtSichtbareTransportObjekte = copyObject.NichtSichtbareTransportObjekte;
+
+            m_BremszylinderGroesse = copyObject.BremszylinderGroesse;
+            m_Bremsstellung = copyObject.Bremsstellung;
+            m_Bremsstellungen = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.BremsstellungType[])copyObject.Bremsstellungen?.Clone();
+            m_MaxBremsZylinderDruck = copyObject.MaxBremsZylinderDruck;
+            m_maxkmh = copyObject.Maxkmh;
+            m_Leergewicht_kg = copyObject.LeergewichtKg;
+            m_AbstandPuffer1_ErsteGfmAchse_cm = copyObject.AbstandPuffer1ErsteGfmAchseCm;
+            m_AbstandPuffer2_LetzteGfmAchse_cm = copyObject.AbstandPuffer2LetzteGfmAchseCm;
+            m_BremszylinderFuellzeitG = copyObject.BremszylinderFuellzeitG;
+            m_BremszylinderLoesezeitG = copyObject.BremszylinderLoesezeitG;
+            m_BremszylinderFuellzeitP = copyObject.BremszylinderFuellzeitP;
+            m_BremszylinderLoesezeitP = copyObject.BremszylinderLoesezeitP;
+            m_BremszylinderFuellzeitP2 = copyObject.BremszylinderFuellzeitP2;
+            m_BremszylinderLoesezeitP2 = copyObject.BremszylinderLoesezeitP2;
+            m_BremszylinderFuellzeitR = copyObject.BremszylinderFuellzeitR;
+            m_BremszylinderLoesezeitR = copyObject.BremszylinderLoesezeitR;
+            m_BremszylinderFuellzeitRsev = copyObject.BremszylinderFuellzeitRsev;
+            m_BremszylinderLoesezeitRsev = copyObject.BremszylinderLoesezeitRsev;
+            m_MagnetschienenbremseMgId = copyObject.MagnetschienenbremseMgId;
+            m_MagnetschienenbremseMgMaxBremsleistung_kN = copyObject.MagnetschienenbremseMgMaxBremsleistungKn;
+            m_WirbelstrombremseWbId = copyObject.WirbelstrombremseWbId;
+            m_WirbelstrombremseWbMaxBremsleistung_kN = copyObject.WirbelstrombremseWbMaxBremsleistungKn;
+            m_ElektrodynamischebremseEdId = copyObject.ElektrodynamischebremseEdId;
+            m_ElektrodynamischebremseEdMaxBremsleistung_kN = copyObject.ElektrodynamischebremseEdMaxBremsleistungKn;
+            m_PneumatischebremseHlId = copyObject.PneumatischebremseHlId;
+            m_PneumatischebremseHlMaxBremsleistungBeladen_kN = copyObject.PneumatischebremseHlMaxBremsleistungBeladenKn;
+            m_PneumatischebremseHlMaxBremsleistungTeilbeladen1_kN = copyObject.PneumatischebremseHlMaxBremsleistungTeilbeladen1Kn;
+            m_PneumatischebremseHlMaxBremsleistungTeilbeladen2_kN = copyObject.PneumatischebremseHlMaxBremsleistungTeilbeladen2Kn;
+            m_PneumatischebremseHlMaxBremsleistungLeer_kN = copyObject.PneumatischebremseHlMaxBremsleistungLeerKn;
+            m_ElektropneumatischebremseEpId = copyObject.ElektropneumatischebremseEpId;
+            m_ElektropneumatischebremseEpMaxBremsleistungBeladen_kN = copyObject.ElektropneumatischebremseEpMaxBremsleistungBeladenKn;
+            m_ElektropneumatischebremseEpMaxBremsleistungTeilbeladen1_kN = copyObject.ElektropneumatischebremseEpMaxBremsleistungTeilbeladen1Kn;
+            m_ElektropneumatischebremseEpMaxBremsleistungTeilbeladen2_kN = copyObject.ElektropneumatischebremseEpMaxBremsleistungTeilbeladen2Kn;
+            m_ElektropneumatischebremseEpMaxBremsleistungLeer_kN = copyObject.ElektropneumatischebremseEpMaxBremsleistungLeerKn;
+            m_NichtAntriebsAchsen = copyObject.NichtAntriebsAchsen;
+            m_GewichtEinerNichtAntriebsachseKg = copyObject.GewichtEinerNichtAntriebsachseKg;
+            m_DurchmesserNichtAntriebsachsenCm = copyObject.DurchmesserNichtAntriebsachsenCm;
+            m_Kupplung1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IKupplung)copyObject.Kupplung1?.Clone();
+            m_Kupplung2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IKupplung)copyObject.Kupplung2?.Clone();
+            m_HeizungZustand = copyObject.HeizungZustand;
+            m_HeizungLeistung = copyObject.HeizungLeistung;
+            m_Meshdatei = copyObject.Meshdatei;
+            m_Stromaufnahme = copyObject.Stromaufnahme;
+            m_Stromsystem = copyObject.Stromsystem;
+            m_Stromabnehmer1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IStromabnehmer)copyObject.Stromabnehmer1?.Clone();
+            m_Stromabnehmer2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IStromabnehmer)copyObject.Stromabnehmer2?.Clone();
+            m_Innenbeleuchtung = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Innenbeleuchtung?.Clone();
+            m_HelligkeitInnenbeleuchtung = copyObject.HelligkeitInnenbeleuchtung;
+            m_ZugschlussBeleuchtung1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.ZugschlussBeleuchtung1?.Clone();
+            m_ZugschlussBeleuchtung2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.ZugschlussBeleuchtung2?.Clone();
+            m_BeleuchtungZustand1 = copyObject.BeleuchtungZustand1;
+            m_BeleuchtungZustand2 = copyObject.BeleuchtungZustand2;
+            m_Abblendlicht1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Abblendlicht1?.Clone();
+            m_Abblendlicht2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Abblendlicht2?.Clone();
+            m_Fernlicht1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Fernlicht1?.Clone();
+            m_Fernlicht2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Fernlicht2?.Clone();
+            m_Parklicht1 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Parklicht1?.Clone();
+            m_Parklicht2 = (ESTW.ClientServerInterfaces.FahrzeugSteuerung.IBeleuchtung)copyObject.Parklicht2?.Clone();
+            m_SounddekoderAdresse = copyObject.SounddekoderAdresse;
+            m_SounddekoderId = copyObject.SounddekoderId;
+            foreach (var durchsage in copyObject.GetAlleDurchsagen())
+            {
+                AddDurchsage((ESTW.ClientServerInterfaces.FahrzeugSteuerung.ISound)durchsage.Clone());
+            }
+            foreach (var geraeusch in copyObject.GetAlleGeraeusche())
+            {
+                AddGeraeusch((ESTW.ClientServerInterfaces.FahrzeugSteuerung.ISound)geraeusch.Clone());
+            }
+            m_FunktionsdekoderAdresse = copyObject.FunktionsdekoderAdresse;
+            m_FunktionsdekoderId = copyObject.FunktionsdekoderId;
+            foreach (var funktion in copyObject.GetAlleDekoderFunktionen())
+            {
+                AddDekoderFunktion((ESTW.ClientServerInterfaces.FahrzeugSteuerung.IDekoderFunktion)funktion.Clone());
+            }
+            m_Bremsgewicht_G_Leer = copyObject.BremsgewichtGLeer;
+            m_Bremsgewicht_P_Leer = copyObject.BremsgewichtPLeer;
+            m_Bremsgewicht_R_Leer = copyObject.BremsgewichtRLeer;
+            m_Bremsgewicht_P2_Leer = copyObject.BremsgewichtP2Leer;
+            m_Bremsgewicht_RSEV_Leer = copyObject.BremsgewichtRsevLeer;
+            m_BremsgewichtMg = copyObject.BremsgewichtMg;
+            m_BremsgewichtWb = copyObject.BremsgewichtWb;
+            m_BremsgewichtEd = copyObject.BremsgewichtEd;
+            if (copyObject.Instanz != null) Instanz = copyObject.Instanz.Clone() as ESTW.ClientServerInterfaces.FahrzeugSteuerung.IFahrzeugInstanz;
+            ActualizeInternalReferences();
+            // The Add calls above may raise the counter; the copy ends with the source's number.
+            SetAenderungsNr(copyObject.AenderungsNr());
+        }
+
         #endregion
 
         #region Properties
