@@ -138,6 +138,20 @@ namespace ESTWSpurplanEditor.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap DrehungGegenUhrzeigersinn {
+            get {
+                object obj = ResourceManager.GetObject("DrehungGegenUhrzeigersinn", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap DrehungImUhrzeigersinn {
+            get {
+                object obj = ResourceManager.GetObject("DrehungImUhrzeigersinn", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Dreiwegeweiche_Aufgefahren_2121 {
             get {
                 object obj = ResourceManager.GetObject("Dreiwegeweiche_Aufgefahren_2121", resourceCulture);
@@ -257,9 +271,51 @@ namespace ESTWSpurplanEditor.Properties {
             }
         }
         
+        internal static byte[] EmptyCursor {
+            get {
+                object obj = ResourceManager.GetObject("EmptyCursor", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap ESTW {
             get {
                 object obj = ResourceManager.GetObject("ESTW", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Fadenkreuz {
+            get {
+                object obj = ResourceManager.GetObject("Fadenkreuz", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Fadenkreuz45 {
+            get {
+                object obj = ResourceManager.GetObject("Fadenkreuz45", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Fadenkreuz66 {
+            get {
+                object obj = ResourceManager.GetObject("Fadenkreuz66", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Fadenkreuz6690 {
+            get {
+                object obj = ResourceManager.GetObject("Fadenkreuz6690", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Fadenkreuz9066 {
+            get {
+                object obj = ResourceManager.GetObject("Fadenkreuz9066", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -579,6 +635,13 @@ namespace ESTWSpurplanEditor.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap HorHilfslinien {
+            get {
+                object obj = ResourceManager.GetObject("HorHilfslinien", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap HS0_Kennlicht_mech_2121 {
             get {
                 object obj = ResourceManager.GetObject("HS0_Kennlicht_mech_2121", resourceCulture);
@@ -708,6 +771,27 @@ namespace ESTWSpurplanEditor.Properties {
         internal static System.Drawing.Bitmap LssignalSH_Kennlicht_2121 {
             get {
                 object obj = ResourceManager.GetObject("LssignalSH_Kennlicht_2121", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap MoveHori {
+            get {
+                object obj = ResourceManager.GetObject("MoveHori", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap MoveVert {
+            get {
+                object obj = ResourceManager.GetObject("MoveVert", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Pfeil {
+            get {
+                object obj = ResourceManager.GetObject("Pfeil", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
