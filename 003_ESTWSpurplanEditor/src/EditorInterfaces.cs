@@ -51,9 +51,11 @@ namespace ESTWSpurplanEditor
         ESTWRootPrellbockgruppeEinbaurichtung Verwendungsrichtung { get; set; }
     }
 
-    public interface IVerwendungsrichtung : IVerwendungsrichtungDWeg
+    public interface IVerwendungsrichtung
     {
+        string[] GetAllVerwendungsrichtung();
         bool IsValidVerwendungsrichtung();
+        ESTWRootPrellbockgruppeEinbaurichtung Verwendungsrichtung { get; set; }
     }
 
     /// <summary>An element of a route's Fahrweg; the Implements* methods tell which properties carry data.</summary>
