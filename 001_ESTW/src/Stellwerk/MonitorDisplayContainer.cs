@@ -528,7 +528,7 @@ namespace ESTW.Stellwerk
 			}
 			// The new value is stored before any queue is filled. A refill below therefore already
 			// contains this change.
-			IObjektAttribut oldAttribute = m_htObjectAttributes[attribute.Id];
+			m_htObjectAttributes.TryGetValue(attribute.Id, out IObjektAttribut oldAttribute);
 			if (null == oldAttribute)
 			{
 				throw new NotImplementedException("attribute must be registered first by AddObjektAttribut() method");
