@@ -841,10 +841,10 @@ namespace ESTW
 
                 // FPÜ (if allowed)
                 // Contextmenu-Mask gesetzt (Flags) und / oder Contextmenu-Type 0 UND InputLine bereits gefüllt ?
-                bool menuAllowed = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FBASEND) == 0
-                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FGS_AS) == ContextMenuTypes.FGS_AS)
-                                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FBAS) == 0
-                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FS_AS) == ContextMenuTypes.FS_AS)
+                bool menuAllowed = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                                     || StateProvider.GetCurrentContextMenuType() == 0);
 
                 // FPÜ and the Andere commands are offered only while the input line is empty,

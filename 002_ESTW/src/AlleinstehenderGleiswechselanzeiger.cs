@@ -528,11 +528,11 @@ namespace ESTW {
 				// Route commands are offered only with no special context menu type, with
 				// Aufloesung but not FPU, or with Wiederholung but not ZS2. The input line must
 				// also be empty, so they cannot be appended to a half-entered command.
-				bool bAdd = (StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.Aufloesung) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.FPU))
+				bool bAdd = (StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayStartpoint) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayEndpoint))
 							||
-							(StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.Wiederholung) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ZS2))
+							(StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ArrangeRailwayStartpoint) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ArrangeRailwayEndpoint))
 							||
-							StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Keine;
+							StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				if (bAdd && string.IsNullOrEmpty(StateProvider.InputLine)) {
 					var fpuMenue = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");

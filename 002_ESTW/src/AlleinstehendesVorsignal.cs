@@ -856,7 +856,7 @@ namespace ESTW
                 // and none is active, or when a Trenn/condition fault is clearable and none is
                 // active, or when no context menu flags are set at all; && binds tighter than ||,
                 // so each pair is evaluated as a unit.
-                bool allowFPÜ = (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GegenfahrStoerungAktiv) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GegenfahrStoerungAufhebbar) == ContextMenuTypes.GegenfahrStoerungAufhebbar || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrennStoerungOderBedingungsfehlerAktiv) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrennStoerungOderBedingungsfehlerAufhebung) == ContextMenuTypes.TrennStoerungOderBedingungsfehlerAufhebung || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
+                bool allowFPÜ = (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
                 // The special commands are offered only while the input line is empty, because
                 // they replace the whole input line rather than append to it.
                 if (allowFPÜ && string.IsNullOrEmpty(this.StateProvider.InputLine))

@@ -770,11 +770,11 @@ namespace ESTW
                 // current menu type allows them: either no menu type is set, or the offer-field
                 // flag is set without "all locations", or the pre-announcement flag is set without
                 // "route". The command item itself is always present.
-                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_ORTE_ALLE) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_ANBIETEFELD) == ContextMenuTypes.CONTEXTMENUTYPE_ANBIETEFELD ||
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_FAHRSTRASSE) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_VORANZEIGEFELD) == ContextMenuTypes.CONTEXTMENUTYPE_VORANZEIGEFELD ||
-                    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.CONTEXTMENUTYPE_NONE) &&
+                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint ||
+                    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None) &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     if (IsAnbietenAnnehmenFeld)

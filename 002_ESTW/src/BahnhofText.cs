@@ -907,10 +907,10 @@ namespace ESTW
 
                 // The extra commands are offered when no context menu type is set, or when a node
                 // type bit is set without its matching track or change-point bit.
-                bool fAdditionalCommands = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Track) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrackNode) == ContextMenuTypes.TrackNode)
-                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ChangeTrackPoint) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ChangeTrackPointNode) == ContextMenuTypes.ChangeTrackPointNode))
+                bool fAdditionalCommands = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
                     || StateProvider.GetCurrentContextMenuType() == (ContextMenuTypes)0;
 
                 // Extra commands are only offered while the input line is empty, because they

@@ -2612,10 +2612,10 @@ namespace ESTW
 					// Commands are offered only when no context menu mode is active, or when the
 					// active mode allows element selection: a release mode without destination
 					// request, or a destination change without a clear report.
-					bool bmerk = ((!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zielanforderung) == ContextMenuTypes.Zielanforderung)
-						   && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FreifahrtHilfsfahrtFreigabe) == ContextMenuTypes.FreifahrtHilfsfahrtFreigabe))
-						   || (!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Freimeldung) == ContextMenuTypes.Freimeldung)
-						   && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zielumstellung) == ContextMenuTypes.Zielumstellung)))
+					bool bmerk = ((!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
+						   && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+						   || (!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
+						   && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 						   || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 					ToolStripMenuItem tsmi;
@@ -3011,10 +3011,10 @@ namespace ESTW
 					ti.BackColor = Color.DarkGray;
 					ti.ToolTipText = "Stellbefehl";
 					// The same mode condition as in the track menu. Both must be kept in step.
-					bool bMerk = ((!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zielanforderung) == ContextMenuTypes.Zielanforderung)
-						  && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FreifahrtHilfsfahrtFreigabe) == ContextMenuTypes.FreifahrtHilfsfahrtFreigabe))
-						  || (!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Freimeldung) == ContextMenuTypes.Freimeldung)
-						  && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zielumstellung) == ContextMenuTypes.Zielumstellung)))
+					bool bMerk = ((!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
+						  && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+						  || (!((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
+						  && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 						  || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 					//  Alle Signale die den BÜ zulaufen auf Halt stellen

@@ -3524,8 +3524,8 @@ namespace ESTW
                 ToolStripItem contextMenuItem;
                 // Commands are offered when no context menu type is active, or when the route or
                 // shunting route flags are fully set without their signal variant.
-                bool state = !((((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenSignalfahrstrasse) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenFahrstrasse) != ContextMenuTypes.WeichenFahrstrasse)) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenSignalRangierfahrstrasse) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenRangierfahrstrasse) != ContextMenuTypes.WeichenRangierfahrstrasse))) ||
+                bool state = !((((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)) &&
+                    (((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint))) ||
                     (this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
                 // von FPÜ nach GFM verschoben, da sonst der Stellbefehl mit Aufgehobener Fahrstraße mixed
@@ -3734,8 +3734,8 @@ namespace ESTW
                 Stellbefehl.ToolTipText = "Stellbefehl";
 
                 ToolStripItem contextMenuItem;
-                bool state = !((((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenSignalfahrstrasse) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenFahrstrasse) != ContextMenuTypes.WeichenFahrstrasse)) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenSignalRangierfahrstrasse) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.WeichenRangierfahrstrasse) != ContextMenuTypes.WeichenRangierfahrstrasse))) ||
+                bool state = !((((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)) &&
+                    (((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0) || ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint))) ||
                     (this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
                 if (state && (string.IsNullOrEmpty(this.StateProvider.InputLine)))

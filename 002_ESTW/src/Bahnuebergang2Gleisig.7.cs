@@ -45,9 +45,9 @@ namespace ESTW
 				// first clause, so it needs one of the other two clauses to hold. The state is
 				// read again for each test. If it changes between reads, one evaluation can mix
 				// two states.
-				bool enabled = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineLeftAlt) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineLeft) == ContextMenuTypes.LineLeft)
-					|| ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineRightAlt) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineRight) == ContextMenuTypes.LineRight)
-					|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Nothing;
+				bool enabled = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+					|| ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
+					|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 				// Route check items appear only if the clicked track has route menus switched on,
 				// through FahrstrassenKontextMenueGleis1 or FahrstrassenKontextMenueGleis2. The
 				// same test guards the "Andere" submenu further down.

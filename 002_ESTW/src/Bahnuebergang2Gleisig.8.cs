@@ -39,10 +39,10 @@ namespace ESTW
                 // or the context menu type is exactly None. Any other combination hides every
                 // command entry below and leaves only the first item.
                 var isContextSelectable =
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GleiseAufgleisenSelectable) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GleiseAufgleisen) == ContextMenuTypes.GleiseAufgleisen ||
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ForcedRouteSelectable) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ForcedRoute) == ContextMenuTypes.ForcedRoute ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint ||
                     StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                 // The command entries appear only while the input line is empty, because selecting

@@ -56,8 +56,8 @@ namespace ESTW
                 // Merker bit is clear. Third, no flag is set at all (value 0). For example,
                 // Element together with Route blocks everything below the header, while Element
                 // alone allows it.
-                bool bContextMenuAllowed = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Element) == ContextMenuTypes.Element) ||
-                                           ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Merker) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MerkerEinstellung) == ContextMenuTypes.MerkerEinstellung) ||
+                bool bContextMenuAllowed = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+                                           ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) ||
                                            (StateProvider.GetCurrentContextMenuType() == 0);
 
                 //Fahrstraßenprüfung und -überwachung

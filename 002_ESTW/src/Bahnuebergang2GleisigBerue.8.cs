@@ -34,11 +34,11 @@ namespace ESTW {
                 // Menu commands are offered when the menu type has Normal without GleisSperren, or
                 // BloeckeN without BloeckeS, or is exactly Signal. All other flag combinations
                 // show only the plain element command.
-                bool bMenue = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Normal) == ContextMenuTypes.Normal)
-                            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GleisSperren) != ContextMenuTypes.GleisSperren))
-                            || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.BloeckeN) == ContextMenuTypes.BloeckeN)
-                            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.BloeckeS) != ContextMenuTypes.BloeckeS))
-                            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Signal;
+                bool bMenue = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != ContextMenuTypes.CompleteRailwayEndpoint))
+                            || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
+                            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != ContextMenuTypes.ArrangeRailwayEndpoint))
+                            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                 // The command items only make sense as the start of a new command, so they are
                 // hidden while the input line already holds text.

@@ -971,7 +971,7 @@ namespace ESTW
 				// when Stellbefehl is set, ESTWStellbefehl is not set, and either
 				// AFLatchLevelReset is set or AFLatchLevelResetAfterSignalError is not set. In all
 				// other cases only the plain command item appears.
-				bool bBefehlZulaessich = !((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWStellbefehl) == ContextMenuTypes.ESTWStellbefehl) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Stellbefehl) != ContextMenuTypes.Stellbefehl)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.AFLatchLevelReset) == ContextMenuTypes.AFLatchLevelReset) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.AFLatchLevelResetAfterSignalError) != ContextMenuTypes.AFLatchLevelResetAfterSignalError))) || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
+				bool bBefehlZulaessich = !((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint))) || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
 				if (bBefehlZulaessich == true)
 				{

@@ -3212,10 +3212,10 @@ namespace ESTW
                 // The full command set is hidden while another command is already being typed in
                 // the input line. This depends on the context-menu type flags, and a type of None
                 // always shows the full set.
-                bool SkipFirstThreeCommands = ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Inputline_Decoder) != 0
-                    || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Inputline_WeicheSelected) != ContextMenuTypes.Inputline_WeicheSelected)
-                    && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Inputline_FahrstrassenkomponenteSelected) != 0
-                    || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Inputline_SignalSelected) != ContextMenuTypes.Inputline_SignalSelected)
+                bool SkipFirstThreeCommands = ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0
+                    || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)
+                    && ((this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0
+                    || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint)
                     && this.StateProvider.GetCurrentContextMenuType() != ContextMenuTypes.None;
 
                 // Every auxiliary command below also needs an empty input line. If something is

@@ -2048,11 +2048,11 @@ namespace ESTW
 			// and EsSigNichtHaltStell is set; or ESSigNichtAGefasst is clear and
 			// ESSigNichtHaltGefasst is set; or the menu type is exactly NO. Most command entries
 			// below require it, together with an empty input line.
-			bool  bIsReineFahrstrassenEingabe =  (((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.EsSigNichtAusfahrt) == 0
-				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.EsSigNichtHaltStell) == (int)ContextMenuTypes.EsSigNichtHaltStell) ||
-				(((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ESSigNichtAGefasst) == 0
-				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ESSigNichtHaltGefasst) == (int)ContextMenuTypes.ESSigNichtHaltGefasst) ||
-				StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.NO;
+			bool  bIsReineFahrstrassenEingabe =  (((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayEndpoint) == 0
+				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayStartpoint) == (int)ContextMenuTypes.CompleteRailwayStartpoint) ||
+				(((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ArrangeRailwayStartpoint) == (int)ContextMenuTypes.ArrangeRailwayStartpoint) ||
+				StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 			// In emergency operating, MA is the only extra entry. All other groups require the
 			// Railway monitor, except GLB/GLF, which require simulation.

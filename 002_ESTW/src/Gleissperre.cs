@@ -2856,10 +2856,10 @@ namespace ESTW
                 // The && operators bind tighter than ||. The context counts as standard when it is
                 // shunting without Fahrstrasse, when it is a train route start without Zugstrasse,
                 // or when it is exactly None.
-                bool standardcontext = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrasse) != ContextMenuTypes.Fahrstrasse
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rangierstrasse) == ContextMenuTypes.Rangierstrasse
-                    || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrasse) != ContextMenuTypes.Zugstrasse
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrassenstart) == ContextMenuTypes.Zugstrassenstart)
+                bool standardcontext = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != ContextMenuTypes.ArrangeRailwayEndpoint
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint
+                    || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != ContextMenuTypes.CompleteRailwayEndpoint
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
 

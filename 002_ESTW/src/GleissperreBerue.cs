@@ -2496,8 +2496,8 @@ namespace ESTW
 				// the auxiliary ESB flag without its "alone" flag, or when the mode is ShowNone.
 				// Most of the entries below also require an empty input line, so they are offered
 				// only when no command is being typed.
-				bool isEsbManuel = ( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.EsbHauptAlleine) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.EsbHaupt) ) == ((int)ContextMenuTypes.EsbHaupt) ) ||
-					( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.EsbBeiAlleine) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.EsbBei) ) == ((int)ContextMenuTypes.EsbBei) ) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.ShowNone;
+				bool isEsbManuel = ( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) == ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) ||
+					( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) == ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				// WU
 				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )

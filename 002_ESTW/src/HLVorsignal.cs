@@ -693,20 +693,20 @@ namespace ESTW
                     // A left click moves the mode one step further. In Route mode it adds
                     // OverlayCompleteRailway, in Sperrmittel mode it adds OverlayArrangeRailway,
                     // and with neither flag set it starts Route mode.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Route, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -717,7 +717,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // A separator goes in front of the command only when the line already
                             // holds something that does not end in "-" or ".". Example: "12"
@@ -731,7 +731,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -755,20 +755,20 @@ namespace ESTW
                 {
                     // A click on the symbol or the arrange area follows the same rules as a click
                     // on the text.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Route, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -779,7 +779,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -789,7 +789,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -812,20 +812,20 @@ namespace ESTW
                     // Unlike the branches above, this one tests Sperrmittel before Route, and with
                     // neither flag set it starts Sperrmittel mode. Its default overlay colour is
                     // ArrangeRailway.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Sperrmittel, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -836,7 +836,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -846,7 +846,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -893,11 +893,11 @@ namespace ESTW
                 // The extra command groups are offered when Route mode is active but not yet
                 // overlaid, or Sperrmittel mode is active but not yet overlaid, or no mode is set.
                 // In addition, the input line must be empty.
-                bool bFPU = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == 0) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)) ||
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == 0) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)) ||
-                    (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Undefined);
+                bool bFPU = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)) ||
+                    (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
                 if ((bFPU == true) && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     tsmiFPU = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");

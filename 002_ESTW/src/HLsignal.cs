@@ -1549,22 +1549,22 @@ namespace ESTW
         if (TextRect.Contains(point[0]))
         {
           /* set contextmenu type to what type was clicked */
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
               // With a train route already started, a second click marks the overlap selection
               // step. Otherwise the click starts a train route.
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1572,7 +1572,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1588,7 +1588,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               // Route elements are joined with "." for train routes and "-" for shunting routes.
               // No separator is added to an empty line or after an existing one. For example, "A1"
@@ -1603,7 +1603,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1627,20 +1627,20 @@ namespace ESTW
         }
         else if (SymbolRect.Contains(point[0]) || ((IsHauptsperrsignal == false) && (ArrangeRailwayRect.Contains(point[0]))))
         {
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1648,7 +1648,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1664,7 +1664,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1676,7 +1676,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1702,20 +1702,20 @@ namespace ESTW
         {
           // Here the Rearrange test comes first, so a shunting route has priority over a train
           // route. An initial click starts a shunting route.
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1723,7 +1723,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1739,7 +1739,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1751,7 +1751,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1802,11 +1802,11 @@ namespace ESTW
 
         // "main" means no destination has been chosen yet: a train or shunting route has been
         // started but not continued, or no mode is active.
-        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten))
-           || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
-            || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.NONE)
+        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+           || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
+            || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None)
         )
           main = true;
 
@@ -1824,8 +1824,8 @@ namespace ESTW
         }
 
         /* add rearange command */
-        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
         {
           /* add rearrange command */
           control = m_menu.Items.Add("R", null, OnContextmenueClick);
@@ -1835,8 +1835,8 @@ namespace ESTW
         }
 
         /* add train road menu */
-        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
         {
           /* add train road command */
           control = m_menu.Items.Add("Z", null, OnContextmenueClick);
@@ -1886,8 +1886,8 @@ namespace ESTW
                                   "hilfsweise umgehen";
           }
         }
-        else if (StateProvider.SupportDWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+        else if (StateProvider.SupportDWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
         {
           // Overlap choices are offered only once a train route has a destination, and only with a
           // route command from the StateProvider.
@@ -1922,10 +1922,10 @@ namespace ESTW
         }
 
         /* create submenu U-Weg */
-        if (StateProvider.SupportUWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-            || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if (StateProvider.SupportUWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+            || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           string[] defaultWeg = StateProvider.UWege;
           string InnnutCommand = StateProvider.FahrstrasseStellbefehl;
@@ -2016,10 +2016,10 @@ namespace ESTW
         }
 
         /* create submenu MW */
-        if (IsMittelweichenStart == true && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if (IsMittelweichenStart == true && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           subItem = (ToolStripMenuItem)m_menu.Items.Add("MW");
           subItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2103,10 +2103,10 @@ namespace ESTW
         subItem = null;
 
         /* F Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2124,10 +2124,10 @@ namespace ESTW
         }
 
         /* S Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2145,10 +2145,10 @@ namespace ESTW
         }
 
         /* FS Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2245,9 +2245,9 @@ namespace ESTW
           // Overlap release is offered only for signals that are neither central nor automatic
           // block signals, that may be a train route destination, and only in train mode before a
           // destination or with no mode active.
-          if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten))
-            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.NONE
+          if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None
           )
           {
             if (!dataProvider.IsZentralBlocksignal)
@@ -2415,7 +2415,7 @@ namespace ESTW
         /* check which menu item was clicked */
         if (menuItem.Text == dataProvider.EstwStellbefehl + dataProvider.Stellbefehl)
         {
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
           {
             if (!string.IsNullOrEmpty(StateProvider.InputLine))
             {
@@ -2425,7 +2425,7 @@ namespace ESTW
               }
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
           {
             if (!string.IsNullOrEmpty(StateProvider.InputLine))
             {
@@ -2450,22 +2450,22 @@ namespace ESTW
 
           // The overlap state must be read before the mode bits are cleared, so it can be carried
           // over as the matching shunting state.
-          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect;
+          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
           StateProvider.DeactivateOnlyRoadControls();
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           StateProvider.OverlayColor = EstwColor.ArrangeRailway;
 
           /* replace "." with "-" in query */
           StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           if (isDWeg)
           {
-            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
           }
         }
         else if (menuItem.Text == "Z")
@@ -2475,22 +2475,22 @@ namespace ESTW
 
           // Mirror of "R": the shunting destination state becomes the train overlap state, and "-"
           // separators become ".".
-          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad;
+          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
           StateProvider.DeactivateOnlyRoadControls();
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           StateProvider.OverlayColor = EstwColor.CompleteRailway;
 
           /* replace "-" with "." in query */
           StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           if (isDWeg)
           {
-            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
           }
         }
         else if (menuItem.Text == "BHU")

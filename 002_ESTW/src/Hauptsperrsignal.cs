@@ -1793,27 +1793,27 @@ namespace ESTW
                     // The first left click sets HAUPTGLEISART as the route start. A click while
                     // the mode is already set adds RANGFAHRSTRASSE (or UMFAHRGLEISART for
                     // shunting), which marks a following point.
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == MouseButtons.Right)
@@ -1825,8 +1825,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // Before the next point a separator is added: "." for train routes,
                             // "-" for shunting routes. It is skipped when the line is empty or
@@ -1842,8 +1842,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1866,27 +1866,27 @@ namespace ESTW
                 }
                 else if (hitAreaSymbol.Contains(pt[0]) || (!this.IsHauptsperrsignal && hitAreaArrangeRailway.Contains(pt[0])))
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == System.Windows.Forms.MouseButtons.Right)
@@ -1898,8 +1898,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1912,8 +1912,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) ==
-                                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1936,27 +1936,27 @@ namespace ESTW
                 }
                 else if (hitAreaArrangeRailway.Contains(pt[0]))
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == System.Windows.Forms.MouseButtons.Right)
@@ -1968,8 +1968,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1982,8 +1982,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -2031,13 +2031,13 @@ namespace ESTW
                 // route type is active in either mode. Its holding, bypass, train-control,
                 // marker-light, substitute-signal and release commands are offered only while the
                 // input line is still empty.
-                bool bGrundmenue = !(((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) !=
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) &&
-                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) !=
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)) ||
-                    (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF);
+                bool bGrundmenue = !(((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) !=
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) &&
+                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) !=
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)) ||
+                    (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None);
                 if (bGrundmenue && string.IsNullOrEmpty(this.StateProvider.InputLine))
                 {
                     item = this.m_menu.Items.Add("HaGT", null, new EventHandler(this.OnContextmenueClick));
@@ -2046,20 +2046,20 @@ namespace ESTW
                     item.ToolTipText = "Signal auf Halt stellen";
                     item = this.m_menu.Items.Add("-", null, null);
                 }
-                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE || 
-                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART))
+                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint || 
+                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     item = this.m_menu.Items.Add("R", null, new EventHandler(this.OnContextmenueClick));
                     item.DisplayStyle = ToolStripItemDisplayStyle.Text;
                     item.BackColor = Color.LightGray;
                     item.ToolTipText = "Umschalten auf Rangierstraße";
                 }
-                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART ||
-                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                                                                                   ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint ||
+                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                                                                                   ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     item = this.m_menu.Items.Add("Z", null, new EventHandler(this.OnContextmenueClick));
                     item.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2100,10 +2100,10 @@ namespace ESTW
                 // route is in train mode (both RANGFAHRSTRASSE and HAUPTGLEISART are set), and the
                 // state provider reports overlap support.
                 if (this.StateProvider.SupportDWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART))
+                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     string[] dwege = this.StateProvider.DWege;
                     string fStrStellbefehl = this.StateProvider.FahrstrasseStellbefehl;
@@ -2139,14 +2139,14 @@ namespace ESTW
                 // in shunting mode (UMFAHRGLEISART and NEBENGLEISART), and only with a non-empty
                 // input line.
                 if (this.StateProvider.SupportUWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART && 
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint && 
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     string[] uwege = this.StateProvider.UWege;
                     string fStrStellbefehl = this.StateProvider.FahrstrasseStellbefehl;
@@ -2222,14 +2222,14 @@ namespace ESTW
                 // The intermediate-point commands apply only to a signal that is an intermediate
                 // route start, and only while a route is being entered in train or shunting mode.
                 if (this.IsMittelweichenStart && !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     ToolStripMenuItem subMenu = (ToolStripMenuItem)this.m_menu.Items.Add("MW");
                     subMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2377,14 +2377,14 @@ namespace ESTW
                 // per build.
                 ToolStripMenuItem OtherItem = null;
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2399,14 +2399,14 @@ namespace ESTW
                     SubItem.ToolTipText = "Fahrt ohne Oberleitung";
                 }
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) && 
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2421,14 +2421,14 @@ namespace ESTW
                     SubItem.ToolTipText = "Sperrumgehung für Befahrsperre";
                 }
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) && 
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART && 
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint && 
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2509,10 +2509,10 @@ namespace ESTW
                     // This is the inverse of the first half of the base-menu test: HAUPTGLEISART
                     // is set and RANGFAHRSTRASSE is clear, or nothing is selected. Only in that
                     // state can overlap release be offered.
-                    if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) != 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)) == false ||
-                        (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF))
+                    if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) != 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)) == false ||
+                        (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None))
                     {
                         if(provider.IsZentralBlocksignal)
                         {
@@ -2672,8 +2672,8 @@ namespace ESTW
                 // input the same way a left click on the symbol does.
                 if (Item.Text == DataPr.EstwStellbefehl + DataPr.Stellbefehl)
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                         {
@@ -2684,8 +2684,8 @@ namespace ESTW
                             }
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                         {
@@ -2712,38 +2712,38 @@ namespace ESTW
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway);
                     // This records whether a route was already under way, so that state can be
                     // carried into the new mode as UMFAHRGLEISART.
-                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE;
+                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway;
                     // Train routes separate points with "." and shunting routes with "-". The
                     // existing input is rewritten to the new separator. Example: "12.34" becomes
                     // "12-34".
                     this.StateProvider.InputLine = this.StateProvider.InputLine.Replace(".", "-");
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     if (bZLS)
                     {
-                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (Item.Text == "Z")
                 {
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway);
-                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART;
+                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     // The reverse of "R": "-" separators become "." for train route input.
                     // Example: "12-34" becomes "12.34".
                     this.StateProvider.InputLine = this.StateProvider.InputLine.Replace("-", ".");
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     if (bZLS)
                     {
-                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (Item.Text == "BHU")

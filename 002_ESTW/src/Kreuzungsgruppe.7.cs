@@ -50,15 +50,15 @@ namespace ESTW
                     // repeated before each group below, and each repetition queries the current
                     // mode again.
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
 
                     // Commands are only offered while the operator input line is empty, so a click
@@ -134,15 +134,15 @@ namespace ESTW
                 ToolStripMenuItem smi;
                 {
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
                     // Here the input-line test and the mode test are folded into one flag. The
                     // result is the same as the nested test in the first group.
@@ -175,15 +175,15 @@ namespace ESTW
                 }
                 {
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
 
                     bool bOk = string.IsNullOrEmpty(StateProvider.InputLine) && bIsActive;
@@ -517,15 +517,15 @@ namespace ESTW
 
                 {
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
 
                     // The axle counter reset needs an axle-counter track vacancy detection. It
@@ -544,15 +544,15 @@ namespace ESTW
                 }
                 {
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
                     
 
@@ -596,15 +596,15 @@ namespace ESTW
                 smi = null;
                 {
                     bool bIsActive = ((StateProvider.GetCurrentContextMenuType() &
-                                       ESTWStellwerk.ContextMenuTypes.TrafficScheme) == 0
+                                       ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 0
                                       && (StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.FullContextMenu) ==
-                                      ESTWStellwerk.ContextMenuTypes.FullContextMenu)
+                                          ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                      ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                                      || ((StateProvider.GetCurrentContextMenuType() &
-                                          ESTWStellwerk.ContextMenuTypes.RestrictiveContextMenu) == 0
+                                          ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                                          && (StateProvider.GetCurrentContextMenuType() &
-                                             ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu) ==
-                                         ESTWStellwerk.ContextMenuTypes.TrafficSchemeFullContextMenu)
+                                             ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                         ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                                      || StateProvider.GetCurrentContextMenuType() == 0;
                     bool bOk = string.IsNullOrEmpty(StateProvider.InputLine) && bIsActive;
                     if (bOk)

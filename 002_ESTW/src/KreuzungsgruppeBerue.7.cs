@@ -38,11 +38,11 @@ namespace ESTW
         // is exactly None. Every operating command below requires it, so only the header and the
         // display-mode MA entry appear without it.
         bool stellbAllowed =
-          (!(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Freemeldung) != 0 ||
-              (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Bedientaster) != ContextMenuTypes.Bedientaster) &&
-             ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RichtungsabhaengigGegensatz) != 0 ||
-              (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RichtungsabhaengigGleichsinn) !=
-              ContextMenuTypes.RichtungsabhaengigGleichsinn)) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
+          (!(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
+              (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint) &&
+             ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0 ||
+              (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) !=
+              ContextMenuTypes.ArrangeRailwayStartpoint)) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
         // In display mode only the marker display command is offered at the top level, and no
         // switching commands are added.

@@ -1628,27 +1628,27 @@ namespace ESTW
                 // type. With no type set, it starts a train route.
                 if (textHitRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) == ContextMenuTypes.Fahrstrassentyp_Zug)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Rangier)
-                             == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                              ContextMenuTypes.ArrangeRailwayStartpoint)
+                             == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1667,7 +1667,7 @@ namespace ESTW
                         // end in one: "." for train routes and "-" for shunting routes. For
                         // example, "AB12" becomes "AB12." before this signal's command is
                         // appended.
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1676,7 +1676,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1697,27 +1697,27 @@ namespace ESTW
                 }
                 else if (symbolHitRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) == ContextMenuTypes.Fahrstrassentyp_Zug)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Rangier)
-                             == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                              ContextMenuTypes.ArrangeRailwayStartpoint)
+                             == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1730,7 +1730,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1739,7 +1739,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1758,27 +1758,27 @@ namespace ESTW
                 }
                 else if (arrangeRailwayRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Rangier) == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Zug)
-                             == ContextMenuTypes.Fahrstrassentyp_Zug)
+                              ContextMenuTypes.CompleteRailwayStartpoint)
+                             == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1791,7 +1791,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1801,7 +1801,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1844,12 +1844,12 @@ namespace ESTW
                 // type at all. Signal commands are offered only in this case and only while the
                 // input line is empty.
                 var showSignalCommands =
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == 0) &&
-                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                      ContextMenuTypes.Fahrstrassentyp_Zug)) ||
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == 0) &&
-                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                      ContextMenuTypes.Fahrstrassentyp_Rangier)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                      ContextMenuTypes.CompleteRailwayStartpoint)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0) &&
+                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                      ContextMenuTypes.ArrangeRailwayStartpoint)) ||
                     (StateProvider.GetCurrentContextMenuType() == 0);
                 if (showSignalCommands && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
@@ -1860,10 +1860,10 @@ namespace ESTW
                     mi = m_menu.Items.Add("-", null, null);
                 }
                 // Switching to a shunting route is offered while a train route is in progress.
-                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                     ContextMenuTypes.IS_KSSignal_TextHit) ||
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                     ContextMenuTypes.Fahrstrassentyp_Zug))
+                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                     ContextMenuTypes.CompleteRailwayEndpoint) ||
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                     ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     mi = m_menu.Items.Add("R", null, OnContextmenueClick);
                     mi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1872,11 +1872,11 @@ namespace ESTW
                 }
                 // The reverse switch is offered while a shunting route is in progress.
                 if (((StateProvider.GetCurrentContextMenuType() &
-                      ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                     ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ||
+                      ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                     ContextMenuTypes.ArrangeRailwayEndpoint) ||
                     ((StateProvider.GetCurrentContextMenuType() &
-                      ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                     ContextMenuTypes.Fahrstrassentyp_Rangier))
+                      ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                     ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     mi = m_menu.Items.Add("Z", null, OnContextmenueClick);
                     mi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1918,10 +1918,10 @@ namespace ESTW
                 // as the header.
                 if ((StateProvider.SupportDWege) &&
                     (!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                     ContextMenuTypes.IS_KSSignal_TextHit) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                     ContextMenuTypes.Fahrstrassentyp_Zug))
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                     ContextMenuTypes.CompleteRailwayEndpoint) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                     ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     var dwege = StateProvider.DWege;
                     var fstell = StateProvider.FahrstrasseStellbefehl;
@@ -1954,16 +1954,16 @@ namespace ESTW
                 // signal.
                 if (StateProvider.SupportUWege &&
                     !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     var uwege = StateProvider.UWege;
                     var fstell = StateProvider.FahrstrasseStellbefehl;
@@ -2036,16 +2036,16 @@ namespace ESTW
                 // therefore shown only with a non-empty input line and a matching target flag.
                 if (IsMittelweichenStart &&
                     !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     var miMW = (ToolStripMenuItem)m_menu.Items.Add("MW");
                     miMW.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2156,16 +2156,16 @@ namespace ESTW
                 // blocks add to the same submenu, so it appears at most once.
                 ToolStripMenuItem miAndereDropdown = null;
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2181,16 +2181,16 @@ namespace ESTW
                 }
                 // Same condition as the "F" block, so "F", "S" and "FS" always appear together.
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2205,16 +2205,16 @@ namespace ESTW
                     mi.ToolTipText = "Sperrumgehung für Befahrsperre";
                 }
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2306,9 +2306,9 @@ namespace ESTW
                     // The overlap release commands need no route target selection at this signal.
                     // They also need a signal that is not a block signal and that is allowed as a
                     // train route destination.
-                    if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == 0) &&
-                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                         ContextMenuTypes.Fahrstrassentyp_Zug) ||
+                    if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                         ContextMenuTypes.CompleteRailwayStartpoint) ||
                         (StateProvider.GetCurrentContextMenuType() == 0))
                     {
                         if (!(kssignal.IsZentralBlocksignal || kssignal.IsSelbstBlocksignal))
@@ -2441,13 +2441,13 @@ namespace ESTW
                 // followed by this element.
                 if (miDropDownItem.Text == kssignal.EstwStellbefehl + kssignal.Stellbefehl)
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
                             { StateProvider.InputLine += "."; }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -2464,18 +2464,18 @@ namespace ESTW
                     StateProvider.ChangeOverlayColorOfAllControls(ESTWStellwerk.EstwColor.ArrangeRailway);
                     // The target flag is read before the flags are cleared. If this signal was the
                     // train target, it becomes the shunting target.
-                    var isZug = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit);
+                    var isZug = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = ESTWStellwerk.EstwColor.ArrangeRailway;
                     // Every "." in the line becomes "-", turning the train route separators into
                     // shunting route separators.
                     StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (isZug)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (miDropDownItem.Text == "Z")
@@ -2483,16 +2483,16 @@ namespace ESTW
                     StateProvider.ChangeOverlayColorOfAllControls(ESTWStellwerk.EstwColor.CompleteRailway);
                     // Mirror of "R": the shunting target becomes the train target, and every "-"
                     // becomes ".".
-                    var isRangier = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse);
+                    var isRangier = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (isRangier)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (miDropDownItem.Text == "BHU")

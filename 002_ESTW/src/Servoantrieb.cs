@@ -829,8 +829,8 @@ namespace ESTW
 
         // The menu type is a flag set. A route start without a matching target flag, or no flags
         // at all, allows the element commands.
-        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseZiel) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrasse) == ContextMenuTypes.Zugstrasse))
-          || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RangierstrasseZiel) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rangierstrasse) == ContextMenuTypes.Rangierstrasse))
+        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+          || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
           || (StateProvider.GetCurrentContextMenuType() == 0))
         {
           if (string.IsNullOrEmpty(StateProvider.InputLine))

@@ -808,25 +808,25 @@ namespace ESTW
 					// The text hit area checks FSZS before ZS, but the symbol hit area below
 					// checks ZS first. When both bits are set, the two areas therefore add
 					// different follow-up bits.
-					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS)
+					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueFS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
-					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)
+					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueSRS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
 					else
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueFSZS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
 					if (button == MouseButtons.Right)
@@ -838,7 +838,7 @@ namespace ESTW
 					{
 						ShowOverlay = true;
 						StateProvider.StoreActivatedOverlay(this);
-						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS)
+						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 						{
 							// A separator goes in only when the line already holds text that
 							// doesn't end in "-" or ".", so the first element needs none and no
@@ -851,7 +851,7 @@ namespace ESTW
 							OverlayColor = EstwColor.CompleteRailway;
 							StateProvider.OverlayColor = OverlayColor;
 						}
-						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS)
+						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 						{
 							if (!string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
 							{
@@ -875,25 +875,25 @@ namespace ESTW
 				else if (rect2.Contains(array[0]))
 				{
 					// The order differs from the text hit area: ZS is checked first here.
-					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)
+					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueSRS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
-					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS)
+					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueFS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
 					else
 					{
 						if (button == MouseButtons.Left)
 						{
-							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueZS, StateProvider.Monitorbild.MonitorbildIndex);
+							StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 						}
 					}
 					if (button == MouseButtons.Right)
@@ -908,7 +908,7 @@ namespace ESTW
 					{
 						ShowOverlay = true;
 						StateProvider.StoreActivatedOverlay(this);
-						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS)
+						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 						{
 							if (!string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
 							{
@@ -918,7 +918,7 @@ namespace ESTW
 							OverlayColor = EstwColor.CompleteRailway;
 							StateProvider.OverlayColor = OverlayColor;
 						}
-						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS)
+						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 						{
 							if (!string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
 							{
@@ -958,7 +958,7 @@ namespace ESTW
 				// mode bit is set or its partner flag is clear, for both the train pair and the
 				// shunt pair, or the menu type is exactly MenueInit. They are then only offered
 				// while the input line is empty.
-				bool showBaseCommands = !(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) != ContextMenuTypes.MenueFSZS) && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) != ContextMenuTypes.MenueZS)) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.MenueInit;
+				bool showBaseCommands = !(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint) && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint)) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 				if (showBaseCommands && string.IsNullOrEmpty(StateProvider.InputLine))
 				{
 					toolStripItem = this.m_menu.Items.Add("HaGT", null, new EventHandler(this.OnContextmenueClick));
@@ -966,14 +966,14 @@ namespace ESTW
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Signal auf Halt stellen";
 				}
-				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS)
+				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 				{
 					toolStripItem = this.m_menu.Items.Add("R", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Umschalten auf Rangierstraße";
 				}
-				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)
+				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 				{
 					toolStripItem = this.m_menu.Items.Add("Z", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1002,7 +1002,7 @@ namespace ESTW
 				// Overlap choices appear only after a train route's start and target bits are both
 				// set and some text is already typed. The overlap list and route command must also
 				// be non-empty.
-				if (StateProvider.SupportDWege && !string.IsNullOrEmpty(StateProvider.InputLine) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS)
+				if (StateProvider.SupportDWege && !string.IsNullOrEmpty(StateProvider.InputLine) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 				{
 					string[] dWege = StateProvider.DWege;
 					string fahrstrasseStellbefehl = StateProvider.FahrstrasseStellbefehl;
@@ -1030,7 +1030,7 @@ namespace ESTW
 						}
 					}
 				}
-				if (StateProvider.SupportUWege && !string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)))
+				if (StateProvider.SupportUWege && !string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					string[] uWege = StateProvider.UWege;
 					string fahrstrasseStellbefehl2 = StateProvider.FahrstrasseStellbefehl;
@@ -1063,7 +1063,7 @@ namespace ESTW
 				// "Andere" is created lazily by whichever of the blocks below first needs it, so
 				// it appears once and only when it has entries.
 				ToolStripMenuItem toolStripMenuItem4 = null;
-				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)))
+				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					if (toolStripMenuItem4 == null)
 					{
@@ -1077,7 +1077,7 @@ namespace ESTW
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrt ohne Oberleitung";
 				}
-				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)))
+				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					if (toolStripMenuItem4 == null)
 					{
@@ -1091,7 +1091,7 @@ namespace ESTW
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Sperrumgehung für Befahrsperre";
 				}
-				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueZS) == ContextMenuTypes.MenueZS)))
+				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					if (toolStripMenuItem4 == null)
 					{
@@ -1141,7 +1141,7 @@ namespace ESTW
 					// The overlap release commands need the element to be allowed as a train route
 					// target. They also need the mode to be a fresh train route with no start
 					// point yet, or the initial state.
-					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFSZS) == ContextMenuTypes.MenueFSZS) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.MenueInit) && sperrsignalDataprovider.IsZugstrasseZielAllowed)
+					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None) && sperrsignalDataprovider.IsZugstrasseZielAllowed)
 					{
 						toolStripItem = toolStripMenuItem4.DropDownItems.Add("DA", null, new EventHandler(this.OnContextmenueClick));
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1281,7 +1281,7 @@ namespace ESTW
 			// command string, so it must not equal any of the fixed command names below.
 			if (toolStripDropDownItem.Text == sperrsignalDataprovider.EstwStellbefehl + sperrsignalDataprovider.Stellbefehl)
 			{
-				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS)
+				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 				{
 					if (!string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
 					{
@@ -1289,7 +1289,7 @@ namespace ESTW
 						stateProvider.InputLine += ".";
 					}
 				}
-				else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS && !string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
+				else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && !string.IsNullOrEmpty(StateProvider.InputLine) && !StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
 				{
 					IStateProvider stateProvider2 = StateProvider;
 					stateProvider2.InputLine += "-";
@@ -1308,18 +1308,18 @@ namespace ESTW
 				StateProvider.ChangeOverlayColorOfAllControls(EstwColor.ArrangeRailway);
 				// The flag is read before the FS bits are cleared, because clearing them would
 				// lose whether a start point had already been chosen.
-				bool flag = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueFS) == ContextMenuTypes.MenueFS;
+				bool flag = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
 				StateProvider.DeactivateOnlyRoadControls();
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.MenueFS, StateProvider.Monitorbild.MonitorbildIndex);
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.MenueFSZS, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				StateProvider.OverlayColor = EstwColor.ArrangeRailway;
 				// Switching to a shunting route turns every "." separator into "-", so the route
 				// points typed so far keep their order and only change separator.
 				StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueZS, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				if (flag)
 				{
-					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueSRS, StateProvider.Monitorbild.MonitorbildIndex);
+					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				}
 			}
 			else if (toolStripDropDownItem.Text == "Z")
@@ -1327,18 +1327,18 @@ namespace ESTW
 				StateProvider.ChangeOverlayColorOfAllControls(EstwColor.CompleteRailway);
 				// The flag is read before the SRS and ZS bits are cleared, for the same reason as
 				// in the "R" branch.
-				bool flag2 = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.MenueSRS) == ContextMenuTypes.MenueSRS;
+				bool flag2 = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
 				StateProvider.DeactivateOnlyRoadControls();
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.MenueSRS, StateProvider.Monitorbild.MonitorbildIndex);
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.MenueZS, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				StateProvider.OverlayColor = EstwColor.CompleteRailway;
 				// Switching back to a train route does the reverse swap, so "-" becomes "."
 				// throughout the input line.
 				StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
-				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueFSZS, StateProvider.Monitorbild.MonitorbildIndex);
+				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				if (flag2)
 				{
-					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.MenueFS, StateProvider.Monitorbild.MonitorbildIndex);
+					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				}
 			}
 			else if (toolStripDropDownItem.Text == "GHU")

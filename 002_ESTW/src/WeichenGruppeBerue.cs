@@ -2123,10 +2123,10 @@ namespace ESTW
                 // Switch commands are offered only when the current menu type allows a diverging
                 // switch without an AuflösendeUeberfahrt restriction, or a shuttle track that does
                 // not enter. A menu type of None also allows them.
-                bool weicheAbzweigend = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OnlyAuflösendeÜberfahrt) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.AbzweigendNichtAuflösendeÜberfahrt) == ContextMenuTypes.AbzweigendNichtAuflösendeÜberfahrt)
-                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.PendelgleisEinfährt) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.PendelgleisNichtEinfährt) == ContextMenuTypes.PendelgleisNichtEinfährt) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
+                bool weicheAbzweigend = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                 // Most commands appear only on the dispatcher display, and only while the input
                 // line is empty. That way a command is never mixed into a half-typed entry.

@@ -2894,12 +2894,12 @@ namespace ESTW
                     tsi.ToolTipText = "Stellbefehl";
 
                     bool showCommands =
-                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWGuiContextMenuLeftAction) == 0 &&
-                         (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWGuiContextMenuLeftTrackDialog) ==
-                         ContextMenuTypes.ESTWGuiContextMenuLeftTrackDialog) ||
-                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWGuiContextMenuRightAction) == 0 &&
-                         (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWGuiContextMenuRightTrackDialog) ==
-                         ContextMenuTypes.ESTWGuiContextMenuRightTrackDialog) ||
+                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 &&
+                         (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                         ContextMenuTypes.CompleteRailwayStartpoint) ||
+                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 &&
+                         (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                         ContextMenuTypes.ArrangeRailwayStartpoint) ||
                         StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                     if (showCommands)

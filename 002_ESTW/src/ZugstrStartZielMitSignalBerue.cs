@@ -1178,20 +1178,20 @@ namespace ESTW
                     // Mode progression. A first left click sets TRAINROUTE (start point), and a
                     // second one adds ROUTE (target). In shunting mode (UMFAHRSTRASSE),
                     // ARRANGE_RAILWAY is added instead.
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1204,7 +1204,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // Separator between route points: "." for a train route, "-" for a
                             // shunting route. It is skipped on an empty line or right after a
@@ -1219,7 +1219,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1252,20 +1252,20 @@ namespace ESTW
                 }
                 else if (hitSymbol.Contains(pts[0])) // ist das Rechteck gefasst?
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1278,7 +1278,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1290,7 +1290,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1323,20 +1323,20 @@ namespace ESTW
                 {
                     // The plus area starts a shunting route: with no mode set, a left click starts
                     // UMFAHRSTRASSE rather than TRAINROUTE. An active mode is continued.
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1349,7 +1349,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1361,7 +1361,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1421,19 +1421,19 @@ namespace ESTW
                 // ROUTE set yet, or shunting mode without ARRANGE_RAILWAY set yet, or no mode at
                 // all (UNDEF). Single-element commands such as HaGT, FA or ZLA are only offered in
                 // this state.
-                bool isEinzelkommaoModus = (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                                            ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY &&
-                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) ||
-                                             (StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF));
+                bool isEinzelkommaoModus = (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                                            ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ||
+                                             (StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None));
 
                 // True once a route has a start, meaning the second flag of a mode is set: ROUTE
                 // with TRAINROUTE, or ARRANGE_RAILWAY with UMFAHRSTRASSE. Route modifiers (F, S,
                 // MW, U-Weg) are only offered in this state.
-                bool isRouteInput = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                                    ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY &&
-                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE);
+                bool isRouteInput = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                                    ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint);
 
                 // HaGT and a separator are shown only as a single-element command, before any
                 // route input.
@@ -1447,16 +1447,16 @@ namespace ESTW
                     tsi = m_menu.Items.Add("-", null, (EventHandler)null);
                 }
 
-                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE ||
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                 {
                     tsi = m_menu.Items.Add("R", null, this.OnContextmenueClick);
                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
                     tsi.BackColor = Color.LightGray;
                     tsi.ToolTipText = "Umschalten auf Rangierstraße";
                 }
-                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY ||
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                 {
                     tsi = m_menu.Items.Add("Z", null, this.OnContextmenueClick);
                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1502,8 +1502,8 @@ namespace ESTW
                 // entered and only when the StateProvider supplies entries. Entries of one
                 // character or less are skipped.
                 if (StateProvider.SupportDWege && !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                 {
                     string[] sawantedRoutes = StateProvider.DWege;
                     string az = StateProvider.FahrstrasseStellbefehl;
@@ -1745,9 +1745,9 @@ namespace ESTW
                     // The slip-path and block commands are offered only without route input in
                     // train mode or with no mode. A central block signal gets none of them, and a
                     // self block signal gets only BG.
-                    if (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                        (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                        StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF)
+                    if (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                        (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                        StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None)
                     {
                         if (dp.IsZentralBlocksignal == true)
                         {
@@ -1920,7 +1920,7 @@ namespace ESTW
                 // first, then this element's command.
                 if (tsmi.Text == dp.EstwStellbefehl + dp.Stellbefehl)
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                         {
@@ -1930,7 +1930,7 @@ namespace ESTW
                             }
                         }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                         {
@@ -1949,35 +1949,35 @@ namespace ESTW
                 else if (tsmi.Text == "R")
                 {
                     StateProvider.ChangeOverlayColorOfAllControls(EstwColor.ArrangeRailway);
-                    bool blfa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE);
+                    bool blfa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = EstwColor.ArrangeRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (blfa == true)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (tsmi.Text == "Z")
                 {
                     StateProvider.ChangeOverlayColorOfAllControls(EstwColor.CompleteRailway);
-                    bool bzoa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY);
+                    bool bzoa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = EstwColor.CompleteRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (bzoa == true)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (tsmi.Text == "BHU")

@@ -978,25 +978,25 @@ namespace ESTW
 						// A left click advances the mode: if route entry is already armed, input
 						// is marked started; otherwise train-route entry is armed. The Rangier
 						// case only starts shunting input that was already armed.
-						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing)
+						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
-						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)
+						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 						else
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Minus_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 
@@ -1012,7 +1012,7 @@ namespace ESTW
 							// Eingabezeile updaten.
 
 							// Bei Fahrstrasse einen . anhängen, bei Rangierstrasse einen -.
-							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing)
+							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1024,7 +1024,7 @@ namespace ESTW
 								this.OverlayColor = EstwColor.CompleteRailway;
 								StateProvider.OverlayColor = this.OverlayColor;
 							}
-							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing)
+							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1047,25 +1047,25 @@ namespace ESTW
 					}
 					else if (symbolHitRect.Contains(mouseLocation[0]))
 					{
-						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing)
+						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
-						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)
+						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 						else
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Minus_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 
@@ -1081,7 +1081,7 @@ namespace ESTW
 							// Eingabezeile updaten.
 
 							// Bei Fahrstrasse einen . anhängen, bei Rangierstrasse einen -.
-							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing)
+							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1093,7 +1093,7 @@ namespace ESTW
 								this.OverlayColor = EstwColor.CompleteRailway;
 								StateProvider.OverlayColor = this.OverlayColor;
 							}
-							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing)
+							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1118,25 +1118,25 @@ namespace ESTW
 					{
 						// Unlike the text and symbol areas, a click on the track area checks the
 						// shunting flags first and arms shunting entry by default.
-						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)
+						if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
-						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing)
+						else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 						else
 						{
 							if (mButton == MouseButtons.Left)
 							{
-								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.FMA_Minus_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+								StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 							}
 						}
 
@@ -1152,7 +1152,7 @@ namespace ESTW
 							// Eingabezeile updaten.
 
 							// Bei Fahrstrasse einen . anhängen, bei Rangierstrasse einen -.
-							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing)
+							if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1164,7 +1164,7 @@ namespace ESTW
 								this.OverlayColor = EstwColor.CompleteRailway;
 								StateProvider.OverlayColor = this.OverlayColor;
 							}
-							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing)
+							else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 							{
 								if (!String.IsNullOrEmpty(StateProvider.InputLine))
 								{
@@ -1213,9 +1213,9 @@ namespace ESTW
 				// set without the started flag) for either train or shunting routes, or the menu
 				// type is exactly FMA_Norm. Commands that replace the whole input line are offered
 				// only in this state with an empty line.
-				bool betriebZustandIsNormalbetrieb = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-													((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing))
-													|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.FMA_Norm;
+				bool betriebZustandIsNormalbetrieb = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+													((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
+													|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				// Gruppenausfahrt mit Sperrsignalfunktion: Halt zeigen
 				if ((IsGruppenAusfahrt && SupportSperrsignal) && betriebZustandIsNormalbetrieb && String.IsNullOrEmpty(StateProvider.InputLine))
@@ -1227,8 +1227,8 @@ namespace ESTW
 				}
 			    
 				// Fahrstrasse: Umschalten auf Rangierstrasse
-				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing
-					|| (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing)
+				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+					|| (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
 				{
 					item = m_menu.Items.Add("R", null, OnContextmenueClick);
 					item.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1237,8 +1237,8 @@ namespace ESTW
 				}
 			    
 				// Rangierstrasse: Umschalten auf Zugstrasse
-				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing
-					|| (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)
+				if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+					|| (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
 				{
 					item = m_menu.Items.Add("Z", null, OnContextmenueClick);
 					item.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1281,8 +1281,8 @@ namespace ESTW
 				// Durchrutschwege
 				if (StateProvider.SupportDWege && 
 				    !String.IsNullOrEmpty(StateProvider.InputLine) && 
-				    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing))
+				    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
 				{
 					string[] dWege = StateProvider.DWege;
 					string fsName = StateProvider.FahrstrasseStellbefehl;
@@ -1314,10 +1314,10 @@ namespace ESTW
 
 				// Umfahrwege
 				if (StateProvider.SupportUWege && !String.IsNullOrEmpty(StateProvider.InputLine) && 
-					(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-					  (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-					 ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing &&
-					  (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)))
+					(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+					  (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+					 ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint &&
+					  (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					string[] uWege = StateProvider.UWege;
 					string fsName = StateProvider.FahrstrasseStellbefehl;
@@ -1403,10 +1403,10 @@ namespace ESTW
 				// MW
 				if (this.IsMittelweichenStart && 
 				    !String.IsNullOrEmpty(StateProvider.InputLine) && 
-				    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-				     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing &&
-				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)))
+				    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+				     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint &&
+				     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					ToolStripMenuItem item2 = (ToolStripMenuItem) m_menu.Items.Add("MW");
 					item2.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1441,10 +1441,10 @@ namespace ESTW
 					// entries or not at all.
 					ToolStripMenuItem item2 = null;
 					if (!String.IsNullOrEmpty(StateProvider.InputLine) && 
-					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)))
+					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 					{
 						if (item2 == null)
 						{
@@ -1460,10 +1460,10 @@ namespace ESTW
 					}
 
 					if (!String.IsNullOrEmpty(StateProvider.InputLine) && 
-					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)))
+					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 					{
 						if (item2 == null)
 						{
@@ -1479,10 +1479,10 @@ namespace ESTW
 					}
 
 					if (!String.IsNullOrEmpty(StateProvider.InputLine) && 
-					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing &&
-					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Rangier_Eing) == ContextMenuTypes.FMA_Minus_Rangier_Eing)))
+					    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+					     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint &&
+					      (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 					{
 						if (item2 == null)
 						{
@@ -1547,9 +1547,9 @@ namespace ESTW
 
 					// Block and overlap release entries need the train route to be armed and not
 					// started, or the menu type to be exactly FMA_Norm.
-					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == 0) && 
-					     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Minus_Fstr_Eing) == ContextMenuTypes.FMA_Minus_Fstr_Eing) ||
-					    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.FMA_Norm)
+					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) && 
+					     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+					    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None)
 					{
 						if (dataProvider.IsZentralBlocksignal)
 						{
@@ -1712,7 +1712,7 @@ namespace ESTW
 				// a left click.
 				if (item.Text == dataProvider.EstwStellbefehl + dataProvider.Stellbefehl)
 				{
-					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing)
+					if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
 					{
 						if (!String.IsNullOrEmpty(StateProvider.InputLine))
 						{
@@ -1722,7 +1722,7 @@ namespace ESTW
 							}
 						}
 					}
-					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing)
+					else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
 					{
 						if (!String.IsNullOrEmpty(StateProvider.InputLine))
 						{
@@ -1747,16 +1747,16 @@ namespace ESTW
 					// Captured before the flags are cleared below: if the route-input flag was
 					// already set, it is set again for shunting afterwards, so an entry in
 					// progress keeps its started state.
-					bool isRangStrasse = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Fstr_Eing) == ContextMenuTypes.FMA_Fstr_Eing;
+					bool isRangStrasse = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
 
 					// Order matters here: overlays are recoloured and road controls deactivated
 					// first, then the train flags are cleared and the shunting flags set, each
 					// through a separate call that re-reads the current menu type.
 					StateProvider.DeactivateOnlyRoadControls();
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType()
-																& ~ContextMenuTypes.FMA_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+																& ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					 StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType()
-					 											& ~ContextMenuTypes.FMA_Minus_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+					 											& ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					StateProvider.OverlayColor = EstwColor.ArrangeRailway;
 					
 					// Switching to a shunting route rewrites every '.' separator to '-', so the
@@ -1764,11 +1764,11 @@ namespace ESTW
 					// name or D-Weg suffix is rewritten too.
 					StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType()
-																| ContextMenuTypes.FMA_Minus_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+																| ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					 if (isRangStrasse)
 					 {
 						 StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() 
-						                                         | ContextMenuTypes.FMA_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+						                                         | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					 }
 
 				}
@@ -1778,24 +1778,24 @@ namespace ESTW
 					StateProvider.ChangeOverlayColorOfAllControls(EstwColor.CompleteRailway);
 					// Captured before the flags are cleared below: if shunting input was already
 					// started, train input is marked started again after the switch.
-					bool isViaRouteStrasse = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FMA_Rangier_Eing) == ContextMenuTypes.FMA_Rangier_Eing;
+					bool isViaRouteStrasse = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
 
 					StateProvider.DeactivateOnlyRoadControls();
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() 
-					                                        & ~ContextMenuTypes.FMA_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+					                                        & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					 StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() 
-					 										& ~ContextMenuTypes.FMA_Minus_Rangier_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+					 										& ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					StateProvider.OverlayColor = EstwColor.CompleteRailway;
 					
 					// Switching back to a train route rewrites every '-' to '.', the inverse of
 					// the R branch; a '-' inside an element name is rewritten as well.
 					StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType()
-																| ContextMenuTypes.FMA_Minus_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+																| ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					if (isViaRouteStrasse)
 					{
 						StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() 
-						                                        | ContextMenuTypes.FMA_Fstr_Eing, StateProvider.Monitorbild.MonitorbildIndex);
+						                                        | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 					}
 				}
 				else if (item.Text == "BHU")

@@ -3,12 +3,13 @@ using System;
 namespace ESTW.ClientServerInterfaces.ESTWStellwerk
 {
     /// <summary>
-    /// A Flags enum with no zero member, so "no menu" cannot be named. Values combine, for example
+    /// A Flags enum; None (0) is the mode with no flag set. Values combine, for example
     /// Device | CompleteRailwayStartpoint = 3.
     /// </summary>
     [Flags]
     public enum ContextMenuTypes
     {
+        None = 0,
         Device = 1,
         CompleteRailwayStartpoint = 2,
         CompleteRailwayEndpoint = 4, 
