@@ -319,9 +319,9 @@ namespace ESTW
                 // which covers the text area and the symbol in symbol units.
                 Rectangle rect = new Rectangle(-15, 9, 88, 20);
 
-                // FillContrast draws a 50% hatch of SelectStateColor over BackColor. Every other
+                // Hatch draws a 50% hatch of SelectStateColor over BackColor. Every other
                 // brush type fills solid.
-                if (SelectStateBrush == SelectStateBrushType.FillContrast && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
                     using (HatchBrush selectStateBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
@@ -672,9 +672,9 @@ namespace ESTW
 
         private EstwColor GetColor()
         {
-            // While the selection is shown as a solid Fill, the symbol is drawn black so it stays
+            // While the selection is shown as a solid fill, the symbol is drawn black so it stays
             // visible on the highlight. Otherwise it is white.
-            if (SelectStateBrush == SelectStateBrushType.Fill && ShowSelectState)
+            if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
             {
                 // Fläche wird gefüllt (Hardcoding)
                 return EstwColor.BlackColor;

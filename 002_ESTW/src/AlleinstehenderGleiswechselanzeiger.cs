@@ -181,7 +181,7 @@ namespace ESTW {
 				// area is covered as well as the symbol.
 				Rectangle r = new Rectangle(-15, 9, 88, 20);
 				//background (depending on selected state)
-				if (SelectStateBrush == SelectStateBrushType._0_50prozentGrueneSchraffur && ShowSelectState) {
+				if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
 					using (HatchBrush brush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, SelectStateColor, BackColor)) {
 						g.FillRectangle(brush, r);
 					}
@@ -418,7 +418,7 @@ namespace ESTW {
 		/// symbol visible against a solid SelectStateColor fill.
 		/// </summary>
 		private EstwColor GetColor() {
-			if (SelectStateBrush == SelectStateBrushType.Keine && ShowSelectState) {
+			if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState) {
 				return EstwColor.BlackColor;
 			}
 			else {

@@ -395,7 +395,7 @@ namespace ESTW
                 Rectangle _recSelectRect = new Rectangle( -15, 9, 88, 20 );
 
                 // Zeichnet die Markierung um das StellenwerkObjekt im Design entweder als gestrichelte Markierung oder als volle Markierungsfläche im Design.
-                if( SelectStateBrush == SelectStateBrushType.hatched && ShowSelectState )
+                if( SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState )
                 {
                     // The hatched style blends the selection colour with BackColor. Every other
                     // brush type fills solid.

@@ -212,7 +212,7 @@ namespace ESTW
                 // The highlight spans x -15 to 73 and y 8 to 27 in symbol coordinates, covering
                 // both the label and the signal symbol.
                 Rectangle rect = new Rectangle((15 - 30), 8, (3 * 30 - 2), 19);
-                if (this.SelectStateBrush == SelectStateBrushType.HatchBrush50Percent && this.ShowSelectState)
+                if (this.SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState)
                 {
                     using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, (Color)this.BackColor))
                     {
@@ -566,7 +566,7 @@ namespace ESTW
                     default:
                         // For other aspects, black is used under a solid selection fill so the
                         // symbol stays visible against the highlight; otherwise white.
-                        if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                        if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                         {
                             return EstwColor.BlackColor;
                         }
@@ -584,7 +584,7 @@ namespace ESTW
                     case SignalSign.Vvor0:
                         return EstwColor.CompleteRailway;
                     default:
-                        if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                        if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                         {
                             return EstwColor.BlackColor;
                         }
@@ -614,7 +614,7 @@ namespace ESTW
                 case SignalSign.Vvor0:
                     return EstwColor.CompleteRailway;
                 default:
-                    if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                    if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                     {
                         return EstwColor.BlackColor;
                     }

@@ -66,7 +66,7 @@ namespace ESTW
                 using (var gp = new GraphicsPath())
                 {
                     gp.AddPolygon(pts);
-                    if (SelectStateBrush == SelectStateBrushType.HATCHBRUSH_CB && ShowSelectState)
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     {
                         using (var pgb = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         {
@@ -723,7 +723,7 @@ namespace ESTW
                 {
                     if (mButton == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }
@@ -738,7 +738,7 @@ namespace ESTW
                 {
                     if (mButton == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }
@@ -1131,7 +1131,7 @@ namespace ESTW
             if (sender is ToolStripDropDownItem)
             {
                 ToolStripDropDownItem item = (ToolStripDropDownItem)sender;
-                SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                SelectStateBrush = SelectStateBrushType.Hatch;
                 ShowSelectState = true;
                 if (item.Text == "ANB ...")
                 {

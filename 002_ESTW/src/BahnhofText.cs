@@ -266,7 +266,7 @@ namespace ESTW
 
 					// This branch is only reached when ShowSelectState is true, so the hatch and
 					// solid fills are the only fills used; the gray fill is never reached here.
-					if (SelectStateBrush == SelectStateBrushType.WithHatches
+					if (SelectStateBrush == SelectStateBrushType.Hatch
 						&& ShowSelectState)
 					{
 						using (HatchBrush hb = new HatchBrush(
@@ -857,7 +857,7 @@ namespace ESTW
 				{
 					if (mb == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.WithHatches;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}
@@ -873,7 +873,7 @@ namespace ESTW
 				{
 					if (mb == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.WithHatches;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}

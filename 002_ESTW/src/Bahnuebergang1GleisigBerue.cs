@@ -411,7 +411,7 @@ namespace ESTW
 				{
 					// A transparent selection draws the connection paths black so that they stand
 					// out from the selection fill. Inside a route they keep the route colour.
-					if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Transparent && UsedByCompleteRailway == false && UsedByArrangeRailway == false)
+					if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid && UsedByCompleteRailway == false && UsedByArrangeRailway == false)
 					{
 						m_PaintObjectLinks.StrangFarbe = EstwColor.BlackColor;
 					}
@@ -438,7 +438,7 @@ namespace ESTW
 				}
 				if (m_PaintObjectRechts != null)
 				{
-					if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Transparent && UsedByCompleteRailway == false && UsedByArrangeRailway == false)
+					if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid && UsedByCompleteRailway == false && UsedByArrangeRailway == false)
 					{
 						m_PaintObjectRechts.StrangFarbe = EstwColor.BlackColor;
 					}
@@ -557,7 +557,7 @@ namespace ESTW
 									bAmPunkt = true;
 								}
 								// --------------------------------------------------
-								if ((this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Transparent)
+								if ((this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid)
 									|| this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung
 									|| (this.BueType == BueType.Ueberwachtung && Ausschaltstörung == true)
 									|| (this.BueType == BueType.Ueberwachtung
@@ -567,14 +567,14 @@ namespace ESTW
 									|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken) && this.SchrankenTyp == SchrankenType.KeinTyp))))
 								{
 									// Schliese die UEmgehungsstrasse am Punkt nach minus, den Strich.
-									if (!(bAmPunkt && (this.ShowSelectState == false || this.SelectStateBrush != SelectStateBrushType.Transparent))
+									if (!(bAmPunkt && (this.ShowSelectState == false || this.SelectStateBrush != SelectStateBrushType.Solid))
 										|| (this.BueType == BueType.Ueberwachtung && Ausschaltstörung == true)
 										|| BueEinschaltgrundExtension.IsEinschaltungBue(this.ActualBueEinschaltgrund))
 									{
 										// When closed to traffic the bar is drawn as two parallel
 										// lines at ±4, matching the track, unless a transparent
 										// selection is shown.
-										if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Transparent))
+										if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
 										{
 											grfx.DrawLine(strangM, pntL1P1, pntL2P1);
 										}
@@ -1188,7 +1188,7 @@ namespace ESTW
 		private EstwColor GetBueFreimelderFarbe()
 		{
 			// A transparent selection overrides everything, occupancy included, with black.
-			if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Transparent)
+			if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)
 			{
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
 			}
@@ -1226,7 +1226,7 @@ namespace ESTW
 		// ----------------------------------------------------------------------
 		private EstwColor GetStellungsmelderFarbe()
 		{
-			if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Transparent)
+			if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)
 			{
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
 			}

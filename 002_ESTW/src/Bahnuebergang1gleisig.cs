@@ -672,9 +672,9 @@ namespace ESTW
                 }
                 if (this.m_PaintObjectLinks != null)
                 {
-                    // While the percent selection is shown on an unrouted crossing, the segments
+                    // While the solid selection is shown on an unrouted crossing, the segments
                     // draw black, matching the black position and clearance indicators.
-                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent
+                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid
                         && (!this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                        )
                     {
@@ -704,7 +704,7 @@ namespace ESTW
                 }
                 if (this.m_PaintObjectRechts != null)
                 {
-                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent
+                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid
                         && (!this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                        )
                     {
@@ -842,21 +842,21 @@ namespace ESTW
                                     // suppressed except in select, fault or selection modes.
                                     linkerBalkenAnzeigen = true;
                                 }
-                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
                                 {
-                                    // The position line across the gap shows with the percent
+                                    // The position line across the gap shows with the solid
                                     // selection, on a switch-off fault, or for an active reason or
                                     // pedestrian/installation type when no clearance bar was drawn
                                     // and the crossing is not OFF. The two latter types pass even
                                     // when OFF.
-                                    if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent) || this.Ausschaltstörung
+                                    if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || this.Ausschaltstörung
                                         || ((einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM) && !linkerBalkenAnzeigen
                                             && (this.BueState != BueState.OFF || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)))
                                     {
                                         // Closed to traffic, the single line becomes two lines at
-                                        // y ±4. The percent selection keeps the single line so the
+                                        // y ±4. The solid selection keeps the single line so the
                                         // selection shape stays uniform.
-                                        if (!this.RoadProtection || (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent))
+                                        if (!this.RoadProtection || (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                                         {
                                             g.DrawLine(BueStellungsmelder, BueHorUnteneInnenrandLinks, BueHorUnteneInnenrandRechts);
                                         }
@@ -1527,7 +1527,7 @@ namespace ESTW
                                 }
                                 if (this.m_PaintObjectLinks != null)
                                 {
-                                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent
+                                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid
                                         && (!this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                                        )
                                     {
@@ -1554,7 +1554,7 @@ namespace ESTW
                                 }
                                 if (this.m_PaintObjectRechts != null)
                                 {
-                                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent
+                                    if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid
                                         && (!this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                                        )
                                     {
@@ -1586,13 +1586,13 @@ namespace ESTW
                                     g.DrawLine(BueFreimelder, BueHorOberesGleisKreisMitte, BueHorUntereGleisMitte);
                                     linkerBalkenAnzeigen = true;
                                 }
-                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
                                 {
-                                    if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent) || this.Ausschaltstörung
+                                    if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || this.Ausschaltstörung
                                         || ((einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM) && !linkerBalkenAnzeigen
                                             && (this.BueState != BueState.OFF || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)))
                                     {
-                                        if (!this.RoadProtection || (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent))
+                                        if (!this.RoadProtection || (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                                         {
                                             g.DrawLine(BueStellungsmelder, BueHorUnteneInnenrandLinks, BueHorUnteneInnenrandRechts);
                                         }
@@ -2055,8 +2055,8 @@ namespace ESTW
         /// <returns></returns>
         private EstwColor GetBueFreimelderFarbe()
         {
-            // Percent selection turns the clearance bar black so it stands out against the fill.
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent)
+            // Solid selection turns the clearance bar black so it stands out against the fill.
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -2095,7 +2095,7 @@ namespace ESTW
         /// <returns></returns>
         private EstwColor GetStellungsmelderFarbe()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Percent)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }

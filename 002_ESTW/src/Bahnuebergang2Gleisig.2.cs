@@ -233,7 +233,7 @@ namespace ESTW
                     // Stripes, the track line and the protection lines appear only while the track
                     // is selected and the striped brush type is active. Otherwise there is a plain
                     // solid or gray fill.
-                    if (SelectStateBrush == SelectStateBrushType.TypeDiagonalStripes && ShowGleis1SelectState)
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowGleis1SelectState)
                     {
                         using (HatchBrush whiteGrayBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         {
@@ -295,7 +295,7 @@ namespace ESTW
                 using (GraphicsPath gleis2RahmenPath = new GraphicsPath())
                 {
                     gleis2RahmenPath.AddPolygon(gleis2RahmenPoints);
-                    if (SelectStateBrush == SelectStateBrushType.TypeDiagonalStripes && ShowGleis2SelectState)
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowGleis2SelectState)
                     {
                         using (HatchBrush whiteGrayBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         {

@@ -136,9 +136,9 @@ namespace ESTW
 
         private EstwColor GetBueFreimelderFarbeGleis1()
         {
-            // In simulation-stop selection, the indicator is drawn black before any occupancy or
+            // In solid selection, the indicator is drawn black before any occupancy or
             // route state is considered.
-            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.simStop))
+            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.Solid))
                 return EstwColor.BlackColor;
             else
             {
@@ -162,7 +162,7 @@ namespace ESTW
 
         private EstwColor GetBueFreimelderFarbeGleis2()
         {
-            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.simStop))
+            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.Solid))
                 return EstwColor.BlackColor;
             else
             {
@@ -186,7 +186,7 @@ namespace ESTW
 
         private EstwColor GetStellungsmelderFarbeGleis1()
         {
-            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.simStop))
+            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.Solid))
                 return EstwColor.BlackColor;
             else if (this.OccupyStatusGleis1)
                 return EstwColor.RedColor;
@@ -222,7 +222,7 @@ namespace ESTW
 
         private EstwColor GetStellungsmelderFarbeGleis2()
         {
-            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.simStop))
+            if (this.ShowSelectState && (this.SelectStateBrush == SelectStateBrushType.Solid))
                 return EstwColor.BlackColor;
             else if (this.OccupyStatusGleis2)
                 return EstwColor.RedColor;

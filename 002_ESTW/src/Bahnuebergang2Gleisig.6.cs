@@ -69,7 +69,7 @@ namespace ESTW
 
                     if (eMouseEventKey == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Guelb;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowGleis1SelectState = true;
                         ShowGleis2SelectState = true;
                         
@@ -93,7 +93,7 @@ namespace ESTW
                 {
                     if (eMouseEventKey == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Guelb;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowGleis1SelectState = true;
                         
                         ShowContextMenueGleis(e.Location, true); }
@@ -110,7 +110,7 @@ namespace ESTW
                 {
                     if (eMouseEventKey == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Guelb;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowGleis2SelectState = true;
                         
                         ShowContextMenueGleis(e.Location, false);

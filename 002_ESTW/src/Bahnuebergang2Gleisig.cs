@@ -623,7 +623,7 @@ namespace ESTW
                         using (GraphicsPath gp3 = new GraphicsPath())
                         {
                             gp3.AddPolygon(curvePoints);
-                            if ((SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Hatched) && (ShowSelectState == true))
+                            if ((SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Hatch) && (ShowSelectState == true))
                             {
                                 // Percent50 alternates SelectStateColor and BackColor pixels, so
                                 // the background shows through half of the area.

@@ -141,13 +141,13 @@ namespace ESTW
 						bShowHilfsanlage2 = true;
 					}
 
-			if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal ||
+			if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 				BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
 				BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
 				BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz)
-				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal ||
+				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 					AusschaltstörungGleis1 ||
 					(BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
@@ -157,7 +157,7 @@ namespace ESTW
 					(!(BueState == BueState.Eingeschaltet &&
 					   BueTypeGleis1 != BueType.BahnuebergangAndreaskreuz) ||
 					 BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz))
-					if (RoadProtectionGleis1 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal)
+					if (RoadProtectionGleis1 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
 					{
 						e.DrawLine(pStrang1SB, TCP_Gleis1_Anlage, TCP_Gleis2_Anlage);
 					}
@@ -169,13 +169,13 @@ namespace ESTW
 							new PointF(TCP_Gleis2_Anlage.X, TCP_Gleis2_Anlage.Y + 4));
 					}
 
-			if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal ||
+			if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 				BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
 				BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
 				BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz)
-				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal ||
+				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 					AusschaltstörungGleis2 ||
 					(BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
@@ -185,7 +185,7 @@ namespace ESTW
 					(!(BueState == BueState.Eingeschaltet &&
 					   BueTypeGleis2 != BueType.BahnuebergangAndreaskreuz) ||
 					 BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz))
-					if (RoadProtectionGleis2 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Normal)
+					if (RoadProtectionGleis2 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
 					{
 						e.DrawLine(pStrang2SB, TCP_Gleis1_Anlage_Seite_2, TCP_Gleis2_Anlage_Seite_2);
 					}

@@ -232,7 +232,7 @@ namespace ESTW
                                                 }
 
                                             // Linie Gleis 1
-                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)) || ((BueTypeGleis1 == BueType.Barriers_lowered) ||
+                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.Barriers_lowered) ||
                                                     (BueTypeGleis1 == BueType.Barriers_raising)
                                                     || ((BueTypeGleis1 == BueType.Calling_on) && AusschaltstörungGleis1)))
                                                 || ((BueTypeGleis1 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
@@ -244,12 +244,12 @@ namespace ESTW
                                                 // Even when the short line was drawn, the full line
                                                 // is still forced in select-fill mode or on a
                                                 // switch-off fault, so those states stay visible.
-                                                if (!bChSym1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)) || ((BueTypeGleis1 == BueType.Calling_on) && AusschaltstörungGleis1))
+                                                if (!bChSym1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.Calling_on) && AusschaltstörungGleis1))
                                                 {
                                                     // Road protection turns the single line into two
                                                     // parallel lines at ±4. Select-fill mode always uses
                                                     // the single line.
-                                                    if (!RoadProtectionGleis1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)))
+                                                    if (!RoadProtectionGleis1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)))
                                                         myGraphics.DrawLine(Pen3, l1P1, l1P2);
                                                     else
                                                     {
@@ -260,7 +260,7 @@ namespace ESTW
                                             }
 
                                             // Linie Gleis 2
-                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)) || ((BueTypeGleis2 == BueType.Barriers_lowered) ||
+                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.Barriers_lowered) ||
                                                     (BueTypeGleis2 == BueType.Barriers_raising) || ((BueTypeGleis2 == BueType.Calling_on) && AusschaltstörungGleis2)))
                                                 || ((BueTypeGleis2 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
                                                     &&
@@ -268,9 +268,9 @@ namespace ESTW
                                                     || ((BueState == BueState.Closed) && (SchrankenTyp == SchrankenType.KeinSchrankenBilddarstellung))
                                                     || ((BueState == BueState.ClosedBerue || BueState == BueState.RouteLockedFixed) && (SchrankenTyp == SchrankenType.Schranken)))))
                                             {
-                                                if (!bChSym2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)) || ((BueTypeGleis2 == BueType.Calling_on) && AusschaltstörungGleis2))
+                                                if (!bChSym2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.Calling_on) && AusschaltstörungGleis2))
                                                 {
-                                                    if (!RoadProtectionGleis2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Fill)))
+                                                    if (!RoadProtectionGleis2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)))
                                                         myGraphics.DrawLine(Pen8, l2P1, l2P2);
                                                     else
                                                     {

@@ -427,13 +427,13 @@ namespace ESTW
             return EstwColor.WhiteColor;
         }
         /// <summary>
-        /// The AliceBlue selection style forces black; otherwise route and automatic-block colours
+        /// The Solid selection style forces black; otherwise route and automatic-block colours
         /// show only under auxiliary clearance on the full-barrier-with-fault type, and white in
         /// every other case.
         /// </summary>
         private EstwColor GetBueFreimelderFarbeGleis1()
         {
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.AliceBlue)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                 return EstwColor.BlackColor;
             else
             {
@@ -460,7 +460,7 @@ namespace ESTW
         }
         private EstwColor GetBueFreimelderFarbeGleis2()
         {
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.AliceBlue)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                 return EstwColor.BlackColor;
             else
             {
@@ -492,7 +492,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetStellungsmelderFarbeGleis1()
         {
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.AliceBlue)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                 return EstwColor.BlackColor;
             else if (OccupyStatusGleis1)
                 return EstwColor.RedColor;
@@ -525,7 +525,7 @@ namespace ESTW
         }
         private EstwColor GetStellungsmelderFarbeGleis2()
         {
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.AliceBlue)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                 return EstwColor.BlackColor;
             else if (OccupyStatusGleis2)
                 return EstwColor.RedColor;

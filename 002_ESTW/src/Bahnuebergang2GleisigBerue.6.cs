@@ -319,7 +319,7 @@ namespace ESTW
                 if (buttons == MouseButtons.Right && txtRect.Contains(parray[0]))
                 {
                     // Abhängig Gruppe, Submenü anzeigen:
-                    SelectStateBrush = SelectStateBrushType.Submenu;
+                    SelectStateBrush = SelectStateBrushType.Hatch;
                     // The text menu applies to the whole crossing, so both tracks are marked as
                     // selected.
                     ShowGleis1SelectState = true;
@@ -338,7 +338,7 @@ namespace ESTW
                 else if (buttons == MouseButtons.Right && (arrGR.Contains(parray[0]) || arrGL.Contains(parray[0])))
                 {
                     // Only track 1 is marked, because this menu acts on track 1 alone.
-                    SelectStateBrush = SelectStateBrushType.Submenu;
+                    SelectStateBrush = SelectStateBrushType.Hatch;
                     ShowGleis1SelectState = true;
                     // Kontextmenü anzeigen:
                     ShowContextMenueGleis(e.Location, true);
@@ -353,7 +353,7 @@ namespace ESTW
                 else if (buttons == MouseButtons.Right && (symbolRect.Contains(parray[0]) || symbolRectB.Contains(parray[0])))
                 {
                     // Only track 2 is marked, because this menu acts on track 2 alone.
-                    SelectStateBrush = SelectStateBrushType.Submenu;
+                    SelectStateBrush = SelectStateBrushType.Hatch;
                     ShowGleis2SelectState = true;
                     // Kontextmenü anzeigen:
                     ShowContextMenueGleis(e.Location, false);

@@ -523,7 +523,7 @@ namespace ESTW
                         // A selected track is drawn black only with the colour select brush and
                         // only when no route uses it, so the route colour always wins over the
                         // selection colour.
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis1 && !UsedByArrangeRailwayGleis1)) // black if selected
                             m_PaintObjectLinksGleis1.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -546,7 +546,7 @@ namespace ESTW
                     }
                     if (m_PaintObjectRechtsGleis1 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis1 && !UsedByArrangeRailwayGleis1)) // black if selected
                             m_PaintObjectRechtsGleis1.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -567,7 +567,7 @@ namespace ESTW
                     // road protection and overhead-line state.
                     if (m_PaintObjectLinksGleis2 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis2 && !UsedByArrangeRailwayGleis2)) // black if selected
                             m_PaintObjectLinksGleis2.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -586,7 +586,7 @@ namespace ESTW
                     }
                     if (m_PaintObjectRechtsGleis2 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis2 && !UsedByArrangeRailwayGleis2)) // black if selected
                             m_PaintObjectRechtsGleis2.StrangFarbe = EstwColor.BlackColor;
                         else

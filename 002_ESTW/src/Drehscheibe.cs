@@ -429,7 +429,7 @@ namespace ESTW
 				using (GraphicsPath path = new GraphicsPath())
 				{
 					path.AddPolygon(pts);
-					if(SelectStateBrush == SelectStateBrushType.DashedDiagonal && ShowSelectState)
+					if(SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
 					{
 						using (var fillBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 						{
@@ -837,7 +837,7 @@ namespace ESTW
 			// A solid selection turns the lamp black unless the element belongs to a shunting
 			// route. Otherwise occupancy (red) wins over a shunting-route lock, and yellow is used
 			// in all other cases.
-			if(ShowSelectState && SelectStateBrush == SelectStateBrushType.SolidColor && UsedByArrangeRailway == false)
+			if(ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && UsedByArrangeRailway == false)
 			{
 				return EstwColor.BlackColor;
 			}
@@ -915,7 +915,7 @@ namespace ESTW
 				{
 					if (buttons == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.DashedDiagonal;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}
@@ -933,7 +933,7 @@ namespace ESTW
 					{
 						if (buttons == MouseButtons.Right)
 						{
-							SelectStateBrush = SelectStateBrushType.DashedDiagonal;
+							SelectStateBrush = SelectStateBrushType.Hatch;
 							ShowSelectState = true;
 							ShowContextMenue(e.Location);
 						}

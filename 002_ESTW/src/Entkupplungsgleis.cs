@@ -272,7 +272,7 @@ namespace ESTW
             
             // A solid selection has the highest priority, but only while the track is not used by
             // any route. A route colour always stays visible, even when the element is selected.
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.solid && 
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid && 
                 !this.UsedByCompleteRailway && 
                 !this.UsedByArrangeRailway)
             {
@@ -305,7 +305,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetRechteckColor()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.solid &&
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid &&
                 !this.UsedByCompleteRailway &&
                 !this.UsedByArrangeRailway)
             {
@@ -476,7 +476,7 @@ namespace ESTW
                 Rectangle rectangleTextDsp = new Rectangle(0, 8, 79, 21);
                 // The hatch mixes the selection colour with the back colour. Any other brush type
                 // fills the box solid.
-                if (SelectStateBrush == SelectStateBrushType.diagonalcross && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
                     using (HatchBrush dbrushtextbackground = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
                     {
@@ -777,7 +777,7 @@ namespace ESTW
                     {
                         // The hatched selection marks the element while its menu is open. Closing
                         // the menu or clicking an item clears it again.
-                        this.SelectStateBrush = SelectStateBrushType.diagonalcross;
+                        this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
                         ShowContextMenue((Point)e.Location);
                     }
@@ -792,7 +792,7 @@ namespace ESTW
                 {
                     if (btn == MouseButtons.Right)
                     {
-                        this.SelectStateBrush = SelectStateBrushType.diagonalcross;
+                        this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
                         ShowContextMenue((Point)e.Location);
                     }

@@ -312,7 +312,7 @@ namespace ESTW
 
                 Rectangle rect = new Rectangle(-10, -13, 20, 26);
 
-                if (SelectStateBrush == SelectStateBrushType.Hatched && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         g.FillRectangle(brush, rect);
                 else

@@ -191,7 +191,7 @@ namespace ESTW
 
         // der Hintergrund ist schwarz, bei angezeigter Auswahl mit BlockColor wird er weiß gezeichnet.
         EstwColor ecHintergrundRechteck = EstwColor.BlackColor;
-        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.BlockColor)
+        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
         {
           ecHintergrundRechteck = EstwColor.WhiteColor;
         }

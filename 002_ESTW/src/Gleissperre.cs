@@ -273,7 +273,7 @@ namespace ESTW
 
                     // Hatching is only used while a real selection is shown. A Merker containing
                     // OB without a selection falls through to the gray solid fill below.
-                    if ((SelectStateBrush == SelectStateBrushType.SCHRAFFUR) && (this.ShowSelectState))
+                    if ((SelectStateBrush == SelectStateBrushType.Hatch) && (this.ShowSelectState))
                     {
                         using (HatchBrush ha = new HatchBrush(HatchStyle.Percent50,
                             this.SelectStateColor, this.BackColor))
@@ -579,7 +579,7 @@ namespace ESTW
                 using (GraphicsPath p1 = new GraphicsPath())
                 {
                     p1.AddPolygon(points);
-                    if ((SelectStateBrush == SelectStateBrushType.SCHRAFFUR) && (this.ShowSelectState))
+                    if ((SelectStateBrush == SelectStateBrushType.Hatch) && (this.ShowSelectState))
                     {
                         using (HatchBrush ha = new HatchBrush(HatchStyle.Percent50,
                             this.SelectStateColor, this.BackColor))
@@ -822,7 +822,7 @@ namespace ESTW
                 m_PaintObjectGsVorSchenkelGerade.BackColor = this.BackColor;
                 m_PaintObjectGsVorSchenkelGerade.SelectStateColor = this.SelectStateColor;
 
-                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                 {
                     m_PaintObjectGsVorSchenkelGerade.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -859,7 +859,7 @@ namespace ESTW
                 m_PaintObjectGsVorspitze.BackColor = this.BackColor;
                 m_PaintObjectGsVorspitze.SelectStateColor = this.SelectStateColor;
 
-                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                 {
                     m_PaintObjectGsVorspitze.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -1072,12 +1072,12 @@ namespace ESTW
                                     // The derail-side indicator is drawn in position GS_aufgelegt.
                                     // A full-area selection draws it as well, so the whole symbol
                                     // shows in black.
-                                    if ((Switchposition == Weichenlage.GS_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.GS_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (Weichenueberwachung)
                                         {
                                             //überwacht (nur bei Besetzung blinken)
-                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 g.DrawLine(pa, hp3, hp2);
                                             }
@@ -1100,7 +1100,7 @@ namespace ESTW
                                             //nicht überwacht, Ausleuchtung blinkend
                                             if (m_bBlinkState)
                                             {
-                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                                 {
                                                     g.DrawLine(pa, hp3, hp2);
                                                 }
@@ -1124,12 +1124,12 @@ namespace ESTW
                                     // This is the straight-leg indicator for
                                     // GS_aufgelegt_aufgelegt. It follows the same monitoring and
                                     // blinking rules as above.
-                                    if ((Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (Weichenueberwachung)
                                         {
                                             //überwacht (nur bei Besetzung blinken)
-                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 g.DrawLine(ps2, hp8, hp6);
                                             }
@@ -1144,7 +1144,7 @@ namespace ESTW
                                             //nicht überwacht, Ausleuchtung blinkend
                                             if (m_bBlinkState)
                                             {
-                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                                 {
                                                     g.DrawLine(ps2, hp8, hp6);
                                                 }
@@ -1160,7 +1160,7 @@ namespace ESTW
                                     // In position aufgelegt both indicators blink together,
                                     // whatever the monitoring state, because neither end position
                                     // applies.
-                                    if ((Switchposition == Weichenlage.aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (m_bBlinkState)
                                         {
@@ -1252,7 +1252,7 @@ namespace ESTW
                                         using (GraphicsPath p1 = new GraphicsPath())
                                         {
                                             EstwColor tc = EstwColor.WhiteColor;
-                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                             {
                                                 tc = EstwColor.BlackColor;
                                             }
@@ -1299,7 +1299,7 @@ namespace ESTW
                                         using (GraphicsPath p1 = new GraphicsPath())
                                         {
                                             EstwColor tc = EstwColor.WhiteColor;
-                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                             {
                                                 tc = EstwColor.BlackColor;
                                             }
@@ -1642,7 +1642,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetVerschlussmelderFarbe()
         {
-                if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByArrangeRailway && !this.UsedByCompleteRailway)
+                if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByArrangeRailway && !this.UsedByCompleteRailway)
                 {
                     return EstwColor.BlackColor;
                 }
@@ -1684,7 +1684,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetGeraderStellungsmelderFarbe()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -1729,7 +1729,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetAuswurfStellungsmelderFarbe()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -2177,7 +2177,7 @@ namespace ESTW
         [Category("ESTWDesigner"), DisplayName("Selektion Füllmuster")]
         [Description("SelectState Brush (default = Hatch) für den ESTW SelectState")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SelectStateBrushType.SCHRAFFUR)]
+        [DefaultValue(SelectStateBrushType.Hatch)]
         [ESTWBrowsableAttribute(true)]
         [Browsable(true)]
         public override SelectStateBrushType SelectStateBrush
@@ -2799,7 +2799,7 @@ namespace ESTW
                                 // A right click forces hatched selection, so that the symbol stays
                                 // visible under the menu. Closing the menu or choosing an item
                                 // clears the selection again.
-                                this.SelectStateBrush = SelectStateBrushType.SCHRAFFUR;
+                                this.SelectStateBrush = SelectStateBrushType.Hatch;
                                 this.ShowSelectState = true;
                                 this.ShowContextMenue(e.Location);
                             }
@@ -2815,7 +2815,7 @@ namespace ESTW
                         {
                             if (button == MouseButtons.Right)
                             {
-                                this.SelectStateBrush = SelectStateBrushType.SCHRAFFUR;
+                                this.SelectStateBrush = SelectStateBrushType.Hatch;
                                 this.ShowSelectState = true;
                                 this.ShowContextMenue(e.Location);
                             }

@@ -537,7 +537,7 @@ namespace ESTW
 					sp.AddPolygon(pts2);
 					// Hatch is used only when the element is really selected. When only an OB
 					// marker is set, the gray solid fill below is used whatever brush is chosen.
-					if ( SelectStateBrush == SelectStateBrushType.hatch && ShowSelectState )
+					if ( SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState )
 					{
 						using (HatchBrush hb = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 						{
@@ -627,7 +627,7 @@ namespace ESTW
 				EstwColor strangFarbe;
 				// A solid selection that is not part of a route paints the track black, so it
 				// stays visible against the solid selection colour.
-				if ( ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor && !UsedByCompleteRailway && !UsedByArrangeRailway )
+				if ( ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway )
 				{
 					strangFarbe = EstwColor.BlackColor;
 				}
@@ -672,7 +672,7 @@ namespace ESTW
 				m_PaintObjectGsVorspitze.SelectStateColor = SelectStateColor;
 				
 				EstwColor strangFarbe;
-				if ( ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor && !UsedByCompleteRailway && !UsedByArrangeRailway )
+				if ( ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway )
 				{
 					strangFarbe = EstwColor.BlackColor;
 				}
@@ -955,7 +955,7 @@ namespace ESTW
                                     // The triangle at the centre is white, and black on a solid
                                     // selection so it stands out against the selection colour.
                                     EstwColor color2 = EstwColor.WhiteColor;
-                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor)
+                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                     {
                                         color2 = EstwColor.BlackColor;
                                     }
@@ -1014,7 +1014,7 @@ namespace ESTW
                                 using (GraphicsPath gp = new GraphicsPath())
                                 {
                                     EstwColor color2 = EstwColor.WhiteColor;
-                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor)
+                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                     {
                                         color2 = EstwColor.BlackColor;
                                     }
@@ -1065,7 +1065,7 @@ namespace ESTW
                                 using (GraphicsPath gp = new GraphicsPath())
                                 {
                                     EstwColor color2 = EstwColor.WhiteColor;
-                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor)
+                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                     {
                                         color2 = EstwColor.BlackColor;
                                     }
@@ -1116,7 +1116,7 @@ namespace ESTW
                                 using (GraphicsPath gp = new GraphicsPath())
                                 {
                                     EstwColor color2 = EstwColor.WhiteColor;
-                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.solidColor)
+                                    if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                     {
                                         color2 = EstwColor.BlackColor;
                                     }
@@ -1726,7 +1726,7 @@ namespace ESTW
 		/// </summary>
 		[
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-		DefaultValue(SelectStateBrushType.hatch),
+		DefaultValue(SelectStateBrushType.Hatch),
 		Category ( "ESTWDesigner" ),
 		Description ( "SelectState Brush (default = Hatch) für den ESTW SelectState"),
 		DisplayName("Selektion Füllmuster"),
@@ -2445,7 +2445,7 @@ namespace ESTW
 					{
 						// The hatch brush is set before the selection is switched on, so the first
 						// paint of the selection is already hatched.
-						SelectStateBrush = SelectStateBrushType.hatch;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue ( e.Location );
 					}
@@ -2462,7 +2462,7 @@ namespace ESTW
 				{
 					if (mouseButton == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.hatch;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue ( e.Location );
 					}

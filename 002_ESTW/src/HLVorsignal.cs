@@ -199,7 +199,7 @@ namespace ESTW
                 // The selection field spans the text area and the symbol in local units, and is
                 // drawn under the other layers.
                 Rectangle rect = new Rectangle(-15, 8, 99, 21);
-                if ((SelectStateBrush == SelectStateBrushType.Hatched) && (ShowSelectState == true))
+                if ((SelectStateBrush == SelectStateBrushType.Hatch) && (ShowSelectState == true))
                     using (HatchBrush hatchBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         g.FillRectangle(hatchBrush, rect);
                 else

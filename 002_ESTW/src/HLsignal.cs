@@ -353,7 +353,7 @@ namespace ESTW
         Rectangle rectBackground = new Rectangle(-15, 8, 99, 21);
 
         /* paint select state rect */
-        if (SelectStateBrush == SelectStateBrushType.Hatched && ShowSelectState)
+        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
         {
           // Percent50 mixes SelectStateColor with BackColor, so the symbol under the selection
           // stays visible.

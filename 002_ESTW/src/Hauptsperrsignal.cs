@@ -290,7 +290,7 @@ namespace ESTW
                 // This fixed rectangle equals m_selectStateSize (99 × 21) from the constructor.
                 // The two must be changed together.
                 Rectangle rect = new Rectangle(-15, 8, 99, 21);
-                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.SolidHatchBrush &&
+                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Hatch &&
                     this.ShowSelectState)
                 {
                     using (HatchBrush bgroundHaBrush = new HatchBrush(HatchStyle.Percent50, this.SelectStateColor, this.BackColor))
@@ -481,10 +481,10 @@ namespace ESTW
                         }
                     }
                 }
-                // Under a hatched selection brush the background is light, so the substitute
+                // Under a solid selection brush the background is the selection colour, so the substitute
                 // triangle is drawn black instead of white.
                 ClientServerInterfaces.ESTWStellwerk.EstwColor signalSignColor2 = ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                     this.ShowSelectState)
                 {
                     signalSignColor2 = ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -751,7 +751,7 @@ namespace ESTW
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -772,7 +772,7 @@ namespace ESTW
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -797,14 +797,14 @@ namespace ESTW
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -821,14 +821,14 @@ namespace ESTW
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1034,7 +1034,7 @@ namespace ESTW
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
             else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2)
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-            else if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+            else if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                 this.ShowSelectState)
             {
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1062,7 +1062,7 @@ namespace ESTW
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                             this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1085,7 +1085,7 @@ namespace ESTW
                         case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
-                            if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                            if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;

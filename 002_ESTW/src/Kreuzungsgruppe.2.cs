@@ -302,7 +302,7 @@ namespace ESTW
 
                 // Solid selection paints the leg black. This applies only while the element is not
                 // part of a route; a route keeps its own strand colour.
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel1.StrangFarbe = EstwColor.BlackColor;
@@ -377,7 +377,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel2.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel2.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel2.StrangFarbe = EstwColor.BlackColor;
@@ -441,7 +441,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel3.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel3.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel3.StrangFarbe = EstwColor.BlackColor;
@@ -506,7 +506,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel4.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel4.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel4.StrangFarbe = EstwColor.BlackColor;
@@ -593,7 +593,7 @@ namespace ESTW
                         myPath.AddPolygon(Pathpts1);
                         // The hatched fill alternates the selection colour with the background
                         // colour, so the symbol stays visible through it.
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {
@@ -622,7 +622,7 @@ namespace ESTW
                     using (GraphicsPath myPath = new GraphicsPath())
                     {
                         myPath.AddPolygon(Pathpts2);
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {

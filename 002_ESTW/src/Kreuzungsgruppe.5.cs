@@ -23,7 +23,7 @@ namespace ESTW
             // The checks run in priority order and the first match wins. A filled selection
             // overrides everything, then missing track clearance, then occupancy, then locking and
             // flank protection.
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.FilledState)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -1122,7 +1122,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("SelectState Brush (default = Hatch) für den ESTW SelectState")]
         [DisplayName("Selektion Füllmuster")]
-        [DefaultValue(SelectStateBrushType.HatchState)]
+        [DefaultValue(SelectStateBrushType.Hatch)]
         public override SelectStateBrushType SelectStateBrush
         {
             get

@@ -762,7 +762,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   // ShowSelectState also marks every existing leg paint object as selected.
                   ShowSelectState = true;
                   
@@ -784,7 +784,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   ShowSelectState = true;
 
                   // im Kontextmenu kann der Befehl für die Weiche dargestellt werden
@@ -822,7 +822,7 @@ namespace ESTW
 
                      if (button == MouseButtons.Right)
                      {
-                        SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
 
                         ShowContextMenue(e.Location, strRightSchaltbefehl);

@@ -507,9 +507,9 @@ namespace ESTW
 				using (GraphicsPath pathA = new GraphicsPath())
 				{
 					pathA.AddPolygon(ptsAB_A);
-					// A hatched fill appears only for the Gray brush type when the element is
+					// A hatched fill appears only for the Hatch brush type when the element is
 					// actually selected.
-					if (SelectStateBrush == SelectStateBrushType.Gray && ShowSelectState)
+					if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
 					{
 						using (Brush brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 						{
@@ -537,7 +537,7 @@ namespace ESTW
 				using (GraphicsPath pathB = new GraphicsPath())
 				{
 					pathB.AddPolygon(ptsCD_B);
-					if (SelectStateBrush == SelectStateBrushType.Gray && ShowSelectState)
+					if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
 					{
 						using (Brush brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 						{

@@ -481,7 +481,7 @@ namespace ESTW {
 					graphicsPath.AddPolygon(ptsSelection1);
 					// The dashed pattern is only used while the switch is selected. A marker-only
 					// state is always drawn solid gray, whatever brush type is set.
-					if (SelectStateBrush == SelectStateBrushType.Dashed &&
+					if (SelectStateBrush == SelectStateBrushType.Hatch &&
 						ShowSelectState) {
 						using (var lhbrs = new HatchBrush(
 							   HatchStyle.Percent50, SelectStateColor, BackColor)) {
@@ -502,7 +502,7 @@ namespace ESTW {
 				// The second selection area uses the same brush rules as the first.
 				using (var graphicsPath = new GraphicsPath()) {
 					graphicsPath.AddPolygon(ptsSelection2);
-					if (SelectStateBrush == SelectStateBrushType.Dashed &&
+					if (SelectStateBrush == SelectStateBrushType.Hatch &&
 						ShowSelectState) {
 						using (var lhbrs = new HatchBrush(
 							   HatchStyle.Percent50, SelectStateColor, BackColor)) {

@@ -556,7 +556,7 @@ namespace ESTW
                     // right are ignored.
                     if (mouseEventButtons == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Brush2;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
                         this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
@@ -573,7 +573,7 @@ namespace ESTW
                 {
                     if (mouseEventButtons == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Brush2;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
                         this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
@@ -600,7 +600,7 @@ namespace ESTW
                             string strContextMenueInputline = m_strSchenkelStellbefehl;
                             if (mouseEventButtons == MouseButtons.Right)
                             {
-                                SelectStateBrush = SelectStateBrushType.Brush2;
+                                SelectStateBrush = SelectStateBrushType.Hatch;
                                 ShowSelectState = true;
                                 this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
                             }

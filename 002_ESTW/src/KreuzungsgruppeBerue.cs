@@ -341,7 +341,7 @@ namespace ESTW {
 
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsAB_A);
-                    if (SelectStateBrush == SelectStateBrushType.HatchPercent50 && ShowSelectState) {
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
                         using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
                             g.FillPath(brush, path1);
                         }
@@ -363,7 +363,7 @@ namespace ESTW {
                 // the first with the same brush.
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsCD_B);
-                    if (SelectStateBrush == SelectStateBrushType.HatchPercent50 && ShowSelectState) {
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
                         using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
                             g.FillPath(brush, path1);
                         }

@@ -319,7 +319,7 @@ namespace ESTW
                 var rect = new Rectangle(-15, 8, 103, 21);
                 // With the hatch style, the selection colour alternates with BackColor in a 50 %
                 // pattern. Any other brush type fills solid.
-                if (SelectStateBrush == SelectStateBrushType.HatchStyle && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     using (var hatchBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
                         g.FillRectangle(hatchBrush, rect);
@@ -638,7 +638,7 @@ namespace ESTW
                     // Yellow whenever the blinking substitute state is involved, which takes
                     // precedence over black.
                     var middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.WhiteColor;
-                    if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                     {
                         middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.BlackColor;
                     }
@@ -735,11 +735,11 @@ namespace ESTW
                         return ESTWStellwerk.EstwColor.RedColor;
                     case ESTWStellwerk.SignalSign.SIG11:
                         // On a solid selection fill, white would vanish, so black is used instead.
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -762,11 +762,11 @@ namespace ESTW
                     case ESTWStellwerk.SignalSign.SIG12_Schutzhalt:
                         return ESTWStellwerk.EstwColor.RedColor;
                     case ESTWStellwerk.SignalSign.SIG11:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -963,7 +963,7 @@ namespace ESTW
                     case ESTWStellwerk.SignalSign.SIG16:
                         // Black instead of white on a solid selection fill, as with the lock
                         // light.
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -982,7 +982,7 @@ namespace ESTW
                     case ESTWStellwerk.SignalSign.SK:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
                     case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:

@@ -646,7 +646,7 @@ namespace ESTW {
 								// Bei links- und Rechtsklick die entsprechenden Menues anzeigen!
 
 								if( buttonType == MouseButtons.Right ) {
-									po.UiBase.SelectStateBrush = SelectStateBrushType.NetraModeSelectStateBrush;
+									po.UiBase.SelectStateBrush = SelectStateBrushType.Hatch;
 
 									if( po.UiBase is WeichenGruppe ) {
 										po.UiBase.ShowSelectState = true;
@@ -1079,7 +1079,7 @@ namespace ESTW {
 			/// </summary>
 			private bool m_bSelection;
 
-			private SelectStateBrushType m_SelectStateBrush = SelectStateBrushType.NetraModeSelectStateBrush;
+			private SelectStateBrushType m_SelectStateBrush = SelectStateBrushType.Hatch;
 
 			private bool m_bRoadProtection;
 
@@ -1320,11 +1320,11 @@ namespace ESTW {
 									e.Graphics.FillPath( bgBrush, path );
 								}
 
-								// A selection in NetraMode gets a 50 percent hatch. Any other
+								// A selection with the Hatch brush gets a 50 percent hatch. Any other
 								// selection gets a solid fill. Overhead line off without a
 								// selection gets solid grey.
 								if( Selection || OberleitungOff ) {
-									if( SelectStateBrush == SelectStateBrushType.NetraModeSelectStateBrush && Selection ) {
+									if( SelectStateBrush == SelectStateBrushType.Hatch && Selection ) {
 										using( HatchBrush brushSelection = new HatchBrush( HatchStyle.Percent50, SelectStateColor, BackColor ) ) {
 											e.Graphics.FillPath( brushSelection, path );
 										}
@@ -1404,9 +1404,9 @@ namespace ESTW {
 								}
 
 								// The GfM symbol is skipped while the object is selected with the
-								// ArgbAlpha brush. The symbol uses the last two path points, so
+								// Solid brush. The symbol uses the last two path points, so
 								// the path needs at least two.
-								if( ShowGfmSymbol && SupportGfm && (!Selection || SelectStateBrush != SelectStateBrushType.ArgbAlphaSelectStateBrush) ) {
+								if( ShowGfmSymbol && SupportGfm && (!Selection || SelectStateBrush != SelectStateBrushType.Solid) ) {
 									using( GraphicsPath path = new GraphicsPath() ) {
 										PointF[] path1 = (PointF[])GetPath( offset );
 										bool bIsHorizontal;
@@ -1538,7 +1538,7 @@ namespace ESTW {
 								}
 
 
-								if( ShowGfmSymbol && SupportGfm && (!Selection || SelectStateBrush != SelectStateBrushType.ArgbAlphaSelectStateBrush) ) {
+								if( ShowGfmSymbol && SupportGfm && (!Selection || SelectStateBrush != SelectStateBrushType.Solid) ) {
 									using( GraphicsPath path = new GraphicsPath() ) {
 										bool bIsHorizontal;
 

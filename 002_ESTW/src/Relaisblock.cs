@@ -623,7 +623,7 @@ namespace ESTW
 				// local coordinates used for drawing.
 				Rectangle rect = new Rectangle(-32, -22, 52, 44);
 
-				if (SelectStateBrush == ESTWStellwerk.SelectStateBrushType.HATCH && ShowSelectState == true)
+				if (SelectStateBrush == ESTWStellwerk.SelectStateBrushType.Hatch && ShowSelectState == true)
 				{
 					using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 					{
@@ -660,7 +660,7 @@ namespace ESTW
 				// black.
 				ESTWStellwerk.EstwColor eraseColor = ESTWStellwerk.EstwColor.BlackColor;
 
-				if (this.ShowSelectState && this.SelectStateBrush == ESTWStellwerk.SelectStateBrushType.PLAIN_COLOR)
+				if (this.ShowSelectState && this.SelectStateBrush == ESTWStellwerk.SelectStateBrushType.Solid)
 				{
 					eraseColor = ESTWStellwerk.EstwColor.WhiteColor;
 				}

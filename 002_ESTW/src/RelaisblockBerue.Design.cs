@@ -529,7 +529,7 @@ namespace ESTW
                 // The selection fill covers x from -20 to 40 and y from -13 to 13 in symbol
                 // coordinates. This is a little larger than the symbol box of -16..37 by -10..10.
                 Rectangle r = new Rectangle(-20, -13, 60, 26);
-                if (SelectStateBrush == SelectStateBrushType.SelectStateBrush_HatchPattern && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
                     using (HatchBrush hbr = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {

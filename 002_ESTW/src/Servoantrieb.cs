@@ -406,7 +406,7 @@ namespace ESTW
           graphicsPath.AddPolygon(overlayPoints);
           // The chequered selection look mixes the selection colour with the background. The solid
           // look is used for any other brush type.
-          if (SelectStateBrush == SelectStateBrushType.Karomuster && ShowSelectState)
+          if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
           {
             using (HatchBrush selecter = new(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
             {
@@ -781,7 +781,7 @@ namespace ESTW
         {
           if (mousebutton == MouseButtons.Right)
           {
-            SelectStateBrush = SelectStateBrushType.Karomuster;
+            SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
             ShowContextMenue((Point)e.Location);
           }
@@ -794,7 +794,7 @@ namespace ESTW
         {
           if (mousebutton == MouseButtons.Right)
           {
-            SelectStateBrush = SelectStateBrushType.Karomuster;
+            SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
             ShowContextMenue((Point)e.Location);
           }
@@ -1088,7 +1088,7 @@ namespace ESTW
     /// </summary>
     private EstwColor GetVerschlussmelderFarbe()
     {
-      if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Einfarbig && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+      if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
       {
         return EstwColor.BlackColor;
       }

@@ -472,7 +472,7 @@ namespace ESTW
 				default:
 					return EstwColor.OrangeColor;
 				}
-				if (this.SelectStateBrush == SelectStateBrushType.Filled && this.ShowSelectState)
+				if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
 				{
 					return EstwColor.BlackColor;
 				}
@@ -491,7 +491,7 @@ namespace ESTW
 				default:
 					return EstwColor.RedColor;
 				}
-				if (this.SelectStateBrush == SelectStateBrushType.Filled && this.ShowSelectState)
+				if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
 				{
 					return EstwColor.BlackColor;
 				}

@@ -467,7 +467,7 @@ namespace ESTW
                     // The hatched fill mixes the selection colour with BackColor. A solid
                     // selection fill uses the selection colour. Without selection, the grey Merker
                     // fill is used.
-                    if (SelectStateBrush == SelectStateBrushType.HatchBrush && ShowSelectState)
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     {
                         using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         {
@@ -510,7 +510,7 @@ namespace ESTW
                 // A solid selection fill is drawn in the selection colour. For a switch that is
                 // not part of a route, the extension tracks are then drawn black so that they stay
                 // visible on it.
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.SolidBrush && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorSchenkelLinks.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -556,7 +556,7 @@ namespace ESTW
                 m_PaintObjectWeichenVorSchenkelRechts.Selection = ShowSelectState;
                 m_PaintObjectWeichenVorSchenkelRechts.BackColor = BackColor;
                 m_PaintObjectWeichenVorSchenkelRechts.SelectStateColor = SelectStateColor;
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.SolidBrush && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorSchenkelRechts.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -599,7 +599,7 @@ namespace ESTW
                 m_PaintObjectWeichenVorspitze.Selection = ShowSelectState;
                 m_PaintObjectWeichenVorspitze.BackColor = BackColor;
                 m_PaintObjectWeichenVorspitze.SelectStateColor = SelectStateColor;
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.SolidBrush && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorspitze.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -1544,7 +1544,7 @@ namespace ESTW
             set { }
         }
 
-        [DefaultValue(SelectStateBrushType.HatchBrush), ESTWBrowsable(true), Browsable(true), Category("ESTWDesigner"), DisplayName("Selektion Füllmuster"), Description("SelectState Brush (default = Hatch) für den ESTW SelectState"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DefaultValue(SelectStateBrushType.Hatch), ESTWBrowsable(true), Browsable(true), Category("ESTWDesigner"), DisplayName("Selektion Füllmuster"), Description("SelectState Brush (default = Hatch) für den ESTW SelectState"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public override SelectStateBrushType SelectStateBrush
         {
             get
@@ -2080,7 +2080,7 @@ namespace ESTW
                     if (Button == MouseButtons.Right)
                     {
                         // Hit gefunden
-                        SelectStateBrush = SelectStateBrushType.HatchBrush;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }
@@ -2093,7 +2093,7 @@ namespace ESTW
                 {
                     if (Button == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.HatchBrush;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }

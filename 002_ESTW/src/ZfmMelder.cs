@@ -90,7 +90,7 @@ namespace ESTW
                 EstwColor farbeIntern = EstwColor.BlackColor;
                 // With an empty selection brush the inside turns white, so the dot stays visible
                 // against the selection frame.
-                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.SelectStateBrushTypeEmpty) farbeIntern = EstwColor.WhiteColor;
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid) farbeIntern = EstwColor.WhiteColor;
                 // kleines schwarzes Rechteck wird dauernd gezeichnet
                 // --> innen muss immer neu gezeichnet werden,
                 // ggf. wird invalidate im Kern nur ein Ausschnitt uebergeben

@@ -334,7 +334,7 @@ namespace ESTW
                     rectBackground = new Rectangle(-8, -11, 14, 23);
                 }
 
-                if (SelectStateBrush == SelectStateBrushType.HATCH && this.ShowSelectState == true)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState == true)
                 {
                     using (HatchBrush br2 = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
@@ -684,21 +684,21 @@ namespace ESTW
                     return EstwColor.RedColor;
                 case SignalSign.HP_2:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
                 case SignalSign.Sv_0:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
                 case SignalSign.Ms_1:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
                 case SignalSign.Ms_2:
                     return EstwColor.RedColor;
                 case SignalSign.Ms_3:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
                 case SignalSign.uSh_0:
                     return EstwColor.CompleteRailway;
@@ -790,7 +790,7 @@ namespace ESTW
                     return EstwColor.RedColor;
                 case SignalSign.Sv_0:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
                 case SignalSign.Ms_1:
                     return EstwColor.RedColor;

@@ -309,7 +309,7 @@ namespace ESTW
 
 				// With a hatched brush the selection colour alternates with the background colour;
 				// any other brush type fills solid.
-				if (SelectStateBrush == SelectStateBrushType.SELECT_STATE_BRUSH_HATCH && ShowSelectState)
+				if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
 				{
 					using (var brush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 					{
@@ -569,14 +569,14 @@ namespace ESTW
 				case SignalSign.Halt:
 					// With a solid selection fill the light colour would not be visible, so black
 					// is used while selection is shown.
-					if (SelectStateBrush == SelectStateBrushType.SELECT_STATE_BRUSH_SOLID && ShowSelectState)
+					if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
 					{
 						return EstwColor.BlackColor;
 					}
 					return EstwColor.WhiteColor;
 				// Fahrt oder Ra
 				case SignalSign.Fahrt_oder_Ra:
-					if (SelectStateBrush == SelectStateBrushType.SELECT_STATE_BRUSH_SOLID && ShowSelectState)
+					if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
 					{
 						return EstwColor.BlackColor;
 					}

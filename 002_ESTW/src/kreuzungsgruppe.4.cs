@@ -541,7 +541,7 @@ namespace ESTW
 		/// </summary>
 		EstwColor GetStellungsVerschlussMelder1Farbe()
 		{
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.before)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -593,7 +593,7 @@ namespace ESTW
 
 		EstwColor GetStellungsVerschlussMelder2Farbe()
 		{
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.before)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -639,7 +639,7 @@ namespace ESTW
 
 		EstwColor GetStellungsVerschlussMelder3Farbe()
 		{
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.before)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
