@@ -42,7 +42,7 @@ namespace ESTW
             this.m_symbolHitSize = new Size(28, 18);
             this.m_selectStateSize = new Size(88, 20);
 
-            this.m_Vorsignal = SignalSign.DrVr0;
+            this.m_Vorsignal = SignalSign.VR_0;
             this.m_menu = new ContextMenuStrip();
         }
         #endregion
@@ -557,11 +557,11 @@ namespace ESTW
             {
                 switch (vorsignalAmMast)
                 {
-                    case SignalSign.DrVr0:
+                    case SignalSign.VR_0:
                         return EstwColor.YellowColor;
-                    case SignalSign.CTCvr0:
+                    case SignalSign.VR_1:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.Vvor0:
+                    case SignalSign.VR_2:
                         return EstwColor.CompleteRailway;
                     default:
                         // For other aspects, black is used under a solid selection fill so the
@@ -577,11 +577,11 @@ namespace ESTW
             {
                 switch (vorsignalAmMast)
                 {
-                    case SignalSign.DrVr0:
+                    case SignalSign.VR_0:
                         return EstwColor.YellowColor;
-                    case SignalSign.CTCvr0:
+                    case SignalSign.VR_1:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.Vvor0:
+                    case SignalSign.VR_2:
                         return EstwColor.CompleteRailway;
                     default:
                         if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
@@ -607,11 +607,11 @@ namespace ESTW
         {
             switch (signalsign)
             {
-                case SignalSign.DrVr0:
+                case SignalSign.VR_0:
                     return EstwColor.YellowColor;
-                case SignalSign.CTCvr0:
+                case SignalSign.VR_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.Vvor0:
+                case SignalSign.VR_2:
                     return EstwColor.CompleteRailway;
                 default:
                     if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
@@ -653,7 +653,7 @@ namespace ESTW
         #region ESTW designer -------------------------------------------------------
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalSign.Error)]
+        [DefaultValue(SignalSign.VR_0)]
         [Category("ESTWDesigner")]
         [Description("Vorsignal Signalbegriff (default = VR_0)")]
         [DisplayName("Signalbegriff Vorsigignal")]

@@ -56,8 +56,8 @@ namespace ESTW
 
             base.m_selectStateSize = new Size(99, 21);
 
-            // The sign starts as R47, even though the designer's default attribute names undef.
-            m_Signalsign = SignalSign.R47;
+            // The sign starts as HL_10, even though the designer's default attribute names undef.
+            m_Signalsign = SignalSign.HL_10;
             
             m_menu = new ContextMenuStrip();
         }
@@ -462,18 +462,18 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Vr0, Vr1 and Vr2 draw the mast in the complete-railway colour. R47 and every other sign
+        /// HL_1, HL_4 and HL_7 draw the mast in the complete-railway colour. HL_10 and every other sign
         /// draw it yellow.
         /// </summary>
         private EstwColor GetMastColorFromSignalsign(SignalSign signalsign)
         {
             switch (signalsign)
             {
-                case SignalSign.Vr0:
-                case SignalSign.Vr1:
-                case SignalSign.Vr2:
+                case SignalSign.HL_1:
+                case SignalSign.HL_4:
+                case SignalSign.HL_7:
                     return EstwColor.CompleteRailway;
-                case SignalSign.R47:
+                case SignalSign.HL_10:
                     return EstwColor.YellowColor;
             }
             return EstwColor.YellowColor;
@@ -489,11 +489,11 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case SignalSign.Vr0:
-                    case SignalSign.Vr1:
-                    case SignalSign.Vr2:
+                    case SignalSign.HL_1:
+                    case SignalSign.HL_4:
+                    case SignalSign.HL_7:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.R47:
+                    case SignalSign.HL_10:
                         return EstwColor.YellowColor;
                     default:
                         return EstwColor.YellowColor;
@@ -503,11 +503,11 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case SignalSign.Vr0:
-                    case SignalSign.Vr1:
-                    case SignalSign.Vr2:
+                    case SignalSign.HL_1:
+                    case SignalSign.HL_4:
+                    case SignalSign.HL_7:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.R47:
+                    case SignalSign.HL_10:
                         return EstwColor.YellowColor;
                     default:
                         return EstwColor.YellowColor;

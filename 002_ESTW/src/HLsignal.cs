@@ -67,7 +67,7 @@ namespace ESTW
       /* set default select state size */
       m_selectStateSize = new Size(99, 21);
       /* set default signal aspect */
-      m_Signalsign = SignalSign.Hp1;
+      m_Signalsign = SignalSign.HL_13;
 
       /* create context menu strip */
       m_menu = new ContextMenuStrip();
@@ -428,10 +428,10 @@ namespace ESTW
         g.FillRectangle(brush, rectMast1);
         g.FillRectangle(brush, rectMast2);
         // The arm follows the blink state. It stays drawn without blinking under ZL with no fault
-        // on either signal part, and for Ra12. Under ZL the text blink handler toggles
+        // on either signal part, and for HL_13_ZS1. Under ZL the text blink handler toggles
         // m_bBlinkState, so without this exception the arm would blink with the text.
         if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.ZL
-          && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.Ra12)
+          && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.HL_13_ZS1)
         {
           g.FillRectangle(brush, rectMast3);
         }
@@ -462,13 +462,13 @@ namespace ESTW
         }
 
         /* paint sperrsignal symbol */
-        if (IsHauptsperrsignal == true && (Signalsign == SignalSign.Hp1 || Signalsign == SignalSign.Hp2))
+        if (IsHauptsperrsignal == true && (Signalsign == SignalSign.HL_13 || Signalsign == SignalSign.HL_13_RA12))
         {
           /* create brushes */
           using (SolidBrush sBrush = new SolidBrush(sperrsignalColor))
           {
-            // This branch only runs for Hp1 or Hp2, so this test is always true here.
-            if (Signalsign != SignalSign.Ra12)
+            // This branch only runs for HL_13 or HL_13_RA12, so this test is always true here.
+            if (Signalsign != SignalSign.HL_13_ZS1)
             {
               /* paint sperrsignal symbol */
               g.FillRectangle(sBrush, rectSperrsignal);
@@ -479,12 +479,12 @@ namespace ESTW
 
         /* get color */
         EstwColor color = EstwColor.WhiteColor;
-        // On a solid selection background, white would not stand out, so the Ra12 triangle is
+        // On a solid selection background, white would not stand out, so the HL_13_ZS1 triangle is
         // drawn in black instead.
         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState) color = EstwColor.BlackColor;
 
         /* draw triangle */
-        if (Signalsign == SignalSign.Ra12)
+        if (Signalsign == SignalSign.HL_13_ZS1)
         {
           using (GraphicsPath gp = new GraphicsPath())
           {
@@ -791,7 +791,7 @@ namespace ESTW
 
 
     /// <summary>
-    /// Returns the Sperrsignal colour. Hp2 is white, or black on a solid selection background.
+    /// Returns the Sperrsignal colour. HL_13_RA12 is white, or black on a solid selection background.
     /// Every other aspect is red. During any Sperrsignal fault the colour is transparent in the off
     /// phase.
     /// </summary>
@@ -801,9 +801,9 @@ namespace ESTW
       {
         switch (signalsign)
         {
-          case SignalSign.Hp1:
+          case SignalSign.HL_13:
             return EstwColor.RedColor;
-          case SignalSign.Hp2:
+          case SignalSign.HL_13_RA12:
             if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
               return EstwColor.BlackColor;
             else
@@ -818,9 +818,9 @@ namespace ESTW
         {
           switch (signalsign)
           {
-            case SignalSign.Hp1:
+            case SignalSign.HL_13:
               return EstwColor.RedColor;
-            case SignalSign.Hp2:
+            case SignalSign.HL_13_RA12:
               if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                 return EstwColor.BlackColor;
               else
@@ -983,32 +983,32 @@ namespace ESTW
     }
 
     /// <summary>
-    /// The aspects listed here draw the mast in CompleteRailway. Every other aspect, Hp2 and Ra12
+    /// The aspects listed here draw the mast in CompleteRailway. Every other aspect, HL_13_RA12 and HL_13_ZS1
     /// included, gives red.
     /// </summary>
     private EstwColor GetMastColorFromSignalsign(SignalSign signalsign)
     {
       switch (signalsign)
       {
-        case SignalSign.PersAufLaaDwSA:
-        case SignalSign.PersAufLaaSA:
-        case SignalSign.StrassBueFrAuf_SH_SA:
-        case SignalSign.BueFreiFuerAufbruch_SH_SA:
-        case SignalSign.BueFreiFuerBBauf_SH_SA:
-        case SignalSign.BueBSauf_SA:
-        case SignalSign.AufstossPersAufLaaSH_SA:
-        case SignalSign.AufstossPersAufLaa_DplSA:
-        case SignalSign.AufstossStrassBueEintrSH_SA:
-        case SignalSign.So3:
-        case SignalSign.AufstossPersAufLaa_ZsigSA:
-        case SignalSign.AufstossStrassBueEintrZs_SA:
-        case SignalSign.So16:
-        case SignalSign.So16Aufstoss:
-        case SignalSign.AufstossPersAufLaa_DplSH_SA:
+        case SignalSign.HL_1:
+        case SignalSign.HL_2:
+        case SignalSign.HL_3A:
+        case SignalSign.HL_3B:
+        case SignalSign.HL_4:
+        case SignalSign.HL_5:
+        case SignalSign.HL_6A:
+        case SignalSign.HL_6B:
+        case SignalSign.HL_7:
+        case SignalSign.HL_8:
+        case SignalSign.HL_9A:
+        case SignalSign.HL_9B:
+        case SignalSign.HL_11:
+        case SignalSign.HL_12A:
+        case SignalSign.HL_12B:
           return EstwColor.CompleteRailway;
-        case SignalSign.Hp2:
+        case SignalSign.HL_13_RA12:
           return EstwColor.RedColor;
-        case SignalSign.Ra12:
+        case SignalSign.HL_13_ZS1:
           return EstwColor.RedColor;
         default:
           return EstwColor.RedColor;
@@ -1025,25 +1025,25 @@ namespace ESTW
       {
         switch (signalsign)
         {
-          case SignalSign.PersAufLaaDwSA:
-          case SignalSign.PersAufLaaSA:
-          case SignalSign.StrassBueFrAuf_SH_SA:
-          case SignalSign.BueFreiFuerAufbruch_SH_SA:
-          case SignalSign.BueFreiFuerBBauf_SH_SA:
-          case SignalSign.BueBSauf_SA:
-          case SignalSign.AufstossPersAufLaaSH_SA:
-          case SignalSign.AufstossPersAufLaa_DplSA:
-          case SignalSign.AufstossStrassBueEintrSH_SA:
-          case SignalSign.So3:
-          case SignalSign.AufstossPersAufLaa_ZsigSA:
-          case SignalSign.AufstossStrassBueEintrZs_SA:
-          case SignalSign.So16:
-          case SignalSign.So16Aufstoss:
-          case SignalSign.AufstossPersAufLaa_DplSH_SA:
+          case SignalSign.HL_1:
+          case SignalSign.HL_2:
+          case SignalSign.HL_3A:
+          case SignalSign.HL_3B:
+          case SignalSign.HL_4:
+          case SignalSign.HL_5:
+          case SignalSign.HL_6A:
+          case SignalSign.HL_6B:
+          case SignalSign.HL_7:
+          case SignalSign.HL_8:
+          case SignalSign.HL_9A:
+          case SignalSign.HL_9B:
+          case SignalSign.HL_11:
+          case SignalSign.HL_12A:
+          case SignalSign.HL_12B:
             return EstwColor.CompleteRailway;
-          case SignalSign.Hp2:
+          case SignalSign.HL_13_RA12:
             return EstwColor.RedColor;
-          case SignalSign.Ra12:
+          case SignalSign.HL_13_ZS1:
             return EstwColor.RedColor;
           default:
             return EstwColor.RedColor;
@@ -1056,27 +1056,27 @@ namespace ESTW
           EstwColor returnColor;
           switch (signalsign)
           {
-            case SignalSign.PersAufLaaDwSA:
-            case SignalSign.PersAufLaaSA:
-            case SignalSign.StrassBueFrAuf_SH_SA:
-            case SignalSign.BueFreiFuerAufbruch_SH_SA:
-            case SignalSign.BueFreiFuerBBauf_SH_SA:
-            case SignalSign.BueBSauf_SA:
-            case SignalSign.AufstossPersAufLaaSH_SA:
-            case SignalSign.AufstossPersAufLaa_DplSA:
-            case SignalSign.AufstossStrassBueEintrSH_SA:
-            case SignalSign.So3:
-            case SignalSign.AufstossPersAufLaa_ZsigSA:
-            case SignalSign.AufstossStrassBueEintrZs_SA:
-            case SignalSign.So16:
-            case SignalSign.So16Aufstoss:
-            case SignalSign.AufstossPersAufLaa_DplSH_SA:
+            case SignalSign.HL_1:
+            case SignalSign.HL_2:
+            case SignalSign.HL_3A:
+            case SignalSign.HL_3B:
+            case SignalSign.HL_4:
+            case SignalSign.HL_5:
+            case SignalSign.HL_6A:
+            case SignalSign.HL_6B:
+            case SignalSign.HL_7:
+            case SignalSign.HL_8:
+            case SignalSign.HL_9A:
+            case SignalSign.HL_9B:
+            case SignalSign.HL_11:
+            case SignalSign.HL_12A:
+            case SignalSign.HL_12B:
               returnColor = EstwColor.CompleteRailway;
               break;
-            case SignalSign.Hp2:
+            case SignalSign.HL_13_RA12:
               returnColor = EstwColor.RedColor;
               break;
-            case SignalSign.Ra12:
+            case SignalSign.HL_13_ZS1:
               returnColor = EstwColor.RedColor;
               break;
             default:
@@ -1109,12 +1109,12 @@ namespace ESTW
 
       set
       {
-        // Setting Hp2 also marks the signal as a Hauptsperrsignal. No aspect resets that mark
+        // Setting HL_13_RA12 also marks the signal as a Hauptsperrsignal. No aspect resets that mark
         // here.
         if (m_Signalsign != value)
         {
           m_Signalsign = value;
-          if (m_Signalsign == SignalSign.Hp2)
+          if (m_Signalsign == SignalSign.HL_13_RA12)
           {
             IsHauptsperrsignal = true;
           }

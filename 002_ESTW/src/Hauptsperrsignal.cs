@@ -51,8 +51,8 @@ namespace ESTW
             m_symbolHitOffsetPoint = new Point(66, 9);
             m_symbolHitSize = new Size(16, 18);
             m_selectStateSize = new Size(99, 21);
-            // The start aspect is HP1 even though the property's DefaultValue attribute names AUS.
-            m_Signalsign = ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1;
+            // The start aspect is HP_0 even though the property's DefaultValue attribute names undef.
+            m_Signalsign = ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0;
             m_menu = new ContextMenuStrip();
         }
         #region General properties
@@ -353,15 +353,15 @@ namespace ESTW
             {
 
                 graphics.FillRectangle(blendeBrush, blende);
-                // A distant signal on the mast (VR_0, VR_1, VR_2, or VR_GLEIS together with
-                // HP8/HP9) uses the short main box and shifted light circle. The same test returns
+                // A distant signal on the mast (VR_0, VR_1, VR_2, or VR_Kennlicht together with
+                // HP_1/HP_2) uses the short main box and shifted light circle. The same test returns
                 // at several points below, and all of them must stay in step.
                 if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                 {
                     graphics.FillRectangle(blendeBrush, hpSignalop);
                 }
@@ -380,20 +380,20 @@ namespace ESTW
                      this.SperrsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)))
                 {
                     bRangierKasten = (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Vorsichtsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7) ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal;
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7;
                 }
                 if (bRangierKasten)
                 {
                     if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                     {
                     }
                     else
@@ -407,9 +407,9 @@ namespace ESTW
                     if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                     {
                         graphics.FillEllipse(signalBrush, textLd);
                     }
@@ -433,20 +433,20 @@ namespace ESTW
                 }
                 // The stop bar is drawn only for a main/blocking signal showing one of these three
                 // aspects.
-                if (this.IsHauptsperrsignal && (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger ||
-                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12 ||
-                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16))
+                if (this.IsHauptsperrsignal && (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00 ||
+                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1 ||
+                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1))
                 {
                     using (SolidBrush signalSperrBrush = new SolidBrush(signalSperrColor))
                     {
                         // A substitute or caution triangle covers the signal view, so the red
                         // field is left out while either is active. Only the bar is drawn then.
                         if (this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss &&
-                                this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 &&
+                                this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                                 this.Vorsichtsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7 &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal)
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7)
                         {
                             graphics.FillRectangle(signalSperrBrush, signalView);
                         }
@@ -456,9 +456,9 @@ namespace ESTW
                 if(this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                    this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                 {
                     // Vorsignalsymbol im Eck des Schirms
                     using (GraphicsPath eckGArrowPath = new GraphicsPath())
@@ -491,9 +491,9 @@ namespace ESTW
                 }
                 // Ersatzsignal weiß blinkend für erweitertes HP mit Fahrtbegriff
                 if (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 ||
-                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                    (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis) && this.m_bBlinkState == true ||
-                    (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis) && this.m_bBlinkState == true)
+                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                    (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend) && this.m_bBlinkState == true ||
+                    (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend) && this.m_bBlinkState == true)
                 {
                     using (GraphicsPath eckPath = new GraphicsPath())
                     {
@@ -513,7 +513,7 @@ namespace ESTW
                     }
                 }
                 else if (this.Vorsichtsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7 ||
-                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal)
+                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7)
                 {
                     using (GraphicsPath vorsigPath = new GraphicsPath())
                     {
@@ -750,7 +750,7 @@ namespace ESTW
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
@@ -771,7 +771,7 @@ namespace ESTW
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
@@ -794,16 +794,16 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
@@ -818,16 +818,16 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
@@ -991,8 +991,8 @@ namespace ESTW
         /// </summary>
         private ClientServerInterfaces.ESTWStellwerk.EstwColor GetMastColorFromSignalsign(ClientServerInterfaces.ESTWStellwerk.SignalSign signalsign)
         {
-            // Zs1Wdh decides the mast colour before the distant signal state is checked.
-            if (signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh)
+            // HP_Kennlicht decides the mast colour before the distant signal state is checked.
+            if (signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht)
             {
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
             }
@@ -1000,29 +1000,29 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     default:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                 }
             }
-            else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS)
+            else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht)
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     default:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
@@ -1055,13 +1055,13 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                         if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                             this.ShowSelectState)
                         {
@@ -1078,13 +1078,13 @@ namespace ESTW
                 {
                     switch (signalsign)
                     {
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                             if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                             {
@@ -1111,7 +1111,7 @@ namespace ESTW
         /// Signalbegriff (default = Signal_AUS).
         /// </value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.SignalSign.AUS)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.SignalSign.undef)]
         [Category("ESTWDesigner")]
         [System.ComponentModel.Description("Signalbegriff (default = SignalSign.undef)")]
         [DisplayName("Signalbegriff Hauptsignal")]
@@ -1125,19 +1125,19 @@ namespace ESTW
                 if (this.m_Signalsign != value)
                 {
                     this.m_Signalsign = value;
-                    // Setting HP12 also marks the signal as a main/blocking signal. Clearing HP12
+                    // Setting HP_0_SH1 also marks the signal as a main/blocking signal. Clearing HP_0_SH1
                     // does not reset that mark.
-                    if (m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12)
+                    if (m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1)
                     {
                         this.IsHauptsperrsignal = true;
                     }
                     // Aspects that show stop or substitute/caution switch off the distant signal
                     // on the mast.
-                    if (this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12 ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1)
+                    if (this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0)
                     {
                         this.VorsignalAmMast = ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_AUS;
                     }
@@ -1149,8 +1149,8 @@ namespace ESTW
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1163,8 +1163,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1419,8 +1419,8 @@ namespace ESTW
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis || 
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend || 
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1433,8 +1433,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1602,8 +1602,8 @@ namespace ESTW
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
                         this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1616,8 +1616,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {

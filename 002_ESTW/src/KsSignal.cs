@@ -553,17 +553,17 @@ namespace ESTW
                     // aspects listed here. With a main signal fault on a plain main signal they
                     // follow the blink phase. On a main-lock signal the listed aspects are drawn
                     // steadily.
-                    if (Signalsign == ESTWStellwerk.SignalSign.HP_0 || Signalsign == ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal || Signalsign == ESTWStellwerk.SignalSign.SIG13 || Signalsign == ESTWStellwerk.SignalSign.SIG16 || Signalsign == ESTWStellwerk.SignalSign.SIG15_SigStell || Signalsign == ESTWStellwerk.SignalSign.Gegengleisfahrt)
-                        if (m_bBlinkState || (!IsHauptsperrsignal && m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG16) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG15_SigStell) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.Gegengleisfahrt) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG13))
+                    if (Signalsign == ESTWStellwerk.SignalSign.HP_0 || Signalsign == ESTWStellwerk.SignalSign.KS_1 || Signalsign == ESTWStellwerk.SignalSign.KS_2 || Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht || Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend || Signalsign == ESTWStellwerk.SignalSign.ZS_6)
+                        if (m_bBlinkState || (!IsHauptsperrsignal && m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.ZS_6) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_2))
                         {
-                            // They are suppressed while a substitute or caution signal, SIG17 or
-                            // SIG16_SigStell is shown, because those symbols are drawn in the same
+                            // They are suppressed while a substitute or caution signal, HP_0_ZS_1 or
+                            // HP_0_ZS_7 is shown, because those symbols are drawn in the same
                             // place further down.
-                            if (!(Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AN || Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AN || Signalsign == ESTWStellwerk.SignalSign.SIG17 || Signalsign == ESTWStellwerk.SignalSign.SIG16_SigStell ||
-                                  Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            if (!(Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1 || Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7 || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_1 || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_7 ||
+                                  Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                             {
                                 g.SmoothingMode = SmoothingMode.None;
                                 g.FillEllipse(brush, middleBlinkerLightRect);
@@ -601,10 +601,10 @@ namespace ESTW
                     if (ArrangeRailwayHitSize == ESTW.Size.Empty) m_arrangeRailwayHitSize = new Size(SymbolHitOffsetPoint.X - mastBottomRect.X, SymbolHitSize.Height);
                 }
 
-                // The right light shows the lock colour only for SIG11, or for SIG12_Schutzhalt
+                // The right light shows the lock colour only for HP_0_SH1, or for HP_00
                 // and HP_0 on a main-lock signal. It is only drawn while neither a caution nor a
                 // substitute signal is lit, since the caution triangle uses the same place.
-                if ((Signalsign == ESTWStellwerk.SignalSign.SIG11) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG12_Schutzhalt) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_0))
+                if ((Signalsign == ESTWStellwerk.SignalSign.HP_0_SH1) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_00) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_0))
                     if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AUS) && (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AUS))
                         using (var brush = new SolidBrush(verschlussColor))
                         {
@@ -630,7 +630,7 @@ namespace ESTW
 
                 // A substitute signal, whether on or blinking, takes precedence over the caution
                 // signal in the else branch below. Only one of the two symbols is ever drawn.
-                if (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AN || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Signalsign == ESTWStellwerk.SignalSign.SIG17 || Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                if (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1 || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_1 || Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                 {
                     // Ersatzsignal ------------- ZS1_AN
                     var leftBlinkerLightRect2 = new Rectangle(52, 10, 16, 16);
@@ -642,14 +642,14 @@ namespace ESTW
                     {
                         middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.BlackColor;
                     }
-                    if ((Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                    if ((Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                     {
                         middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.YellowColor;
                     }
 
                     using (var brushgreen = new SolidBrush(middleBlinkerLightSymbol))
                     {
-                        if (!((Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) && Signalsign != ESTWStellwerk.SignalSign.ZS_1_BLINKEND) || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        if (!((Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) && Signalsign != ESTWStellwerk.SignalSign.ZS_1_blinkend) || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             g.SmoothingMode = SmoothingMode.None;
                             g.FillEllipse(brushgreen, leftBlinkerLightRect2);
@@ -658,7 +658,7 @@ namespace ESTW
                     }
                 }
                 // Vorsichtsignal ------------- ZS7_AN
-                else if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AN) || (Signalsign == ESTWStellwerk.SignalSign.SIG16_SigStell))
+                else if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7) || (Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_7))
                 {
                     using (var graphicsPath = new GraphicsPath())
                     {
@@ -723,22 +723,22 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG12_Schutzhalt:
+                    case ESTWStellwerk.SignalSign.HP_00:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG11:
+                    case ESTWStellwerk.SignalSign.HP_0_SH1:
                         // On a solid selection fill, white would vanish, so black is used instead.
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
@@ -751,21 +751,21 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG12_Schutzhalt:
+                    case ESTWStellwerk.SignalSign.HP_00:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG11:
+                    case ESTWStellwerk.SignalSign.HP_0_SH1:
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
@@ -923,15 +923,15 @@ namespace ESTW
             {
                 case ESTWStellwerk.SignalSign.HP_0:
                     return ESTWStellwerk.EstwColor.RedColor;
-                case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                case ESTWStellwerk.SignalSign.KS_1:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                case ESTWStellwerk.SignalSign.ZS_6:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                case ESTWStellwerk.SignalSign.KS_1_blinkend:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.SIG13:
+                case ESTWStellwerk.SignalSign.KS_2:
                     return ESTWStellwerk.EstwColor.YellowColor;
-                case ESTWStellwerk.SignalSign.SIG16:
+                case ESTWStellwerk.SignalSign.HP_Kennlicht:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
                 default:
                     return ESTWStellwerk.EstwColor.RedColor;
@@ -941,7 +941,7 @@ namespace ESTW
 
         /// <summary>
         /// Colour of the middle and left lights. Without any fault the colour follows the aspect.
-        /// With a fault on either signal only HP_0, HP_0_REG_PZB, SK and SIG16 are distinguished in
+        /// With a fault on either signal only HP_0, KS_1, KS_1_blinkend and HP_Kennlicht are distinguished in
         /// the on phase, and everything is transparent in the off phase.
         /// </summary>
         private ESTWStellwerk.EstwColor GetSignalsignColorFromSignalsign(ESTWStellwerk.SignalSign signalsign)
@@ -952,15 +952,15 @@ namespace ESTW
                 {
                     case ESTWStellwerk.SignalSign.HP_0:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
                         // Black instead of white on a solid selection fill, as with the lock
                         // light.
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
@@ -977,11 +977,11 @@ namespace ESTW
                 {
                     case ESTWStellwerk.SignalSign.HP_0:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.HP_0_REG_PZB:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SK:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG16:
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
                         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
@@ -1021,8 +1021,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         // The field guards against adding the same handler twice, which would
                         // double the repaints per blink.
@@ -1036,8 +1036,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -1306,8 +1306,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -1319,8 +1319,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -1423,8 +1423,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -1436,8 +1436,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {

@@ -28,7 +28,7 @@ namespace ESTW
 			// A zero symbol hit size leaves this element with no separate symbol hit area. Clicks
 			// are tested only against the text area and the route area.
 			this.m_symbolHitSize = new Size(0, 0);
-			this.m_Signalsign = SignalSign.sonst;
+			this.m_Signalsign = SignalSign.RA_11;
 			this.m_selectStateSize = new Size(88, 22);
 			this.m_overlayColor = EstwColor.ArrangeRailway;
 			this.m_menu = new ContextMenuStrip();
@@ -463,11 +463,11 @@ namespace ESTW
 			{
                 switch (signalsign)
 				{
-				case SignalSign.sonst:
+				case SignalSign.RA_11:
 					return EstwColor.OrangeColor;
-				case SignalSign.WartesignalZsPf:
-				case SignalSign.WartesignalsignZsPfSchr:
-				case SignalSign.WartesignalsignZsRsSchr:
+				case SignalSign.RA_11_SH1:
+				case SignalSign.RA_12:
+				case SignalSign.VE_6:
 					break;
 				default:
 					return EstwColor.OrangeColor;
@@ -482,11 +482,11 @@ namespace ESTW
 			{
                 switch (signalsign)
 				{
-				case SignalSign.sonst:
+				case SignalSign.RA_11:
 					return EstwColor.OrangeColor;
-				case SignalSign.WartesignalZsPf:
-				case SignalSign.WartesignalsignZsPfSchr:
-				case SignalSign.WartesignalsignZsRsSchr:
+				case SignalSign.RA_11_SH1:
+				case SignalSign.RA_12:
+				case SignalSign.VE_6:
 					break;
 				default:
 					return EstwColor.RedColor;

@@ -676,61 +676,61 @@ namespace ESTW
         {
             switch (signalsign)
             {
-                case SignalSign.uHP_0:
+                case SignalSign.HP_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_1:
+                case SignalSign.KS_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_2:
+                case SignalSign.HP_0:
                     return EstwColor.RedColor;
                 case SignalSign.HP_2:
                     {
                         return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Sv_0:
+                case SignalSign.HP_Kennlicht:
                     {
                         return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_1:
+                case SignalSign.HP_0_SH1:
                     {
                         return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_2:
+                case SignalSign.HP_00:
                     return EstwColor.RedColor;
-                case SignalSign.Ms_3:
+                case SignalSign.HL_13_RA12:
                     {
                         return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.uSh_0:
+                case SignalSign.KS_1_blinkend:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_1:
+                case SignalSign.KS_1_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_2:
+                case SignalSign.KS_1_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_3:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_4:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_5:
+                case SignalSign.KS_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_6:
+                case SignalSign.KS_2_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_EinzelLangsam:
+                case SignalSign.KS_2_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_HalbeGeschwindigkeit:
+                case SignalSign.HL_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_MindestGeschwindigkeit:
+                case SignalSign.HL_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_EinzelLangsam:
+                case SignalSign.HL_3A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_HalbeGeschwindigkeit:
+                case SignalSign.HL_3B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_MindestGeschwindigkeit:
+                case SignalSign.HL_4:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsAbschnittGeraeumt:
+                case SignalSign.HL_5:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsGegenfahrt:
+                case SignalSign.HL_6A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS13:
+                case SignalSign.HL_6B:
                     return EstwColor.CompleteRailway;
             }
             return EstwColor.RedColor;
@@ -744,57 +744,57 @@ namespace ESTW
             switch (signalsign)
             {
 
-                case SignalSign.uHP_2:
+                case SignalSign.HP_0:
                     return EstwColor.RedColor;
-                case SignalSign.uHP_0:
+                case SignalSign.HP_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_1:
+                case SignalSign.KS_1:
                     return EstwColor.CompleteRailway;
                 case SignalSign.HP_2:
                     return EstwColor.RedColor;
-                case SignalSign.uSh_0:
+                case SignalSign.KS_1_blinkend:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_1:
+                case SignalSign.KS_1_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_2:
+                case SignalSign.KS_1_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_3:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_4:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_5:
+                case SignalSign.KS_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_6:
+                case SignalSign.KS_2_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_EinzelLangsam:
+                case SignalSign.KS_2_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_HalbeGeschwindigkeit:
+                case SignalSign.HL_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_MindestGeschwindigkeit:
+                case SignalSign.HL_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_EinzelLangsam:
+                case SignalSign.HL_3A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_HalbeGeschwindigkeit:
+                case SignalSign.HL_3B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_MindestGeschwindigkeit:
+                case SignalSign.HL_4:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsAbschnittGeraeumt:
+                case SignalSign.HL_5:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsGegenfahrt:
+                case SignalSign.HL_6A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS13:
+                case SignalSign.HL_6B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.Ms_2:
+                case SignalSign.HP_00:
                     return EstwColor.RedColor;
-                case SignalSign.Ms_3:
+                case SignalSign.HL_13_RA12:
                     return EstwColor.RedColor;
-                case SignalSign.Sv_0:
+                case SignalSign.HP_Kennlicht:
                     {
                         return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_1:
+                case SignalSign.HP_0_SH1:
                     return EstwColor.RedColor;
-                case SignalSign.AktuelleZielgeschwindigkeitEinerUebertragung:
+                case SignalSign.HL_13:
                     return EstwColor.RedColor;
             }
             return EstwColor.RedColor;

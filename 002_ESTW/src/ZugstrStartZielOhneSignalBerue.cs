@@ -566,7 +566,7 @@ namespace ESTW
 			switch (signalsign)
 			{
 				// Halt
-				case SignalSign.Halt:
+				case SignalSign.SH_0:
 					// With a solid selection fill the light colour would not be visible, so black
 					// is used while selection is shown.
 					if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
@@ -575,7 +575,7 @@ namespace ESTW
 					}
 					return EstwColor.WhiteColor;
 				// Fahrt oder Ra
-				case SignalSign.Fahrt_oder_Ra:
+				case SignalSign.SH_1:
 					if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
 					{
 						return EstwColor.BlackColor;
@@ -818,7 +818,7 @@ namespace ESTW
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[Browsable(true)]
-		[DefaultValue(SignalSign.None)]
+		[DefaultValue(SignalSign.undef)]
 		[Category("ESTWDesigner")]
 		[Description("Signalbegriff (default = SignalSign.undef)")]
 		[DisplayName("Signalbegriff")]
