@@ -68,7 +68,7 @@ namespace ESTW
         private bool m_bBlinkState = true;
         private Weichenlage m_Weichenlage = Weichenlage.GS_aufgelegt;
         private bool m_bWeichenueberwachung = true;
-        private MountDirection m_Mountdirection = MountDirection.Abzweig_links_oben;
+        private MountDirection m_Mountdirection = MountDirection.Mount_3linksoben;
         private bool m_bOccupyStatus = false;
         private bool m_bUsedByCompleteRailway = false;
         private bool m_bUsedByArrangeRailway = false;
@@ -108,7 +108,7 @@ namespace ESTW
             PointF pt7 = new PointF(0, 0);
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         pt2 = new PointF(-30f, -7f);
                         pt3 = new PointF(-30f, 7.5f);
@@ -116,7 +116,7 @@ namespace ESTW
                         pt7 = new PointF(30f, 7.5f);
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         pt2 = new PointF(30f, 7.5f);
                         pt3 = new PointF(30f, -7f);
@@ -124,7 +124,7 @@ namespace ESTW
                         pt7 = new PointF(-30f, -7f);
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         pt2 = new PointF(-30f, 7.5f);
                         pt3 = new PointF(-30f, -7f);
@@ -132,7 +132,7 @@ namespace ESTW
                         pt7 = new PointF(30f, -7f);
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         pt2 = new PointF(30f, -7f);
                         pt3 = new PointF(30f, 7.5f);
@@ -194,7 +194,7 @@ namespace ESTW
 
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
+                    case MountDirection.Mount_3linksoben:
                         {
                             pt0 = new PointF(-29f, -8.5f);
                             pt1 = new PointF(-29f, 8.5f);
@@ -208,7 +208,7 @@ namespace ESTW
                             pt11 = new PointF(5f, -8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_links_unten:
+                    case MountDirection.Mount_3linksunten:
                         {
                             pt0 = new PointF(29f, 8.5f);
                             pt1 = new PointF(29f, -8.5f);
@@ -222,7 +222,7 @@ namespace ESTW
                             pt11 = new PointF(-5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             pt0 = new PointF(-29f, 8.5f);
                             pt1 = new PointF(-29f, -8.5f);
@@ -236,7 +236,7 @@ namespace ESTW
                             pt11 = new PointF(5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_oben:
+                    case MountDirection.Mount_3rechtsoben:
                         {
                             pt0 = new PointF(29f, -8.5f);
                             pt1 = new PointF(29f, 8.5f);
@@ -507,7 +507,7 @@ namespace ESTW
 
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
+                    case MountDirection.Mount_3linksoben:
                         {
                             pt12 = new PointF(-30f, -8.5f);
                             pt13 = new PointF(-30f, 8.5f);
@@ -521,7 +521,7 @@ namespace ESTW
                             pt21 = new PointF(5f, -8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_links_unten:
+                    case MountDirection.Mount_3linksunten:
                         {
                             pt12 = new PointF(30f, 8.5f);
                             pt13 = new PointF(30f, -8.5f);
@@ -535,7 +535,7 @@ namespace ESTW
                             pt21 = new PointF(-5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             pt12 = new PointF(-30f, 8.5f);
                             pt13 = new PointF(-30f, -8.5f);
@@ -549,7 +549,7 @@ namespace ESTW
                             pt21 = new PointF(5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_oben:
+                    case MountDirection.Mount_3rechtsoben:
                         {
                             pt12 = new PointF(30f, -8.5f);
                             pt13 = new PointF(30f, 8.5f);
@@ -685,27 +685,27 @@ namespace ESTW
             // the label on the other side of the track.
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y + 6;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y + 6;
@@ -930,7 +930,7 @@ namespace ESTW
 
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         hp1 = new PointF(-17f, -26f);
                         hp2 = new PointF(-10f, -16f);
@@ -948,7 +948,7 @@ namespace ESTW
                         cr1 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         hp1 = new PointF(17f, 26f);
                         hp2 = new PointF(10f, 16f);
@@ -967,7 +967,7 @@ namespace ESTW
                         cr3 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         hp1 = new PointF(-17f, 26f);
                         hp2 = new PointF(-10f, 16f);
@@ -985,7 +985,7 @@ namespace ESTW
                         temp2 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         hp1 = new PointF(17f, -26f);
                         hp2 = new PointF(10f, -16f);
@@ -1083,7 +1083,7 @@ namespace ESTW
                                             }
                                             else
                                             {
-                                                if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                                                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                                                 {
                                                     g.DrawLine(pa, new PointF(hp3.X - 2, hp3.Y + 4), new PointF(hp2.X - 4, hp2.Y));
                                                     g.DrawLine(pa, new PointF(hp3.X + 2, hp3.Y - 4), new PointF(hp2.X + 4, hp2.Y));
@@ -1106,7 +1106,7 @@ namespace ESTW
                                                 }
                                                 else
                                                 {
-                                                    if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                                                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                                                     {
                                                         g.DrawLine(pa, new PointF(hp3.X - 2, hp3.Y + 4), new PointF(hp2.X - 4, hp2.Y));
                                                         g.DrawLine(pa, new PointF(hp3.X + 2, hp3.Y - 4), new PointF(hp2.X + 4, hp2.Y));
@@ -1427,27 +1427,27 @@ namespace ESTW
 
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y + 6;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y + 6;
@@ -1916,8 +1916,8 @@ namespace ESTW
             {
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3linksoben:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             return new PointF(30f, 0);
                         }
@@ -1952,8 +1952,8 @@ namespace ESTW
             {
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3linksoben:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             return new PointF(-29f, 0);
                         }
@@ -1975,7 +1975,7 @@ namespace ESTW
             // lower.
             get
             {
-                if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+                if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
                 {
                     return new Point(-27, -30);
                 }
@@ -1995,7 +1995,7 @@ namespace ESTW
 
         public override void ResetSelectStateOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 SelectStateOffsetPoint = new Point(-27, -30);
             }
@@ -2010,7 +2010,7 @@ namespace ESTW
         /// </summary>
         public override bool ShouldSerializeSelectStateOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 return (!SelectStateOffsetPoint.Equals(new Point(-27, -30)));
             }
@@ -2027,7 +2027,7 @@ namespace ESTW
         {
             get
             {
-                if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+                if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
                 {
                     return new Point(-27, -28);
                 }
@@ -2044,7 +2044,7 @@ namespace ESTW
 
         public override void ResetOverlayOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 OverlayOffsetPoint = new Point(-27, -28);
             }
@@ -2056,7 +2056,7 @@ namespace ESTW
 
         public override bool ShouldSerializeOverlayOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 return (!OverlayOffsetPoint.Equals(new Point(-27, -28)));
             }
@@ -2726,7 +2726,7 @@ namespace ESTW
         [Category("ESTWDesigner"), DisplayName("Weicheneinbaulage")]
         [Description("Weicheneinbaulage ändern (default = Abzweig(3) links oben)")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(MountDirection.Abzweig_links_oben)]
+        [DefaultValue(MountDirection.Mount_3linksoben)]
         [ESTWBrowsableAttribute(true)]
         [Browsable(true)]
         public MountDirection Mountdirection
@@ -2741,10 +2741,10 @@ namespace ESTW
                 {
                     // Only the four Abzweig values are stored. The text hit area is still cleared,
                     // so the next label paint records it again for the current mount direction.
-                    if ((value == MountDirection.Abzweig_rechts_oben) ||
-                    (value == MountDirection.Abzweig_links_unten) ||
-                    (value == MountDirection.Abzweig_rechts_unten) ||
-                    (value == MountDirection.Abzweig_links_oben))
+                    if ((value == MountDirection.Mount_3rechtsoben) ||
+                    (value == MountDirection.Mount_3linksunten) ||
+                    (value == MountDirection.Mount_3rechtsunten) ||
+                    (value == MountDirection.Mount_3linksoben))
                     {
                         m_Mountdirection = value;
                     }

@@ -50,10 +50,10 @@ namespace ESTW
         private Weichenlage m_Weichenlage = Weichenlage.GS_abgelegt;
         private bool m_bWeichenueberwachung = true;
         /// <summary>
-        /// Only the four orientations Abzweig, Kreuzung, KreuzungUnten and KreuzungOben are handled
+        /// Only the four orientations Mount_3linksoben, Mount_3rechtsunten, Mount_3linksunten and Mount_3rechtsoben are handled
         /// by the painting code; the Mountdirection setter rejects any other value.
         /// </summary>
-        private MountDirection m_Mountdirection = MountDirection.Abzweig;
+        private MountDirection m_Mountdirection = MountDirection.Mount_3linksoben;
         private bool m_bSupportGfmGsSpitze = true;
         private bool m_bSupportGfmGsVorSchenkelGerade = true;
 
@@ -133,7 +133,7 @@ namespace ESTW
         /// <summary>
         /// Draws two horizontal lines, one above and one below the symbol, in local unscaled
         /// coordinates. Lines run pt2 to pt4 and pt1 to pt3, so each orientation lists its corners
-        /// so that both pairs share a y value. Example for Abzweig: lines at y = 7.5 and y = -7,
+        /// so that both pairs share a y value. Example for Mount_3linksoben: lines at y = 7.5 and y = -7,
         /// each from x = -16 to x = 16.
         /// </summary>
         private void PaintOutline(Graphics g, EstwColor color, float lineWidth)
@@ -145,28 +145,28 @@ namespace ESTW
 
             // Any orientation outside the four leaves all corners at the origin, so both lines
             // collapse to a dot.
-            if (Mountdirection == MountDirection.Abzweig)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 boundsPt1 = new PointF(-16, -7);
                 boundsPt2 = new PointF(-16, 7.5f);
                 boundsPt3 = new PointF(16, -7);
                 boundsPt4 = new PointF(16, 7.5f);
             }
-            else if (Mountdirection == MountDirection.Kreuzung)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 boundsPt1 = new PointF(16, 7.5f);
                 boundsPt2 = new PointF(16, -7);
                 boundsPt3 = new PointF(-16, 7.5f);
                 boundsPt4 = new PointF(-16, -7);
             }
-            else if (Mountdirection == MountDirection.KreuzungUnten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 boundsPt1 = new PointF(-16, 7.5f);
                 boundsPt2 = new PointF(-16, -7);
                 boundsPt3 = new PointF(16, 7.5f);
                 boundsPt4 = new PointF(16, -7);
             }
-            else if (Mountdirection == MountDirection.KreuzungOben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 boundsPt1 = new PointF(16, -7);
                 boundsPt2 = new PointF(16, 7.5f);
@@ -461,7 +461,7 @@ namespace ESTW
 				PointF pt8 = new PointF ( 0.0f, 0.0f );
 
 				// When the element is rotated, the polygon is widened by 3 units on each side, and
-				// the top points by 1.5 and 3. Example for Abzweig at angle 90: pt1 becomes (-19,
+				// the top points by 1.5 and 3. Example for Mount_3linksoben at angle 90: pt1 becomes (-19,
 				// -8.5) instead of (-16, -8.5).
 				int linkeSeitenausrichtung = 0;
 				if (RotationAngle != 0)
@@ -469,7 +469,7 @@ namespace ESTW
 					linkeSeitenausrichtung = 1;
 				}
 
-				if ( Mountdirection == MountDirection.Abzweig)
+				if ( Mountdirection == MountDirection.Mount_3linksoben)
 				{
 					pt1 = new PointF ( -16-linkeSeitenausrichtung*3, -8.5f);
 					pt2 = new PointF ( -16-linkeSeitenausrichtung*3, 8.5f);
@@ -481,7 +481,7 @@ namespace ESTW
 					pt7 = new PointF ( -12,   -8.5f);
 					pt8 = new PointF (   5,   -8.5f);
 				}
-				else if (Mountdirection == MountDirection.Kreuzung)
+				else if (Mountdirection == MountDirection.Mount_3rechtsunten)
 				{
 					pt1 = new PointF ( 16.5f+linkeSeitenausrichtung*3,  8.5f);
 					pt2 = new PointF ( 16.5f+linkeSeitenausrichtung*3, -8.5f);
@@ -493,7 +493,7 @@ namespace ESTW
 					pt7 = new PointF ( 12,  8.5f);
 					pt8 = new PointF ( -5,  8.5f);
 				}
-				else if (Mountdirection == MountDirection.KreuzungUnten)
+				else if (Mountdirection == MountDirection.Mount_3linksunten)
 				{
 					pt1 = new PointF ( -16-linkeSeitenausrichtung*3,  8.5f);
 					pt2 = new PointF ( -16-linkeSeitenausrichtung*3, -8.5f);
@@ -505,7 +505,7 @@ namespace ESTW
 					pt7 = new PointF ( -12,   8.5f);
 					pt8 = new PointF (   5,   8.5f);
 				}
-				else if (Mountdirection == MountDirection.KreuzungOben)
+				else if (Mountdirection == MountDirection.Mount_3rechtsoben)
 				{
 					pt1 = new PointF ( 16.5f+linkeSeitenausrichtung*3, -8.5f);
 					pt2 = new PointF ( 16.5f+linkeSeitenausrichtung*3,  8.5f);
@@ -715,7 +715,7 @@ namespace ESTW
 		public override void OnPaint_Tracks(object sender, PaintEventArgs eventArgs)
         {
 			// Draws the tip line, the straight line and the branch line, and the filled triangle
-			// at the centre, in local units. Example for Abzweig: the tip line runs from (0,0) to
+			// at the centre, in local units. Example for Mount_3linksoben: the tip line runs from (0,0) to
 			// (16,0), the straight line from (0,0) to (-16,0) and the branch from (0.5,0) up to
 			// (-7,-14).
 			Graphics g = eventArgs.Graphics;
@@ -738,9 +738,9 @@ namespace ESTW
             PointF texthittl = new PointF(0.0f, 0.0f);
             PointF texthitsp = new PointF(0.0f, 0.0f);
             PointF texthitul = new PointF(0.0f, 0.0f);
-            // KreuzungUnten mirrors Abzweig vertically, and KreuzungOben mirrors it horizontally.
-            // Kreuzung mirrors both.
-            if (Mountdirection == MountDirection.Abzweig )
+            // Mount_3linksunten mirrors Mount_3linksoben vertically, and Mount_3rechtsoben mirrors it horizontally.
+            // Mount_3rechtsunten mirrors both.
+            if (Mountdirection == MountDirection.Mount_3linksoben )
 		   {
 				vorspitze = new PointF ( -7, -14);
 				vorschenkelgerade = new PointF ( 0.5f, 0);
@@ -753,7 +753,7 @@ namespace ESTW
                 texthitsp = new PointF(-4.5f, -15.25f);
                 texthitul = new PointF(-9.5f, -12.5f);
             }
-			else if (Mountdirection == MountDirection.KreuzungUnten )
+			else if (Mountdirection == MountDirection.Mount_3linksunten )
 			{
 				vorspitze = new PointF ( -7, 14);
 				vorschenkelgerade = new PointF ( 0.5f, 0);
@@ -766,7 +766,7 @@ namespace ESTW
                 texthitsp = new PointF(-9.5f, 12.5f);
                 texthitul = new PointF(-4.5f, 15.25f);
             }
-			else if (Mountdirection == MountDirection.KreuzungOben )
+			else if (Mountdirection == MountDirection.Mount_3rechtsoben )
 			{
 				vorspitze = new PointF ( 7, -14f);
 				vorschenkelgerade = new PointF ( -0.5f, 0);
@@ -779,7 +779,7 @@ namespace ESTW
 				texthitsp = new PointF(9.5f, -12.5f);
 				texthitul = new PointF(4.5f, -15.25f);
             }
-			else if (Mountdirection == MountDirection.Kreuzung )
+			else if (Mountdirection == MountDirection.Mount_3rechtsunten )
 			{
 				vorspitze = new PointF ( 7, 14);
 				vorschenkelgerade = new PointF ( -0.5f, 0);
@@ -794,44 +794,44 @@ namespace ESTW
             }
 
             // The text hit area is computed only while it is empty. The Mountdirection setter
-            // clears it so that a new orientation gets new values here. Example for Abzweig: the
+            // clears it so that a new orientation gets new values here. Example for Mount_3linksoben: the
             // offset is (-16, -14 - 4) = (-16, -18).
             if (TextHitOffsetPoint == Point.Empty)
             {
-                if (Mountdirection == MountDirection.Kreuzung)
+                if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     m_textHitOffsetPoint = new Point((int)nachschenkelabzweig.X, (int)nachschenkelabzweig.Y - 4);
                 }
-                else if (Mountdirection == MountDirection.KreuzungOben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     m_textHitOffsetPoint = new Point((int)nachschenkelabzweig.X, (int)vorspitze.Y);
                 }
-                else if (Mountdirection == MountDirection.KreuzungUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     m_textHitOffsetPoint = new Point((int)nachspitze.X, (int)nachspitze.Y - 4);
                 }
-                else if (Mountdirection == MountDirection.Abzweig)
+                else if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     m_textHitOffsetPoint = new Point((int)nachspitze.X, (int)vorspitze.Y - 4);
                 }
             }
-            // Example for Abzweig: width |16 - (-16)| = 32, height |0 + 4 - (-14) + 4| = 22,
+            // Example for Mount_3linksoben: width |16 - (-16)| = 32, height |0 + 4 - (-14) + 4| = 22,
             // giving the rectangle (-16,-18) size 32x22.
             if (TextHitSize == ESTW.Size.Empty)
             {
-                if (Mountdirection == MountDirection.Kreuzung)
+                if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(nachspitze.X - nachschenkelabzweig.X)), Math.Abs((int)(vorspitze.Y - nachschenkelabzweig.Y + 4)));
                 }
-                else if (Mountdirection == MountDirection.KreuzungOben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(nachspitze.X - nachschenkelabzweig.X)), Math.Abs((int)(nachschenkelabzweig.Y - vorspitze.Y + 4)));
                 }
-                else if (Mountdirection == MountDirection.KreuzungUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(nachschenkelabzweig.X - nachspitze.X)), Math.Abs((int)(vorspitze.Y - nachspitze.Y + 4)));
                 }
-                else if (Mountdirection == MountDirection.Abzweig)
+                else if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(nachschenkelabzweig.X - nachspitze.X)), Math.Abs((int)(nachschenkelabzweig.Y + 4 - vorspitze.Y + 4)));
                 }
@@ -912,22 +912,22 @@ namespace ESTW
 							// Under RoadProtection each line is drawn twice, 4 units above and
 							// below the centre line. The 2.66 shift moves the inner end of one
 							// line along the slope of the branch, so it does not cross into it.
-							if ( Mountdirection == MountDirection.Kreuzung)
+							if ( Mountdirection == MountDirection.Mount_3rechtsunten)
 							{
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X - 4 + 2.66f, nachschenkelgerade.Y +4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y+4));
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X, nachschenkelgerade.Y -4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y-4));
 							}
-							else if ( Mountdirection == MountDirection.Abzweig)
+							else if ( Mountdirection == MountDirection.Mount_3linksoben)
 							{
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X, nachschenkelgerade.Y +4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y+4));
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X+4-2.66f, nachschenkelgerade.Y -4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y-4));
 							}
-							else if ( Mountdirection == MountDirection.KreuzungUnten)
+							else if ( Mountdirection == MountDirection.Mount_3linksunten)
 							{
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X+4-2.66f, nachschenkelgerade.Y +4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y+4));
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X, nachschenkelgerade.Y -4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y-4));
 							}
-							else if ( Mountdirection == MountDirection.KreuzungOben)
+							else if ( Mountdirection == MountDirection.Mount_3rechtsoben)
 							{
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X, nachschenkelgerade.Y +4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y+4));
 								g.DrawLine(pSpitze, new PointF(nachschenkelgerade.X-4+2.66f, nachschenkelgerade.Y -4), new PointF(nachschenkelabzweig.X, nachschenkelabzweig.Y-4));
@@ -938,12 +938,12 @@ namespace ESTW
                         pAbzweig.EndCap = System.Drawing.Drawing2D.LineCap.Square;
                         pGeradaus.EndCap = LineCap.Square;
 
-                        // Abzweig and Kreuzung have the branch above and below respectively, but
-                        // share the same drawing order. KreuzungOben and KreuzungUnten follow in
+                        // Mount_3linksoben and Mount_3rechtsunten have the branch above and below respectively, but
+                        // share the same drawing order. Mount_3rechtsoben and Mount_3linksunten follow in
                         // the else branch.
-                        if (Mountdirection == MountDirection.Abzweig || Mountdirection == MountDirection.Kreuzung)
+                        if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                         {
-                            //Abzweig, Kreuzung
+                            //Mount_3linksoben, Mount_3rechtsunten
                             if (!RoadProtection)
                             {
                                 // Ausfahrt
@@ -994,9 +994,9 @@ namespace ESTW
                                 // Linke Seite
                                 //oben
                                 color = pAbzweig.Color;
-                                // Kreuzung has the branch below the centre, so its double lines
+                                // Mount_3rechtsunten has the branch below the centre, so its double lines
                                 // start 4 units below, at +4. The other case starts 4 units above.
-                                if (Mountdirection == MountDirection.Kreuzung)
+                                if (Mountdirection == MountDirection.Mount_3rechtsunten)
                                 {
                                     g.DrawLine(pAbzweig, new PointF(vorschenkelgerade.X - 4 + 2.66f, vorschenkelgerade.Y + 4), new PointF(vorspitze.X - 4, vorspitze.Y));
                                     g.DrawLine(pAbzweig, new PointF(vorschenkelgerade.X + 4 + 2.66f, vorschenkelgerade.Y + 4), new PointF(vorspitze.X + 4, vorspitze.Y));
@@ -1039,7 +1039,7 @@ namespace ESTW
                                     pGeradaus.Color = EstwColor.WhiteColor;
                                     pGeradaus.DashStyle = DashStyle.Dash;
                                 }
-                                if (Mountdirection == MountDirection.Kreuzung)
+                                if (Mountdirection == MountDirection.Mount_3rechtsunten)
                                 {
                                     g.DrawLine(pGeradaus, new PointF(vorschenkelabzweig.X - 4, vorschenkelabzweig.Y - 4), new PointF(nachspitze.X, nachspitze.Y - 4));
                                     g.DrawLine(pGeradaus, new PointF(vorschenkelabzweig.X + 4 + 2.66f, vorschenkelabzweig.Y + 4), new PointF(nachspitze.X, nachspitze.Y + 4));
@@ -1055,7 +1055,7 @@ namespace ESTW
                         }
                         else
                         {
-                            //KreuzungOben, KreuzungUnten
+                            //Mount_3rechtsoben, Mount_3linksunten
                             if (!RoadProtection)
                             {
                                 // Ausfahrt
@@ -1098,7 +1098,7 @@ namespace ESTW
                                 // Linke Seite
                                 //oben
                                 color = pAbzweig.Color;
-                                if (Mountdirection == MountDirection.KreuzungOben)
+                                if (Mountdirection == MountDirection.Mount_3rechtsoben)
                                 {
                                     g.DrawLine(pAbzweig, new PointF(vorschenkelgerade.X - 4 + 2.66f, vorschenkelgerade.Y - 4), new PointF(vorspitze.X - 4, vorspitze.Y));
                                     g.DrawLine(pAbzweig, new PointF(vorschenkelgerade.X + 4 + 2.66f, vorschenkelgerade.Y - 4), new PointF(vorspitze.X + 4, vorspitze.Y));
@@ -1141,7 +1141,7 @@ namespace ESTW
                                     pGeradaus.Color = EstwColor.WhiteColor;
                                     pGeradaus.DashStyle = DashStyle.Dash;
                                 }
-                                if (Mountdirection == MountDirection.KreuzungOben)
+                                if (Mountdirection == MountDirection.Mount_3rechtsoben)
                                 {
                                     g.DrawLine(pGeradaus, new PointF(vorschenkelabzweig.X + 4 + 2.66f, vorschenkelabzweig.Y - 4), new PointF(nachspitze.X, nachspitze.Y - 4));
                                     g.DrawLine(pGeradaus, new PointF(vorschenkelabzweig.X - 4, vorschenkelabzweig.Y + 4), new PointF(nachspitze.X, nachspitze.Y + 4));
@@ -1406,10 +1406,10 @@ namespace ESTW
 		{
 			get 
 			{
-				// Abzweig and KreuzungUnten have the tip on the right at (16,0). The other two
+				// Mount_3linksoben and Mount_3linksunten have the tip on the right at (16,0). The other two
 				// orientations mirror it to the left. GsSchenkelGeradePoint is always the opposite
 				// end.
-				if ( Mountdirection == MountDirection.Abzweig || Mountdirection == MountDirection.KreuzungUnten )
+				if ( Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten )
 				{
 					return new PointF ( 16 , 0);
 				}
@@ -1451,7 +1451,7 @@ namespace ESTW
 		{
 			get 
 			{
-				if ( Mountdirection == MountDirection.Abzweig || Mountdirection == MountDirection.KreuzungUnten )
+				if ( Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten )
 				{
 					return new PointF ( -16, 0);
 				}
@@ -1476,7 +1476,7 @@ namespace ESTW
 			{
 				// The setter discards every value, so the getter always returns the fixed offset
 				// for the orientation. Orientations with the branch below are moved down by 4.
-				if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+				if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 				{
 					return new Point(-27,-30);
 				}
@@ -1494,7 +1494,7 @@ namespace ESTW
 		{
 			// The setter does nothing, so this reset has no effect; the getter already returns
 			// this same value.
-			if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+			if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 			{
 				SelectStateOffsetPoint = new Point(-27, -30);
 			}
@@ -1509,7 +1509,7 @@ namespace ESTW
 		/// </summary>
 		public override bool ShouldSerializeSelectStateOffsetPoint()
 		{
-			if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+			if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 			{
 				// Always compares the getter's fixed value with itself, so this returns false and
 				// the property is never serialized.
@@ -1538,7 +1538,7 @@ namespace ESTW
 			{
 				// Fixed values as for SelectStateOffsetPoint, again 4 lower for the orientations
 				// with the branch below.
-				if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+				if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 				{
 					return new Point(-27 ,-28);
 				}
@@ -1554,7 +1554,7 @@ namespace ESTW
 		/// </summary>
 		public override void ResetOverlayOffsetPoint ()
 		{
-			if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+			if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 			{
 				OverlayOffsetPoint = new Point(-27, -28);
 			}
@@ -1568,7 +1568,7 @@ namespace ESTW
 		/// </summary>
 		public override bool ShouldSerializeOverlayOffsetPoint()
 		{
-			if (Mountdirection == MountDirection.KreuzungUnten || Mountdirection == MountDirection.Kreuzung )
+			if (Mountdirection == MountDirection.Mount_3linksunten || Mountdirection == MountDirection.Mount_3rechtsunten )
 			{
 				return !OverlayOffsetPoint.Equals(new Point(-27 , -28));
 			}
@@ -2369,7 +2369,7 @@ namespace ESTW
 		/// </summary>
 		[
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-		DefaultValue(MountDirection.Abzweig),
+		DefaultValue(MountDirection.Mount_3linksoben),
 		Category ( "ESTWDesigner" ),
 		Description ( "Weicheneinbaulage ändern (default = Abzweig(3) links oben)"),
 		DisplayName("Weicheneinbaulage"),
@@ -2383,10 +2383,10 @@ namespace ESTW
 				if ( m_Mountdirection != value )
 				{
 					if (
-						value == MountDirection.Abzweig 
-						|| value == MountDirection.Kreuzung
-						|| value == MountDirection.KreuzungUnten
-						|| value == MountDirection.KreuzungOben 
+						value == MountDirection.Mount_3linksoben 
+						|| value == MountDirection.Mount_3rechtsunten
+						|| value == MountDirection.Mount_3linksunten
+						|| value == MountDirection.Mount_3rechtsoben 
 						)
 					{
 						m_Mountdirection = value;

@@ -67,9 +67,9 @@ namespace ESTW
             }
 
             // The label on the outer side is right-aligned: its X in the table moves left as the
-            // text gets longer. The other label always starts at X = 3. Top mounting puts AB on
+            // text gets longer. The other label always starts at X = 3. Mount_linksobenrechtsunten mounting puts AB on
             // the outer side; any other mount direction puts CD there.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 // Only the X values of these tables matter. The width is replaced straight after
                 // by the measured text width, and Y and Height are always 8 and 16. Lengths of 6
@@ -194,7 +194,7 @@ namespace ESTW
             // These shifts move both labels away from the symbol into their final places. For
             // example, on top mounting a two-character AB label ends at X = 12 - 50 = -38 and Y =
             // 8 - 31 = -23, while CD ends at X = 3 + 15 = 18 and Y = 8.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 m_rcAB.X -= 50;
                 m_rcAB.Y -= 31;

@@ -60,7 +60,7 @@ namespace ESTW
 
       int iAngle = 0;
 
-      if (this.Mountdirection == MountDirection.N_oben)
+      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, -17);
         schenkel1_wk2_N_oben = new PointF(-1, -2F);
@@ -81,7 +81,7 @@ namespace ESTW
         schenkel3__N_unten = new PointF(schenkel3__N_oben.X*-1f, schenkel3__N_oben.Y*-1f);
         schenkel4__N_unten = new PointF(schenkel4__N_oben.X*-1f + 1f, schenkel4__N_oben.Y*-1f);
       }
-      else if (this.Mountdirection == MountDirection.N_unten)
+      else if (this.Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, 17);
         schenkel1_wk2_N_oben = new PointF(-1, 2F);
@@ -244,7 +244,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -290,7 +290,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -336,7 +336,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -382,7 +382,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -429,7 +429,7 @@ namespace ESTW
                       penStrang4.EndCap = LineCap.Square;
                       penStrang1.EndCap = LineCap.Square;
 
-                      if (this.Mountdirection == MountDirection.N_oben)
+                      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                       {
                         if (!this.RoadProtection)
                         {

@@ -388,7 +388,7 @@ namespace ESTW
             // = -30.
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(14.5f, 30.0f);
                 }
@@ -409,7 +409,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-14.5f, -30f);
                 }
@@ -432,7 +432,7 @@ namespace ESTW
             {
                 // Mirroring swaps the X sides of legs 1 and 2 (36 and -36/-37). All four leg
                 // starts are relative to the crossing centre before rotation.
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-37f, 0.0f);
                 }
@@ -470,7 +470,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(36f, 0.0f);
                 }

@@ -580,7 +580,7 @@ namespace ESTW
 
       [
       DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-      DefaultValue(MountDirection.Oben_hinten_unten_vorn),
+      DefaultValue(MountDirection.Mount_linksobenrechtsunten),
       Category("ESTWDesigner"),
       Description("Kreuzungseinbaulage ändern (default = links oben nach rechts unten)"),
       DisplayName("Kreuzungseinbaulage"),
@@ -599,7 +599,7 @@ namespace ESTW
             {
                // Only these two mount directions are accepted. Any other value leaves the stored
                // direction unchanged.
-               if (value == MountDirection.Oben_hinten_unten_vorn || value == MountDirection.Oben_vorn_unten_hinten)
+               if (value == MountDirection.Mount_linksobenrechtsunten || value == MountDirection.Mount_linksuntenrechtsoben)
                {
                   m_Mountdirection = value;
                }

@@ -97,7 +97,7 @@ namespace ESTW
 		private bool m_bWeichenueberwachungCD_B = true;
 
 
-		private MountDirection m_Mountdirection = MountDirection.Left;
+		private MountDirection m_Mountdirection = MountDirection.Mount_linksobenrechtsunten;
 		private EkwType m_ekwType = EkwType.None;
 
 		private readonly Point[] m_pts = new Point[2];
@@ -213,9 +213,9 @@ namespace ESTW
 			PointF ptRightEnd1, ptRightEnd2, ptRightInner1, ptRightInner2;
 			PointF ptTipRight, ptHeelRight, ptTipRightEnd, ptHeelRightBend;
 
-			// The Left mount keeps the upper tip and heel on the left (y = -30). The other side
+			// The Mount_linksobenrechtsunten mount keeps the upper tip and heel on the left (y = -30). The other side
 			// flips the signs of y so the figure is mirrored top to bottom.
-			if (Mountdirection == MountDirection.Left)
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 			{
 				ptLeftEnd1 = new PointF(-37.0f, -7.0f);
 				ptLeftEnd2 = new PointF(-37.0f, 7.5f);
@@ -263,11 +263,11 @@ namespace ESTW
 				pen.EndCap = LineCap.Square;
 				pen.StartCap = LineCap.Square;
 
-				// First group: Angle39_1 or Angle26_1. For the Left mount it draws the two
+				// First group: Angle39_1 or Angle26_1. For the Mount_linksobenrechtsunten mount it draws the two
 				// straight stubs on the right; for the other side, those on the left.
 				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle39_1 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_1) || bShowBothStrang)
 				{
-					if (Mountdirection == MountDirection.Left)
+					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
 						using (GraphicsPath path = new GraphicsPath())
 						{
@@ -300,7 +300,7 @@ namespace ESTW
 				// Angle39_1 therefore lights both straight pairs.
 				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_2 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle39_1) || bShowBothStrang)
 				{
-					if (Mountdirection == MountDirection.Left)
+					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
 						using (GraphicsPath path = new GraphicsPath())
 						{
@@ -330,10 +330,10 @@ namespace ESTW
 					}
 				}
 				// Third group: Angle52 or Angle26_1. It draws the diverging heel-to-inner line and
-				// the tip line on the left for the Left mount, and on the right otherwise.
+				// the tip line on the left for the Mount_linksobenrechtsunten mount, and on the right otherwise.
 				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle52 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_1) || bShowBothStrang)
 				{
-					if (Mountdirection == MountDirection.Left)
+					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
 						using (GraphicsPath path = new GraphicsPath())
 						{
@@ -366,7 +366,7 @@ namespace ESTW
 				// Angle52 therefore lights both diverging pairs.
 				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle52 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_2) || bShowBothStrang)
 				{
-					if (Mountdirection == MountDirection.Left)
+					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
 						using (GraphicsPath path = new GraphicsPath())
 						{
@@ -411,7 +411,7 @@ namespace ESTW
 			PointF ptAB_A, ptB_A, ptAC_AC, ptAC2_AC, ptAtip_Atip, ptAheel_Aheel, ptA2, ptA3;
 			PointF ptD, ptC_B, ptBtip_Btip, ptBheel_Bheel, ptCheel_Cheel, ptA_B, ptA2_B, ptA3_B;
 
-			if (Mountdirection == MountDirection.Left)
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 			{
 				ptAB_A = new PointF(-37.0f, -8.5f);
 				ptB_A = new PointF(-37.0f, 8.5f);

@@ -44,7 +44,7 @@ namespace ESTW {
 			}
 			// The label that sits on the outer side is shifted further left as its name gets
 			// longer, so it grows toward the symbol. The other label keeps X = 3 for every length.
-			if (Mountdirection == MountDirection.abgewandt) {
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
 				switch (m_strSignalNameAB.Length) {
 					case 0:
 						m_rcAB = new Rectangle(21, HORIZONTAL_HALF_SIZE + 1 - 9, 9,
@@ -181,7 +181,7 @@ namespace ESTW {
 			// These offsets are applied after the length-based X, so they stack on it. For
 			// example, facing away with a three-character AB name: X = 3 - 50 = -47, and Y =
 			// HORIZONTAL_HALF_SIZE + 1 - 9 - 31.
-			if (Mountdirection == MountDirection.abgewandt) {
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
 				m_rcAB.X -= 50;
 				m_rcAB.Y -= 31;
 				m_rcCD.X += 15;

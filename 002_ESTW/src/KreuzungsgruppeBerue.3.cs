@@ -45,7 +45,7 @@ namespace ESTW
             // below are scaled before they are rotated.
             graphics.RotateTransform(this.RotationAngle);
             graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
-            // All points start at the origin. A Mountdirection other than RU or RO leaves every
+            // All points start at the origin. A Mountdirection other than Mount_linksobenrechtsunten or Mount_linksuntenrechtsoben leaves every
             // point at (0,0), so all arms collapse to zero-length lines.
             PointF pointA = new PointF(0, 0);
             PointF pointB = new PointF(0, 0);
@@ -60,9 +60,9 @@ namespace ESTW
 
             #region KreuzungsconstanPoints
 
-            // For RU the diagonal arm runs from the origin to (-7,-14), the upper left. RO differs
+            // For Mount_linksobenrechtsunten the diagonal arm runs from the origin to (-7,-14), the upper left. Mount_linksuntenrechtsoben differs
             // only in the sign of pointB.Y, which mirrors the diagonal to (-7,14).
-            if (Mountdirection == MountDirection.RU)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 pointA = new PointF(0, 0);
                 pointB = new PointF(-7, -14);
@@ -74,7 +74,7 @@ namespace ESTW
 
                 // calculate all points for the second strang (connection 3-4)
                 baseStrangEnd3 = new PointF(pointA.X * -1, pointA.Y * -1);
-                // The second pair of arms is the first pair mirrored through the origin. For RU,
+                // The second pair of arms is the first pair mirrored through the origin. For Mount_linksobenrechtsunten,
                 // pointB (-7,-14) gives baseStrangEnd2 (7,14), and pointC (-21,0) gives
                 // baseStrangEnd1 (21,0).
                 baseStrangEnd2 = new PointF(pointB.X * -1, pointB.Y * -1);
@@ -84,7 +84,7 @@ namespace ESTW
                 // (-16,0) gives fahrtenKreis1 (17,0), not (16,0).
                 fahrtenKreis1 = new PointF((baseStrangEnd4.X * -1) + 1, baseStrangEnd4.Y * -1);
             }
-            else if (Mountdirection == MountDirection.RO)
+            else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
             {
                 pointA = new PointF(0, 0);
                 pointB = new PointF(-7, 14);
@@ -94,7 +94,7 @@ namespace ESTW
 
                 // calculate all points for the second strang (connection 3-4)
                 baseStrangEnd3 = new PointF(pointA.X * -1, pointA.Y * -1);
-                // Same mirroring as for RU. Here pointB (-7,14) gives baseStrangEnd2 (7,-14).
+                // Same mirroring as for Mount_linksobenrechtsunten. Here pointB (-7,14) gives baseStrangEnd2 (7,-14).
                 baseStrangEnd2 = new PointF(pointB.X * -1, pointB.Y * -1);
                 baseStrangEnd1 = new PointF(pointC.X * -1, pointC.Y * -1);
                 fahrtenKreis2 = new PointF(pointD.X * -1, pointD.Y * -1);
@@ -200,10 +200,10 @@ namespace ESTW
 
                             Color colorbackup;
 
-                            // RU and the other mount direction draw the same four conditions, but
+                            // Mount_linksobenrechtsunten and the other mount direction draw the same four conditions, but
                             // onto swapped geometry. For example, the grayPen arm is pointA-pointB
-                            // for RU and baseStrangEnd3-baseStrangEnd2 otherwise.
-                            if (this.Mountdirection == MountDirection.RU)
+                            // for Mount_linksobenrechtsunten and baseStrangEnd3-baseStrangEnd2 otherwise.
+                            if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                             {
                                 // Paint the first strang when Strang1 mustn´t have roadprotection, else paint the road protection.
                                 if (!RoadProtection)
@@ -454,7 +454,7 @@ namespace ESTW
                                     }
 
                                     // Unlike the other arms, this condition has no run-through
-                                    // blink term. With route protection and a non-RU mount, a
+                                    // blink term. With route protection and a non-Mount_linksobenrechtsunten mount, a
                                     // run-through AB_A half shows this arm only through the
                                     // unmonitored part of the condition.
                                     if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
@@ -486,7 +486,7 @@ namespace ESTW
 
                                         // For this mount direction, the protection pair on the
                                         // pointA-pointB arm is offset +4 in y at the origin end,
-                                        // where RU uses -4, because the diagonal runs the other
+                                        // where Mount_linksobenrechtsunten uses -4, because the diagonal runs the other
                                         // way.
                                         graphics.DrawLine(yellowPen, new PointF(pointA.X - 4 - (float)2.66, pointA.Y + 4), new PointF(pointB.X - 4, pointB.Y));
                                         graphics.DrawLine(yellowPen, new PointF(pointA.X + 4 - (float)2.66, pointA.Y + 4), new PointF(pointB.X + 4, pointB.Y));

@@ -152,7 +152,7 @@ namespace ESTW
 		[ESTWBrowsable(false)]
 		public PointF Weichenschenkel4Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(7f, 14f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(7f, 14f), 
 			_ => new PointF(-7f, 14f), 
 		};
 
@@ -161,7 +161,7 @@ namespace ESTW
 		[Browsable(false)]
 		public PointF Weichenschenkel3Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(-7f, -14f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(-7f, -14f), 
 			_ => new PointF(7f, -14f), 
 		};
 
@@ -170,7 +170,7 @@ namespace ESTW
 		[Browsable(false)]
 		public PointF Weichenschenkel2Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(-17f, 0f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(-17f, 0f), 
 			_ => new PointF(16f, 0f), 
 		};
 
@@ -185,7 +185,7 @@ namespace ESTW
 		[ESTWBrowsable(false)]
 		public PointF Weichenschenkel1Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(16f, 0f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(16f, 0f), 
 			_ => new PointF(-16f, 0f), 
 		};
 

@@ -387,7 +387,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(MountDirection.LeftUpToRightDown)]
+        [DefaultValue(MountDirection.Mount_linksobenrechtsunten)]
         [Category("ESTWDesigner")]
         [Description("Kreuzungseinbaulage ändern (default = links oben nach rechts unten)")]
         [DisplayName("Kreuzungseinbaulage")]
@@ -405,7 +405,7 @@ namespace ESTW
                 {
                     // Only the two diagonal mount directions are stored; any other enum value
                     // leaves the current direction unchanged.
-                    if (value == MountDirection.LeftUpToRightDown || value == MountDirection.LeftDownToRightUp)
+                    if (value == MountDirection.Mount_linksobenrechtsunten || value == MountDirection.Mount_linksuntenrechtsoben)
                     {
                         m_Mountdirection = value;
                     }

@@ -45,7 +45,7 @@ namespace ESTW {
         LayerControl.PaintObject m_PaintObjectKreuzungVorSchenkel3;
         LayerControl.PaintObject m_PaintObjectKreuzungVorSchenkel4;
 
-        MountDirection m_Mountdirection = MountDirection.WestNord;
+        MountDirection m_Mountdirection = MountDirection.Mount_linksobenrechtsunten;
         EkwType m_ekwType = EkwType.KreuzungBerue;
         bool m_bShowTextOnRightSide;
 
@@ -156,7 +156,7 @@ namespace ESTW {
 
             // The else branch holds the same shape mirrored in y, with upper and lower halves
             // swapped. Both branches must be edited together.
-            if (Mountdirection == MountDirection.WestNord) {
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                 #region Obere Hälfte
                 StartVertikaleMainTrack = new PointF(-17, -7);
                 EndVertikaleMainTrack = new PointF(-17, 7.5f);
@@ -214,14 +214,14 @@ namespace ESTW {
                 pn.EndCap = LineCap.Square;
                 pn.StartCap = LineCap.Square;
                 // BeideStraenge draws both straight groups and BeideSchenkel both Schenkel groups.
-                // StrangAB draws the two front groups and StrangBA the two back ones. For WestNord
-                // the front straight group uses the Second points, and for NordWest the first
-                // ones, so front and back swap with the mount direction. Only WestNord and
-                // NordWest have drawing branches, and any other mount direction draws nothing
+                // StrangAB draws the two front groups and StrangBA the two back ones. For Mount_linksobenrechtsunten
+                // the front straight group uses the Second points, and for Mount_linksuntenrechtsoben the first
+                // ones, so front and back swap with the mount direction. Only Mount_linksobenrechtsunten and
+                // Mount_linksuntenrechtsoben have drawing branches, and any other mount direction draws nothing
                 // here.
                 if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
                     //AB vorne
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrackSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -232,7 +232,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if(Mountdirection == MountDirection.NordWest) {
+                    else if(Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrack, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -246,7 +246,7 @@ namespace ESTW {
                 }
                 if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
                     //BA hinten
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrack, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -257,7 +257,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrackSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -272,7 +272,7 @@ namespace ESTW {
                 // making one bent line of two segments.
                 if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
                     //AB,CD vorne
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArk, EndSchenkelArk, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -283,7 +283,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArkSecond, EndSchenkelArkSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -299,7 +299,7 @@ namespace ESTW {
                 }
                 if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
                     //CD,AB hinten
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArkSecond, EndSchenkelArkSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -310,7 +310,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArk, EndSchenkelArk, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -437,7 +437,7 @@ namespace ESTW {
             PointF EndSchenkelGegebogenSecond = new PointF(0, 0);
             PointF EndSchenkelArkSecond = new PointF(0, 0);
 
-            if(Mountdirection == MountDirection.WestNord) {
+            if(Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                 StartVertikaleMainTrack = new PointF(-17, -8.5f);
                 EndVertikaleMainTrack = new PointF(-17, 8.5f);
                 StartVertikaleSideTrack = new PointF(5, -8.5f);

@@ -87,7 +87,7 @@ namespace ESTW
             // The _s points run along the diverging leg. The plain points bound the straight track
             // about 7 units above and 7.5 below its centre line. An orientation not listed leaves
             // every point at the origin, and nothing visible is drawn.
-            if (Mountdirection == MountDirection.Abzweig_links_oben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 pt_links_oben = new PointF(-16, -7);
                 pt_links_unten = new PointF(-16, 7.5f);
@@ -99,7 +99,7 @@ namespace ESTW
                 pt_rechts_oben_s = new PointF(4, -7);
                 pt_rechts_unten_s = new PointF(-3.5f, 7.5f);
             }
-            else if (Mountdirection == MountDirection.Abzweig_links_unten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 pt_links_oben = new PointF(16, 7.5f);
                 pt_links_unten = new PointF(16, -7);
@@ -111,7 +111,7 @@ namespace ESTW
                 pt_rechts_oben_s = new PointF(-4, 7.5f);
                 pt_rechts_unten_s = new PointF(4, -7);
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 pt_links_oben = new PointF(-16, 7.5f);
                 pt_links_unten = new PointF(-16, -7);
@@ -123,7 +123,7 @@ namespace ESTW
                 pt_rechts_oben_s = new PointF(4, 7.5f);
                 pt_rechts_unten_s = new PointF(-4, -7);
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 pt_links_oben = new PointF(16, -7);
                 pt_links_unten = new PointF(16, 7.5f);
@@ -146,7 +146,7 @@ namespace ESTW
                 // opposite assignment.
                 if (OverlaySwitchposition == Weichenlage.Rechtsabzweig || bShowBothStrang)
                 {
-                    if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                     {
                         using (GraphicsPath graphicsPath = new GraphicsPath())
                         {
@@ -189,7 +189,7 @@ namespace ESTW
                 }
                 if (OverlaySwitchposition == Weichenlage.Linksabzweig || bShowBothStrang)
                 {
-                    if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                     {
                         using (GraphicsPath graphicsPath = new GraphicsPath())
                         {
@@ -402,7 +402,7 @@ namespace ESTW
 
                 // When the symbol is rotated at all, the outline is widened by 3 units and the
                 // diverging corner moved by 1.5 to 3 units. This keeps the track lines covered
-                // after rounding at non-zero angles. Example: Abzweig_links_oben at 90 degrees
+                // after rounding at non-zero angles. Example: Mount_3linksoben at 90 degrees
                 // puts the left edge at -19 instead of -16.
                 int one = 0;
                 if (0 != RotationAngle)
@@ -410,7 +410,7 @@ namespace ESTW
                     one = 1;
                 }
 
-                if (Mountdirection == MountDirection.Abzweig_links_oben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     pt_links_oben = new PointF(-16 - (one * 3), -8.5f);
                     pt_links_unten = new PointF(-16 - (one * 3), 8.5f);
@@ -421,7 +421,7 @@ namespace ESTW
                     pt_abzweig_links = new PointF(-12, -8.5f);
                     pt_abzweig_rechts = new PointF(5, -8.5f);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_links_unten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     pt_links_oben = new PointF(16.5f + (one * 3), 8.5f);
                     pt_links_unten = new PointF(16.5f + (one * 3), -8.5f);
@@ -433,7 +433,7 @@ namespace ESTW
                     pt_abzweig_links = new PointF(12, 8.5f);
                     pt_abzweig_rechts = new PointF(-5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     pt_links_oben = new PointF(-16 - (one * 3), 8.5f);
                     pt_links_unten = new PointF(-16 - (one * 3), -8.5f);
@@ -445,7 +445,7 @@ namespace ESTW
                     pt_abzweig_links = new PointF(-12, 8.5f);
                     pt_abzweig_rechts = new PointF(5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     pt_links_oben = new PointF(16.5f + (one * 3), -8.5f);
                     pt_links_unten = new PointF(16.5f + (one * 3), 8.5f);
@@ -643,7 +643,7 @@ namespace ESTW
             PointF pt_rampe_links = new PointF(0, 0);
             PointF pt_spitze = new PointF(0, 0);
 
-            if (Mountdirection == MountDirection.Abzweig_links_oben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 pt_weichenspitze = new PointF(-7, -14);
                 pt_weichenschenkel_rechts = new PointF(0.5f, 0);
@@ -652,7 +652,7 @@ namespace ESTW
                 pt_rampe_links = new PointF(0, 0);
                 pt_spitze = new PointF(16, 0);
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 pt_weichenspitze = new PointF(-7, 14);
                 pt_weichenschenkel_rechts = new PointF(0.5f, 0);
@@ -661,7 +661,7 @@ namespace ESTW
                 pt_rampe_links = new PointF(0, 0);
                 pt_spitze = new PointF(16, 0);
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 pt_weichenspitze = new PointF(7, -14);
                 pt_weichenschenkel_rechts = new PointF(-0.5f, 0);
@@ -670,7 +670,7 @@ namespace ESTW
                 pt_rampe_links = new PointF(0, 0);
                 pt_spitze = new PointF(-16, 0);
             }
-            else if (Mountdirection == MountDirection.Abzweig_links_unten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 pt_weichenspitze = new PointF(7, 14);
                 pt_weichenschenkel_rechts = new PointF(-0.5f, 0);
@@ -685,27 +685,27 @@ namespace ESTW
             // kept.
             if (TextHitOffsetPoint == Point.Empty)
             {
-                if (Mountdirection == MountDirection.Abzweig_links_unten)
+                if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
-                    // Example for Abzweig_links_unten: pt_spitze is (-16,0), so the offset is
+                    // Example for Mount_3linksunten: pt_spitze is (-16,0), so the offset is
                     // (-16,-4). The size is (|16 - (-16)|, |14 - 0 + 4|) = (32,18).
                     m_textHitOffsetPoint = new Point((int)pt_spitze.X, (int)pt_spitze.Y - 4);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
-                    // Example for Abzweig_rechts_oben: the offset is (-16,-14), at the height of
+                    // Example for Mount_3rechtsoben: the offset is (-16,-14), at the height of
                     // the diverging end. The size is (|16 - (-16)|, |0 - (-14) + 4|) = (32,18).
                     m_textHitOffsetPoint = new Point((int)pt_spitze.X, (int)pt_weichenspitze.Y);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
-                    // Example for Abzweig_rechts_unten: the offset is (-16,-4). The size is (|16 -
+                    // Example for Mount_3rechtsunten: the offset is (-16,-4). The size is (|16 -
                     // (-16)|, |14 - 0 + 4|) = (32,18).
                     m_textHitOffsetPoint = new Point((int)pt_rampe_rechts.X, (int)pt_rampe_rechts.Y - 4);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_links_oben)
+                else if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
-                    // Example for Abzweig_links_oben: the offset is (-16,-18). The size is (|16 -
+                    // Example for Mount_3linksoben: the offset is (-16,-18). The size is (|16 -
                     // (-16)|, |0 + 4 - (-14) + 4|) = (32,22). The height reaches 4 units below the
                     // straight track.
                     m_textHitOffsetPoint = new Point((int)pt_rampe_rechts.X, (int)pt_weichenspitze.Y - 4);
@@ -713,19 +713,19 @@ namespace ESTW
             }
             if (TextHitSize == Size.Empty)
             {
-                if (Mountdirection == MountDirection.Abzweig_links_unten)
+                if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(pt_rampe_rechts.X - pt_spitze.X)), Math.Abs((int)(pt_weichenspitze.Y - pt_spitze.Y + (4))));
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(pt_rampe_rechts.X - pt_spitze.X)), Math.Abs((int)(pt_spitze.Y - pt_weichenspitze.Y + (4))));
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(pt_spitze.X - pt_rampe_rechts.X)), Math.Abs((int)(pt_weichenspitze.Y - pt_rampe_rechts.Y + (4))));
                 }
-                else if (Mountdirection == MountDirection.Abzweig_links_oben)
+                else if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     m_textHitSize = new Size(Math.Abs((int)(pt_spitze.X - pt_rampe_rechts.X)), Math.Abs((int)(pt_spitze.Y + 4 - pt_weichenspitze.Y + (4))));
                 }
@@ -801,22 +801,22 @@ namespace ESTW
                                 penK.Color = EstwColor.WhiteColor;
                                 penK.DashStyle = DashStyle.Dash;
                             }
-                            if (Mountdirection == MountDirection.Abzweig_links_unten)
+                            if (Mountdirection == MountDirection.Mount_3linksunten)
                             {
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X - 4f + 2.66f, pt_rampe_links.Y + 4f), new PointF(pt_spitze.X, pt_spitze.Y + 4));
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X, pt_rampe_links.Y - 4f), new PointF(pt_spitze.X, pt_spitze.Y - 4));
                             }
-                            else if (Mountdirection == MountDirection.Abzweig_links_oben)
+                            else if (Mountdirection == MountDirection.Mount_3linksoben)
                             {
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X, pt_rampe_links.Y + 4), new PointF(pt_spitze.X, pt_spitze.Y + 4));
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X + 4f - 2.66f, pt_rampe_links.Y - 4f), new PointF(pt_spitze.X, pt_spitze.Y - 4));
                             }
-                            else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                             {
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X + 4f - 2.66f, pt_rampe_links.Y + 4f), new PointF(pt_spitze.X, pt_spitze.Y + 4));
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X, pt_rampe_links.Y - 4f), new PointF(pt_spitze.X, pt_spitze.Y - 4));
                             }
-                            else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                             {
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X, pt_rampe_links.Y + 4), new PointF(pt_spitze.X, pt_spitze.Y + 4));
                                 g.DrawLine(penK, new PointF(pt_rampe_links.X - 4f + 2.66f, pt_rampe_links.Y - 4f), new PointF(pt_spitze.X, pt_spitze.Y - 4));
@@ -830,7 +830,7 @@ namespace ESTW
                         // to pt_weichenspitze and penA draws the straight part. In the rechts
                         // orientations the pens are swapped, so the diverging leg always takes the
                         // colour of the branch it belongs to.
-                        if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                        if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                         {
                             if (!RoadProtection)
                             {
@@ -865,12 +865,12 @@ namespace ESTW
                                 // Only the two links orientations have a case here. In a links
                                 // orientation the outer branch selects one of them, so no other
                                 // orientation reaches this point.
-                                if (Mountdirection == MountDirection.Abzweig_links_unten)
+                                if (Mountdirection == MountDirection.Mount_3linksunten)
                                 {
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_rechts.X - 4f + 2.66f, pt_weichenschenkel_rechts.Y + 4f), new PointF(pt_weichenspitze.X - 4f, pt_weichenspitze.Y));
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_rechts.X + 4f + 2.66f, pt_weichenschenkel_rechts.Y + 4f), new PointF(pt_weichenspitze.X + 4, pt_weichenspitze.Y));
                                 }
-                                else if (Mountdirection == MountDirection.Abzweig_links_oben)
+                                else if (Mountdirection == MountDirection.Mount_3linksoben)
                                 {
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_rechts.X - 4f - 2.66f, pt_weichenschenkel_rechts.Y - 4f), new PointF(pt_weichenspitze.X - 4f, pt_weichenspitze.Y));
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_rechts.X + 4f - 2.66f, pt_weichenschenkel_rechts.Y - 4f), new PointF(pt_weichenspitze.X + 4, pt_weichenspitze.Y));
@@ -884,12 +884,12 @@ namespace ESTW
                                     penA.Color = EstwColor.WhiteColor;
                                     penA.DashStyle = DashStyle.Dash;
                                 }
-                                if (Mountdirection == MountDirection.Abzweig_links_unten)
+                                if (Mountdirection == MountDirection.Mount_3linksunten)
                                 {
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_links.X - 4f, pt_weichenschenkel_links.Y - 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y - 4));
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_links.X + 4f + 2.66f, pt_weichenschenkel_links.Y + 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y + 4));
                                 }
-                                else if (Mountdirection == MountDirection.Abzweig_links_oben)
+                                else if (Mountdirection == MountDirection.Mount_3linksoben)
                                 {
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_links.X - 4f - 2.66f, pt_weichenschenkel_links.Y - 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y - 4));
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_links.X + 4f, pt_weichenschenkel_links.Y + 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y + 4));
@@ -932,12 +932,12 @@ namespace ESTW
                                 }
                                 // Only the two rechts orientations have a case here, matching the
                                 // outer branch.
-                                if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                                if (Mountdirection == MountDirection.Mount_3rechtsoben)
                                 {
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_rechts.X - 4f + 2.66f, pt_weichenschenkel_rechts.Y - 4f), new PointF(pt_weichenspitze.X - 4f, pt_weichenspitze.Y));
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_rechts.X + 4f + 2.66f, pt_weichenschenkel_rechts.Y - 4f), new PointF(pt_weichenspitze.X + 4f, pt_weichenspitze.Y));
                                 }
-                                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                                 {
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_rechts.X - 4f - 2.66f, pt_weichenschenkel_rechts.Y + 4f), new PointF(pt_weichenspitze.X - 4f, pt_weichenspitze.Y));
                                     g.DrawLine(penA, new PointF(pt_weichenschenkel_rechts.X + 4f - 2.66f, pt_weichenschenkel_rechts.Y + 4f), new PointF(pt_weichenspitze.X + 4, pt_weichenspitze.Y));
@@ -951,12 +951,12 @@ namespace ESTW
                                     penG.Color = EstwColor.WhiteColor;
                                     penG.DashStyle = DashStyle.Dash;
                                 }
-                                if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+                                if (Mountdirection == MountDirection.Mount_3rechtsoben)
                                 {
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_links.X + 4f + 2.66f, pt_weichenschenkel_links.Y - 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y - 4f));
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_links.X - 4f, pt_weichenschenkel_links.Y + 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y + 4));
                                 }
-                                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                                 {
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_links.X + 4f, pt_weichenschenkel_links.Y - 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y - 4));
                                     g.DrawLine(penG, new PointF(pt_weichenschenkel_links.X - 4f - 2.66f, pt_weichenschenkel_links.Y + 4f), new PointF(pt_rampe_rechts.X, pt_rampe_rechts.Y + 4));
@@ -1029,22 +1029,22 @@ namespace ESTW
 
             // Each orientation moves the label next to its own track end, above the straight track
             // for the unten orientations and below it for the oben orientations.
-            if (Mountdirection == MountDirection.Abzweig_links_oben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 signalNameRectangle.X -= 18;
                 signalNameRectangle.Y += 4;
             }
-            else if (Mountdirection == MountDirection.Abzweig_links_unten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 signalNameRectangle.X -= 16;
                 signalNameRectangle.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 signalNameRectangle.X -= 18;
                 signalNameRectangle.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.Abzweig_rechts_oben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 signalNameRectangle.X -= 16;
                 signalNameRectangle.Y += 4;
@@ -1366,7 +1366,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_rechts_unten)
+                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     return new PointF(16, 0);
                 }
@@ -1382,15 +1382,15 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Abzweig_links_oben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     return new PointF(-7, -14);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     return new PointF(-14, 0);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_links_unten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     return new PointF(7, 14);
                 }
@@ -1415,15 +1415,15 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Abzweig_links_oben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     return new PointF(-14, 0);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_rechts_unten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     return new PointF(-7, 14);
                 }
-                else if (Mountdirection == MountDirection.Abzweig_links_unten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     return new PointF(14, 0);
                 }
@@ -2021,7 +2021,7 @@ namespace ESTW
             }
         }
 
-        [DefaultValue(MountDirection.Abzweig_links_oben), Browsable(true), ESTWBrowsable(true), DisplayName("Weicheneinbaulage"), Category("ESTWDesigner"), Description("Weicheneinbaulage ändern (default = Abzweig(3) links oben)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DefaultValue(MountDirection.Mount_3linksoben), Browsable(true), ESTWBrowsable(true), DisplayName("Weicheneinbaulage"), Category("ESTWDesigner"), Description("Weicheneinbaulage ändern (default = Abzweig(3) links oben)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public MountDirection Mountdirection
         {
             get { return m_Mountdirection; }
@@ -2031,7 +2031,7 @@ namespace ESTW
                 {
                     // Values outside the four known orientations are ignored. The text hit area is
                     // still cleared below.
-                    if (value == MountDirection.Abzweig_links_oben || value == MountDirection.Abzweig_links_unten || value == MountDirection.Abzweig_rechts_unten || value == MountDirection.Abzweig_rechts_oben)
+                    if (value == MountDirection.Mount_3linksoben || value == MountDirection.Mount_3linksunten || value == MountDirection.Mount_3rechtsunten || value == MountDirection.Mount_3rechtsoben)
                     {
                         m_Mountdirection = value;
                     }
@@ -2725,7 +2725,7 @@ namespace ESTW
         bool m_bSupportGfmWeichenVorSchenkelLinks = true;
         Weichenlage m_Weichenlage = Weichenlage.Rechtsabzweig;
         Weichenlage m_OverlaySwitchposition = Weichenlage.Rechtsabzweig;
-        MountDirection m_Mountdirection = MountDirection.Abzweig_links_oben;
+        MountDirection m_Mountdirection = MountDirection.Mount_3linksoben;
         LayerControl.PaintObject m_PaintObjectWeichenVorspitze;
         LayerControl.PaintObject m_PaintObjectWeichenVorSchenkelLinks;
         LayerControl.PaintObject m_PaintObjectWeichenVorSchenkelRechts;

@@ -96,7 +96,7 @@ namespace ESTW
             PointF p4 = new PointF(0, 0);
             PointF p5 = new PointF(0, 0);
 
-            if (Mountdirection == MountDirection.LinksOben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 overlayPointWeichenspitze = new PointF(-30, -7);
                 overlayPointGerader = new PointF(-30, 7.5f);
@@ -108,7 +108,7 @@ namespace ESTW
                 p4 = new PointF(-3.5f, 7.5f);
                 p5 = new PointF(4, -7);
             }
-            else if (Mountdirection == MountDirection.RechtsUnten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 overlayPointWeichenspitze = new PointF(30, 7.5f);
                 overlayPointGerader = new PointF(30, -7);
@@ -120,7 +120,7 @@ namespace ESTW
                 p4 = new PointF(4, -7);
                 p5 = new PointF(-4, 7.5f);
             }
-            else if (Mountdirection == MountDirection.LinksUnten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 overlayPointWeichenspitze = new PointF(-30, 7.5f);
                 overlayPointGerader = new PointF(-30, -7);
@@ -132,7 +132,7 @@ namespace ESTW
                 p4 = new PointF(-4, -7);
                 p5 = new PointF(4, 7.5f);
             }
-            else if (Mountdirection == MountDirection.RechtsOben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 overlayPointWeichenspitze = new PointF(30, -7);
                 overlayPointGerader = new PointF(30, 7.5f);
@@ -154,7 +154,7 @@ namespace ESTW
                 if ((OverlaySwitchposition == Weichenlage.Rechtslage) |
                     (bShowBothStrang == true))
                 {
-                    if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                     {
                         using (System.Drawing.Drawing2D.GraphicsPath path0 = new System.Drawing.Drawing2D.GraphicsPath())
                         {
@@ -191,7 +191,7 @@ namespace ESTW
                 if ((OverlaySwitchposition == Weichenlage.Linkslage) |
                     (bShowBothStrang == true))
                 {
-                    if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                     {
                         using (var path2 = new System.Drawing.Drawing2D.GraphicsPath())
                         {
@@ -243,7 +243,7 @@ namespace ESTW
                 PointF p4 = new PointF(0, 0);
                 PointF p5 = new PointF(0, 0);
 
-                if (Mountdirection == MountDirection.LinksOben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     selectStatePointWeichenspitze = new PointF(-29, -8.5f);
                     selectStatePointGerader = new PointF(-29, 8.5f);
@@ -255,7 +255,7 @@ namespace ESTW
                     p4 = new PointF(-12, -8.5f);
                     p5 = new PointF(5, -8.5f);
                 }
-                else if (Mountdirection == MountDirection.RechtsUnten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     selectStatePointWeichenspitze = new PointF(29, 8.5f);
                     selectStatePointGerader = new PointF(29, -8.5f);
@@ -267,7 +267,7 @@ namespace ESTW
                     p4 = new PointF(12, 8.5f);
                     p5 = new PointF(-5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.LinksUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     selectStatePointWeichenspitze = new PointF(-29, 8.5f);
                     selectStatePointGerader = new PointF(-29, -8.5f);
@@ -279,7 +279,7 @@ namespace ESTW
                     p4 = new PointF(-12, 8.5f);
                     p5 = new PointF(5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.RechtsOben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     selectStatePointWeichenspitze = new PointF(29, -8.5f);
                     selectStatePointGerader = new PointF(29, 8.5f);
@@ -495,22 +495,22 @@ namespace ESTW
             rect.Width = (int)(tmpSize.Width + 1.5f);
             rect.X = 33 - rect.Width;
 
-            if (Mountdirection == MountDirection.LinksOben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 rect.X -= 18;
                 rect.Y += 4;
             }
-            else if (Mountdirection == MountDirection.RechtsUnten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 rect.X -= 16;
                 rect.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.LinksUnten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 rect.X -= 18;
                 rect.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.RechtsOben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 rect.X -= 16;
                 rect.Y += 4;
@@ -663,7 +663,7 @@ namespace ESTW
                     offset = 1;
                 }
 
-                if (Mountdirection == MountDirection.LinksOben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     selectStatePointWeichenspitze = new PointF(-33f - offset * 3, -8.5f);
                     selectStatePointGerader = new PointF(-33f - offset * 3, 8.5f);
@@ -675,7 +675,7 @@ namespace ESTW
                     p4 = new PointF(-12, -8.5f);
                     p5 = new PointF(5, -8.5f);
                 }
-                else if (Mountdirection == MountDirection.RechtsUnten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     selectStatePointWeichenspitze = new PointF(33.5f + offset * 3, 8.5f);
                     selectStatePointGerader = new PointF(33.5f + offset * 3, -8.5f);
@@ -687,7 +687,7 @@ namespace ESTW
                     p4 = new PointF(12, 8.5f);
                     p5 = new PointF(-5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.LinksUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     selectStatePointWeichenspitze = new PointF(-33 - offset * 3, 8.5f);
                     selectStatePointGerader = new PointF(-33 - offset * 3, -8.5f);
@@ -699,7 +699,7 @@ namespace ESTW
                     p4 = new PointF(-12, 8.5f);
                     p5 = new PointF(5, 8.5f);
                 }
-                else if (Mountdirection == MountDirection.RechtsOben)
+                else if (Mountdirection == MountDirection.Mount_3rechtsoben)
                 {
                     selectStatePointWeichenspitze = new PointF(33.5f + offset * 3, -8.5f);
                     selectStatePointGerader = new PointF(33.5f + offset * 3, 8.5f);
@@ -924,7 +924,7 @@ namespace ESTW
             PointF p0 = new PointF(0, 0);
             int offset = 0;
 
-            if (Mountdirection == MountDirection.LinksOben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 overlayPointGeraderStrang = new PointF(-14.5f, -30);
                 p3 = new PointF(-8.5f, -18);
@@ -934,7 +934,7 @@ namespace ESTW
                 overlayPointWeichenspitze = new PointF(-18, 0);
                 p1p7 = new PointF(-30, 0); p3p5 = new PointF(21, 0); p5 = new PointF(30, 0);
             }
-            else if (Mountdirection == MountDirection.LinksUnten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 overlayPointGeraderStrang = new PointF(-14.5f, 30);
                 p3 = new PointF(-8.5f, 18);
@@ -944,7 +944,7 @@ namespace ESTW
                 overlayPointWeichenspitze = new PointF(-18, 0);
                 p1p7 = new PointF(-30, 0); p3p5 = new PointF(21, 0); p5 = new PointF(30, 0);
             }
-            else if (Mountdirection == MountDirection.RechtsOben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 overlayPointGeraderStrang = new PointF(14.5f, -30);
                 p3 = new PointF(8.5f, -18);
@@ -955,7 +955,7 @@ namespace ESTW
                 p1p7 = new PointF(30, +0); p3p5 = new PointF(-21, 0); p5 = new PointF(-30, 0);
                 offset = 1;
             }
-            else if (Mountdirection == MountDirection.RechtsUnten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 overlayPointGeraderStrang = new PointF(14.5f, 30);
                 p3 = new PointF(8.5f, 18);
@@ -1055,7 +1055,7 @@ namespace ESTW
                                         // A) Verschlußbild: Überwachungsfarbe Weiß (dargestellt mit schwarzer Farbe)
                                         if (Weichenueberwachung)
                                         {
-                                            if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                            if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                             {
                                                 if (((RoadProtection == false) || (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)))
                                                 {
@@ -1085,7 +1085,7 @@ namespace ESTW
                                         {
                                             if (m_bBlinkState)
                                             {
-                                                if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                                 {
                                                     if (((RoadProtection == false) || (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)))
                                                     {
@@ -1119,7 +1119,7 @@ namespace ESTW
                                         // A) Verschlußbild: Überwachungsfarbe Weiß (dargestellt mit schwarzer Farbe)
                                         if (Weichenueberwachung)
                                         {
-                                            if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                            if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                             {
                                                 if (((RoadProtection == false) || (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)))
                                                 {
@@ -1149,7 +1149,7 @@ namespace ESTW
                                         {
                                             if (m_bBlinkState)
                                             {
-                                                if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                                 {
                                                     if (((RoadProtection == false) || (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid)))
                                                     {
@@ -1183,7 +1183,7 @@ namespace ESTW
                                     {
                                         if (m_bBlinkState)
                                         {
-                                            if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                            if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                             {
                                                 g.DrawLine(strokeStellungsmelder, p2p4_b, p3);
                                                 g.DrawLine(strokeStellungsmelderLinks, p0, overlayPointWeichenspitze);
@@ -1264,7 +1264,7 @@ namespace ESTW
 
                                     strokeLinkerStrang.EndCap = System.Drawing.Drawing2D.LineCap.Square;
 
-                                    if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.RechtsUnten)
+                                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3rechtsunten)
                                     {
                                         // Weiche Rechter Strang/Abzweig
                                         if (!RoadProtection)
@@ -1550,22 +1550,22 @@ namespace ESTW
                     break;
             }
 
-            if (Mountdirection == MountDirection.LinksOben)
+            if (Mountdirection == MountDirection.Mount_3linksoben)
             {
                 rect.X -= 18;
                 rect.Y += 4;
             }
-            else if (Mountdirection == MountDirection.RechtsUnten)
+            else if (Mountdirection == MountDirection.Mount_3rechtsunten)
             {
                 rect.X -= 16;
                 rect.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.LinksUnten)
+            else if (Mountdirection == MountDirection.Mount_3linksunten)
             {
                 rect.X -= 18;
                 rect.Y -= 34;
             }
-            else if (Mountdirection == MountDirection.RechtsOben)
+            else if (Mountdirection == MountDirection.Mount_3rechtsoben)
             {
                 rect.X -= 16;
                 rect.Y += 4;
@@ -2001,7 +2001,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.LinksOben || Mountdirection == MountDirection.LinksUnten)
+                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     return new PointF(30, 0);
                 }
@@ -2019,15 +2019,15 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.LinksOben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     return new PointF(-14.5f, -30);
                 }
-                else if (Mountdirection == MountDirection.LinksUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     return new PointF(-29, 0);
                 }
-                else if (Mountdirection == MountDirection.RechtsUnten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     return new PointF(14.5f, 30);
                 }
@@ -2056,15 +2056,15 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.LinksOben)
+                if (Mountdirection == MountDirection.Mount_3linksoben)
                 {
                     return new PointF(-29, 0);
                 }
-                else if (Mountdirection == MountDirection.LinksUnten)
+                else if (Mountdirection == MountDirection.Mount_3linksunten)
                 {
                     return new PointF(-14.5f, 30);
                 }
-                else if (Mountdirection == MountDirection.RechtsUnten)
+                else if (Mountdirection == MountDirection.Mount_3rechtsunten)
                 {
                     return new PointF(30, 0);
                 }
@@ -2789,7 +2789,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("Weicheneinbaulage ändern (default = Abzweig(3) links oben)")]
         [DisplayName("Weicheneinbaulage")]
-        [DefaultValue(MountDirection.LinksOben)]
+        [DefaultValue(MountDirection.Mount_3linksoben)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection Mountdirection
         {
@@ -2798,10 +2798,10 @@ namespace ESTW
             {
                 if (m_Mountdirection != value)
                 {
-                    if (value == MountDirection.RechtsOben ||
-                        value == MountDirection.LinksOben ||
-                        value == MountDirection.LinksUnten ||
-                        value == MountDirection.RechtsUnten)
+                    if (value == MountDirection.Mount_3rechtsoben ||
+                        value == MountDirection.Mount_3linksoben ||
+                        value == MountDirection.Mount_3linksunten ||
+                        value == MountDirection.Mount_3rechtsunten)
                     {
                         m_Mountdirection = value;
                     }
@@ -3563,7 +3563,7 @@ namespace ESTW
 
         private bool m_bWeichenueberwachung = true;
 
-        private ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection m_Mountdirection = ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.LinksOben;
+        private ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection m_Mountdirection = ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Mount_3linksoben;
 
         /// <summary>
         /// Anzeige der Weichenlaufkette

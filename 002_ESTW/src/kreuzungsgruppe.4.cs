@@ -47,7 +47,7 @@ namespace ESTW
 				this.m_strSignalNameAB = this.Text;
 				this.m_strSignalNameCD = this.Text;
 			}
-			if (this.Mountdirection == MountDirection.rechts)
+			if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 			{
 				// Each label is 16 high and about 9 px wide per character, with six or more
 				// characters capped at 63. On this side the right edge stays almost fixed while X
@@ -155,11 +155,11 @@ namespace ESTW
 						break;
 				}
 			}
-			if (this.Mountdirection == MountDirection.rechts)
+			if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 			{
 				// This fixed shift is applied after sizing, so it moves both labels into place
-				// whatever their length. Above-label offsets differ by direction (-31 for rechts,
-				// -35 for links) and must be kept in sync with the symbol geometry.
+				// whatever their length. Above-label offsets differ by direction (-31 for Mount_linksobenrechtsunten,
+				// -35 for Mount_linksuntenrechtsoben) and must be kept in sync with the symbol geometry.
 				this.m_rcAB.X -= 47;
 				this.m_rcAB.Y -= 31;
 				this.m_rcCD.X += 15;
@@ -337,8 +337,8 @@ namespace ESTW
 		/// <summary>
 		/// Draws the white angled marker as a horizontal 9 px stroke followed by a diagonal.
 		/// AngleLeft sits below-right of the reference point; the other type is the point mirror
-		/// above-left. For example, rechts AngleLeft at (0,0) gives (6,10) to (15,10) to (19.5,19).
-		/// For a Mountdirection other than rechts or links, all points stay at the origin.
+		/// above-left. For example, Mount_linksobenrechtsunten AngleLeft at (0,0) gives (6,10) to (15,10) to (19.5,19).
+		/// For a Mountdirection other than Mount_linksobenrechtsunten or Mount_linksuntenrechtsoben, all points stay at the origin.
 		/// </summary>
 		void PaintAngleSymbol(EkwType ekwType, PointF referenzpoint, Graphics g)
 		{
@@ -347,13 +347,13 @@ namespace ESTW
             PointF m = new PointF();
 			if (ekwType == EkwType.AngleLeft)
 			{
-				if (this.Mountdirection == MountDirection.rechts)
+				if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 				{
 					base_d = new PointF(referenzpoint.X + 6, referenzpoint.Y + 10);
 					pt = new PointF(base_d.X + 9, base_d.Y);
 					m = new PointF(pt.X + 4.5f, pt.Y + 9);
 				}
-				else if (this.Mountdirection == MountDirection.links)
+				else if (this.Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
 				{
 					base_d = new PointF(referenzpoint.X + 36, referenzpoint.Y + 10);
 					pt = new PointF(base_d.X - 9, base_d.Y);
@@ -374,13 +374,13 @@ namespace ESTW
 			}
 			else
 			{
-				if (this.Mountdirection == MountDirection.rechts)
+				if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 				{
 					base_d = new PointF(referenzpoint.X - 6, referenzpoint.Y - 10);
 					pt = new PointF(base_d.X - 9, base_d.Y);
 					m = new PointF(pt.X - 4.5f, pt.Y - 9);
 				}
-				else if (this.Mountdirection == MountDirection.links)
+				else if (this.Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
 				{
 					base_d = new PointF(referenzpoint.X - 36, referenzpoint.Y - 10);
 					pt = new PointF(base_d.X + 9, base_d.Y);

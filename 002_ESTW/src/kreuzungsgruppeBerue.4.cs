@@ -46,7 +46,7 @@ namespace ESTW
             // Each extra character widens the box by 9 (9, 18, 27 … 63). The box on the label side
             // also moves left by about the same amount so it grows toward the track. Names of six
             // or more characters all get the widest box, 63, and longer text may be clipped.
-            if (Mountdirection == MountDirection.Loc18)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 // die Beschriftung liegt in Fahrtrichtung
                 switch (this.m_strSignalNameAB.Length)
@@ -155,10 +155,10 @@ namespace ESTW
                 }
             }
 
-            // These fixed offsets are applied after the length-based placement. For example, Loc18
+            // These fixed offsets are applied after the length-based placement. For example, Mount_linksobenrechtsunten
             // with the name "W12" (length 3) gives AB = (3-47, H/2-31, 36, H), where H stands for
             // HORIZONTAL_HALF_SIZE.
-            if (Mountdirection == MountDirection.Loc18)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 this.m_rcAB.X -= 47;
                 this.m_rcAB.Y -= 31;
@@ -346,8 +346,8 @@ namespace ESTW
 
         /// <summary>
         /// Draws a white two-stroke angle marker next to referenzpoint: a horizontal stroke 9 long,
-        /// then a diagonal of 4.5 by 9. Left points down-right for Loc18; the other type is
-        /// point-mirrored. With any mount direction other than Loc17 or Loc18, all three points
+        /// then a diagonal of 4.5 by 9. Left points down-right for Mount_linksobenrechtsunten; the other type is
+        /// point-mirrored. With any mount direction other than Mount_linksuntenrechtsoben or Mount_linksobenrechtsunten, all three points
         /// stay at (0,0).
         /// </summary>
         private void PaintAngleSymbol(EkwType ekwType, PointF referenzpoint, Graphics g)
@@ -358,13 +358,13 @@ namespace ESTW
 
             if (ekwType == EkwType.Left)
             {
-                if (Mountdirection == MountDirection.Loc18)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     point1 = new PointF(referenzpoint.X + 6, referenzpoint.Y + 10);
                     point2 = new PointF(point1.X + 9, point1.Y);
                     point3 = new PointF(point2.X + 4.5F, point2.Y + 9);
                 }
-                else if (Mountdirection == MountDirection.Loc17)
+                else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
                 {
                     point1 = new PointF(referenzpoint.X + 36, referenzpoint.Y + 10);
                     point2 = new PointF(point1.X - 9, point1.Y);
@@ -387,13 +387,13 @@ namespace ESTW
             }
             else
             {
-                if (Mountdirection == MountDirection.Loc18)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     point1 = new PointF(referenzpoint.X - 6, referenzpoint.Y - 10);
                     point2 = new PointF(point1.X - 9, point1.Y);
                     point3 = new PointF(point2.X - 4.5F, point2.Y - 9);
                 }
-                else if (Mountdirection == MountDirection.Loc17)
+                else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
                 {
                     point1 = new PointF(referenzpoint.X - 36, referenzpoint.Y - 10);
                     point2 = new PointF(point1.X + 9, point1.Y);
