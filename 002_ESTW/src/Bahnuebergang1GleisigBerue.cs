@@ -548,27 +548,27 @@ namespace ESTW
 								bool bAmPunkt = false;
 								// --------------------------------------------------
 								// Schliesse den Punkt nach Minus, den Strich.
-								if (this.BueType == BueType.Ueberwachtung
+								if (this.BueType == BueType.HP
 									&& (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-									&& ((this.BueState == BueState.Ein && this.SchrankenTyp != SchrankenType.Schliessend)
-									|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken) && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)))
+									&& ((this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp != SchrankenType.Halbschranken)
+									|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht) && this.SchrankenTyp == SchrankenType.Vollschranken)))
 								{
 									grfx.DrawLine(penFmld, pntL3, pntL4);
 									bAmPunkt = true;
 								}
 								// --------------------------------------------------
 								if ((this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid)
-									|| this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung
-									|| (this.BueType == BueType.Ueberwachtung && Ausschaltstörung == true)
-									|| (this.BueType == BueType.Ueberwachtung
+									|| this.BueType == BueType.UES || this.BueType == BueType.FUE
+									|| (this.BueType == BueType.HP && Ausschaltstörung == true)
+									|| (this.BueType == BueType.HP
 									&& (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-									&& ((this.BueState == BueState.BlinkenAendernOhneElektr && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-									|| (this.BueState == BueState.Ein && this.SchrankenTyp == SchrankenType.Schliessend)
-									|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken) && this.SchrankenTyp == SchrankenType.KeinTyp))))
+									&& ((this.BueState == BueState.GefahrRaumFrei && this.SchrankenTyp == SchrankenType.Vollschranken)
+									|| (this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp == SchrankenType.Halbschranken)
+									|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht) && this.SchrankenTyp == SchrankenType.Keine))))
 								{
 									// Schliese die UEmgehungsstrasse am Punkt nach minus, den Strich.
 									if (!(bAmPunkt && (this.ShowSelectState == false || this.SelectStateBrush != SelectStateBrushType.Solid))
-										|| (this.BueType == BueType.Ueberwachtung && Ausschaltstörung == true)
+										|| (this.BueType == BueType.HP && Ausschaltstörung == true)
 										|| BueEinschaltgrundExtension.IsEinschaltungBue(this.ActualBueEinschaltgrund))
 									{
 										// When closed to traffic the bar is drawn as two parallel
@@ -606,12 +606,12 @@ namespace ESTW
 									// Abschnittstrich bis 18/05
 									grfx.DrawLine(strangS, pntL2P1, pntL2P3);
 									// KM-Zahlen Strich, wird kürzer gezeichnet
-									if (this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung
-										|| (this.BueType == BueType.Ueberwachtung
+									if (this.BueType == BueType.UES || this.BueType == BueType.FUE
+										|| (this.BueType == BueType.HP
 										&& (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-										&& (this.BueState == BueState.Ein
-										|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken || this.BueState == BueState.BlinkenAendernOhneElektr || this.Hilfsfreimeldung == true) && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-										|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken || this.BueState == BueState.Ein) && this.SchrankenTyp == SchrankenType.KeinTyp))))
+										&& (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+										|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.GefahrRaumFrei || this.Hilfsfreimeldung == true) && this.SchrankenTyp == SchrankenType.Vollschranken)
+										|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine))))
 									{
 										strangS.EndCap = LineCap.Flat;
 										// Abschnittstrich nach += 7.0
@@ -638,12 +638,12 @@ namespace ESTW
 									grfx.DrawLine(strangS, new PointF(pntL2P1.X, pntL2P1.Y - 4), new PointF(pntL2P3.X, pntL2P3.Y - 4));
 									grfx.DrawLine(strangS, new PointF(pntL2P1.X, pntL2P1.Y + 4), new PointF(pntL2P3.X, pntL2P3.Y + 4));
 									// --------------------------
-									if (this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung
-										|| (this.BueType == BueType.Ueberwachtung
+									if (this.BueType == BueType.UES || this.BueType == BueType.FUE
+										|| (this.BueType == BueType.HP
 										&& (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-										&& (this.BueState == BueState.Ein
-										|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken || this.BueState == BueState.BlinkenAendernOhneElektr || this.Hilfsfreimeldung == true) && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-										|| ((this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken || this.BueState == BueState.Ein) && this.SchrankenTyp == SchrankenType.KeinTyp))))
+										&& (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+										|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.GefahrRaumFrei || this.Hilfsfreimeldung == true) && this.SchrankenTyp == SchrankenType.Vollschranken)
+										|| ((this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine))))
 									{
 										strangS.EndCap = LineCap.Flat;
 										// Abschnittstrich nach +=7
@@ -664,11 +664,11 @@ namespace ESTW
 								{
 									// Ueberwachungssymbol zeichnen
 									if ((this.BueUeberwachung == false
-										&& (this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung))
+										&& (this.BueType == BueType.UES || this.BueType == BueType.FUE))
 										|| (this.BueUeberwachung == true
-										&& (this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung
-										|| (this.BueType == BueType.Ueberwachtung && this.Ausschaltstörung == true)
-										|| (this.BueType == BueType.Ueberwachtung
+										&& (this.BueType == BueType.UES || this.BueType == BueType.FUE
+										|| (this.BueType == BueType.HP && this.Ausschaltstörung == true)
+										|| (this.BueType == BueType.HP
 										&& (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
 										&& this.BueState != BueState.Aus))))
 									{
@@ -684,7 +684,7 @@ namespace ESTW
 									}
 								}
 								// Im Kreuz der Überwachungspunkt
-								if (this.BueType == BueType.Ueberwachtung)
+								if (this.BueType == BueType.HP)
 								{
 									if (BueUeberwachung == true)
 									{
@@ -703,7 +703,7 @@ namespace ESTW
 									}
 								}
 								// Wird der rote BÜ Punkt oben angelegt?
-								if (this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung)
+								if (this.BueType == BueType.UES || this.BueType == BueType.FUE)
 								{
 									// Without a report back from the crossing the yellow marker
 									// pen is switched to red. The pen is local to this paint, so
@@ -764,9 +764,9 @@ namespace ESTW
 									// that is not monitored. Otherwise it goes to the direction
 									// that is not closing. Unless direction 1 to 2 is the
 									// reference type, the left arrow is drawn.
-									if (this.BueType == BueType.Ueberwachtung)
+									if (this.BueType == BueType.HP)
 									{
-										if (this.BueType1Nach2 != BueType.Ueberwachtung)
+										if (this.BueType1Nach2 != BueType.HP)
 										{
 											this.PaintAdditionalInfos(grfx, this.BueType1Nach2, true);
 										}
@@ -777,7 +777,7 @@ namespace ESTW
 									}
 									else
 									{
-										if (this.BueType1Nach2 != BueType.Schließende_Überwachung)
+										if (this.BueType1Nach2 != BueType.FUE)
 										{
 											this.PaintAdditionalInfos(grfx, this.BueType1Nach2, true);
 										}
@@ -891,8 +891,8 @@ namespace ESTW
 			EstwColor colText = this.GetTextColor();
 
 			//  Wenn BÜ zu und die Schranke schon unten ist, das Rechteck zeichnen.
-			if (SchrankenTyp == SchrankenType.SchliessendVollAbschliessend
-				&& (BueState == BueState.Ein || BueState == BueState.BlinkenUeberwachung || BueState == BueState.Blinken)
+			if (SchrankenTyp == SchrankenType.Vollschranken
+				&& (BueState == BueState.EinfahrtSchrankenGeschlossen || BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht)
 				&& this.Hilfsfreimeldung != true)
 			{
 				using (SolidBrush sb = new SolidBrush(EstwColor.WhiteColor))
@@ -1117,7 +1117,7 @@ namespace ESTW
 			string Text2;
 
 			// A closing type is labelled "FÜ". Every other type, free included, gets "ÜS".
-			if (bueType == BueType.Schließende_Überwachung)
+			if (bueType == BueType.FUE)
 			{
 				Text2 = "FÜ";
 			}
@@ -1152,7 +1152,7 @@ namespace ESTW
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
 			}
 			if ((this.DauerEinschaltung == true) &&
-				 (this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken || this.BueState == BueState.BlinkenAendernOhneElektr || this.Hilfsfreimeldung == true))
+				 (this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.GefahrRaumFrei || this.Hilfsfreimeldung == true))
 			{
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
 			}
@@ -1196,7 +1196,7 @@ namespace ESTW
 			{
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
 			}
-			else if (this.Hilfsfreimeldung == true && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
+			else if (this.Hilfsfreimeldung == true && this.SchrankenTyp == SchrankenType.Vollschranken)
 			{
 				if (this.UsedByCompleteRailway == true && this.IsSelbstblock == false)
 				{
@@ -1235,17 +1235,17 @@ namespace ESTW
 			{
 				return ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
 			}
-			else if (UsedByCompleteRailway == true && ((SchrankenTyp == SchrankenType.SchliessendVollAbschliessend && BueState == BueState.BlinkenAendernOhneElektr) ||
-				(SchrankenTyp == SchrankenType.Schliessend && BueState == BueState.Ein) ||
-				(SchrankenTyp == SchrankenType.KeinTyp && (BueState == BueState.BlinkenUeberwachung || BueState == BueState.Blinken)) ||
-					(BueType == BueType.Schließende_Überwachung || BueType == BueType.Freie_Überwachung)) && IsSelbstblock == false)
+			else if (UsedByCompleteRailway == true && ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+				(SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+				(SchrankenTyp == SchrankenType.Keine && (BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht)) ||
+					(BueType == BueType.FUE || BueType == BueType.UES)) && IsSelbstblock == false)
 			{
 				return EstwColor.CompleteRailway;
 			}
-			else if (UsedByArrangeRailway == true && ((SchrankenTyp == SchrankenType.SchliessendVollAbschliessend && BueState == BueState.BlinkenAendernOhneElektr) ||
-				(SchrankenTyp == SchrankenType.Schliessend && BueState == BueState.Ein) ||
-				(SchrankenTyp == SchrankenType.KeinTyp && (BueState == BueState.BlinkenUeberwachung || BueState == BueState.Blinken)) ||
-					(BueType == BueType.Schließende_Überwachung || BueType == BueType.Freie_Überwachung)) && IsSelbstblock == false)
+			else if (UsedByArrangeRailway == true && ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+				(SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+				(SchrankenTyp == SchrankenType.Keine && (BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht)) ||
+					(BueType == BueType.FUE || BueType == BueType.UES)) && IsSelbstblock == false)
 			{
 				return EstwColor.ArrangeRailway;
 			}
@@ -1315,11 +1315,11 @@ namespace ESTW
 			// blinking, or a fully closing monitored crossing is so without an auxiliary clear
 			// report.
 			if ((this.BueUeberwachung == true &&
-				(this.BueType == BueType.Freie_Überwachung || this.BueType == BueType.Schließende_Überwachung)  &&
-				 (this.BueState == BueState.Ein || this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken))
+				(this.BueType == BueType.UES || this.BueType == BueType.FUE)  &&
+				 (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht))
 				||
-				 (this.BueType == BueType.Ueberwachtung && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend &&
-				 (this.BueState == BueState.Ein || this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken) && this.Hilfsfreimeldung != true)
+				 (this.BueType == BueType.HP && this.SchrankenTyp == SchrankenType.Vollschranken &&
+				 (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht) && this.Hilfsfreimeldung != true)
 			)
 			{
 				return EstwColor.RedColor;
@@ -1394,7 +1394,7 @@ namespace ESTW
 				{
 					// The automatic lock is accepted only for a monitored crossing. For other
 					// types the new value is dropped without notice.
-					if (this.BueType == BueType.Ueberwachtung)
+					if (this.BueType == BueType.HP)
 					{
 						m_bAutomatiksperre = value;
 						base.Invalidate();
@@ -1870,16 +1870,16 @@ namespace ESTW
 				// This state is only meaningful for a monitored crossing with full barrier
 				// closure, so both fields are forced here. The fields are written directly, so the
 				// type and barrier setters and their blink logic do not run.
-				if (value == BueState.BlinkenAendernOhneElektr)
+				if (value == BueState.GefahrRaumFrei)
 				{
-					this.m_BueType = BueType.Ueberwachtung;
-					this.m_SchrankenTyp = SchrankenType.SchliessendVollAbschliessend;
+					this.m_BueType = BueType.HP;
+					this.m_SchrankenTyp = SchrankenType.Vollschranken;
 				}
 				// ----------------------------------------------------------------------
 				// Bedingung für das Blinken
 				if (this.BueUeberwachung == false
-					|| (this.BueType == BueType.Ueberwachtung
-					&& this.DauerEinschaltung == true && value == BueState.Ein))
+					|| (this.BueType == BueType.HP
+					&& this.DauerEinschaltung == true && value == BueState.EinfahrtSchrankenGeschlossen))
 				{
 					this.m_bSymbolBlinking = true;
 					// The blink phase is reset to on every time, so a newly blinking or no longer
@@ -1892,9 +1892,9 @@ namespace ESTW
 					this.m_bBlinkState = true;
 				}
 				//ReservierungFreimelden
-				if ((this.BueType == BueType.Ueberwachtung && value == BueState.Ein && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-					|| ((this.BueType == BueType.Schließende_Überwachung || this.BueType == BueType.Freie_Überwachung) && this.Ausschaltstörung == true
-					&& (value == BueState.Ein || value == BueState.BlinkenUeberwachung || value == BueState.Blinken)))
+				if ((this.BueType == BueType.HP && value == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp == SchrankenType.Vollschranken)
+					|| ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+					&& (value == BueState.EinfahrtSchrankenGeschlossen || value == BueState.AusfahrtSchrankenGeschlossen || value == BueState.Blinklicht)))
 				{
 					this.m_bTextBlinking = true;
 					this.m_bBlinkState = true;
@@ -1933,17 +1933,17 @@ namespace ESTW
 				if (this.m_bDauerEinschaltung != value)
 				{
 					this.m_bDauerEinschaltung = value;
-					// Switching on permanent activation forces the state to Ein through the field,
+					// Switching on permanent activation forces the state to EinfahrtSchrankenGeschlossen through the field,
 					// without the BueState setter and its blink rules. The rule below then sees
 					// the new state.
 					if (this.m_bDauerEinschaltung == true)
 					{
-						this.m_bueState = BueState.Ein;
+						this.m_bueState = BueState.EinfahrtSchrankenGeschlossen;
 					}
 					//BueState
 					if (this.BueUeberwachung == false
-						|| (this.BueType == BueType.Ueberwachtung
-						&& this.DauerEinschaltung == true && this.BueState == BueState.Ein))
+						|| (this.BueType == BueType.HP
+						&& this.DauerEinschaltung == true && this.BueState == BueState.EinfahrtSchrankenGeschlossen))
 					{
 						this.m_bSymbolBlinking = true;
 						this.m_bBlinkState = true;
@@ -1960,7 +1960,7 @@ namespace ESTW
 		}
 		// ----------------------------------------------------------------------
 		[ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[ComponentModel.DefaultValue(BueType.Ueberwachtung)]
+		[ComponentModel.DefaultValue(BueType.HP)]
 		[ComponentModel.Category("ESTWDesigner")]
 		[ComponentModel.Description("Bahnübergangs Typ 1 nach 2 ändern (default = HP)")]
 		[ComponentModel.DisplayName("Bahnübergang Typ 1 nach 2")]
@@ -1985,7 +1985,7 @@ namespace ESTW
 		}
 		// ----------------------------------------------------------------------
 		[ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[ComponentModel.DefaultValue(BueType.Ueberwachtung)]
+		[ComponentModel.DefaultValue(BueType.HP)]
 		[ComponentModel.Category("ESTWDesigner")]
 		[ComponentModel.Description("Bahnübergangs Typ 2 nach 1 ändern (default = HP)")]
 		[ComponentModel.DisplayName("Bahnübergang Typ 2 nach 1")]
@@ -2011,46 +2011,46 @@ namespace ESTW
 		// ----------------------------------------------------------------------
 		private void UpdateBueType()
 		{
-			// Combines the two direction types into one. Monitored (Ueberwachtung) wins over the
+			// Combines the two direction types into one. Monitored (HP) wins over the
 			// other two, and closing wins over free. Equal pairs keep their type. A pair not
 			// listed leaves BueType unchanged.
-			if ((this.m_bueType1Nach2 == BueType.Freie_Überwachung) && (this.m_bueType2Nach1 == BueType.Freie_Überwachung))
+			if ((this.m_bueType1Nach2 == BueType.UES) && (this.m_bueType2Nach1 == BueType.UES))
 			{
 				// This goes through the BueType setter, so the barrier type and blink flags are
 				// recalculated as well.
-				this.BueType = BueType.Freie_Überwachung;
+				this.BueType = BueType.UES;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Schließende_Überwachung) && (this.m_bueType2Nach1 == BueType.Schließende_Überwachung))
+			else if ((this.m_bueType1Nach2 == BueType.FUE) && (this.m_bueType2Nach1 == BueType.FUE))
 			{
-				this.BueType = BueType.Schließende_Überwachung;
+				this.BueType = BueType.FUE;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Ueberwachtung) && (this.m_bueType2Nach1 == BueType.Ueberwachtung))
+			else if ((this.m_bueType1Nach2 == BueType.HP) && (this.m_bueType2Nach1 == BueType.HP))
 			{
-				this.BueType = BueType.Ueberwachtung;
+				this.BueType = BueType.HP;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Freie_Überwachung) && (this.m_bueType2Nach1 == BueType.Schließende_Überwachung))
+			else if ((this.m_bueType1Nach2 == BueType.UES) && (this.m_bueType2Nach1 == BueType.FUE))
 			{
-				this.BueType = BueType.Schließende_Überwachung;
+				this.BueType = BueType.FUE;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Schließende_Überwachung) && (this.m_bueType2Nach1 == BueType.Freie_Überwachung))
+			else if ((this.m_bueType1Nach2 == BueType.FUE) && (this.m_bueType2Nach1 == BueType.UES))
 			{
-				this.BueType = BueType.Schließende_Überwachung;
+				this.BueType = BueType.FUE;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Ueberwachtung) && (this.m_bueType2Nach1 == BueType.Schließende_Überwachung))
+			else if ((this.m_bueType1Nach2 == BueType.HP) && (this.m_bueType2Nach1 == BueType.FUE))
 			{
-				this.BueType = BueType.Ueberwachtung;
+				this.BueType = BueType.HP;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Schließende_Überwachung) && (this.m_bueType2Nach1 == BueType.Ueberwachtung))
+			else if ((this.m_bueType1Nach2 == BueType.FUE) && (this.m_bueType2Nach1 == BueType.HP))
 			{
-				this.BueType = BueType.Ueberwachtung;
+				this.BueType = BueType.HP;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Ueberwachtung) && (this.m_bueType2Nach1 == BueType.Freie_Überwachung))
+			else if ((this.m_bueType1Nach2 == BueType.HP) && (this.m_bueType2Nach1 == BueType.UES))
 			{
-				this.BueType = BueType.Ueberwachtung;
+				this.BueType = BueType.HP;
 			}
-			else if ((this.m_bueType1Nach2 == BueType.Freie_Überwachung) && (this.m_bueType2Nach1 == BueType.Ueberwachtung))
+			else if ((this.m_bueType1Nach2 == BueType.UES) && (this.m_bueType2Nach1 == BueType.HP))
 			{
-				this.BueType = BueType.Ueberwachtung;
+				this.BueType = BueType.HP;
 			}
 
 		}
@@ -2064,29 +2064,29 @@ namespace ESTW
 				// True only when the two directions differ. Then a yellow arrow with its label is
 				// drawn per direction, and the same pairs are the mixed ones handled in
 				// UpdateBueType.
-				if ((this.m_bueType1Nach2 == BueType.Freie_Überwachung) && (this.m_bueType2Nach1 == BueType.Schließende_Überwachung))
+				if ((this.m_bueType1Nach2 == BueType.UES) && (this.m_bueType2Nach1 == BueType.FUE))
 				{
 					bRet = true;
 				}
-				else if ((this.m_bueType1Nach2 == BueType.Schließende_Überwachung) && (this.m_bueType2Nach1 == BueType.Freie_Überwachung))
-				{
-					bRet = true;
-				}
-
-				else if ((this.m_bueType1Nach2 == BueType.Ueberwachtung) && (this.m_bueType2Nach1 == BueType.Schließende_Überwachung))
-				{
-					bRet = true;
-				}
-				else if ((this.m_bueType1Nach2 == BueType.Schließende_Überwachung) && (this.m_bueType2Nach1 == BueType.Ueberwachtung))
+				else if ((this.m_bueType1Nach2 == BueType.FUE) && (this.m_bueType2Nach1 == BueType.UES))
 				{
 					bRet = true;
 				}
 
-				else if ((this.m_bueType1Nach2 == BueType.Ueberwachtung) && (this.m_bueType2Nach1 == BueType.Freie_Überwachung))
+				else if ((this.m_bueType1Nach2 == BueType.HP) && (this.m_bueType2Nach1 == BueType.FUE))
 				{
 					bRet = true;
 				}
-				else if ((this.m_bueType1Nach2 == BueType.Freie_Überwachung) && (this.m_bueType2Nach1 == BueType.Ueberwachtung))
+				else if ((this.m_bueType1Nach2 == BueType.FUE) && (this.m_bueType2Nach1 == BueType.HP))
+				{
+					bRet = true;
+				}
+
+				else if ((this.m_bueType1Nach2 == BueType.HP) && (this.m_bueType2Nach1 == BueType.UES))
+				{
+					bRet = true;
+				}
+				else if ((this.m_bueType1Nach2 == BueType.UES) && (this.m_bueType2Nach1 == BueType.HP))
 				{
 					bRet = true;
 				}
@@ -2110,19 +2110,19 @@ namespace ESTW
 				if (m_BueType != value)
 				{
 					m_BueType = value;
-					// Wenn der Bahnuebergang auf frei oder schliessen gestellt wird, dann den Schranke-Typ auf KeinTyp setzen
-					if (m_BueType == BueType.Schließende_Überwachung || BueType == BueType.Freie_Überwachung)
+					// Wenn der Bahnuebergang auf frei oder schliessen gestellt wird, dann den Schranke-Typ auf Keine setzen
+					if (m_BueType == BueType.FUE || BueType == BueType.UES)
 					{
-						m_SchrankenTyp = SchrankenType.KeinTyp;
-						if (BueState == BueState.BlinkenAendernOhneElektr)
+						m_SchrankenTyp = SchrankenType.Keine;
+						if (BueState == BueState.GefahrRaumFrei)
 						{
 							m_bueState = BueState.Aus;
 						}
 					}
 					// BueUeberwachung
 					if (this.BueUeberwachung == false
-						|| (this.BueType == BueType.Ueberwachtung
-						&& this.DauerEinschaltung == true && this.BueState == BueState.Ein))
+						|| (this.BueType == BueType.HP
+						&& this.DauerEinschaltung == true && this.BueState == BueState.EinfahrtSchrankenGeschlossen))
 					{
 						this.m_bSymbolBlinking = true;
 						this.m_bBlinkState = true;
@@ -2133,9 +2133,9 @@ namespace ESTW
 						this.m_bBlinkState = true;
 					}
 					//ReservierungFreimelden
-					if ((this.BueType == BueType.Ueberwachtung && this.BueState == BueState.Ein && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-						|| ((this.BueType == BueType.Schließende_Überwachung || this.BueType == BueType.Freie_Überwachung) && this.Ausschaltstörung == true
-						&& (this.BueState == BueState.Ein || this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken)))
+					if ((this.BueType == BueType.HP && this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp == SchrankenType.Vollschranken)
+						|| ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+						&& (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht)))
 					{
 						m_bTextBlinking = true;
 						m_bBlinkState = true;
@@ -2148,7 +2148,7 @@ namespace ESTW
 				}
 				// Deliberately outside the change check, so the automatic lock is cleared even
 				// when the same non-monitored type is set again.
-				if (this.BueType != BueType.Ueberwachtung)
+				if (this.BueType != BueType.HP)
 				{
 					m_bAutomatiksperre = false;
 				}
@@ -2156,7 +2156,7 @@ namespace ESTW
 		}
 		// ----------------------------------------------------------------------
 		[ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[ComponentModel.DefaultValue(SchrankenType.SchliessendVollAbschliessend)]
+		[ComponentModel.DefaultValue(SchrankenType.Vollschranken)]
 		[ComponentModel.Category("ESTWDesigner")]
 		[ComponentModel.Description("Festlegung des Schrankentyps")]
 		[ComponentModel.DisplayName("SchrankenTyp")]
@@ -2175,9 +2175,9 @@ namespace ESTW
 				{
 					m_SchrankenTyp = value;
 					//ReservierungFreimelden
-					if ((this.BueType == BueType.Ueberwachtung && this.BueState == BueState.Ein && m_SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-						|| ((this.BueType == BueType.Schließende_Überwachung || this.BueType == BueType.Freie_Überwachung) && this.Ausschaltstörung == true
-						&& (this.BueState == BueState.Ein || this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken)))
+					if ((this.BueType == BueType.HP && this.BueState == BueState.EinfahrtSchrankenGeschlossen && m_SchrankenTyp == SchrankenType.Vollschranken)
+						|| ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+						&& (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht)))
 					{
 						this.m_bTextBlinking = true;
 						this.m_bBlinkState = true;
@@ -2189,16 +2189,16 @@ namespace ESTW
 					}
 					// Full barrier closure forces the monitored type through the field, so
 					// UpdateBueType is not run and the direction types are left as they are.
-					if (m_SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
+					if (m_SchrankenTyp == SchrankenType.Vollschranken)
 					{
 
-						m_BueType = BueType.Ueberwachtung;
+						m_BueType = BueType.HP;
 					}
 					else
 					{
 						// Without full closure the state that needs it is not valid, so it falls
 						// back to Aus through the field.
-						if (this.BueState == BueState.BlinkenAendernOhneElektr)
+						if (this.BueState == BueState.GefahrRaumFrei)
 						{
 							m_bueState = BueState.Aus;
 						}
@@ -2278,9 +2278,9 @@ namespace ESTW
 				{
 					m_bAusschaltstörung = value;
 					//ReservierungFreimelden
-					if ((this.BueType == BueType.Ueberwachtung && this.BueState == BueState.Ein && this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend)
-						|| ((this.BueType == BueType.Schließende_Überwachung || this.BueType == BueType.Freie_Überwachung) && this.Ausschaltstörung == true
-						&& (this.BueState == BueState.Ein || this.BueState == BueState.BlinkenUeberwachung || this.BueState == BueState.Blinken)))
+					if ((this.BueType == BueType.HP && this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp == SchrankenType.Vollschranken)
+						|| ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+						&& (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht)))
 					{
 						this.m_bTextBlinking = true;
 						this.m_bBlinkState = true;
@@ -2476,8 +2476,8 @@ namespace ESTW
 			set
 			{
 				// Bedingung für das Blinken
-				if (value == false || (this.BueType == BueType.Ueberwachtung
-						&& this.DauerEinschaltung == true && this.BueState == BueState.Ein))
+				if (value == false || (this.BueType == BueType.HP
+						&& this.DauerEinschaltung == true && this.BueState == BueState.EinfahrtSchrankenGeschlossen))
 				{
 					this.m_bSymbolBlinking = true;
 					this.m_bBlinkState = true;
@@ -2500,7 +2500,7 @@ namespace ESTW
 		/// Was war der Einschaltgrund
 		/// </summary>
 		[ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[ComponentModel.DefaultValue(BueEinschaltgrund.Keiner)]
+		[ComponentModel.DefaultValue(BueEinschaltgrund.Aus)]
 		[ComponentModel.Category("ESTWDesigner")]
 		[ComponentModel.Description("Durch WAS wurde der BÜ eingeschaltet?")]
 		[ComponentModel.DisplayName("BÜ Einschaltgrund")]
@@ -2659,8 +2659,8 @@ namespace ESTW
 						{
 							// The automatic lock items appear only if at least one direction is a
 							// closing type.
-							if (this.BueType1Nach2 == BueType.Schließende_Überwachung
-						   || this.BueType2Nach1 == BueType.Schließende_Überwachung)
+							if (this.BueType1Nach2 == BueType.FUE
+						   || this.BueType2Nach1 == BueType.FUE)
 							{
 								//  Automatiksperre sperren
 								ti = m_menu.Items.Add("UAS", null, OnContextmenueClick);
@@ -3028,7 +3028,7 @@ namespace ESTW
 						ti = m_menu.Items.Add("-", null, (EventHandler)null);
 					}
 					//  Freimelden mit Schranken
-					if (this.SchrankenTyp == SchrankenType.SchliessendVollAbschliessend &&
+					if (this.SchrankenTyp == SchrankenType.Vollschranken &&
 						bMerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
 						// UF wird nur angezeigt, wenn die Bahnübergangsfreimeldung nicht automatisch erfolgt.
@@ -3067,8 +3067,8 @@ namespace ESTW
 						ti = m_menu.Items.Add("-", null, (EventHandler)null);
 					}
 					//  Störungsbehebung
-					if ((this.BueType1Nach2 == BueType.Schließende_Überwachung
-						   || this.BueType2Nach1 == BueType.Schließende_Überwachung)
+					if ((this.BueType1Nach2 == BueType.FUE
+						   || this.BueType2Nach1 == BueType.FUE)
 						   && this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild &&
 						   bMerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
@@ -3255,8 +3255,8 @@ namespace ESTW
 		private LayerControl.PaintObject m_PaintObjectLinks = null;
 		private LayerControl.PaintObject m_PaintObjectRechts = null;
 		private bool m_bIsSelbstblock = false;
-		BueType m_bueType1Nach2 = BueType.Ueberwachtung;
-		BueType m_bueType2Nach1 = BueType.Ueberwachtung;
+		BueType m_bueType1Nach2 = BueType.HP;
+		BueType m_bueType2Nach1 = BueType.HP;
 
 		// ----------------------------------------------------------------------
 		// Eigene Eigenschaften
@@ -3267,19 +3267,19 @@ namespace ESTW
 		private bool m_bFahrstrassenKontextMenueGleis1 = false;
 		private bool m_bAusschaltstörung = false;
 		private bool m_bShowGleisSelectState = false;
-		private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Keiner;
+		private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Aus;
 		private bool m_bBueUeberwachung = true;
 		/// <summary>
 		/// Initial km text. It is replaced by the provider's value once a DataProvider is set.
 		/// </summary>
 		private string m_kmText = "km 000,000";
 		private bool m_bSupportGfm = true;
-		BueType m_BueType = BueType.Ueberwachtung;
+		BueType m_BueType = BueType.HP;
 		private string m_MerkerGleis1;
 		/// <summary>
 		/// Full barrier closure is the default, consistent with the monitored default type.
 		/// </summary>
-		private SchrankenType m_SchrankenTyp = SchrankenType.SchliessendVollAbschliessend;
+		private SchrankenType m_SchrankenTyp = SchrankenType.Vollschranken;
 	}
 
 }

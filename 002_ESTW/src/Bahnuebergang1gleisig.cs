@@ -51,7 +51,7 @@ namespace ESTW
         /// <summary>
         /// m_bueState
         /// </summary>
-        private BueState m_bueState = BueState.OFF;
+        private BueState m_bueState = BueState.Aus;
 
         /// <summary>
         /// m_menu
@@ -61,7 +61,7 @@ namespace ESTW
         /// <summary>
         /// m_ActualBueEinschaltgrund
         /// </summary>
-        private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.NONE;
+        private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Aus;
 
         /// <summary>
         /// m_bBueUeberwachung
@@ -131,7 +131,7 @@ namespace ESTW
         /// <summary>
         /// m_SchrankenTyp
         /// </summary>
-        private SchrankenType m_SchrankenTyp = SchrankenType.VOLL;
+        private SchrankenType m_SchrankenTyp = SchrankenType.Vollschranken;
 
         /// <summary>
         /// m_bAutomatiksperre
@@ -834,24 +834,24 @@ namespace ESTW
                                 // The clearance bar needs full barriers and an active reason. The
                                 // state part accepts any active reason outside a monitored fault,
                                 // or the running, activating and active states.
-                                if ((einschaltung && this.BueState != BueState.UEBERWACHT_IN_STOERUNG || this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV)
-                                    && this.SchrankenTyp == SchrankenType.VOLL && einschaltung)
+                                if ((einschaltung && this.BueState != BueState.GefahrRaumFrei || this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen)
+                                    && this.SchrankenTyp == SchrankenType.Vollschranken && einschaltung)
                                 {
                                     g.DrawLine(BueFreimelder, BueHorOberesGleisKreisMitte, BueHorUntereGleisMitte);
                                     // Once the clearance bar is drawn, the position line below is
                                     // suppressed except in select, fault or selection modes.
                                     linkerBalkenAnzeigen = true;
                                 }
-                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.UES || this.BueType == BueType.FUE)
                                 {
                                     // The position line across the gap shows with the solid
                                     // selection, on a switch-off fault, or for an active reason or
                                     // pedestrian/installation type when no clearance bar was drawn
-                                    // and the crossing is not OFF. The two latter types pass even
-                                    // when OFF.
+                                    // and the crossing is not Aus. The two latter types pass even
+                                    // when Aus.
                                     if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || this.Ausschaltstörung
-                                        || ((einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM) && !linkerBalkenAnzeigen
-                                            && (this.BueState != BueState.OFF || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)))
+                                        || ((einschaltung || this.BueType == BueType.UES || this.BueType == BueType.FUE) && !linkerBalkenAnzeigen
+                                            && (this.BueState != BueState.Aus || this.BueType == BueType.UES || this.BueType == BueType.FUE)))
                                     {
                                         // Closed to traffic, the single line becomes two lines at
                                         // y ±4. The solid selection keeps the single line so the
@@ -889,7 +889,7 @@ namespace ESTW
 
                                     // Abschlußstriche Gleis 1+2
                                     bool abschlussZeichnen;
-                                    if (this.BueType != BueType.HTM && this.BueType != BueType.INSTALLATIONS)
+                                    if (this.BueType != BueType.FUE && this.BueType != BueType.UES)
                                     {
                                         // For a plain HP crossing, the end caps show only with a
                                         // route or automatic block, in running state, in any
@@ -897,9 +897,9 @@ namespace ESTW
                                         // clearance with full barriers, or in an active state with
                                         // no barriers.
                                         abschlussZeichnen = this.BueType == BueType.HP && (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-                                            && (this.BueState == BueState.UEBERWACHT_FAHREND
-                                                || !(this.BueState != BueState.UEBERWACHT_EINSCHALTEND && this.BueState != BueState.UEBERWACHT_AKTIV && this.BueState != BueState.UEBERWACHT_IN_STOERUNG && !this.Hilfsfreimeldung || this.SchrankenTyp != SchrankenType.VOLL)
-                                                || ((this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_FAHREND) && this.SchrankenTyp == SchrankenType.OHNE));
+                                            && (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+                                                || !(this.BueState != BueState.Blinklicht && this.BueState != BueState.AusfahrtSchrankenGeschlossen && this.BueState != BueState.GefahrRaumFrei && !this.Hilfsfreimeldung || this.SchrankenTyp != SchrankenType.Vollschranken)
+                                                || ((this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine));
                                     }
                                     else
                                     {
@@ -937,12 +937,12 @@ namespace ESTW
 
                                     // Abschlußstriche Gleis 1+2
                                     bool abschlussZeichnen;
-                                    if (this.BueType != BueType.HTM && this.BueType != BueType.INSTALLATIONS)
+                                    if (this.BueType != BueType.FUE && this.BueType != BueType.UES)
                                     {
                                         abschlussZeichnen = this.BueType == BueType.HP && (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-                                            && (this.BueState == BueState.UEBERWACHT_FAHREND
-                                                || !(this.BueState != BueState.UEBERWACHT_EINSCHALTEND && this.BueState != BueState.UEBERWACHT_AKTIV && this.BueState != BueState.UEBERWACHT_IN_STOERUNG && !this.Hilfsfreimeldung || this.SchrankenTyp != SchrankenType.VOLL)
-                                                || ((this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_FAHREND) && this.SchrankenTyp == SchrankenType.OHNE));
+                                            && (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+                                                || !(this.BueState != BueState.Blinklicht && this.BueState != BueState.AusfahrtSchrankenGeschlossen && this.BueState != BueState.GefahrRaumFrei && !this.Hilfsfreimeldung || this.SchrankenTyp != SchrankenType.Vollschranken)
+                                                || ((this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine));
                                     }
                                     else
                                     {
@@ -966,9 +966,9 @@ namespace ESTW
                                     // Open corner brackets mark an active or faulted monitored
                                     // crossing and every pedestrian or installation type.
                                     // Otherwise two full vertical frame lines are drawn.
-                                    if (this.BueType == BueType.HTM || this.BueType == BueType.INSTALLATIONS
+                                    if (this.BueType == BueType.FUE || this.BueType == BueType.UES
                                         || (this.BueUeberwachung && this.BueType == BueType.HP
-                                            && (this.Ausschaltstörung || ((this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock) && this.BueState != BueState.OFF))))
+                                            && (this.Ausschaltstörung || ((this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock) && this.BueState != BueState.Aus))))
                                     {
                                         // Einschubrahmen
                                         g.DrawLine(Bue_HGleis_Rahmen, BueLinksXXXBalkenObenInnenrandunten, BueLinksXXXBalkenObenInnenrandlinks);
@@ -1004,7 +1004,7 @@ namespace ESTW
                                         }
                                     }
                                 }
-                                if (this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if (this.BueType == BueType.UES || this.BueType == BueType.FUE)
                                 {
                                     // Loss of monitoring turns the pedestrian/installation signs
                                     // red. The pen is local to this paint, so the colour does not
@@ -1051,7 +1051,7 @@ namespace ESTW
                                     }
                                     else
                                     {
-                                        if (this.BueType1Nach2 != BueType.HTM)
+                                        if (this.BueType1Nach2 != BueType.FUE)
                                         {
                                             this.PaintAdditionalInfos(g, this.BueType1Nach2, true);
                                         }
@@ -1183,7 +1183,7 @@ namespace ESTW
             EstwColor textColor = this.GetTextColor();
 
             // Füllen des Rechteckes hinter Symbol und Text
-            if (this.SchrankenTyp == SchrankenType.VOLL && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && !this.Hilfsfreimeldung)
+            if (this.SchrankenTyp == SchrankenType.Vollschranken && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && !this.Hilfsfreimeldung)
             {
                 using (System.Drawing.SolidBrush solid = new System.Drawing.SolidBrush(EstwColor.WhiteColor))
                 {
@@ -1330,7 +1330,7 @@ namespace ESTW
             // Paint the text left or right behind arrow
             string text;
 
-            if (bueType == BueType.HTM)
+            if (bueType == BueType.FUE)
             {
                 // Pedestrian crossings are labelled "FÜ"; every other type is labelled "ÜS".
                 text = "FÜ";
@@ -1580,17 +1580,17 @@ namespace ESTW
 
                                 bool linkerBalkenAnzeigen = false;
                                 bool einschaltung = this.ActualBueEinschaltgrund.IsEinschaltungGleis1() || this.ActualBueEinschaltgrund.IsDauerEinschaltung() || this.ActualBueEinschaltgrund.IsNotEinschaltung();
-                                if ((einschaltung && this.BueState != BueState.UEBERWACHT_IN_STOERUNG || this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV)
-                                    && this.SchrankenTyp == SchrankenType.VOLL && einschaltung)
+                                if ((einschaltung && this.BueState != BueState.GefahrRaumFrei || this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen)
+                                    && this.SchrankenTyp == SchrankenType.Vollschranken && einschaltung)
                                 {
                                     g.DrawLine(BueFreimelder, BueHorOberesGleisKreisMitte, BueHorUntereGleisMitte);
                                     linkerBalkenAnzeigen = true;
                                 }
-                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || einschaltung || this.BueType == BueType.UES || this.BueType == BueType.FUE)
                                 {
                                     if ((this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid) || this.Ausschaltstörung
-                                        || ((einschaltung || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM) && !linkerBalkenAnzeigen
-                                            && (this.BueState != BueState.OFF || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)))
+                                        || ((einschaltung || this.BueType == BueType.UES || this.BueType == BueType.FUE) && !linkerBalkenAnzeigen
+                                            && (this.BueState != BueState.Aus || this.BueType == BueType.UES || this.BueType == BueType.FUE)))
                                     {
                                         if (!this.RoadProtection || (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                                         {
@@ -1623,12 +1623,12 @@ namespace ESTW
 
                                     // Abschlußstriche Gleis 1+2
                                     bool abschlussZeichnen;
-                                    if (this.BueType != BueType.HTM && this.BueType != BueType.INSTALLATIONS)
+                                    if (this.BueType != BueType.FUE && this.BueType != BueType.UES)
                                     {
                                         abschlussZeichnen = this.BueType == BueType.HP && (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-                                            && (this.BueState == BueState.UEBERWACHT_FAHREND
-                                                || !(this.BueState != BueState.UEBERWACHT_EINSCHALTEND && this.BueState != BueState.UEBERWACHT_AKTIV && this.BueState != BueState.UEBERWACHT_IN_STOERUNG && this.Hilfsfreimeldung == false || this.SchrankenTyp != SchrankenType.VOLL)
-                                                || ((this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_FAHREND) && this.SchrankenTyp == SchrankenType.OHNE));
+                                            && (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+                                                || !(this.BueState != BueState.Blinklicht && this.BueState != BueState.AusfahrtSchrankenGeschlossen && this.BueState != BueState.GefahrRaumFrei && this.Hilfsfreimeldung == false || this.SchrankenTyp != SchrankenType.Vollschranken)
+                                                || ((this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine));
                                     }
                                     else
                                     {
@@ -1660,12 +1660,12 @@ namespace ESTW
 
                                     // Abschlußstriche Gleis 1+2
                                     bool abschlussZeichnen;
-                                    if (this.BueType != BueType.HTM && this.BueType != BueType.INSTALLATIONS)
+                                    if (this.BueType != BueType.FUE && this.BueType != BueType.UES)
                                     {
                                         abschlussZeichnen = this.BueType == BueType.HP && (this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock)
-                                            && (this.BueState == BueState.UEBERWACHT_FAHREND
-                                                || !(this.BueState != BueState.UEBERWACHT_EINSCHALTEND && this.BueState != BueState.UEBERWACHT_AKTIV && this.BueState != BueState.UEBERWACHT_IN_STOERUNG && this.Hilfsfreimeldung == false || this.SchrankenTyp != SchrankenType.VOLL)
-                                                || ((this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_FAHREND) && this.SchrankenTyp == SchrankenType.OHNE));
+                                            && (this.BueState == BueState.EinfahrtSchrankenGeschlossen
+                                                || !(this.BueState != BueState.Blinklicht && this.BueState != BueState.AusfahrtSchrankenGeschlossen && this.BueState != BueState.GefahrRaumFrei && this.Hilfsfreimeldung == false || this.SchrankenTyp != SchrankenType.Vollschranken)
+                                                || ((this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.EinfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Keine));
                                     }
                                     else
                                     {
@@ -1686,9 +1686,9 @@ namespace ESTW
                                 // Einschubrahmen blinkend für dauereinschaltung
                                 if ((this.m_bSymbolBlinking && this.m_bBlinkState) || !this.m_bSymbolBlinking)
                                 {
-                                    if (this.BueType == BueType.HTM || this.BueType == BueType.INSTALLATIONS
+                                    if (this.BueType == BueType.FUE || this.BueType == BueType.UES
                                         || (this.BueUeberwachung && this.BueType == BueType.HP
-                                            && (this.Ausschaltstörung || ((this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock) && this.BueState != BueState.OFF))))
+                                            && (this.Ausschaltstörung || ((this.UsedByCompleteRailway || this.UsedByArrangeRailway || this.IsSelbstblock) && this.BueState != BueState.Aus))))
                                     {
                                         // Einschubrahmen
                                         g.DrawLine(Bue_HGleis_Rahmen, BueLinksXXXBalkenObenInnenrandunten, BueLinksXXXBalkenObenInnenrandlinks);
@@ -1721,7 +1721,7 @@ namespace ESTW
                                         }
                                     }
                                 }
-                                if (this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
+                                if (this.BueType == BueType.UES || this.BueType == BueType.FUE)
                                 {
                                     if (!this.BueUeberwachung)
                                     {
@@ -1760,7 +1760,7 @@ namespace ESTW
                                     }
                                     else
                                     {
-                                        if (this.BueType1Nach2 != BueType.HTM)
+                                        if (this.BueType1Nach2 != BueType.FUE)
                                         {
                                             this.PaintAdditionalInfos(g, this.BueType1Nach2, true);
                                         }
@@ -1890,7 +1890,7 @@ namespace ESTW
             EstwColor textColor = this.GetTextColor();
 
             // Füllen des Rechteckes hinter Symbol und Text
-            if (this.SchrankenTyp == SchrankenType.VOLL && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && !this.Hilfsfreimeldung)
+            if (this.SchrankenTyp == SchrankenType.Vollschranken && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && !this.Hilfsfreimeldung)
             {
                 using (System.Drawing.SolidBrush solid = new System.Drawing.SolidBrush(EstwColor.WhiteColor))
                 {
@@ -2010,7 +2010,7 @@ namespace ESTW
             {
                 return EstwColor.RedColor;
             }
-            else if (this.DauerEinschaltung && ((this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_IN_STOERUNG) || this.Hilfsfreimeldung))
+            else if (this.DauerEinschaltung && ((this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.GefahrRaumFrei) || this.Hilfsfreimeldung))
             {
                 return EstwColor.RedColor;
             }
@@ -2064,7 +2064,7 @@ namespace ESTW
             {
                 return EstwColor.RedColor;
             }
-            else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.VOLL)
+            else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.Vollschranken)
             {
                 if (this.UsedByCompleteRailway && !this.IsSelbstblock)
                 {
@@ -2074,7 +2074,7 @@ namespace ESTW
                 {
                     return EstwColor.ArrangeRailway;
                 }
-                else if ((this.IsSelbstblock || this.BueState != BueState.UEBERWACHT_IN_STOERUNG) && !this.Hilfsfreimeldung)
+                else if ((this.IsSelbstblock || this.BueState != BueState.GefahrRaumFrei) && !this.Hilfsfreimeldung)
                 {
                     return EstwColor.WhiteColor;
                 }
@@ -2104,17 +2104,17 @@ namespace ESTW
                 return EstwColor.RedColor;
             }
             else if (this.UsedByCompleteRailway
-                && (this.SchrankenTyp == SchrankenType.VOLL && this.BueState == BueState.UEBERWACHT_IN_STOERUNG
-                    || this.SchrankenTyp == SchrankenType.VOLL_HALB && (this.BueState == BueState.UEBERWACHT_FAHREND && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
-                    || this.SchrankenTyp == SchrankenType.OHNE && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM))
+                && (this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei
+                    || this.SchrankenTyp == SchrankenType.Halbschranken && (this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.UES || this.BueType == BueType.FUE)
+                    || this.SchrankenTyp == SchrankenType.Keine && (this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.UES || this.BueType == BueType.FUE))
                 && !this.IsSelbstblock)
             {
                 return EstwColor.CompleteRailway;
             }
             else if (this.UsedByArrangeRailway
-                && (this.SchrankenTyp == SchrankenType.VOLL && this.BueState == BueState.UEBERWACHT_IN_STOERUNG
-                    || this.SchrankenTyp == SchrankenType.VOLL_HALB && (this.BueState == BueState.UEBERWACHT_FAHREND && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)
-                    || this.SchrankenTyp == SchrankenType.OHNE && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM))
+                && (this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei
+                    || this.SchrankenTyp == SchrankenType.Halbschranken && (this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.UES || this.BueType == BueType.FUE)
+                    || this.SchrankenTyp == SchrankenType.Keine && (this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue() || this.BueType == BueType.UES || this.BueType == BueType.FUE))
                 && !this.IsSelbstblock)
             {
                 return EstwColor.ArrangeRailway;
@@ -2178,14 +2178,14 @@ namespace ESTW
         {
             // Auxiliary clearance during activation on full barriers keeps the label yellow
             // instead of red.
-            if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+            if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
             {
                 return EstwColor.YellowColor;
             }
             else if (!this.BueUeberwachung
-                || ((this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV
-                        || this.ActualBueEinschaltgrund.IsEinschaltungBue() && (this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM))
-                    && (this.SchrankenTyp == SchrankenType.VOLL || this.BueType == BueType.INSTALLATIONS || this.BueType == BueType.HTM)))
+                || ((this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen
+                        || this.ActualBueEinschaltgrund.IsEinschaltungBue() && (this.BueType == BueType.UES || this.BueType == BueType.FUE))
+                    && (this.SchrankenTyp == SchrankenType.Vollschranken || this.BueType == BueType.UES || this.BueType == BueType.FUE)))
             {
                 return EstwColor.RedColor;
             }
@@ -2734,7 +2734,7 @@ namespace ESTW
         /// BueState
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(typeof(BueState), "OFF")]
+        [DefaultValue(typeof(BueState), "Aus")]
         [Category("ESTWDesigner")]
         [Description("Bahnübergang Zustand ändern (default = OFF)")]
         [DisplayName("Bahnübergang Zustand")]
@@ -2749,7 +2749,7 @@ namespace ESTW
             set
             {
                 //For immediate change
-                if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && value == BueState.UEBERWACHT_FAHREND)) // only blink in this case
+                if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && value == BueState.EinfahrtSchrankenGeschlossen)) // only blink in this case
                 {
                     // The symbol blinks when monitoring is lost, or when an HP crossing is
                     // permanently activated and running.
@@ -2762,7 +2762,7 @@ namespace ESTW
                     m_bBlinkState = true;
                 }
                 // Auxiliary clearance during activation on full barriers stops text blinking.
-                if (this.Hilfsfreimeldung && this.BueUeberwachung && (value == BueState.UEBERWACHT_EINSCHALTEND || value == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+                if (this.Hilfsfreimeldung && this.BueUeberwachung && (value == BueState.Blinklicht || value == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     m_bTextBlinking = false;
                     m_bBlinkState = true;
@@ -2771,8 +2771,8 @@ namespace ESTW
                 {
                     // The text blinks for full barriers running or activating without auxiliary
                     // clearance, and on a switch-off fault in any monitored active state.
-                    if (((value == BueState.UEBERWACHT_FAHREND || value == BueState.UEBERWACHT_EINSCHALTEND) && this.SchrankenTyp == SchrankenType.VOLL && !this.Hilfsfreimeldung)
-                        || (this.Ausschaltstörung && (value == BueState.UEBERWACHT_FAHREND || value == BueState.UEBERWACHT_EINSCHALTEND || value == BueState.UEBERWACHT_AKTIV || value == BueState.UEBERWACHT_IN_STOERUNG)))
+                    if (((value == BueState.EinfahrtSchrankenGeschlossen || value == BueState.Blinklicht) && this.SchrankenTyp == SchrankenType.Vollschranken && !this.Hilfsfreimeldung)
+                        || (this.Ausschaltstörung && (value == BueState.EinfahrtSchrankenGeschlossen || value == BueState.Blinklicht || value == BueState.AusfahrtSchrankenGeschlossen || value == BueState.GefahrRaumFrei)))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -2821,21 +2821,21 @@ namespace ESTW
                         // The field is set directly, so this forced state skips the BueState
                         // setter's text blinking logic; only the symbol blinking is recomputed
                         // below.
-                        this.m_bueState = BueState.UEBERWACHT_FAHREND;
+                        this.m_bueState = BueState.EinfahrtSchrankenGeschlossen;
                     }
                     // Änderung der einschaltgründe sichern
                     if (m_bDauerEinschaltung == true)
                     {
                         // The permanent activation reason is kept in the reason flags, so
                         // IsDauerEinschaltung drives the clearance bar logic in paint.
-                        BueEinschaltgrundExtension.AddEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DAUEREINSCHALTUNG);
+                        BueEinschaltgrundExtension.AddEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DauerEinschaltung);
                     }
                     else
                     {
-                        BueEinschaltgrundExtension.RemoveEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DAUEREINSCHALTUNG);
+                        BueEinschaltgrundExtension.RemoveEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DauerEinschaltung);
                     }
 
-                    if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.UEBERWACHT_FAHREND)) // only blink in this case
+                    if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.EinfahrtSchrankenGeschlossen)) // only blink in this case
                     {
                         m_bSymbolBlinking = true;
                         m_bBlinkState = true;
@@ -2911,41 +2911,41 @@ namespace ESTW
         /// </summary>
         private void UpdateBueType()
         {
-            // The combined type follows a priority: any HP makes HP, otherwise any HTM makes HTM.
-            // INSTALLATIONS results only when both directions are INSTALLATIONS.
-            if (m_bueType1Nach2 == BueType.INSTALLATIONS && m_bueType2Nach1 == BueType.INSTALLATIONS)
+            // The combined type follows a priority: any HP makes HP, otherwise any FUE makes FUE.
+            // UES results only when both directions are UES.
+            if (m_bueType1Nach2 == BueType.UES && m_bueType2Nach1 == BueType.UES)
             {
-                this.BueType = BueType.INSTALLATIONS;
+                this.BueType = BueType.UES;
             }
-            else if (m_bueType1Nach2 == BueType.HTM && m_bueType2Nach1 == BueType.HTM)
+            else if (m_bueType1Nach2 == BueType.FUE && m_bueType2Nach1 == BueType.FUE)
             {
-                this.BueType = BueType.HTM;
+                this.BueType = BueType.FUE;
             }
             else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.HP)
             {
                 this.BueType = BueType.HP;
             }
-            else if (m_bueType1Nach2 == BueType.INSTALLATIONS && m_bueType2Nach1 == BueType.HTM)
+            else if (m_bueType1Nach2 == BueType.UES && m_bueType2Nach1 == BueType.FUE)
             {
-                this.BueType = BueType.HTM;
+                this.BueType = BueType.FUE;
             }
-            else if (m_bueType1Nach2 == BueType.HTM && m_bueType2Nach1 == BueType.INSTALLATIONS)
+            else if (m_bueType1Nach2 == BueType.FUE && m_bueType2Nach1 == BueType.UES)
             {
-                this.BueType = BueType.HTM;
+                this.BueType = BueType.FUE;
             }
-            else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.HTM)
-            {
-                this.BueType = BueType.HP;
-            }
-            else if (m_bueType1Nach2 == BueType.HTM && m_bueType2Nach1 == BueType.HP)
+            else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.FUE)
             {
                 this.BueType = BueType.HP;
             }
-            else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.INSTALLATIONS)
+            else if (m_bueType1Nach2 == BueType.FUE && m_bueType2Nach1 == BueType.HP)
             {
                 this.BueType = BueType.HP;
             }
-            else if (m_bueType1Nach2 == BueType.INSTALLATIONS && m_bueType2Nach1 == BueType.HP)
+            else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.UES)
+            {
+                this.BueType = BueType.HP;
+            }
+            else if (m_bueType1Nach2 == BueType.UES && m_bueType2Nach1 == BueType.HP)
             {
                 this.BueType = BueType.HP;
             }
@@ -2961,27 +2961,27 @@ namespace ESTW
                 bool ret = false;
                 // True only for mixed pairs, which are exactly the ones whose combined type hides
                 // one direction, so an arrow and label are drawn.
-                if (m_bueType1Nach2 == BueType.INSTALLATIONS && m_bueType2Nach1 == BueType.HTM)
+                if (m_bueType1Nach2 == BueType.UES && m_bueType2Nach1 == BueType.FUE)
                 {
                     ret = true;
                 }
-                else if (m_bueType1Nach2 == BueType.HTM && m_bueType2Nach1 == BueType.INSTALLATIONS)
+                else if (m_bueType1Nach2 == BueType.FUE && m_bueType2Nach1 == BueType.UES)
                 {
                     ret = true;
                 }
-                else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.HTM)
+                else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.FUE)
                 {
                     ret = true;
                 }
-                else if (m_bueType1Nach2 == BueType.HTM && m_bueType2Nach1 == BueType.HP)
+                else if (m_bueType1Nach2 == BueType.FUE && m_bueType2Nach1 == BueType.HP)
                 {
                     ret = true;
                 }
-                else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.INSTALLATIONS)
+                else if (m_bueType1Nach2 == BueType.HP && m_bueType2Nach1 == BueType.UES)
                 {
                     ret = true;
                 }
-                else if (m_bueType1Nach2 == BueType.INSTALLATIONS && m_bueType2Nach1 == BueType.HP)
+                else if (m_bueType1Nach2 == BueType.UES && m_bueType2Nach1 == BueType.HP)
                 {
                     ret = true;
                 }
@@ -3007,17 +3007,17 @@ namespace ESTW
                 {
                     m_BueType = value;
                     // Pedestrian and installation types have no barriers, so the barrier type is
-                    // forced to OHNE and a barrier fault state is reset to OFF.
-                    if (this.m_BueType == BueType.HTM || this.BueType == BueType.INSTALLATIONS)
+                    // forced to Keine and a barrier fault state is reset to Aus.
+                    if (this.m_BueType == BueType.FUE || this.BueType == BueType.UES)
                     {
                         // Bei Fußgängerüberweg gibt es keinen Schrankenabschluß(auch nicht halb)
-                        m_SchrankenTyp = SchrankenType.OHNE;
-                        if (this.BueState == BueState.UEBERWACHT_IN_STOERUNG)
+                        m_SchrankenTyp = SchrankenType.Keine;
+                        if (this.BueState == BueState.GefahrRaumFrei)
                         {
-                            m_bueState = BueState.OFF;
+                            m_bueState = BueState.Aus;
                         }
                     }
-                    if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.UEBERWACHT_FAHREND)) // only blink in this case
+                    if (!this.BueUeberwachung || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.EinfahrtSchrankenGeschlossen)) // only blink in this case
                     {
                         m_bSymbolBlinking = true;
                         m_bBlinkState = true;
@@ -3028,16 +3028,16 @@ namespace ESTW
                         m_bBlinkState = true;
                     }
 
-                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
                     else
                     {
-                        if ((this.BueType == BueType.HP && this.BueState == BueState.UEBERWACHT_FAHREND && this.SchrankenTyp == SchrankenType.VOLL)
-                             || ((this.BueType == BueType.HTM || this.BueType == BueType.INSTALLATIONS) && this.Ausschaltstörung == true
-                                 && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV))
+                        if ((this.BueType == BueType.HP && this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.SchrankenTyp == SchrankenType.Vollschranken)
+                             || ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+                                 && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen))
                             )
                         {
                             m_bTextBlinking = true;
@@ -3063,7 +3063,7 @@ namespace ESTW
         /// SchrankenTyp
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(typeof(SchrankenType), "VOLL")]
+        [DefaultValue(typeof(SchrankenType), "Vollschranken")]
         [Category("ESTWDesigner")]
         [Description("Festlegung des Schrankentyps")]
         [DisplayName("SchrankenTyp")]
@@ -3077,16 +3077,16 @@ namespace ESTW
                 if (m_SchrankenTyp != value)
                 {
                     m_SchrankenTyp = value;
-                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
                     else
                     {
-                        if ((this.BueType == BueType.HP && this.BueState == BueState.UEBERWACHT_FAHREND && m_SchrankenTyp == SchrankenType.VOLL)
-                        || ((this.BueType == BueType.HTM || this.BueType == BueType.INSTALLATIONS) && this.Ausschaltstörung == true
-                            && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV))
+                        if ((this.BueType == BueType.HP && this.BueState == BueState.EinfahrtSchrankenGeschlossen && m_SchrankenTyp == SchrankenType.Vollschranken)
+                        || ((this.BueType == BueType.FUE || this.BueType == BueType.UES) && this.Ausschaltstörung == true
+                            && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen))
                        )
                         {
                             m_bTextBlinking = true;
@@ -3124,7 +3124,7 @@ namespace ESTW
                 if (m_bHilfsfreimeldung != value)
                 {
                     m_bHilfsfreimeldung = value;
-                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
@@ -3133,8 +3133,8 @@ namespace ESTW
                     {
                         // Unlike the BueState setter, the active state also blinks the text here
                         // when auxiliary clearance is off.
-                        if (((this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || (this.BueState == BueState.UEBERWACHT_AKTIV && !this.Hilfsfreimeldung)) && this.SchrankenTyp == SchrankenType.VOLL)
-                            || (this.Ausschaltstörung && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_IN_STOERUNG))
+                        if (((this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || (this.BueState == BueState.AusfahrtSchrankenGeschlossen && !this.Hilfsfreimeldung)) && this.SchrankenTyp == SchrankenType.Vollschranken)
+                            || (this.Ausschaltstörung && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.GefahrRaumFrei))
                             )
                         {
                             m_bTextBlinking = true;
@@ -3192,20 +3192,20 @@ namespace ESTW
                 if (m_bAusschaltstörung != value)
                 {
                     m_bAusschaltstörung = value;
-                    // A switch-off fault on an OFF crossing moves it to running through the
+                    // A switch-off fault on an Aus crossing moves it to running through the
                     // setter, so the blinking flags get updated too.
-                    if (this.BueState == BueState.OFF)
+                    if (this.BueState == BueState.Aus)
                     {
-                        this.BueState = BueState.UEBERWACHT_FAHREND;
+                        this.BueState = BueState.EinfahrtSchrankenGeschlossen;
                     }
-                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV) && this.SchrankenTyp == SchrankenType.VOLL)
+                    if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) && this.SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
                     else
-                        if (((this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || (this.BueState == BueState.UEBERWACHT_AKTIV && !this.Hilfsfreimeldung)) && this.SchrankenTyp == SchrankenType.VOLL)
-                        || (this.Ausschaltstörung && (this.BueState == BueState.UEBERWACHT_FAHREND || this.BueState == BueState.UEBERWACHT_EINSCHALTEND || this.BueState == BueState.UEBERWACHT_AKTIV || this.BueState == BueState.UEBERWACHT_IN_STOERUNG))
+                        if (((this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || (this.BueState == BueState.AusfahrtSchrankenGeschlossen && !this.Hilfsfreimeldung)) && this.SchrankenTyp == SchrankenType.Vollschranken)
+                        || (this.Ausschaltstörung && (this.BueState == BueState.EinfahrtSchrankenGeschlossen || this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen || this.BueState == BueState.GefahrRaumFrei))
                        )
                     {
                         m_bTextBlinking = true;
@@ -3379,7 +3379,7 @@ namespace ESTW
             set
             {
                 // only blink in this case
-                if (value == false || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.UEBERWACHT_FAHREND))
+                if (value == false || (this.BueType == BueType.HP && this.DauerEinschaltung && this.BueState == BueState.EinfahrtSchrankenGeschlossen))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -3403,7 +3403,7 @@ namespace ESTW
         /// ActualBueEinschaltgrund
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(BueEinschaltgrund.NONE)]
+        [DefaultValue(BueEinschaltgrund.Aus)]
         [Category("ESTWDesigner")]
         [Description("Durch WAS wurde der BÜ eingeschaltet?")]
         [DisplayName("BÜ Einschaltgrund")]
@@ -3561,8 +3561,8 @@ namespace ESTW
 
                     contextMenuItem = m_menu.Items.Add(@"-", null, null);
 
-                    // The automatic-lock items appear when either direction is HTM.
-                    if (this.BueType1Nach2 == BueType.HTM || this.BueType2Nach1 == BueType.HTM)
+                    // The automatic-lock items appear when either direction is FUE.
+                    if (this.BueType1Nach2 == BueType.FUE || this.BueType2Nach1 == BueType.FUE)
                     {
                         contextMenuItem = m_menu.Items.Add(@"UAS", null, new EventHandler(OnContextmenueClick));
                         contextMenuItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -3749,7 +3749,7 @@ namespace ESTW
                 }
 
                 // Hilfsfreimeldung is ok with blinking text in FE 6887
-                if (this.SchrankenTyp == SchrankenType.VOLL && state && (string.IsNullOrEmpty(this.StateProvider.InputLine)))
+                if (this.SchrankenTyp == SchrankenType.Vollschranken && state && (string.IsNullOrEmpty(this.StateProvider.InputLine)))
                 {
                     if (!providerOfString.AutomatischFreimelden)
                     {
@@ -3782,8 +3782,8 @@ namespace ESTW
                     contextMenuItem = m_menu.Items.Add(@"-", null, null);
                 }
 
-                // Störungsrücknahme für HTM
-                if ((this.BueType1Nach2 == BueType.HTM || this.BueType2Nach1 == BueType.HTM) && state && (string.IsNullOrEmpty(this.StateProvider.InputLine)))
+                // Störungsrücknahme für FUE
+                if ((this.BueType1Nach2 == BueType.FUE || this.BueType2Nach1 == BueType.FUE) && state && (string.IsNullOrEmpty(this.StateProvider.InputLine)))
                 {
                     // STR
                     contextMenuItem = m_menu.Items.Add(@"STR", null, new EventHandler(OnContextmenueClick));

@@ -96,8 +96,8 @@ namespace ESTW
             if (this.TextHitSize == Size.Empty) m_textHitSize = new Size(drawRect.Width, drawRect.Height);
             EstwColor color = GetTextColor();
             // wenn Bü bestätigt ist, dann unter dem Text wieder weiß zeichnen
-            if (SchrankenTyp == SchrankenType.Schrankenlos &&
-                (BueState == BueState.Abmeldebereit || BueState == BueState.Gesperrt || BueState == BueState.Gesichert) && !Hilfsfreimeldung)
+            if (SchrankenTyp == SchrankenType.Vollschranken &&
+                (BueState == BueState.EinfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) && !Hilfsfreimeldung)
             {
                 using (SolidBrush whiteBrush = new SolidBrush(EstwColor.WhiteColor))
                 {

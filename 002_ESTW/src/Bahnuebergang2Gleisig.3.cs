@@ -55,8 +55,8 @@ namespace ESTW
 
             string additionalText;
 
-            // FuenfAH is labelled "FÜ"; every other type is labelled "ÜS".
-            if (bueType == BueType.FuenfAH)
+            // FUE is labelled "FÜ"; every other type is labelled "ÜS".
+            if (bueType == BueType.FUE)
             {
                 additionalText = "FÜ";
             }
@@ -95,7 +95,7 @@ namespace ESTW
             // Continuous activation turns the frame red only while the crossing is switching on or
             // off, is switched on, or is under auxiliary clear indication; otherwise a monitored
             // crossing keeps a yellow frame.
-            if (this.DauerEinschaltung && ((this.BueState == BueState.LaeuftEin) || (this.BueState == BueState.LaeuftAus) || (this.BueState == BueState.Eingeschaltet)
+            if (this.DauerEinschaltung && ((this.BueState == BueState.Blinklicht) || (this.BueState == BueState.AusfahrtSchrankenGeschlossen) || (this.BueState == BueState.GefahrRaumFrei)
                 || this.Hilfsfreimeldung))
             {
                 return EstwColor.RedColor;
@@ -144,13 +144,13 @@ namespace ESTW
             {
                 if (this.OccupyStatusGleis1)
                     return EstwColor.RedColor;
-                else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.Eins)
+                else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     if (this.UsedByCompleteRailwayGleis1 && !this.IsSelbstblockGleis1)
                         return EstwColor.CompleteRailway;
                     else if (this.UsedByArrangeRailwayGleis1 && !this.IsSelbstblockGleis1)
                         return EstwColor.ArrangeRailway;
-                    else if ((this.IsSelbstblockGleis1 || this.BueState != BueState.Eingeschaltet) && !this.Hilfsfreimeldung)
+                    else if ((this.IsSelbstblockGleis1 || this.BueState != BueState.GefahrRaumFrei) && !this.Hilfsfreimeldung)
                         return EstwColor.WhiteColor;
                     else
                         return EstwColor.YellowColor;
@@ -168,13 +168,13 @@ namespace ESTW
             {
                 if (this.OccupyStatusGleis2)
                     return EstwColor.RedColor;
-                else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.Eins)
+                else if (this.Hilfsfreimeldung && this.SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     if (this.UsedByCompleteRailwayGleis2 && !this.IsSelbstblockGleis2)
                         return EstwColor.CompleteRailway;
                     else if (this.UsedByArrangeRailwayGleis2 && !this.IsSelbstblockGleis2)
                         return EstwColor.ArrangeRailway;
-                    else if ((this.IsSelbstblockGleis1 || this.BueState != BueState.Eingeschaltet) && !this.Hilfsfreimeldung)
+                    else if ((this.IsSelbstblockGleis1 || this.BueState != BueState.GefahrRaumFrei) && !this.Hilfsfreimeldung)
                         return EstwColor.WhiteColor;
                     else
                         return EstwColor.YellowColor;
@@ -191,20 +191,20 @@ namespace ESTW
             else if (this.OccupyStatusGleis1)
                 return EstwColor.RedColor;
             else if (this.UsedByCompleteRailwayGleis1 &&
-                ((this.SchrankenTyp == SchrankenType.Eins && this.BueState == BueState.Eingeschaltet) ||
-                (this.SchrankenTyp == SchrankenType.Zwei && ((this.BueState == BueState.Defekt && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                                                             (this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis1 == BueType.FuenfAH))) ||
-                (this.SchrankenTyp == SchrankenType.Null && ((this.BueState == BueState.LaeuftEin && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                (this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis1 == BueType.FuenfAH))))
+                ((this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei) ||
+                (this.SchrankenTyp == SchrankenType.Halbschranken && ((this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                                                             (this.BueTypeGleis1 == BueType.UES) || (this.BueTypeGleis1 == BueType.FUE))) ||
+                (this.SchrankenTyp == SchrankenType.Keine && ((this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                (this.BueTypeGleis1 == BueType.UES) || (this.BueTypeGleis1 == BueType.FUE))))
                 && !this.IsSelbstblockGleis1)
                 return EstwColor.CompleteRailway;
 
             else if (this.UsedByArrangeRailwayGleis1 &&
-                ((this.SchrankenTyp == SchrankenType.Eins && this.BueState == BueState.Eingeschaltet) ||
-                (this.SchrankenTyp == SchrankenType.Zwei && ((this.BueState == BueState.Defekt && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                                                             (this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis1 == BueType.FuenfAH))) ||
-                (this.SchrankenTyp == SchrankenType.Null && ((this.BueState == BueState.LaeuftEin && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                (this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis1 == BueType.FuenfAH))))
+                ((this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei) ||
+                (this.SchrankenTyp == SchrankenType.Halbschranken && ((this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                                                             (this.BueTypeGleis1 == BueType.UES) || (this.BueTypeGleis1 == BueType.FUE))) ||
+                (this.SchrankenTyp == SchrankenType.Keine && ((this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                (this.BueTypeGleis1 == BueType.UES) || (this.BueTypeGleis1 == BueType.FUE))))
                 && !this.IsSelbstblockGleis1)
                 return EstwColor.ArrangeRailway;
             else if (this.IsSelbstblockGleis1)
@@ -227,19 +227,19 @@ namespace ESTW
             else if (this.OccupyStatusGleis2)
                 return EstwColor.RedColor;
             else if (this.UsedByCompleteRailwayGleis2 &&
-                ((this.SchrankenTyp == SchrankenType.Eins && this.BueState == BueState.Eingeschaltet) ||
-                (this.SchrankenTyp == SchrankenType.Zwei && ((this.BueState == BueState.Defekt && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                                                             (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis2 == BueType.FuenfAH))) ||
-                (this.SchrankenTyp == SchrankenType.Null && ((this.BueState == BueState.LaeuftEin && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis2 == BueType.FuenfAH))))
+                ((this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei) ||
+                (this.SchrankenTyp == SchrankenType.Halbschranken && ((this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                                                             (this.BueTypeGleis2 == BueType.UES) || (this.BueTypeGleis2 == BueType.FUE))) ||
+                (this.SchrankenTyp == SchrankenType.Keine && ((this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                (this.BueTypeGleis2 == BueType.UES) || (this.BueTypeGleis2 == BueType.FUE))))
                 && !this.IsSelbstblockGleis2)
                 return EstwColor.CompleteRailway;
             else if (this.UsedByArrangeRailwayGleis2 &&
-                ((this.SchrankenTyp == SchrankenType.Eins && this.BueState == BueState.Eingeschaltet) ||
-                (this.SchrankenTyp == SchrankenType.Zwei && ((this.BueState == BueState.Defekt && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                                                             (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis2 == BueType.FuenfAH))) ||
-                (this.SchrankenTyp == SchrankenType.Null && ((this.BueState == BueState.LaeuftEin && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
-                (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt) || (this.BueTypeGleis2 == BueType.FuenfAH))))
+                ((this.SchrankenTyp == SchrankenType.Vollschranken && this.BueState == BueState.GefahrRaumFrei) ||
+                (this.SchrankenTyp == SchrankenType.Halbschranken && ((this.BueState == BueState.EinfahrtSchrankenGeschlossen && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                                                             (this.BueTypeGleis2 == BueType.UES) || (this.BueTypeGleis2 == BueType.FUE))) ||
+                (this.SchrankenTyp == SchrankenType.Keine && ((this.BueState == BueState.Blinklicht && this.ActualBueEinschaltgrund.IsEinschaltungBue()) ||
+                (this.BueTypeGleis2 == BueType.UES) || (this.BueTypeGleis2 == BueType.FUE))))
                 && !this.IsSelbstblockGleis2)
                 return EstwColor.ArrangeRailway;
             else if (this.IsSelbstblockGleis2)
@@ -321,17 +321,17 @@ namespace ESTW
         private EstwColor GetTextColor()
         {
             // Yellow takes priority during a switch-on or switch-off under auxiliary clear
-            // indication with barrier type Eins; that case would otherwise meet the red condition
+            // indication with barrier type Vollschranken; that case would otherwise meet the red condition
             // below.
-            if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.LaeuftEin || this.BueState == BueState.LaeuftAus) &&
-               this.SchrankenTyp == SchrankenType.Eins)
+            if (this.Hilfsfreimeldung && this.BueUeberwachung && (this.BueState == BueState.Blinklicht || this.BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+               this.SchrankenTyp == SchrankenType.Vollschranken)
                 return EstwColor.YellowColor;
-            else if (!this.BueUeberwachung || (((this.BueState == BueState.Defekt) || (this.BueState == BueState.LaeuftEin ||
-                (this.BueState == BueState.LaeuftAus)) || (this.ActualBueEinschaltgrund.IsEinschaltungBue() &&
-                ((this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt || this.BueTypeGleis1 == BueType.FuenfAH) ||
-                (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt || this.BueTypeGleis2 == BueType.FuenfAH)))) &&
-                ((this.SchrankenTyp == SchrankenType.Eins) || (this.BueTypeGleis1 == BueType.ZweiAHAusEinfahrt || this.BueTypeGleis1 == BueType.FuenfAH ||
-                (this.BueTypeGleis2 == BueType.ZweiAHAusEinfahrt || this.BueTypeGleis2 == BueType.FuenfAH)))))
+            else if (!this.BueUeberwachung || (((this.BueState == BueState.EinfahrtSchrankenGeschlossen) || (this.BueState == BueState.Blinklicht ||
+                (this.BueState == BueState.AusfahrtSchrankenGeschlossen)) || (this.ActualBueEinschaltgrund.IsEinschaltungBue() &&
+                ((this.BueTypeGleis1 == BueType.UES || this.BueTypeGleis1 == BueType.FUE) ||
+                (this.BueTypeGleis2 == BueType.UES || this.BueTypeGleis2 == BueType.FUE)))) &&
+                ((this.SchrankenTyp == SchrankenType.Vollschranken) || (this.BueTypeGleis1 == BueType.UES || this.BueTypeGleis1 == BueType.FUE ||
+                (this.BueTypeGleis2 == BueType.UES || this.BueTypeGleis2 == BueType.FUE)))))
                 return EstwColor.RedColor;
             else
                 return EstwColor.YellowColor;
@@ -408,9 +408,9 @@ namespace ESTW
             {
                 if (this.m_bAutomatiksperre != value)
                 {
-                    // The setting is taken only when track 1 has crossing type Null; for any other
+                    // The setting is taken only when track 1 has crossing type HP; for any other
                     // type, assignments are ignored silently.
-                    if (BueTypeGleis1 == BueType.Null)
+                    if (BueTypeGleis1 == BueType.HP)
                     {
                         this.m_bAutomatiksperre = value;
                         this.Invalidate();

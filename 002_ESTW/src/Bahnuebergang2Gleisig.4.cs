@@ -14,9 +14,9 @@ namespace ESTW
     {
         #region private members
         /// <summary>
-        /// True only when the two directions of track 1 hold different types among HP, SH and
-        /// nichtEingeschaltet. Equal pairs, or any other enum value, give false. Example: HP and SH
-        /// gives true; SH and SH gives false.
+        /// True only when the two directions of track 1 hold different types among UES, FUE and
+        /// HP. Equal pairs, or any other enum value, give false. Example: UES and FUE
+        /// gives true; FUE and FUE gives false.
         /// </summary>
         private bool ShowBueTypesGleis1
         {
@@ -24,27 +24,27 @@ namespace ESTW
             {
                 bool show = false;
 
-                if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+                if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
                 {
                     show = true;
                 }
-                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
                 {
                     show = true;
                 }
-                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
                 {
                     show = true;
                 }
-                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
                 {
                     show = true;
                 }
-                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
                 {
                     show = true;
                 }
-                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+                else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
                 {
                     show = true;
                 }
@@ -66,27 +66,27 @@ namespace ESTW
             {
                 bool show = false;
 
-                if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+                if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
                 {
                     show = true;
                 }
-                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
                 {
                     show = true;
                 }
-                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
                 {
                     show = true;
                 }
-                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
                 {
                     show = true;
                 }
-                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
                 {
                     show = true;
                 }
-                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+                else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
                 {
                     show = true;
                 }
@@ -526,7 +526,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueState.OFF)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueState.Aus)]
         [Category("ESTWDesigner")]
         [Description("Bahnübergang Zustand ändern (default = OFF)")]
         [DisplayName("Bahnübergang Zustand")]
@@ -545,11 +545,11 @@ namespace ESTW
             set
             {
                 // The symbol always blinks without BueUeberwachung. With BueUeberwachung it blinks
-                // only for BLINKEN during Dauereinschaltung when either track type is
-                // nichtEingeschaltet. The incoming value is tested here, not the stored state,
+                // only for EinfahrtSchrankenGeschlossen during Dauereinschaltung when either track type is
+                // HP. The incoming value is tested here, not the stored state,
                 // because the field is written further down.
-                if (!BueUeberwachung || ((BueTypeGleis1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet || BueTypeGleis2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
-                    && DauerEinschaltung == true && value == ClientServerInterfaces.ESTWStellwerk.BueState.BLINKEN))
+                if (!BueUeberwachung || ((BueTypeGleis1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP || BueTypeGleis2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                    && DauerEinschaltung == true && value == ClientServerInterfaces.ESTWStellwerk.BueState.EinfahrtSchrankenGeschlossen))
                 {
                     m_bSymbolBlinking = true;
                     // Every branch sets m_bBlinkState to true, so each evaluation restarts the
@@ -562,28 +562,28 @@ namespace ESTW
                     m_bBlinkState = true;
                 }
 
-                // Under Hilfsfreimeldung with monitoring, AR or AS on a second barrier pair stops
+                // Under Hilfsfreimeldung with monitoring, Blinklicht or AusfahrtSchrankenGeschlossen on a second barrier pair stops
                 // text blinking. This check comes first, so it also overrides the Ausschaltstörung
                 // rule in the else branch.
-                if (Hilfsfreimeldung && BueUeberwachung && (value == ClientServerInterfaces.ESTWStellwerk.BueState.AR
-                    || value == ClientServerInterfaces.ESTWStellwerk.BueState.AS) && (SchrankenTyp == ClientServerInterfaces.ESTWStellwerk.SchrankenType.ZweitesSchrankenPaar))
+                if (Hilfsfreimeldung && BueUeberwachung && (value == ClientServerInterfaces.ESTWStellwerk.BueState.Blinklicht
+                    || value == ClientServerInterfaces.ESTWStellwerk.BueState.AusfahrtSchrankenGeschlossen) && (SchrankenTyp == ClientServerInterfaces.ESTWStellwerk.SchrankenType.Vollschranken))
                 {
                     m_bTextBlinking = false;
                     m_bBlinkState = true;
                 }
                 else
                 {
-                    // Otherwise the text blinks in two cases: BLINKEN or AR on a second barrier
+                    // Otherwise the text blinks in two cases: EinfahrtSchrankenGeschlossen or Blinklicht on a second barrier
                     // pair without Hilfsfreimeldung, or a switch-off fault on either track
-                    // together with BLINKEN, AR, AS or ERS.
-                    if (((value == ClientServerInterfaces.ESTWStellwerk.BueState.BLINKEN
-                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.AR)
-                        && SchrankenTyp == ClientServerInterfaces.ESTWStellwerk.SchrankenType.ZweitesSchrankenPaar && !Hilfsfreimeldung)
+                    // together with EinfahrtSchrankenGeschlossen, Blinklicht, AusfahrtSchrankenGeschlossen or GefahrRaumFrei.
+                    if (((value == ClientServerInterfaces.ESTWStellwerk.BueState.EinfahrtSchrankenGeschlossen
+                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.Blinklicht)
+                        && SchrankenTyp == ClientServerInterfaces.ESTWStellwerk.SchrankenType.Vollschranken && !Hilfsfreimeldung)
                         || ((AusschaltstörungGleis1 || AusschaltstörungGleis2)
-                        && (value == ClientServerInterfaces.ESTWStellwerk.BueState.BLINKEN
-                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.AR
-                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.AS
-                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.ERS)))
+                        && (value == ClientServerInterfaces.ESTWStellwerk.BueState.EinfahrtSchrankenGeschlossen
+                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.Blinklicht
+                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.AusfahrtSchrankenGeschlossen
+                        || value == ClientServerInterfaces.ESTWStellwerk.BueState.GefahrRaumFrei)))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -632,25 +632,25 @@ namespace ESTW
                     // happens. Switching off leaves the state as it is.
                     if (m_bDauerEinschaltung)
                     {
-                        m_bueState = ClientServerInterfaces.ESTWStellwerk.BueState.BLINKEN;
+                        m_bueState = ClientServerInterfaces.ESTWStellwerk.BueState.EinfahrtSchrankenGeschlossen;
                     }
 
                     // Keeps the Dauereinschaltung reason in the actual switch-on reasons in step
                     // with the flag.
                     if (m_bDauerEinschaltung)
                     {
-                        BueEinschaltgrundExtension.AddEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.Dauereinschaltung);
+                        BueEinschaltgrundExtension.AddEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DauerEinschaltung);
                     }
                     else
                     {
-                        BueEinschaltgrundExtension.RemoveEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.Dauereinschaltung);
+                        BueEinschaltgrundExtension.RemoveEinschaltgrund(ref m_ActualBueEinschaltgrund, BueEinschaltgrund.DauerEinschaltung);
                     }
 
                     // Must run after the state field is set. The BueState getter then already
-                    // returns BLINKEN when switching on, so the symbol rule matches the one in the
+                    // returns EinfahrtSchrankenGeschlossen when switching on, so the symbol rule matches the one in the
                     // BueState setter.
-                    if (!BueUeberwachung || ((BueTypeGleis1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet || BueTypeGleis2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
-                        && DauerEinschaltung == true && BueState == ClientServerInterfaces.ESTWStellwerk.BueState.BLINKEN))
+                    if (!BueUeberwachung || ((BueTypeGleis1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP || BueTypeGleis2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+                        && DauerEinschaltung == true && BueState == ClientServerInterfaces.ESTWStellwerk.BueState.EinfahrtSchrankenGeschlossen))
                     {
                         m_bSymbolBlinking = true;
                         m_bBlinkState = true;
@@ -668,7 +668,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.HP)]
         [Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 1 nach 2 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 1 nach 2")]
@@ -696,7 +696,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.HP)]
         [Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 2 nach 1 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 2 nach 1")]
@@ -722,7 +722,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.HP)]
         [Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 3 nach 4 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 3 nach 4")]
@@ -749,7 +749,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.BueType.HP)]
         [Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 4 nach 3 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 4 nach 3")]
@@ -777,47 +777,47 @@ namespace ESTW
 
         /// <summary>
         /// Derives the combined type of track 1 from its two directions. Equal directions keep
-        /// their value. HP with SH gives SH. Any pair containing nichtEingeschaltet gives
-        /// nichtEingeschaltet. Example: 1-to-2 = HP and 2-to-1 = nichtEingeschaltet gives
-        /// nichtEingeschaltet.
+        /// their value. UES with FUE gives FUE. Any pair containing HP gives
+        /// HP. Example: 1-to-2 = UES and 2-to-1 = HP gives
+        /// HP.
         /// </summary>
         private void UpdateBueTypeGleis1()
         {
-            if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+            if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
+            {
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.UES;
+            }
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
+            {
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
+            }
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
                 BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
-            }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
-            {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
-            }
-            else if (m_bueType1Nach2 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType2Nach1 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
-            {
-                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
         }
 
@@ -827,41 +827,41 @@ namespace ESTW
         /// </summary>
         private void UpdateBueTypeGleis2()
         {
-            if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+            if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
+            {
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.UES;
+            }
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
+            {
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
+            }
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
                 BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.FUE;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.FUE && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.SH;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.SH)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.UES)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.SH && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
+            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.UES && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
             {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
-            }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.HP)
-            {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
-            }
-            else if (m_bueType3Nach4 == ClientServerInterfaces.ESTWStellwerk.BueType.HP && m_bueType4Nach3 == ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet)
-            {
-                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.nichtEingeschaltet;
+                BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
             }
             else
             {

@@ -25,34 +25,34 @@ namespace ESTW
                 if (m_BueTypeGleis1 != value)
                 {
                     m_BueTypeGleis1 = value;
-                    // A barrier type of Voll or Halb on either track clears the barrier type, so
+                    // A barrier type of FUE or UES on either track clears the barrier type, so
                     // the symbol is no longer drawn for a configured barrier type. The check reads
-                    // both tracks, so setting track 1 to Undefined still clears it while track 2
-                    // stays Voll or Halb.
-                    if (m_BueTypeGleis1 == BueType.Voll ||
-                        BueTypeGleis1 == BueType.Halb ||
-                        m_BueTypeGleis2 == BueType.Voll ||
-                        BueTypeGleis2 == BueType.Halb)
+                    // both tracks, so setting track 1 to HP still clears it while track 2
+                    // stays FUE or UES.
+                    if (m_BueTypeGleis1 == BueType.FUE ||
+                        BueTypeGleis1 == BueType.UES ||
+                        m_BueTypeGleis2 == BueType.FUE ||
+                        BueTypeGleis2 == BueType.UES)
                     {
-                        m_SchrankenTyp = SchrankenType.Undefined;
+                        m_SchrankenTyp = SchrankenType.Keine;
 
-                        // Gestoert is only taken back to Frei here, and only while at least one
-                        // track has Voll or Halb. The field is written directly, so no BueState
+                        // GefahrRaumFrei is only taken back to Aus here, and only while at least one
+                        // track has FUE or UES. The field is written directly, so no BueState
                         // setter logic runs for this change.
-                        if (this.BueState == BueState.Gestoert)
+                        if (this.BueState == BueState.GefahrRaumFrei)
                         {
-                            this.m_bueState = BueState.Frei;
+                            this.m_bueState = BueState.Aus;
                         }
                     }
                     // && binds tighter than ||. The symbol therefore blinks whenever supervision
                     // is off, whatever the other states are. It also blinks when one track is
-                    // Undefined, continuous switch-on is active and the state is Ausme. Example:
-                    // supervision off with both tracks Voll gives blinking. Supervision on, track
-                    // 2 Undefined, continuous switch-on and Ausme also gives blinking.
+                    // HP, continuous switch-on is active and the state is EinfahrtSchrankenGeschlossen. Example:
+                    // supervision off with both tracks FUE gives blinking. Supervision on, track
+                    // 2 HP, continuous switch-on and EinfahrtSchrankenGeschlossen also gives blinking.
                     if (BueUeberwachung == false ||
-                        (BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
+                        (BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
                         DauerEinschaltung == true &&
-                        BueState == BueState.Ausme)
+                        BueState == BueState.EinfahrtSchrankenGeschlossen)
                     {
                         m_bSymbolBlinking = true;
                         // Every branch sets the blink phase to true, so each recalculation starts
@@ -65,33 +65,33 @@ namespace ESTW
                         m_bBlinkState = true;
                     }
                     // The text-blink branches are checked in order and the first match wins.
-                    // Auxiliary clearance under supervision, in Fehler or StoerungAOS with the
-                    // HalbA_Halb_Voll barrier type, stops text blinking before the switch-off
+                    // Auxiliary clearance under supervision, in Blinklicht or AusfahrtSchrankenGeschlossen with the
+                    // Vollschranken barrier type, stops text blinking before the switch-off
                     // fault rule below can start it.
                     if (Hilfsfreimeldung == true &&
                     BueUeberwachung == true &&
-                    (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                    SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                    (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                    SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
-                        BueState == BueState.Ausme &&
-                    SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                    else if ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
+                        BueState == BueState.EinfahrtSchrankenGeschlossen &&
+                    SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Voll ||
-                       BueTypeGleis1 == BueType.Halb ||
-                       BueTypeGleis2 == BueType.Voll ||
-                       BueTypeGleis2 == BueType.Halb) &&
+                    else if ((BueTypeGleis1 == BueType.FUE ||
+                       BueTypeGleis1 == BueType.UES ||
+                       BueTypeGleis2 == BueType.FUE ||
+                       BueTypeGleis2 == BueType.UES) &&
                        (AusschaltstörungGleis1 || AusschaltstörungGleis2))
                     {
-                        if (BueState == BueState.Ausme ||
-                            BueState == BueState.Fehler ||
-                            BueState == BueState.StoerungAOS)
+                        if (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                            BueState == BueState.Blinklicht ||
+                            BueState == BueState.AusfahrtSchrankenGeschlossen)
                         {
                             m_bTextBlinking = true;
                             m_bBlinkState = true;
@@ -110,7 +110,7 @@ namespace ESTW
                 }
                 // This runs on every assignment, even when the value is unchanged. Any defined
                 // type on track 1 clears the automatic lock.
-                if (m_BueTypeGleis1 != BueType.Undefined)
+                if (m_BueTypeGleis1 != BueType.HP)
                 {
                     this.m_bAutomatiksperre = false;
                 }
@@ -131,26 +131,26 @@ namespace ESTW
                 if (m_BueTypeGleis2 != value)
                 {
                     m_BueTypeGleis2 = value;
-                    // Same rule as for track 1. Voll or Halb on either track clears the barrier
-                    // type and turns Gestoert back into Frei.
-                    if (m_BueTypeGleis1 == BueType.Voll ||
-                        BueTypeGleis1 == BueType.Halb ||
-                        m_BueTypeGleis2 == BueType.Voll ||
-                        BueTypeGleis2 == BueType.Halb)
+                    // Same rule as for track 1. FUE or UES on either track clears the barrier
+                    // type and turns GefahrRaumFrei back into Aus.
+                    if (m_BueTypeGleis1 == BueType.FUE ||
+                        BueTypeGleis1 == BueType.UES ||
+                        m_BueTypeGleis2 == BueType.FUE ||
+                        BueTypeGleis2 == BueType.UES)
                     {
-                        m_SchrankenTyp = SchrankenType.Undefined;
+                        m_SchrankenTyp = SchrankenType.Keine;
 
-                        if (this.BueState == BueState.Gestoert)
+                        if (this.BueState == BueState.GefahrRaumFrei)
                         {
-                            this.m_bueState = BueState.Frei;
+                            this.m_bueState = BueState.Aus;
                         }
                     }
                     // && binds tighter than ||, so supervision off alone is enough to make the
                     // symbol blink.
                     if (BueUeberwachung == false ||
-                        (BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
+                        (BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
                         DauerEinschaltung == true &&
-                        BueState == BueState.Ausme)
+                        BueState == BueState.EinfahrtSchrankenGeschlossen)
                     {
                         m_bSymbolBlinking = true;
                         m_bBlinkState = true;
@@ -164,28 +164,28 @@ namespace ESTW
                     // setters in step when changing the rules.
                     if (Hilfsfreimeldung == true &&
                         BueUeberwachung == true &&
-                        (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                        SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                        (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                        SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
-                        BueState == BueState.Ausme &&
-                        SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                    else if ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
+                        BueState == BueState.EinfahrtSchrankenGeschlossen &&
+                        SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Voll ||
-                        BueTypeGleis1 == BueType.Halb ||
-                        BueTypeGleis2 == BueType.Voll ||
-                        BueTypeGleis2 == BueType.Halb) &&
+                    else if ((BueTypeGleis1 == BueType.FUE ||
+                        BueTypeGleis1 == BueType.UES ||
+                        BueTypeGleis2 == BueType.FUE ||
+                        BueTypeGleis2 == BueType.UES) &&
                         (AusschaltstörungGleis1 || AusschaltstörungGleis2))
                     {
-                        if (BueState == BueState.Ausme ||
-                            BueState == BueState.Fehler ||
-                            BueState == BueState.StoerungAOS)
+                        if (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                            BueState == BueState.Blinklicht ||
+                            BueState == BueState.AusfahrtSchrankenGeschlossen)
                         {
                             m_bTextBlinking = true;
                             m_bBlinkState = true;
@@ -204,7 +204,7 @@ namespace ESTW
                 }
                 // This runs on every assignment. Any defined type on track 2 clears the automatic
                 // lock.
-                if (m_BueTypeGleis2 != BueType.Undefined)
+                if (m_BueTypeGleis2 != BueType.HP)
                 {
                     this.m_bAutomatiksperre = false;
                 }
@@ -215,7 +215,7 @@ namespace ESTW
         [Category("ESTWDesigner"),
         Description("Festlegung des Schrankentyps"),
         DisplayName("SchrankenTyp"),
-        DefaultValue(SchrankenType.HalbA_Halb_Voll),
+        DefaultValue(SchrankenType.Vollschranken),
         ESTWBrowsable(true), Browsable(true),
         DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public SchrankenType SchrankenTyp
@@ -229,33 +229,33 @@ namespace ESTW
                 if (this.m_SchrankenTyp != value)
                 {
                     this.m_SchrankenTyp = value;
-                    // The HalbA_Halb_Voll check here sees the new barrier type, because the field
+                    // The Vollschranken check here sees the new barrier type, because the field
                     // was assigned just above. The symbol-blink flag is not recalculated here,
                     // because the barrier type does not enter that rule.
                     if (Hilfsfreimeldung == true &&
                     BueUeberwachung == true &&
-                        (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                        SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                        (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                        SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
-                        BueState == BueState.Ausme &&
-                        m_SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                    else if ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
+                        BueState == BueState.EinfahrtSchrankenGeschlossen &&
+                        m_SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
                     }
-                    else if ((BueTypeGleis1 == BueType.Voll ||
-                        BueTypeGleis1 == BueType.Halb ||
-                        BueTypeGleis2 == BueType.Voll ||
-                        BueTypeGleis2 == BueType.Halb) &&
+                    else if ((BueTypeGleis1 == BueType.FUE ||
+                        BueTypeGleis1 == BueType.UES ||
+                        BueTypeGleis2 == BueType.FUE ||
+                        BueTypeGleis2 == BueType.UES) &&
                         (AusschaltstörungGleis1 || AusschaltstörungGleis2))
                     {
-                        if (BueState == BueState.Ausme ||
-                            BueState == BueState.Fehler ||
-                            BueState == BueState.StoerungAOS)
+                        if (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                            BueState == BueState.Blinklicht ||
+                            BueState == BueState.AusfahrtSchrankenGeschlossen)
                         {
                             m_bTextBlinking = true;
                             m_bBlinkState = true;
@@ -295,25 +295,25 @@ namespace ESTW
                 if (m_bHilfsfreimeldung != value)
                 {
                     m_bHilfsfreimeldung = value;
-                    // Suppression wins first. With auxiliary clearance, supervision, Fehler or
-                    // StoerungAOS and HalbA_Halb_Voll, the text stays steady.
+                    // Suppression wins first. With auxiliary clearance, supervision, Blinklicht or
+                    // AusfahrtSchrankenGeschlossen and Vollschranken, the text stays steady.
                     if (Hilfsfreimeldung == true &&
                     BueUeberwachung == true &&
-                        (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                        SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                        (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                        SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if (((BueState == BueState.Ausme ||
-                        BueState == BueState.Fehler ||
-                        (BueState == BueState.StoerungAOS && Hilfsfreimeldung == false)) &&
-                        SchrankenTyp == SchrankenType.HalbA_Halb_Voll) ||
+                    else if (((BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                        BueState == BueState.Blinklicht ||
+                        (BueState == BueState.AusfahrtSchrankenGeschlossen && Hilfsfreimeldung == false)) &&
+                        SchrankenTyp == SchrankenType.Vollschranken) ||
                         (AusschaltstörungGleis1 || AusschaltstörungGleis2) &&
-                        (BueState == BueState.Ausme ||
-                        BueState == BueState.Fehler ||
-                        BueState == BueState.StoerungAOS ||
-                        BueState == BueState.Gestoert))
+                        (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                        BueState == BueState.Blinklicht ||
+                        BueState == BueState.AusfahrtSchrankenGeschlossen ||
+                        BueState == BueState.GefahrRaumFrei))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -399,21 +399,21 @@ namespace ESTW
                     // leave the text blinking because of track 2 or the barrier-type rule.
                     if (Hilfsfreimeldung == true &&
                         BueUeberwachung == true &&
-                            (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                            SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                            (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                            SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if (((BueState == BueState.Ausme ||
-                       BueState == BueState.Fehler ||
-                       (BueState == BueState.StoerungAOS && Hilfsfreimeldung == false)) &&
-                       SchrankenTyp == SchrankenType.HalbA_Halb_Voll) ||
+                    else if (((BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                       BueState == BueState.Blinklicht ||
+                       (BueState == BueState.AusfahrtSchrankenGeschlossen && Hilfsfreimeldung == false)) &&
+                       SchrankenTyp == SchrankenType.Vollschranken) ||
                        (AusschaltstörungGleis1 || AusschaltstörungGleis2) &&
-                       (BueState == BueState.Ausme ||
-                       BueState == BueState.Fehler ||
-                       BueState == BueState.StoerungAOS ||
-                       BueState == BueState.Gestoert))
+                       (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                       BueState == BueState.Blinklicht ||
+                       BueState == BueState.AusfahrtSchrankenGeschlossen ||
+                       BueState == BueState.GefahrRaumFrei))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -450,21 +450,21 @@ namespace ESTW
                     // the fault rule.
                     if (Hilfsfreimeldung == true &&
                         BueUeberwachung == true &&
-                            (BueState == BueState.Fehler || BueState == BueState.StoerungAOS) &&
-                            SchrankenTyp == SchrankenType.HalbA_Halb_Voll)
+                            (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) &&
+                            SchrankenTyp == SchrankenType.Vollschranken)
                     {
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                     }
-                    else if (((BueState == BueState.Ausme ||
-                       BueState == BueState.Fehler ||
-                       (BueState == BueState.StoerungAOS && Hilfsfreimeldung == false)) &&
-                       SchrankenTyp == SchrankenType.HalbA_Halb_Voll) ||
+                    else if (((BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                       BueState == BueState.Blinklicht ||
+                       (BueState == BueState.AusfahrtSchrankenGeschlossen && Hilfsfreimeldung == false)) &&
+                       SchrankenTyp == SchrankenType.Vollschranken) ||
                        (AusschaltstörungGleis1 || AusschaltstörungGleis2) &&
-                       (BueState == BueState.Ausme ||
-                       BueState == BueState.Fehler ||
-                       BueState == BueState.StoerungAOS ||
-                       BueState == BueState.Gestoert))
+                       (BueState == BueState.EinfahrtSchrankenGeschlossen ||
+                       BueState == BueState.Blinklicht ||
+                       BueState == BueState.AusfahrtSchrankenGeschlossen ||
+                       BueState == BueState.GefahrRaumFrei))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -798,9 +798,9 @@ namespace ESTW
                 // symbol blinking and resets the phase. Text blinking is not recalculated here,
                 // even though it reads BueUeberwachung.
                 if (value == false ||
-                    (BueTypeGleis1 == BueType.Undefined || BueTypeGleis2 == BueType.Undefined) &&
+                    (BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) &&
                     DauerEinschaltung == true &&
-                    BueState == BueState.Ausme)
+                    BueState == BueState.EinfahrtSchrankenGeschlossen)
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -824,7 +824,7 @@ namespace ESTW
         [Category("ESTWDesigner"), 
         Description("Durch WAS wurde der BÜ eingeschaltet?"),
         DisplayName("BÜ Einschaltgrund"),
-        DefaultValue(BueEinschaltgrund.Undefined),
+        DefaultValue(BueEinschaltgrund.Aus),
         ESTWBrowsable(true), Browsable(true)]
         public BueEinschaltgrund ActualBueEinschaltgrund
         {

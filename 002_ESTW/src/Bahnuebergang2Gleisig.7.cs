@@ -97,11 +97,11 @@ namespace ESTW
 						// handler, so clicking it sends no command.
 						m = m_menu.Items.Add("-", null, null);
 						// The automatic lock commands UAS and UAE are offered only when a
-						// direction of the clicked track is Reset. Track 1 uses 1Nach2 and 2Nach1,
+						// direction of the clicked track is FUE. Track 1 uses 1Nach2 and 2Nach1,
 						// and track 2 uses 3Nach4 and 4Nach3. The closing separator is added only
 						// together with them. That keeps UHA at the end of the list without an
 						// extra separator when they are missing.
-						if (((BueType1Nach2 == BueType.Reset || BueType2Nach1 == BueType.Reset) && bGleis1) || ((BueType3Nach4 == BueType.Reset || BueType4Nach3 == BueType.Reset) && !bGleis1))
+						if (((BueType1Nach2 == BueType.FUE || BueType2Nach1 == BueType.FUE) && bGleis1) || ((BueType3Nach4 == BueType.FUE || BueType4Nach3 == BueType.FUE) && !bGleis1))
 						{
 							//UAS automatische Einschaltung sperren (Automatiksperre)
 							m = m_menu.Items.Add("UAS", null, OnContextmenueClick);

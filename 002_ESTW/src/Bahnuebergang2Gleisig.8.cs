@@ -60,7 +60,7 @@ namespace ESTW
                     menue = m_menu.Items.Add("-", null, null);
                 }
 
-                if (SchrankenTyp == SchrankenType.Ja && isContextSelectable && string.IsNullOrEmpty(StateProvider.InputLine))
+                if (SchrankenTyp == SchrankenType.Vollschranken && isContextSelectable && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     // Clearing with UF is offered only when the crossing does not clear itself
                     // automatically; the auxiliary clearing UHF is always offered for crossings
@@ -97,10 +97,10 @@ namespace ESTW
 
                 // Fault reset is offered only when at least one of the four approach directions is
                 // guarded by a monitoring signal.
-                if ((BueType1Nach2 == BueType.Ueberwachungssignal ||
-                    BueType2Nach1 == BueType.Ueberwachungssignal ||
-                    BueType3Nach4 == BueType.Ueberwachungssignal ||
-                    BueType4Nach3 == BueType.Ueberwachungssignal) &&
+                if ((BueType1Nach2 == BueType.FUE ||
+                    BueType2Nach1 == BueType.FUE ||
+                    BueType3Nach4 == BueType.FUE ||
+                    BueType4Nach3 == BueType.FUE) &&
                     isContextSelectable &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {

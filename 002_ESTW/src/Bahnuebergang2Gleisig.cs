@@ -28,8 +28,8 @@ namespace ESTW
         /// <summary>
         /// Initial crossing state until the first state update arrives.
         /// </summary>
-        private ClientServerInterfaces.ESTWStellwerk.BueState m_bueState = ClientServerInterfaces.ESTWStellwerk.BueState.LockedOn;
-        private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Gegensinniger_Bue;
+        private ClientServerInterfaces.ESTWStellwerk.BueState m_bueState = ClientServerInterfaces.ESTWStellwerk.BueState.Aus;
+        private BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Aus;
 
         private bool m_bRoadProtectionGleis1;
         private bool m_bRoadProtectionGleis2;
@@ -60,12 +60,12 @@ namespace ESTW
 
         private bool m_bDauerEinschaltung;
 
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType1Nach2 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType2Nach1 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType3Nach4 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType4Nach3 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
-        private ClientServerInterfaces.ESTWStellwerk.BueType m_BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.NoBue;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType1Nach2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType2Nach1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType3Nach4 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_bueType4Nach3 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_BueTypeGleis1 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
+        private ClientServerInterfaces.ESTWStellwerk.BueType m_BueTypeGleis2 = ClientServerInterfaces.ESTWStellwerk.BueType.HP;
         private bool m_bShowWeichenlaufkette;
 
         private bool m_bAutomatiksperre;
@@ -73,7 +73,7 @@ namespace ESTW
 
         //	Schrankenart
         private ClientServerInterfaces.ESTWStellwerk.SchrankenType m_SchrankenTyp =
-            ClientServerInterfaces.ESTWStellwerk.SchrankenType.Hbsch_S1_AHBW;
+            ClientServerInterfaces.ESTWStellwerk.SchrankenType.Vollschranken;
 
         private bool m_bFahrstrassenKontextMenueGleis1;
         private bool m_bFahrstrassenKontextMenueGleis2;

@@ -107,12 +107,12 @@ namespace ESTW
 					BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 					BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 					BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund)
-				) && BueState != BueState.Ausschalten_beantragt ||
-				BueState == BueState.Einschalten_beantragt ||
-				BueState == BueState.Einschaltend ||
-				BueState == BueState.Ausschaltend
+				) && BueState != BueState.GefahrRaumFrei ||
+				BueState == BueState.EinfahrtSchrankenGeschlossen ||
+				BueState == BueState.Blinklicht ||
+				BueState == BueState.AusfahrtSchrankenGeschlossen
 			)
-				if (SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung)
+				if (SchrankenTyp == SchrankenType.Vollschranken)
 					if (BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 						BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 						BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund))
@@ -127,12 +127,12 @@ namespace ESTW
 					BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 					BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 					BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund)
-				) && BueState != BueState.Ausschalten_beantragt ||
-				BueState == BueState.Einschalten_beantragt ||
-				BueState == BueState.Einschaltend ||
-				BueState == BueState.Ausschaltend
+				) && BueState != BueState.GefahrRaumFrei ||
+				BueState == BueState.EinfahrtSchrankenGeschlossen ||
+				BueState == BueState.Blinklicht ||
+				BueState == BueState.AusfahrtSchrankenGeschlossen
 			)
-				if (SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung)
+				if (SchrankenTyp == SchrankenType.Vollschranken)
 					if (BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 						BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 						BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund))
@@ -145,18 +145,18 @@ namespace ESTW
 				BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
-				BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-				BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz)
+				BueTypeGleis1 == BueType.UES ||
+				BueTypeGleis1 == BueType.FUE)
 				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 					AusschaltstörungGleis1 ||
 					(BueEinschaltgrundExtension.IsEinschaltungGleis1(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
-					 BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-					 BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz) && bShowHilfsanlage1 == false &&
-					(!(BueState == BueState.Eingeschaltet &&
-					   BueTypeGleis1 != BueType.BahnuebergangAndreaskreuz) ||
-					 BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz))
+					 BueTypeGleis1 == BueType.UES ||
+					 BueTypeGleis1 == BueType.FUE) && bShowHilfsanlage1 == false &&
+					(!(BueState == BueState.Aus &&
+					   BueTypeGleis1 != BueType.UES) ||
+					 BueTypeGleis1 == BueType.FUE))
 					if (RoadProtectionGleis1 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
 					{
 						e.DrawLine(pStrang1SB, TCP_Gleis1_Anlage, TCP_Gleis2_Anlage);
@@ -173,18 +173,18 @@ namespace ESTW
 				BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 				BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
-				BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-				BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz)
+				BueTypeGleis2 == BueType.UES ||
+				BueTypeGleis2 == BueType.FUE)
 				if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid ||
 					AusschaltstörungGleis2 ||
 					(BueEinschaltgrundExtension.IsEinschaltungGleis2(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsDauerEinschaltung(ActualBueEinschaltgrund) ||
 					 BueEinschaltgrundExtension.IsNotEinschaltung(ActualBueEinschaltgrund) ||
-					 BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-					 BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz) && bShowHilfsanlage2 == false &&
-					(!(BueState == BueState.Eingeschaltet &&
-					   BueTypeGleis2 != BueType.BahnuebergangAndreaskreuz) ||
-					 BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz))
+					 BueTypeGleis2 == BueType.UES ||
+					 BueTypeGleis2 == BueType.FUE) && bShowHilfsanlage2 == false &&
+					(!(BueState == BueState.Aus &&
+					   BueTypeGleis2 != BueType.UES) ||
+					 BueTypeGleis2 == BueType.FUE))
 					if (RoadProtectionGleis2 == false || ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
 					{
 						e.DrawLine(pStrang2SB, TCP_Gleis1_Anlage_Seite_2, TCP_Gleis2_Anlage_Seite_2);
@@ -218,20 +218,20 @@ namespace ESTW
 
 				e.DrawLine(pStrang1, TCP_Gleis2_Anlage, TCP_Gleis2_Pruefung);
 
-				if (BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-					BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis1 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis1 == BueType.UES ||
+					BueTypeGleis1 == BueType.FUE ||
+					BueTypeGleis1 == BueType.HP &&
 					(UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1 || IsSelbstblockGleis1) &&
-					(BueState == BueState.Einschalten_beantragt ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Ausschalten_beantragt ||
+					(BueState == BueState.EinfahrtSchrankenGeschlossen ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.GefahrRaumFrei ||
 					  Hilfsfreimeldung) &&
-					 SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Einschalten_beantragt) && SchrankenTyp ==
-						SchrankenType.Halbschranken))
+					 SchrankenTyp == SchrankenType.Vollschranken ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.EinfahrtSchrankenGeschlossen) && SchrankenTyp ==
+						SchrankenType.Keine))
 				{
 					pStrang1.EndCap = LineCap.Flat;
 					e.DrawLine(pStrang1, TCP_Gleis1_Anlage, TCP_Gleis1_Anlage_Listen);
@@ -262,20 +262,20 @@ namespace ESTW
 				e.DrawLine(pStrang1, new PointF(TCP_Gleis2_Anlage.X, TCP_Gleis2_Anlage.Y + 4),
 					new PointF(TCP_Gleis2_Pruefung.X, TCP_Gleis2_Pruefung.Y + 4));
 
-				if (BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-					BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis1 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis1 == BueType.UES ||
+					BueTypeGleis1 == BueType.FUE ||
+					BueTypeGleis1 == BueType.HP &&
 					(UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1 || IsSelbstblockGleis1) &&
-					(BueState == BueState.Einschalten_beantragt ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Ausschalten_beantragt ||
+					(BueState == BueState.EinfahrtSchrankenGeschlossen ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.GefahrRaumFrei ||
 					  Hilfsfreimeldung) &&
-					 SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Einschalten_beantragt) && SchrankenTyp ==
-						SchrankenType.Halbschranken))
+					 SchrankenTyp == SchrankenType.Vollschranken ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.EinfahrtSchrankenGeschlossen) && SchrankenTyp ==
+						SchrankenType.Keine))
 				{
 					pStrang1.EndCap = LineCap.Flat;
 					e.DrawLine(pStrang1, new PointF(TCP_Gleis1_Anlage.X, TCP_Gleis1_Anlage.Y - 4),
@@ -310,20 +310,20 @@ namespace ESTW
 				e.DrawLine(pStrang2, TCP_Gleis1_Anlage_Seite_2, TCP_Gleis1_Pruefung_Seite_2);
 				e.DrawLine(pStrang2, TCP_Gleis2_Anlage_Seite_2, TCP_Gleis2_Pruefung_Seite_2);
 
-				if (BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-					BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis2 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis2 == BueType.UES ||
+					BueTypeGleis2 == BueType.FUE ||
+					BueTypeGleis2 == BueType.HP &&
 					(UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2 || IsSelbstblockGleis2) &&
-					(BueState == BueState.Einschalten_beantragt ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Ausschalten_beantragt ||
+					(BueState == BueState.EinfahrtSchrankenGeschlossen ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.GefahrRaumFrei ||
 					  Hilfsfreimeldung) &&
-					 SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Einschalten_beantragt) && SchrankenTyp ==
-						SchrankenType.Halbschranken))
+					 SchrankenTyp == SchrankenType.Vollschranken ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.EinfahrtSchrankenGeschlossen) && SchrankenTyp ==
+						SchrankenType.Keine))
 				{
 					pStrang2.EndCap = LineCap.Flat;
 
@@ -356,20 +356,20 @@ namespace ESTW
 				e.DrawLine(pStrang2, new PointF(TCP_Gleis2_Anlage_Seite_2.X, TCP_Gleis2_Anlage_Seite_2.Y + 4),
 					new PointF(TCP_Gleis2_Pruefung_Seite_2.X, TCP_Gleis2_Pruefung_Seite_2.Y + 4));
 
-				if (BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-					BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis2 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis2 == BueType.UES ||
+					BueTypeGleis2 == BueType.FUE ||
+					BueTypeGleis2 == BueType.HP &&
 					(UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2 || IsSelbstblockGleis2) &&
-					(BueState == BueState.Einschalten_beantragt ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Ausschalten_beantragt ||
+					(BueState == BueState.EinfahrtSchrankenGeschlossen ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.GefahrRaumFrei ||
 					  Hilfsfreimeldung) &&
-					 SchrankenTyp == SchrankenType.UeberwachungsEchteinschaltung ||
-					 (BueState == BueState.Einschaltend ||
-					  BueState == BueState.Ausschaltend ||
-					  BueState == BueState.Einschalten_beantragt) && SchrankenTyp ==
-						SchrankenType.Halbschranken))
+					 SchrankenTyp == SchrankenType.Vollschranken ||
+					 (BueState == BueState.Blinklicht ||
+					  BueState == BueState.AusfahrtSchrankenGeschlossen ||
+					  BueState == BueState.EinfahrtSchrankenGeschlossen) && SchrankenTyp ==
+						SchrankenType.Keine))
 				{
 					pStrang2.EndCap = LineCap.Flat;
 					e.DrawLine(pStrang2, new PointF(TCP_Gleis1_Anlage_Seite_2.X, TCP_Gleis1_Anlage_Seite_2.Y - 4),
@@ -431,12 +431,12 @@ namespace ESTW
 			var TCP_Symbole_Mastsignal_Unten_Seite_2_Nach_Neutraltechnik_Linie_4 = new PointF(9, 66);
 
 			if (!m_bSymbolBlinking || m_bBlinkState || m_bSymbolBlinking == false)
-				if (BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-					BueUeberwachung && BueTypeGleis1 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis1 == BueType.FUE ||
+					BueTypeGleis1 == BueType.UES ||
+					BueUeberwachung && BueTypeGleis1 == BueType.HP &&
 					(AusschaltstörungGleis1 ||
 					 (UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1 || IsSelbstblockGleis1) &&
-					 BueState != BueState.Eingeschaltet))
+					 BueState != BueState.Aus))
 				{
 					e.DrawLine(pRahmen, TCP_Symbole_Keilsignal_Oben_Dreieck, TCP_Symbole_Mastsignal_Oben_Dreieck);
 					e.DrawLine(pRahmen, TCP_Symbole_Keilsignal_Unten_Dreieck, TCP_Symbole_Mastsignal_Unten_Dreieck);
@@ -453,12 +453,12 @@ namespace ESTW
 				}
 
 			if (!m_bSymbolBlinking || m_bBlinkState || m_bSymbolBlinking == false)
-				if (BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz ||
-					BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-					BueUeberwachung && BueTypeGleis2 == BueType.ZielgruppenBahnuebergang &&
+				if (BueTypeGleis2 == BueType.FUE ||
+					BueTypeGleis2 == BueType.UES ||
+					BueUeberwachung && BueTypeGleis2 == BueType.HP &&
 					(AusschaltstörungGleis2 ||
 					 (UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2 || IsSelbstblockGleis2) &&
-					 BueState != BueState.Eingeschaltet))
+					 BueState != BueState.Aus))
 				{
 					e.DrawLine(pRahmen,
 						TCP_Symbole_Mastsignal_Unten_Nach_Neutraltechnik_Linie_2,
@@ -483,7 +483,7 @@ namespace ESTW
 						TCP_Symbole_Mastsignal_Unten_Seite_2_Nach_Neutraltechnik_Linie_3);
 				}
 
-			if (BueTypeGleis1 == BueType.ZielgruppenBahnuebergang)
+			if (BueTypeGleis1 == BueType.HP)
 			{
 				if (BueUeberwachung)
 				{
@@ -500,7 +500,7 @@ namespace ESTW
 				}
 			}
 
-			if (BueTypeGleis2 == BueType.ZielgruppenBahnuebergang)
+			if (BueTypeGleis2 == BueType.HP)
 			{
 				if (BueUeberwachung)
 				{
@@ -521,8 +521,8 @@ namespace ESTW
 				}
 			}
 
-			if (BueTypeGleis1 == BueType.ZielgruppenBahnuebergang &&
-				BueTypeGleis2 == BueType.ZielgruppenBahnuebergang)
+			if (BueTypeGleis1 == BueType.HP &&
+				BueTypeGleis2 == BueType.HP)
 			{
 				if (BueUeberwachung)
 				{
@@ -541,8 +541,8 @@ namespace ESTW
 				}
 			}
 
-			if (BueTypeGleis1 == BueType.BahnuebergangAndreaskreuz ||
-				BueTypeGleis1 == BueType.UeberwachungsAnlageAndreaskreuz)
+			if (BueTypeGleis1 == BueType.UES ||
+				BueTypeGleis1 == BueType.FUE)
 			{
 				if (BueUeberwachung == false) pSymbol.Color = (Color)EstwColor.RedColor;
 				if (m_bSymbolBlinking && m_bBlinkState && BueUeberwachung == false ||
@@ -600,8 +600,8 @@ namespace ESTW
 				}
 			}
 
-			if (BueTypeGleis2 == BueType.BahnuebergangAndreaskreuz ||
-				BueTypeGleis2 == BueType.UeberwachungsAnlageAndreaskreuz)
+			if (BueTypeGleis2 == BueType.UES ||
+				BueTypeGleis2 == BueType.FUE)
 			{
 				if (BueUeberwachung == false) pSymbol.Color = (Color)EstwColor.RedColor;
 
@@ -662,9 +662,9 @@ namespace ESTW
 
 			if (ShowBueTypesGleis1)
 			{
-				if (BueTypeGleis1 == BueType.ZielgruppenBahnuebergang)
+				if (BueTypeGleis1 == BueType.HP)
 				{
-					if (BueType1Nach2 != BueType.ZielgruppenBahnuebergang)
+					if (BueType1Nach2 != BueType.HP)
 					{
 						PaintAdditionalInfos(e, BueType1Nach2, true, 0);
 					}
@@ -675,7 +675,7 @@ namespace ESTW
 				}
 				else
 				{
-					if (BueType1Nach2 != BueType.UeberwachungsAnlageAndreaskreuz)
+					if (BueType1Nach2 != BueType.FUE)
 					{
 						PaintAdditionalInfos(e, BueType1Nach2, true, 0);
 					}
@@ -688,9 +688,9 @@ namespace ESTW
 
 			if (ShowBueTypesGleis2)
 			{
-				if (BueTypeGleis2 == BueType.ZielgruppenBahnuebergang)
+				if (BueTypeGleis2 == BueType.HP)
 				{
-					if (BueType3Nach4 != BueType.ZielgruppenBahnuebergang)
+					if (BueType3Nach4 != BueType.HP)
 					{
 						PaintAdditionalInfos(e, BueType3Nach4, true, 60);
 					}
@@ -701,7 +701,7 @@ namespace ESTW
 				}
 				else
 				{
-					if (BueType3Nach4 != BueType.UeberwachungsAnlageAndreaskreuz)
+					if (BueType3Nach4 != BueType.FUE)
 					{
 						PaintAdditionalInfos(e, BueType3Nach4, true, 60);
 					}

@@ -211,40 +211,40 @@ namespace ESTW
                                             bool bChSym2 = false; // Merker die Änderung der Symbollinien 2
 
                                             // Solbstblockmeldungen Gleis 1
-                                            if ((BueTypeGleis1 == BueType.Calling_on))
+                                            if ((BueTypeGleis1 == BueType.HP))
                                                 if (((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
-                                                    && (((BueState == BueState.Closed) && (SchrankenTyp != SchrankenType.KeinSchrankenBilddarstellung))
-                                                    || ((BueState == BueState.ClosedBerue || BueState == BueState.RouteLockedFixed) && (SchrankenTyp == SchrankenType.Halbschranken))))
+                                                    && (((BueState == BueState.EinfahrtSchrankenGeschlossen) && (SchrankenTyp != SchrankenType.Halbschranken))
+                                                    || ((BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht) && (SchrankenTyp == SchrankenType.Vollschranken))))
                                                 {
                                                     myGraphics.DrawLine(PenFr1, l1P1mr, l1P2mr);
                                                     bChSym1 = true;
                                                 }
 
                                             // Solbstblockmeldungen Gleis 2
-                                            if ((BueTypeGleis2 == BueType.Calling_on))
+                                            if ((BueTypeGleis2 == BueType.HP))
                                                 if (((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
                                                     &&
-                                                    (((BueState == BueState.Closed) && (SchrankenTyp != SchrankenType.KeinSchrankenBilddarstellung))
-                                                    || ((BueState == BueState.ClosedBerue || BueState == BueState.RouteLockedFixed) && (SchrankenTyp == SchrankenType.Halbschranken))))
+                                                    (((BueState == BueState.EinfahrtSchrankenGeschlossen) && (SchrankenTyp != SchrankenType.Halbschranken))
+                                                    || ((BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht) && (SchrankenTyp == SchrankenType.Vollschranken))))
                                                 {
                                                     bChSym2 = true;
                                                     myGraphics.DrawLine(PenFr2, l2P1mr, l2P2mr);
                                                 }
 
                                             // Linie Gleis 1
-                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.Barriers_lowered) ||
-                                                    (BueTypeGleis1 == BueType.Barriers_raising)
-                                                    || ((BueTypeGleis1 == BueType.Calling_on) && AusschaltstörungGleis1)))
-                                                || ((BueTypeGleis1 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
+                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.FUE) ||
+                                                    (BueTypeGleis1 == BueType.UES)
+                                                    || ((BueTypeGleis1 == BueType.HP) && AusschaltstörungGleis1)))
+                                                || ((BueTypeGleis1 == BueType.HP) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
                                                     &&
-                                                    (((BueState == BueState.RouteLockedNotFixed) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || ((BueState == BueState.Closed) && (SchrankenTyp == SchrankenType.KeinSchrankenBilddarstellung))
-                                                    || ((BueState == BueState.ClosedBerue || BueState == BueState.RouteLockedFixed) && (SchrankenTyp == SchrankenType.Schranken)))))
+                                                    (((BueState == BueState.GefahrRaumFrei) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || ((BueState == BueState.EinfahrtSchrankenGeschlossen) && (SchrankenTyp == SchrankenType.Halbschranken))
+                                                    || ((BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht) && (SchrankenTyp == SchrankenType.Keine)))))
                                             {
                                                 // Even when the short line was drawn, the full line
                                                 // is still forced in select-fill mode or on a
                                                 // switch-off fault, so those states stay visible.
-                                                if (!bChSym1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.Calling_on) && AusschaltstörungGleis1))
+                                                if (!bChSym1 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis1 == BueType.HP) && AusschaltstörungGleis1))
                                                 {
                                                     // Road protection turns the single line into two
                                                     // parallel lines at ±4. Select-fill mode always uses
@@ -260,15 +260,15 @@ namespace ESTW
                                             }
 
                                             // Linie Gleis 2
-                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.Barriers_lowered) ||
-                                                    (BueTypeGleis2 == BueType.Barriers_raising) || ((BueTypeGleis2 == BueType.Calling_on) && AusschaltstörungGleis2)))
-                                                || ((BueTypeGleis2 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
+                                            if (((ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.FUE) ||
+                                                    (BueTypeGleis2 == BueType.UES) || ((BueTypeGleis2 == BueType.HP) && AusschaltstörungGleis2)))
+                                                || ((BueTypeGleis2 == BueType.HP) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
                                                     &&
-                                                    (((BueState == BueState.RouteLockedNotFixed) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || ((BueState == BueState.Closed) && (SchrankenTyp == SchrankenType.KeinSchrankenBilddarstellung))
-                                                    || ((BueState == BueState.ClosedBerue || BueState == BueState.RouteLockedFixed) && (SchrankenTyp == SchrankenType.Schranken)))))
+                                                    (((BueState == BueState.GefahrRaumFrei) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || ((BueState == BueState.EinfahrtSchrankenGeschlossen) && (SchrankenTyp == SchrankenType.Halbschranken))
+                                                    || ((BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht) && (SchrankenTyp == SchrankenType.Keine)))))
                                             {
-                                                if (!bChSym2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.Calling_on) && AusschaltstörungGleis2))
+                                                if (!bChSym2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)) || ((BueTypeGleis2 == BueType.HP) && AusschaltstörungGleis2))
                                                 {
                                                     if (!RoadProtectionGleis2 || (ShowSelectState && (SelectStateBrush == SelectStateBrushType.Solid)))
                                                         myGraphics.DrawLine(Pen8, l2P1, l2P2);
@@ -304,9 +304,9 @@ namespace ESTW
                                                 myGraphics.DrawLine(Pen1, l1P2, l1P2x);
 
                                                 // Hilfsanlage oder Behinderung durch ESTWA
-                                                if ((BueTypeGleis1 == BueType.Barriers_lowered) || (BueTypeGleis1 == BueType.Barriers_raising) || (BueTypeGleis1 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
-                                                    && ((BueState == BueState.Closed) || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.RouteLockedNotFixed) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.Closed)) && (SchrankenTyp == SchrankenType.Schranken))))
+                                                if ((BueTypeGleis1 == BueType.FUE) || (BueTypeGleis1 == BueType.UES) || (BueTypeGleis1 == BueType.HP) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
+                                                    && ((BueState == BueState.EinfahrtSchrankenGeschlossen) || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.GefahrRaumFrei) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.EinfahrtSchrankenGeschlossen)) && (SchrankenTyp == SchrankenType.Keine))))
                                                 {
                                                     // A flat cap keeps the overlay inside -9..-6 and
                                                     // 9..7, so it does not spill onto the stub drawn
@@ -339,9 +339,9 @@ namespace ESTW
                                                 myGraphics.DrawLine(Pen1, new PointF(l1P2.X, l1P2.Y + 4), new PointF(l1P2x.X, l1P2x.Y + 4));
 
                                                 // Hilfsanlage oder Behinderung durch ESTWA
-                                                if ((BueTypeGleis1 == BueType.Barriers_lowered) || (BueTypeGleis1 == BueType.Barriers_raising) || (BueTypeGleis1 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
-                                                    && ((BueState == BueState.Closed) || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.RouteLockedNotFixed) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.Closed)) && (SchrankenTyp == SchrankenType.Schranken))))
+                                                if ((BueTypeGleis1 == BueType.FUE) || (BueTypeGleis1 == BueType.UES) || (BueTypeGleis1 == BueType.HP) && ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
+                                                    && ((BueState == BueState.EinfahrtSchrankenGeschlossen) || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.GefahrRaumFrei) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.EinfahrtSchrankenGeschlossen)) && (SchrankenTyp == SchrankenType.Keine))))
                                                 {
                                                     Pen1.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
 
@@ -371,9 +371,9 @@ namespace ESTW
                                                 myGraphics.DrawLine(Pen2, l2P2, l2P2x);
 
                                                 // Hilfsanlage oder Behinderung durch ESTWA
-                                                if ((BueTypeGleis2 == BueType.Barriers_lowered) || (BueTypeGleis2 == BueType.Barriers_raising) || (BueTypeGleis2 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
-                                                    && ((BueState == BueState.Closed) || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.RouteLockedNotFixed) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.Closed)) && (SchrankenTyp == SchrankenType.Schranken))))
+                                                if ((BueTypeGleis2 == BueType.FUE) || (BueTypeGleis2 == BueType.UES) || (BueTypeGleis2 == BueType.HP) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
+                                                    && ((BueState == BueState.EinfahrtSchrankenGeschlossen) || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.GefahrRaumFrei) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.EinfahrtSchrankenGeschlossen)) && (SchrankenTyp == SchrankenType.Keine))))
                                                 {
                                                     Pen2.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
                                                     myGraphics.DrawLine(Pen2, l2P1, l2P1m);
@@ -398,9 +398,9 @@ namespace ESTW
                                                 myGraphics.DrawLine(Pen2, new PointF(l2P2.X, l2P2.Y + 4), new PointF(l2P2x.X, l2P2x.Y + 4));
 
                                                 // Hilfsanlage oder Behinderung durch ESTWA
-                                                if ((BueTypeGleis2 == BueType.Barriers_lowered) || (BueTypeGleis2 == BueType.Barriers_raising) || (BueTypeGleis2 == BueType.Calling_on) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
-                                                    && ((BueState == BueState.Closed) || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.RouteLockedNotFixed) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Halbschranken))
-                                                    || (((BueState == BueState.ClosedBerue) || (BueState == BueState.RouteLockedFixed) || (BueState == BueState.Closed)) && (SchrankenTyp == SchrankenType.Schranken))))
+                                                if ((BueTypeGleis2 == BueType.FUE) || (BueTypeGleis2 == BueType.UES) || (BueTypeGleis2 == BueType.HP) && ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
+                                                    && ((BueState == BueState.EinfahrtSchrankenGeschlossen) || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.GefahrRaumFrei) || Hilfsfreimeldung) && (SchrankenTyp == SchrankenType.Vollschranken))
+                                                    || (((BueState == BueState.AusfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.EinfahrtSchrankenGeschlossen)) && (SchrankenTyp == SchrankenType.Keine))))
                                                 {
                                                     Pen2.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
                                                     myGraphics.DrawLine(Pen2, new PointF(l2P1.X, l2P1.Y - 4), new PointF(l2P1m.X, l2P1m.Y - 4));
@@ -419,14 +419,14 @@ namespace ESTW
 
                                                 // The posts are split around track 1 when the
                                                 // barriers are moving or lowered, or when monitoring
-                                                // shows Calling_on with a fault or with a used track
+                                                // shows HP with a fault or with a used track
                                                 // and a crossing that is not open. Otherwise one
                                                 // continuous post runs from -24 to 24.
-                                                if ((BueTypeGleis1 == BueType.Barriers_lowered)
-                                                    || (BueTypeGleis1 == BueType.Barriers_raising)
-                                                    || ((BueUeberwachung) && (BueTypeGleis1 == BueType.Calling_on)
+                                                if ((BueTypeGleis1 == BueType.FUE)
+                                                    || (BueTypeGleis1 == BueType.UES)
+                                                    || ((BueUeberwachung) && (BueTypeGleis1 == BueType.HP)
                                                         && ((AusschaltstörungGleis1) || (((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) || IsSelbstblockGleis1)
-                                                            && (BueState != BueState.Open)))))
+                                                            && (BueState != BueState.Aus)))))
                                                 {
                                                     myGraphics.DrawLine(grayPen, l1Xm, l1X);
                                                     myGraphics.DrawLine(grayPen, l2Xm, l2X);
@@ -447,11 +447,11 @@ namespace ESTW
                                                 // The track-2 posts are split with the same rule,
                                                 // using the Gleis2 flags. The continuous post runs
                                                 // from y 24 to 52.
-                                                if ((BueTypeGleis2 == BueType.Barriers_lowered)
-                                                    || (BueTypeGleis2 == BueType.Barriers_raising)
-                                                    || ((BueUeberwachung) && (BueTypeGleis2 == BueType.Calling_on)
+                                                if ((BueTypeGleis2 == BueType.FUE)
+                                                    || (BueTypeGleis2 == BueType.UES)
+                                                    || ((BueUeberwachung) && (BueTypeGleis2 == BueType.HP)
                                                         && ((AusschaltstörungGleis2) || (((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) || IsSelbstblockGleis2)
-                                                            && (BueState != BueState.Open)))))
+                                                            && (BueState != BueState.Aus)))))
                                                 {
                                                     myGraphics.DrawLine(grayPen, l2X1m, l2X1);
                                                     myGraphics.DrawLine(grayPen, l2X2m, l2X2);
@@ -466,7 +466,7 @@ namespace ESTW
                                             }
 
                                             // Selbstblock
-                                            if ((BueTypeGleis1 == BueType.Calling_on))
+                                            if ((BueTypeGleis1 == BueType.HP))
                                             {
                                                 // With monitoring on, the self-block markers are
                                                 // always visible.
@@ -487,7 +487,7 @@ namespace ESTW
                                                     }
                                                 }
                                             }
-                                            if ((BueTypeGleis2 == BueType.Calling_on))
+                                            if ((BueTypeGleis2 == BueType.HP))
                                             {
                                                 // The track-2 markers follow the same visibility
                                                 // rule as track 1.
@@ -508,7 +508,7 @@ namespace ESTW
 
 
                                             // Selbstblock Verbindung
-                                            if ((BueTypeGleis1 == BueType.Calling_on) && (BueTypeGleis2 == BueType.Calling_on))
+                                            if ((BueTypeGleis1 == BueType.HP) && (BueTypeGleis2 == BueType.HP))
                                             {
                                                 if (BueUeberwachung)
                                                 {
@@ -523,7 +523,7 @@ namespace ESTW
                                                 }
                                             }
                                             // Schrankenblinker 1
-                                            if ((BueTypeGleis1 == BueType.Barriers_lowered) || (BueTypeGleis1 == BueType.Barriers_raising))
+                                            if ((BueTypeGleis1 == BueType.FUE) || (BueTypeGleis1 == BueType.UES))
                                             {
                                                 // Without monitoring the barrier symbol turns red.
                                                 // The color is not restored, so the track-2 blinker
@@ -563,7 +563,7 @@ namespace ESTW
                                             }
 
                                             // Schrankenblinker 2
-                                            if ((BueTypeGleis2 == BueType.Barriers_lowered) || (BueTypeGleis2 == BueType.Barriers_raising))
+                                            if ((BueTypeGleis2 == BueType.FUE) || (BueTypeGleis2 == BueType.UES))
                                             {
                                                 // The red switch for track 2 works like the one for
                                                 // track 1.
@@ -599,9 +599,9 @@ namespace ESTW
                                             // Bauart Overhöhung / Ausschaltstörung
                                             if (ShowBueTypesGleis1)
                                             {
-                                                if (BueTypeGleis1 == BueType.Calling_on)
+                                                if (BueTypeGleis1 == BueType.HP)
                                                 {
-                                                    if (BueType1Nach2 != BueType.Calling_on)
+                                                    if (BueType1Nach2 != BueType.HP)
                                                     {
                                                         // The last argument is the vertical offset passed to
                                                         // PaintAdditionalInfos: 0 for track 1 and 60 for
@@ -615,7 +615,7 @@ namespace ESTW
                                                 }
                                                 else
                                                 {
-                                                    if (BueType1Nach2 != BueType.Barriers_lowered)
+                                                    if (BueType1Nach2 != BueType.FUE)
                                                     {
                                                         PaintAdditionalInfos(myGraphics, BueType1Nach2, true, 0);
                                                     }
@@ -628,9 +628,9 @@ namespace ESTW
                                             // Bauart Overhöhung / Ausschaltstörung
                                             if (ShowBueTypesGleis2)
                                             {
-                                                if (BueTypeGleis2 == BueType.Calling_on)
+                                                if (BueTypeGleis2 == BueType.HP)
                                                 {
-                                                    if (BueType3Nach4 != BueType.Calling_on)
+                                                    if (BueType3Nach4 != BueType.HP)
                                                     {
                                                         PaintAdditionalInfos(myGraphics, BueType3Nach4, true, 60);
                                                     }
@@ -641,7 +641,7 @@ namespace ESTW
                                                 }
                                                 else
                                                 {
-                                                    if (BueType3Nach4 != BueType.Barriers_lowered)
+                                                    if (BueType3Nach4 != BueType.FUE)
                                                     {
                                                         PaintAdditionalInfos(myGraphics, BueType3Nach4, true, 60);
                                                     }

@@ -105,8 +105,8 @@ namespace ESTW
             }
 
             // Füllen des Texthintergrundes bei FÜ
-            if (SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung
-             && (BueState == BueState.Unbekannt || BueState == BueState.Offen || BueState == BueState.Geschlossen)
+            if (SchrankenTyp == SchrankenType.Vollschranken
+             && (BueState == BueState.EinfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen)
              && !Hilfsfreimeldung)
             {
                 using (var brush = new SolidBrush(EstwColor.WhiteColor))
@@ -368,7 +368,7 @@ namespace ESTW
 
             string sBueType;
             // Every type except a footpath crossing is labelled "ÜS".
-            if (bueType == BueType.Fussgueberweg)
+            if (bueType == BueType.FUE)
             {
                 sBueType = "FÜ";
             }
@@ -400,7 +400,7 @@ namespace ESTW
         {
             if (!this.BueUeberwachung)
                 return EstwColor.RedColor;
-            else if (DauerEinschaltung && ((BueState == BueState.Offen || BueState == BueState.Geschlossen || BueState == BueState.Hilfsfreimeldung) || Hilfsfreimeldung))
+            else if (DauerEinschaltung && ((BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen || BueState == BueState.GefahrRaumFrei) || Hilfsfreimeldung))
                 return EstwColor.RedColor;
             return EstwColor.YellowColor;
         }
@@ -439,7 +439,7 @@ namespace ESTW
             {
                 if (OccupyStatusGleis1)
                     return EstwColor.RedColor;
-                else if (Hilfsfreimeldung && SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung)
+                else if (Hilfsfreimeldung && SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     if (UsedByCompleteRailwayGleis1 && !IsSelbstblockGleis1)
                         return EstwColor.CompleteRailway;
@@ -466,7 +466,7 @@ namespace ESTW
             {
                 if (OccupyStatusGleis2)
                     return EstwColor.RedColor;
-                else if (Hilfsfreimeldung && SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung)
+                else if (Hilfsfreimeldung && SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     if (UsedByCompleteRailwayGleis2 && !IsSelbstblockGleis2)
                         return EstwColor.CompleteRailway;
@@ -497,16 +497,16 @@ namespace ESTW
             else if (OccupyStatusGleis1)
                 return EstwColor.RedColor;
             else if (UsedByCompleteRailwayGleis1 &&
-                     ((SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung && BueState == BueState.Hilfsfreimeldung) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangHalbeSchranke && BueState == BueState.Unbekannt) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangVollSchranke && (BueState == BueState.Offen || BueState == BueState.Geschlossen)) ||
-                      (BueTypeGleis1 == BueType.Fussgueberweg || BueTypeGleis1 == BueType.Strassenquerung)) && !IsSelbstblockGleis1)
+                     ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+                      (SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+                      (SchrankenTyp == SchrankenType.Keine && (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen)) ||
+                      (BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES)) && !IsSelbstblockGleis1)
                 return EstwColor.CompleteRailway;
             else if (UsedByArrangeRailwayGleis1 &&
-                     ((SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung && BueState == BueState.Hilfsfreimeldung) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangHalbeSchranke && BueState == BueState.Unbekannt) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangVollSchranke && (BueState == BueState.Offen || BueState == BueState.Geschlossen)) ||
-                      (BueTypeGleis1 == BueType.Fussgueberweg || BueTypeGleis1 == BueType.Strassenquerung)) && !IsSelbstblockGleis1)
+                     ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+                      (SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+                      (SchrankenTyp == SchrankenType.Keine && (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen)) ||
+                      (BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES)) && !IsSelbstblockGleis1)
                 return EstwColor.ArrangeRailway;
             else
             {
@@ -530,16 +530,16 @@ namespace ESTW
             else if (OccupyStatusGleis2)
                 return EstwColor.RedColor;
             else if (UsedByCompleteRailwayGleis2 &&
-                     ((SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung && BueState == BueState.Hilfsfreimeldung) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangHalbeSchranke && BueState == BueState.Unbekannt) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangVollSchranke && (BueState == BueState.Offen || BueState == BueState.Geschlossen)) ||
-                      (BueTypeGleis2 == BueType.Fussgueberweg || BueTypeGleis2 == BueType.Strassenquerung)) && !IsSelbstblockGleis2)
+                     ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+                      (SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+                      (SchrankenTyp == SchrankenType.Keine && (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen)) ||
+                      (BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES)) && !IsSelbstblockGleis2)
                 return EstwColor.CompleteRailway;
             else if (UsedByArrangeRailwayGleis2 &&
-                     ((SchrankenTyp == SchrankenType.BahnuebergangVollSchrankenstoerung && BueState == BueState.Hilfsfreimeldung) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangHalbeSchranke && BueState == BueState.Unbekannt) ||
-                      (SchrankenTyp == SchrankenType.BahnuebergangVollSchranke && (BueState == BueState.Offen || BueState == BueState.Geschlossen)) ||
-                      (BueTypeGleis2 == BueType.Fussgueberweg || BueTypeGleis2 == BueType.Strassenquerung)) && !IsSelbstblockGleis2)
+                     ((SchrankenTyp == SchrankenType.Vollschranken && BueState == BueState.GefahrRaumFrei) ||
+                      (SchrankenTyp == SchrankenType.Halbschranken && BueState == BueState.EinfahrtSchrankenGeschlossen) ||
+                      (SchrankenTyp == SchrankenType.Keine && (BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen)) ||
+                      (BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES)) && !IsSelbstblockGleis2)
                 return EstwColor.ArrangeRailway;
             else
             {

@@ -14,14 +14,14 @@ namespace ESTW
         EstwColor GetTextColor()
         {
             // The label turns red in two cases. First, when monitoring is on, either track is of
-            // type HP or HL, and the state is rot, blinkbetrieb or blinkrot. Second, when either
-            // track is an Automatikschranke, the barrier type is EinzelfahrtSchranke, the state is
+            // type UES or FUE, and the state is EinfahrtSchrankenGeschlossen, Blinklicht or AusfahrtSchrankenGeschlossen. Second, when either
+            // track is an HP, the barrier type is Vollschranken, the state is
             // one of those same three, and Hilfsfreimeldung is not set. In every other case,
-            // including state off, the label is yellow.
+            // including state Aus, the label is yellow.
             if (((BueUeberwachung == true)
-                            && (((BueTypeGleis1 == BueType.HP) || (BueTypeGleis1 == BueType.HL) || (BueTypeGleis2 == BueType.HP) || (BueTypeGleis2 == BueType.HL))
-                                && ((BueState == BueState.rot) || (BueState == BueState.blinkbetrieb) || (BueState == BueState.blinkrot))))
-                                || ((BueTypeGleis1 == BueType.Automatikschranke || BueTypeGleis2 == BueType.Automatikschranke) && SchrankenTyp == SchrankenType.EinzelfahrtSchranke && (BueState == BueState.rot || BueState == BueState.blinkbetrieb || BueState == BueState.blinkrot) && Hilfsfreimeldung == false))
+                            && (((BueTypeGleis1 == BueType.UES) || (BueTypeGleis1 == BueType.FUE) || (BueTypeGleis2 == BueType.UES) || (BueTypeGleis2 == BueType.FUE))
+                                && ((BueState == BueState.EinfahrtSchrankenGeschlossen) || (BueState == BueState.Blinklicht) || (BueState == BueState.AusfahrtSchrankenGeschlossen))))
+                                || ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) && SchrankenTyp == SchrankenType.Vollschranken && (BueState == BueState.EinfahrtSchrankenGeschlossen || BueState == BueState.Blinklicht || BueState == BueState.AusfahrtSchrankenGeschlossen) && Hilfsfreimeldung == false))
             {
                 return EstwColor.RedColor;
             }
@@ -87,9 +87,9 @@ namespace ESTW
             {
                 if (m_bAutomatiksperre != value)
                 {
-                    // The value is only accepted while track 1 is an Automatikschranke. Otherwise
+                    // The value is only accepted while track 1 is an HP. Otherwise
                     // the assignment is silently dropped.
-                    if (BueTypeGleis1 == BueType.Automatikschranke)
+                    if (BueTypeGleis1 == BueType.HP)
                     {
                         m_bAutomatiksperre = value;
                         Invalidate();
@@ -723,7 +723,7 @@ namespace ESTW
         /// </summary>
         /// <value>The state of the bue.</value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(BueState.off), Category("ESTWDesigner")]
+        [DefaultValue(BueState.Aus), Category("ESTWDesigner")]
         [Description("Bahnübergang Zustand ändern (default = OFF)")]
         [DisplayName("Bahnübergang Zustand")]
         [ESTWBrowsable(true)]
@@ -736,18 +736,18 @@ namespace ESTW
             }
             set
             {
-                // Ausschaltung forces track 1 to Automatikschranke with an EinzelfahrtSchranke.
+                // GefahrRaumFrei forces track 1 to HP with Vollschranken.
                 // The fields are written directly, so the type setters and their updates are
                 // bypassed.
-                if(value == BueState.Ausschaltung)
+                if(value == BueState.GefahrRaumFrei)
                 {
-                    m_BueTypeGleis1 = BueType.Automatikschranke;
-                    m_SchrankenTyp = SchrankenType.EinzelfahrtSchranke;
+                    m_BueTypeGleis1 = BueType.HP;
+                    m_SchrankenTyp = SchrankenType.Vollschranken;
                 }
                 // The blink flags are worked out again on every assignment, even when the state
                 // does not change. The conditions test the new value because m_bueState is only
                 // updated further down.
-                if (BueUeberwachung == false || ((BueTypeGleis1 == BueType.Automatikschranke || BueTypeGleis2 == BueType.Automatikschranke) && DauerEinschaltung && (value == BueState.rot)))
+                if (BueUeberwachung == false || ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) && DauerEinschaltung && (value == BueState.EinfahrtSchrankenGeschlossen)))
                 {
                     m_bSymbolBlinking = true;
                     // m_bBlinkState is always reset to true, so any blinking restarts in its
@@ -759,18 +759,18 @@ namespace ESTW
                     m_bSymbolBlinking = false;
                     m_bBlinkState =true;
                 }
-                // The text blinks for an EinzelfahrtSchranke on an Automatikschranke that is at
-                // rot.
-                if ((BueTypeGleis1 == BueType.Automatikschranke || BueTypeGleis2 == BueType.Automatikschranke) && value == BueState.rot && SchrankenTyp == SchrankenType.EinzelfahrtSchranke)
+                // The text blinks for Vollschranken on an HP crossing that is at
+                // EinfahrtSchrankenGeschlossen.
+                if ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) && value == BueState.EinfahrtSchrankenGeschlossen && SchrankenTyp == SchrankenType.Vollschranken)
                 {
                     m_bTextBlinking = true;
                     m_bBlinkState = true;
                 }
                 else
                 {
-                    // For HP or HL crossings, the text blinks when either track reports an
-                    // Ausschaltstörung while the state is rot, blinkbetrieb or blinkrot.
-                    if ((BueTypeGleis1 == BueType.HP || BueTypeGleis1 == BueType.HL || BueTypeGleis2 == BueType.HP || BueTypeGleis2 == BueType.HL) && (AusschaltstörungGleis1 == true || AusschaltstörungGleis2 == true)&&(value==BueState.rot || value==BueState.blinkbetrieb|| value == BueState.blinkrot))
+                    // For UES or FUE crossings, the text blinks when either track reports an
+                    // Ausschaltstörung while the state is EinfahrtSchrankenGeschlossen, Blinklicht or AusfahrtSchrankenGeschlossen.
+                    if ((BueTypeGleis1 == BueType.UES || BueTypeGleis1 == BueType.FUE || BueTypeGleis2 == BueType.UES || BueTypeGleis2 == BueType.FUE) && (AusschaltstörungGleis1 == true || AusschaltstörungGleis2 == true)&&(value==BueState.EinfahrtSchrankenGeschlossen || value==BueState.Blinklicht|| value == BueState.AusfahrtSchrankenGeschlossen))
                     {
                         m_bTextBlinking = true;
                         m_bBlinkState = true;
@@ -817,14 +817,14 @@ namespace ESTW
                     m_bDauerEinschaltung = value;
                     if (m_bDauerEinschaltung)
                     {
-                        // Switching Dauereinschaltung on sets the state field to rot directly.
+                        // Switching Dauereinschaltung on sets the state field to EinfahrtSchrankenGeschlossen directly.
                         // This skips the BueState setter, so the text blink flags keep their old
                         // values.
-                        m_bueState = BueState.rot;
+                        m_bueState = BueState.EinfahrtSchrankenGeschlossen;
                     }
                     // This is the same symbol blink rule as in the BueState setter. It reads
-                    // BueState after the forced rot, so an Automatikschranke always blinks here.
-                    if (BueUeberwachung == false || ((BueTypeGleis1 == BueType.Automatikschranke || BueTypeGleis2 == BueType.Automatikschranke) && DauerEinschaltung && (BueState == BueState.rot)))
+                    // BueState after the forced EinfahrtSchrankenGeschlossen, so an HP always blinks here.
+                    if (BueUeberwachung == false || ((BueTypeGleis1 == BueType.HP || BueTypeGleis2 == BueType.HP) && DauerEinschaltung && (BueState == BueState.EinfahrtSchrankenGeschlossen)))
                     {
                         m_bSymbolBlinking = true;
                         m_bBlinkState = true;
@@ -843,7 +843,7 @@ namespace ESTW
         /// </summary>
         /// <value>The bahnuebergang type1nach2.</value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(BueType.Automatikschranke), Category("ESTWDesigner")]
+        [DefaultValue(BueType.HP), Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 1 nach 2 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 1 nach 2")]
         [ESTWBrowsable(true)]
@@ -870,7 +870,7 @@ namespace ESTW
         /// </summary>
         /// <value>The bahnuebergangs type2nach1.</value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(BueType.Automatikschranke), Category("ESTWDesigner")]
+        [DefaultValue(BueType.HP), Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 2 nach 1 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 2 nach 1")]
         [ESTWBrowsable(true)]
@@ -896,7 +896,7 @@ namespace ESTW
         /// </summary>
         /// <value>The bahnuebergang type3nach4.</value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(BueType.Automatikschranke), Category("ESTWDesigner")]
+        [DefaultValue(BueType.HP), Category("ESTWDesigner")]
         [Description("Bahnübergangs Typ 3 nach 4 ändern (default = HP)")]
         [DisplayName("Bahnübergang Typ 3 nach 4")]
         [ESTWBrowsable(true)]

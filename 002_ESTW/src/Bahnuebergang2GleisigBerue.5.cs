@@ -15,7 +15,7 @@ namespace ESTW
 		/// crossing state and blink flags may all change as a side effect.
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(BueType.NICHT_AKTIV)]
+		[DefaultValue(BueType.HP)]
 		[Category("ESTWDesigner")]
 		[Description("Bahnübergangs Typ 4 nach 3 ändern (default = HP)")]
 		[DisplayName("Bahnübergang Typ 4 nach 3")]
@@ -38,47 +38,47 @@ namespace ESTW
 		}
 		/// <summary>
 		/// Combines the two directions of track 1 into one type. Equal directions keep their value.
-		/// HP mixed with SIGNAL gives SIGNAL. Any NICHT_AKTIV direction gives NICHT_AKTIV. A pair
+		/// UES mixed with FUE gives FUE. Any HP direction gives HP. A pair
 		/// not listed here leaves BueTypeGleis1 unchanged. The result is assigned through the
 		/// property so that its setter logic runs.
 		/// </summary>
 		private void UpdateBueTypeGleis1()
 		{
-			if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.HP)
+			if (this.m_bueType1Nach2 == BueType.UES && this.m_bueType2Nach1 == BueType.UES)
+			{
+				this.BueTypeGleis1 = BueType.UES;
+			}
+			else if (this.m_bueType1Nach2 == BueType.FUE && this.m_bueType2Nach1 == BueType.FUE)
+			{
+				this.BueTypeGleis1 = BueType.FUE;
+			}
+			else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.HP)
 			{
 				this.BueTypeGleis1 = BueType.HP;
 			}
-			else if (this.m_bueType1Nach2 == BueType.SIGNAL && this.m_bueType2Nach1 == BueType.SIGNAL)
+			else if (this.m_bueType1Nach2 == BueType.UES && this.m_bueType2Nach1 == BueType.FUE)
 			{
-				this.BueTypeGleis1 = BueType.SIGNAL;
+				this.BueTypeGleis1 = BueType.FUE;
 			}
-			else if (this.m_bueType1Nach2 == BueType.NICHT_AKTIV && this.m_bueType2Nach1 == BueType.NICHT_AKTIV)
+			else if (this.m_bueType1Nach2 == BueType.FUE && this.m_bueType2Nach1 == BueType.UES)
 			{
-				this.BueTypeGleis1 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis1 = BueType.FUE;
 			}
-			else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.SIGNAL)
+			else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.FUE)
 			{
-				this.BueTypeGleis1 = BueType.SIGNAL;
+				this.BueTypeGleis1 = BueType.HP;
 			}
-			else if (this.m_bueType1Nach2 == BueType.SIGNAL && this.m_bueType2Nach1 == BueType.HP)
+			else if (this.m_bueType1Nach2 == BueType.FUE && this.m_bueType2Nach1 == BueType.HP)
 			{
-				this.BueTypeGleis1 = BueType.SIGNAL;
+				this.BueTypeGleis1 = BueType.HP;
 			}
-			else if (this.m_bueType1Nach2 == BueType.NICHT_AKTIV && this.m_bueType2Nach1 == BueType.SIGNAL)
+			else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.UES)
 			{
-				this.BueTypeGleis1 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis1 = BueType.HP;
 			}
-			else if (this.m_bueType1Nach2 == BueType.SIGNAL && this.m_bueType2Nach1 == BueType.NICHT_AKTIV)
+			else if (this.m_bueType1Nach2 == BueType.UES && this.m_bueType2Nach1 == BueType.HP)
 			{
-				this.BueTypeGleis1 = BueType.NICHT_AKTIV;
-			}
-			else if (this.m_bueType1Nach2 == BueType.NICHT_AKTIV && this.m_bueType2Nach1 == BueType.HP)
-			{
-				this.BueTypeGleis1 = BueType.NICHT_AKTIV;
-			}
-			else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.NICHT_AKTIV)
-			{
-				this.BueTypeGleis1 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis1 = BueType.HP;
 			}
 		}
 		/// <summary>
@@ -87,73 +87,73 @@ namespace ESTW
 		/// </summary>
 		private void UpdateBueTypeGleis2()
 		{
-			if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.HP)
+			if (this.m_bueType3Nach4 == BueType.UES && this.m_bueType4Nach3 == BueType.UES)
+			{
+				this.BueTypeGleis2 = BueType.UES;
+			}
+			else if (this.m_bueType3Nach4 == BueType.FUE && this.m_bueType4Nach3 == BueType.FUE)
+			{
+				this.BueTypeGleis2 = BueType.FUE;
+			}
+			else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.HP)
 			{
 				this.BueTypeGleis2 = BueType.HP;
 			}
-			else if (this.m_bueType3Nach4 == BueType.SIGNAL && this.m_bueType4Nach3 == BueType.SIGNAL)
+			else if (this.m_bueType3Nach4 == BueType.UES && this.m_bueType4Nach3 == BueType.FUE)
 			{
-				this.BueTypeGleis2 = BueType.SIGNAL;
+				this.BueTypeGleis2 = BueType.FUE;
 			}
-			else if (this.m_bueType3Nach4 == BueType.NICHT_AKTIV && this.m_bueType4Nach3 == BueType.NICHT_AKTIV)
+			else if (this.m_bueType3Nach4 == BueType.FUE && this.m_bueType4Nach3 == BueType.UES)
 			{
-				this.BueTypeGleis2 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis2 = BueType.FUE;
 			}
-			else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.SIGNAL)
+			else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.FUE)
 			{
-				this.BueTypeGleis2 = BueType.SIGNAL;
+				this.BueTypeGleis2 = BueType.HP;
 			}
-			else if (this.m_bueType3Nach4 == BueType.SIGNAL && this.m_bueType4Nach3 == BueType.HP)
+			else if (this.m_bueType3Nach4 == BueType.FUE && this.m_bueType4Nach3 == BueType.HP)
 			{
-				this.BueTypeGleis2 = BueType.SIGNAL;
+				this.BueTypeGleis2 = BueType.HP;
 			}
-			else if (this.m_bueType3Nach4 == BueType.NICHT_AKTIV && this.m_bueType4Nach3 == BueType.SIGNAL)
+			else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.UES)
 			{
-				this.BueTypeGleis2 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis2 = BueType.HP;
 			}
-			else if (this.m_bueType3Nach4 == BueType.SIGNAL && this.m_bueType4Nach3 == BueType.NICHT_AKTIV)
+			else if (this.m_bueType3Nach4 == BueType.UES && this.m_bueType4Nach3 == BueType.HP)
 			{
-				this.BueTypeGleis2 = BueType.NICHT_AKTIV;
-			}
-			else if (this.m_bueType3Nach4 == BueType.NICHT_AKTIV && this.m_bueType4Nach3 == BueType.HP)
-			{
-				this.BueTypeGleis2 = BueType.NICHT_AKTIV;
-			}
-			else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.NICHT_AKTIV)
-			{
-				this.BueTypeGleis2 = BueType.NICHT_AKTIV;
+				this.BueTypeGleis2 = BueType.HP;
 			}
 		}
 		/// <summary>
-		/// True exactly when the two directions of track 1 differ among HP, SIGNAL and NICHT_AKTIV.
-		/// For example, HP and SIGNAL gives true, and HP and HP gives false.
+		/// True exactly when the two directions of track 1 differ among UES, FUE and HP.
+		/// For example, UES and FUE gives true, and UES and UES gives false.
 		/// </summary>
 		private bool ShowBueTypesGleis1
 		{
 			get 
 			{
 				bool x = false;
-				if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.SIGNAL)
+				if (this.m_bueType1Nach2 == BueType.UES && this.m_bueType2Nach1 == BueType.FUE)
 				{
 					x = true;
 				}
-				else if (this.m_bueType1Nach2 == BueType.SIGNAL && this.m_bueType2Nach1 == BueType.HP)
+				else if (this.m_bueType1Nach2 == BueType.FUE && this.m_bueType2Nach1 == BueType.UES)
 				{
 					x = true;
 				}
-				else if (this.m_bueType1Nach2 == BueType.NICHT_AKTIV && this.m_bueType2Nach1 == BueType.SIGNAL)
+				else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.FUE)
 				{
 					x = true;
 				}
-				else if (this.m_bueType1Nach2 == BueType.SIGNAL && this.m_bueType2Nach1 == BueType.NICHT_AKTIV)
+				else if (this.m_bueType1Nach2 == BueType.FUE && this.m_bueType2Nach1 == BueType.HP)
 				{
 					x = true;
 				}
-				else if (this.m_bueType1Nach2 == BueType.NICHT_AKTIV && this.m_bueType2Nach1 == BueType.HP)
+				else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.UES)
 				{
 					x = true;
 				}
-				else if (this.m_bueType1Nach2 == BueType.HP && this.m_bueType2Nach1 == BueType.NICHT_AKTIV)
+				else if (this.m_bueType1Nach2 == BueType.UES && this.m_bueType2Nach1 == BueType.HP)
 				{
 					x = true;
 				}
@@ -169,27 +169,27 @@ namespace ESTW
 			get
 			{
 				bool x = false;
-				if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.SIGNAL)
+				if (this.m_bueType3Nach4 == BueType.UES && this.m_bueType4Nach3 == BueType.FUE)
 				{
 					x = true;
 				}
-				else if (this.m_bueType3Nach4 == BueType.SIGNAL && this.m_bueType4Nach3 == BueType.HP)
+				else if (this.m_bueType3Nach4 == BueType.FUE && this.m_bueType4Nach3 == BueType.UES)
 				{
 					x = true;
 				}
-				else if (this.m_bueType3Nach4 == BueType.NICHT_AKTIV && this.m_bueType4Nach3 == BueType.SIGNAL)
+				else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.FUE)
 				{
 					x = true;
 				}
-				else if (this.m_bueType3Nach4 == BueType.SIGNAL && this.m_bueType4Nach3 == BueType.NICHT_AKTIV)
+				else if (this.m_bueType3Nach4 == BueType.FUE && this.m_bueType4Nach3 == BueType.HP)
 				{
 					x = true;
 				}
-				else if (this.m_bueType3Nach4 == BueType.NICHT_AKTIV && this.m_bueType4Nach3 == BueType.HP)
+				else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.UES)
 				{
 					x = true;
 				}
-				else if (this.m_bueType3Nach4 == BueType.HP && this.m_bueType4Nach3 == BueType.NICHT_AKTIV)
+				else if (this.m_bueType3Nach4 == BueType.UES && this.m_bueType4Nach3 == BueType.HP)
 				{
 					x = true;
 				}
@@ -209,27 +209,27 @@ namespace ESTW
 				if (!(m_BueTypeGleis1 == value))
 				{
 					m_BueTypeGleis1 = value;
-					// The condition holds when either track is SIGNAL or HP. In that case the
-					// barrier type becomes RechteckschrankenRot. It is written to the field, so
+					// The condition holds when either track is FUE or UES. In that case the
+					// barrier type becomes Keine. It is written to the field, so
 					// the SchrankenTyp setter logic and its repaint do not run.
-					if (!(m_BueTypeGleis1 != BueType.SIGNAL && BueTypeGleis1 != BueType.HP && m_BueTypeGleis2 != BueType.SIGNAL) || BueTypeGleis2 == BueType.HP)
+					if (!(m_BueTypeGleis1 != BueType.FUE && BueTypeGleis1 != BueType.UES && m_BueTypeGleis2 != BueType.FUE) || BueTypeGleis2 == BueType.UES)
 					{
-						m_SchrankenTyp = SchrankenType.RechteckschrankenRot;
+						m_SchrankenTyp = SchrankenType.Keine;
 						// An expected train is turned into a locked crossing once a track carries
-						// a signal or HP type.
-						if (BueState == BueState.AnkommenderZugErwartet)
+						// a signal or UES type.
+						if (BueState == BueState.GefahrRaumFrei)
 						{
-							m_bueState = BueState.BahnÜbergangSperren;
+							m_bueState = BueState.Aus;
 						}
 					}
 					// The symbol blinks when there is no supervision. It also blinks when a track
 					// is inactive while permanent switch-on is set and the state is
-					// BahnÜbergangDauerhaftEinschalten. The && terms bind tighter than the leading
+					// EinfahrtSchrankenGeschlossen. The && terms bind tighter than the leading
 					// ||.
-					if (!(BueUeberwachung) || (BueTypeGleis1 == BueType.NICHT_AKTIV ||
-					                           BueTypeGleis2 == BueType.NICHT_AKTIV) &&
+					if (!(BueUeberwachung) || (BueTypeGleis1 == BueType.HP ||
+					                           BueTypeGleis2 == BueType.HP) &&
 					    DauerEinschaltung
-					    && (BueState == BueState.BahnÜbergangDauerhaftEinschalten))
+					    && (BueState == BueState.EinfahrtSchrankenGeschlossen))
 					{
 						m_bSymbolBlinking = true;
 						// Setting m_bBlinkState to true in both branches restarts the blink phase
@@ -242,20 +242,20 @@ namespace ESTW
 						m_bBlinkState = true;
 					}
 					// The text blinks in two cases. The first is when a track is inactive, the
-					// state is DauerhaftEinschalten and the type is MitSchranken. The second is
-					// when a track is SIGNAL or HP and either track has a switch-off fault, while
+					// state is DauerhaftEinschalten and the type is Vollschranken. The second is
+					// when a track is FUE or UES and either track has a switch-off fault, while
 					// the state is DauerhaftEinschalten, Ausschalten or AusschaltenErsetzen. The
 					// same expression appears in every setter that can change its inputs.
-					if (!((BueTypeGleis1 != BueType.NICHT_AKTIV) &&
-					      (BueTypeGleis2 != BueType.NICHT_AKTIV)
-					      || (BueState != BueState.BahnÜbergangDauerhaftEinschalten) ||
-					      (SchrankenTyp != SchrankenType.MitSchranken)) ||
-					      (((BueTypeGleis1 == BueType.SIGNAL || BueTypeGleis1 == BueType.HP ||
-					          BueTypeGleis2 == BueType.SIGNAL || BueTypeGleis2 == BueType.HP) &&
+					if (!((BueTypeGleis1 != BueType.HP) &&
+					      (BueTypeGleis2 != BueType.HP)
+					      || (BueState != BueState.EinfahrtSchrankenGeschlossen) ||
+					      (SchrankenTyp != SchrankenType.Vollschranken)) ||
+					      (((BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES ||
+					          BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES) &&
 					         (AusschaltstörungGleis1 || AusschaltstörungGleis2)) &&
-					         (!(BueState != BueState.BahnÜbergangDauerhaftEinschalten &&
-					           BueState != BueState.BahnÜbergangAusschalten) ||
-					          BueState == BueState.BahnÜbergangAusschaltenErsetzen)))
+					         (!(BueState != BueState.EinfahrtSchrankenGeschlossen &&
+					           BueState != BueState.Blinklicht) ||
+					          BueState == BueState.AusfahrtSchrankenGeschlossen)))
 					{
 						{
 							m_bTextBlinking = true;
@@ -270,7 +270,7 @@ namespace ESTW
 				}
 				// An active track clears the automatic lock, even when the assigned value equals
 				// the current one.
-				if (BueTypeGleis1 != BueType.NICHT_AKTIV)
+				if (BueTypeGleis1 != BueType.HP)
 				{
 					this.m_bAutomatiksperre = false;
 				}
@@ -288,18 +288,18 @@ namespace ESTW
 				if (!(m_BueTypeGleis2 == value))
 				{
 					m_BueTypeGleis2 = value;
-					if (!(m_BueTypeGleis1 != BueType.SIGNAL && BueTypeGleis1 != BueType.HP && m_BueTypeGleis2 != BueType.SIGNAL) || BueTypeGleis2 == BueType.HP)
+					if (!(m_BueTypeGleis1 != BueType.FUE && BueTypeGleis1 != BueType.UES && m_BueTypeGleis2 != BueType.FUE) || BueTypeGleis2 == BueType.UES)
 					{
-						m_SchrankenTyp = SchrankenType.RechteckschrankenRot;
-						if (BueState == BueState.AnkommenderZugErwartet)
+						m_SchrankenTyp = SchrankenType.Keine;
+						if (BueState == BueState.GefahrRaumFrei)
 						{
-							m_bueState = BueState.BahnÜbergangSperren;
+							m_bueState = BueState.Aus;
 						}
 					}
-					if (!(BueUeberwachung) || (BueTypeGleis1 == BueType.NICHT_AKTIV ||
-					                           BueTypeGleis2 == BueType.NICHT_AKTIV) &&
+					if (!(BueUeberwachung) || (BueTypeGleis1 == BueType.HP ||
+					                           BueTypeGleis2 == BueType.HP) &&
 					    DauerEinschaltung
-					    && (BueState == BueState.BahnÜbergangDauerhaftEinschalten))
+					    && (BueState == BueState.EinfahrtSchrankenGeschlossen))
 					{
 						m_bSymbolBlinking = true;
 						m_bBlinkState = true;
@@ -309,16 +309,16 @@ namespace ESTW
 						m_bSymbolBlinking = false;
 						m_bBlinkState = true;
 					}
-					if (!((BueTypeGleis1 != BueType.NICHT_AKTIV) &&
-					      (BueTypeGleis2 != BueType.NICHT_AKTIV)
-					      || (BueState != BueState.BahnÜbergangDauerhaftEinschalten) ||
-					      (SchrankenTyp != SchrankenType.MitSchranken)) ||
-					      (((BueTypeGleis1 == BueType.SIGNAL || BueTypeGleis1 == BueType.HP ||
-					          BueTypeGleis2 == BueType.SIGNAL || BueTypeGleis2 == BueType.HP) &&
+					if (!((BueTypeGleis1 != BueType.HP) &&
+					      (BueTypeGleis2 != BueType.HP)
+					      || (BueState != BueState.EinfahrtSchrankenGeschlossen) ||
+					      (SchrankenTyp != SchrankenType.Vollschranken)) ||
+					      (((BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES ||
+					          BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES) &&
 					         (AusschaltstörungGleis1 || AusschaltstörungGleis2)) &&
-					         (!(BueState != BueState.BahnÜbergangDauerhaftEinschalten &&
-					           BueState != BueState.BahnÜbergangAusschalten) ||
-					          BueState == BueState.BahnÜbergangAusschaltenErsetzen)))
+					         (!(BueState != BueState.EinfahrtSchrankenGeschlossen &&
+					           BueState != BueState.Blinklicht) ||
+					          BueState == BueState.AusfahrtSchrankenGeschlossen)))
 					{
 						{
 							m_bTextBlinking = true;
@@ -333,14 +333,14 @@ namespace ESTW
 				}
 				// An active track 2 clears the automatic lock on every assignment, not only on a
 				// change.
-				if (BueTypeGleis2 != BueType.NICHT_AKTIV)
+				if (BueTypeGleis2 != BueType.HP)
 				{
 					this.m_bAutomatiksperre = false;
 				}
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(SchrankenType.MitSchranken)]
+		[DefaultValue(SchrankenType.Vollschranken)]
 		[Category("ESTWDesigner")]
 		[Description("Festlegung des Schrankentyps")]
 		[DisplayName("SchrankenTyp")]
@@ -357,16 +357,16 @@ namespace ESTW
 					// The text blink is evaluated with the new barrier type but still with the old
 					// track types. The reset of those track types below does not trigger a new
 					// evaluation.
-					if (!((BueTypeGleis1 != BueType.NICHT_AKTIV) &&
-					      (BueTypeGleis2 != BueType.NICHT_AKTIV)
-					      || (BueState != BueState.BahnÜbergangDauerhaftEinschalten) ||
-					      (m_SchrankenTyp != SchrankenType.MitSchranken)) ||
-					    (((BueTypeGleis1 == BueType.SIGNAL || BueTypeGleis1 == BueType.HP ||
-					       BueTypeGleis2 == BueType.SIGNAL || BueTypeGleis2 == BueType.HP) &&
+					if (!((BueTypeGleis1 != BueType.HP) &&
+					      (BueTypeGleis2 != BueType.HP)
+					      || (BueState != BueState.EinfahrtSchrankenGeschlossen) ||
+					      (m_SchrankenTyp != SchrankenType.Vollschranken)) ||
+					    (((BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES ||
+					       BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES) &&
 					      (AusschaltstörungGleis1 || AusschaltstörungGleis2)) &&
-					     (!(BueState != BueState.BahnÜbergangDauerhaftEinschalten &&
-					       BueState != BueState.BahnÜbergangAusschalten) ||
-					      BueState == BueState.BahnÜbergangAusschaltenErsetzen)))
+					     (!(BueState != BueState.EinfahrtSchrankenGeschlossen &&
+					       BueState != BueState.Blinklicht) ||
+					      BueState == BueState.AusfahrtSchrankenGeschlossen)))
 					{
 						{
 							m_bTextBlinking = true;
@@ -378,21 +378,21 @@ namespace ESTW
 						m_bTextBlinking = false;
 						m_bBlinkState = true;
 					}
-					// MitSchranken sets both combined track types to NICHT_AKTIV through the
+					// Vollschranken sets both combined track types to HP through the
 					// fields. This skips the BueTypeGleis setters, so the symbol blinking and the
 					// automatic lock are left as they were.
-					if (m_SchrankenTyp == SchrankenType.MitSchranken)
+					if (m_SchrankenTyp == SchrankenType.Vollschranken)
 					{
-						m_BueTypeGleis1 = BueType.NICHT_AKTIV;
-						m_BueTypeGleis2 = BueType.NICHT_AKTIV;
+						m_BueTypeGleis1 = BueType.HP;
+						m_BueTypeGleis2 = BueType.HP;
 					}
 					else
 					{
 						// Any other barrier type turns an expected train into a locked crossing,
 						// as the track type setters do.
-						if (BueState == BueState.AnkommenderZugErwartet)
+						if (BueState == BueState.GefahrRaumFrei)
 						{
-							m_bueState = BueState.BahnÜbergangSperren;
+							m_bueState = BueState.Aus;
 						}
 					}
 					Invalidate();
@@ -473,13 +473,13 @@ namespace ESTW
 					m_bAusschaltstörungGleis1 = value;
 					// AusschaltstörungGleis1 already holds the new value at this point, so the
 					// fault term sees it.
-					if (!((BueTypeGleis1 != BueType.NICHT_AKTIV) && (BueTypeGleis2 != BueType.NICHT_AKTIV)
-						 || (BueState != BueState.BahnÜbergangDauerhaftEinschalten) || (SchrankenTyp != SchrankenType.MitSchranken)) 
-						|| (((BueTypeGleis1 == BueType.SIGNAL || BueTypeGleis1 == BueType.HP ||
-							BueTypeGleis2 == BueType.SIGNAL || BueTypeGleis2 == BueType.HP) &&
+					if (!((BueTypeGleis1 != BueType.HP) && (BueTypeGleis2 != BueType.HP)
+						 || (BueState != BueState.EinfahrtSchrankenGeschlossen) || (SchrankenTyp != SchrankenType.Vollschranken)) 
+						|| (((BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES ||
+							BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES) &&
 							(AusschaltstörungGleis1 || AusschaltstörungGleis2)) &&
-						(!(BueState != BueState.BahnÜbergangDauerhaftEinschalten && BueState != BueState.BahnÜbergangAusschalten) ||
-							BueState == BueState.BahnÜbergangAusschaltenErsetzen)))
+						(!(BueState != BueState.EinfahrtSchrankenGeschlossen && BueState != BueState.Blinklicht) ||
+							BueState == BueState.AusfahrtSchrankenGeschlossen)))
 					{
 						{
 							m_bTextBlinking = true;
@@ -512,15 +512,15 @@ namespace ESTW
 					m_bAusschaltstörungGleis2 = value;
 					// Same text blink rule as the other setters, evaluated after the new fault
 					// value is stored.
-					if (!((BueTypeGleis1 != BueType.NICHT_AKTIV) &&
-					      (BueTypeGleis2 != BueType.NICHT_AKTIV) || (BueState != BueState.BahnÜbergangDauerhaftEinschalten) ||
-					      (SchrankenTyp != SchrankenType.MitSchranken)) ||
-					    (((BueTypeGleis1 == BueType.SIGNAL || BueTypeGleis1 == BueType.HP ||
-					       BueTypeGleis2 == BueType.SIGNAL || BueTypeGleis2 == BueType.HP) &&
+					if (!((BueTypeGleis1 != BueType.HP) &&
+					      (BueTypeGleis2 != BueType.HP) || (BueState != BueState.EinfahrtSchrankenGeschlossen) ||
+					      (SchrankenTyp != SchrankenType.Vollschranken)) ||
+					    (((BueTypeGleis1 == BueType.FUE || BueTypeGleis1 == BueType.UES ||
+					       BueTypeGleis2 == BueType.FUE || BueTypeGleis2 == BueType.UES) &&
 					      (AusschaltstörungGleis1 || AusschaltstörungGleis2)) &&
-					     (!(BueState != BueState.BahnÜbergangDauerhaftEinschalten &&
-					       BueState != BueState.BahnÜbergangAusschalten) ||
-					      BueState == BueState.BahnÜbergangAusschaltenErsetzen)))
+					     (!(BueState != BueState.EinfahrtSchrankenGeschlossen &&
+					       BueState != BueState.Blinklicht) ||
+					      BueState == BueState.AusfahrtSchrankenGeschlossen)))
 					{
 						{
 							m_bTextBlinking = true;

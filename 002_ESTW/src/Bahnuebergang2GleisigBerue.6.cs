@@ -209,9 +209,9 @@ namespace ESTW
             {
                 // Wenn Blinkmodus
                 if (!value
-                    || ((BueTypeGleis1 == BueType.NichtVorhanden) || (BueTypeGleis2 == BueType.NichtVorhanden))
+                    || ((BueTypeGleis1 == BueType.HP) || (BueTypeGleis2 == BueType.HP))
                     && DauerEinschaltung
-                    && BueState == BueState.ErsatzsignalAufgestellt)
+                    && BueState == BueState.EinfahrtSchrankenGeschlossen)
                 {
                     // Blinking applies when monitoring is off. It also applies when at least one
                     // track has no crossing, permanent switch-on is active and the replacement

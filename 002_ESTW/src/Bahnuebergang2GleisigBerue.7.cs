@@ -117,11 +117,11 @@ namespace ESTW
                     {
                         //Bahnübergang Automatiksperre einschalten
                         //Bahnübergang Automatiksperre löschen
-                        if (((BueType1Nach2 == BueType.BueV_pm_na_p2 || BueType2Nach1 == BueType.BueV_pm_na_p2) && bGleis1 ||
-                            (BueType3Nach4 == BueType.BueV_pm_na_p2 || BueType4Nach3 == BueType.BueV_pm_na_p2) && !bGleis1))
+                        if (((BueType1Nach2 == BueType.FUE || BueType2Nach1 == BueType.FUE) && bGleis1 ||
+                            (BueType3Nach4 == BueType.FUE || BueType4Nach3 == BueType.FUE) && !bGleis1))
                         {
                             // The automatic lock pair appears only if at least one direction of
-                            // the clicked track has crossing type BueV_pm_na_p2. Directions 1→2
+                            // the clicked track has crossing type FUE. Directions 1→2
                             // and 2→1 belong to track 1, and directions 3→4 and 4→3 belong to
                             // track 2.
                             item = m_menu.Items.Add("UAS", null, OnContextmenueClick);

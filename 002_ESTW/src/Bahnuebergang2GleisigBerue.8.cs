@@ -53,7 +53,7 @@ namespace ESTW {
 
                 // Clearing the crossing applies only to B barriers. UF is left out when the
                 // crossing is cleared automatically anyway.
-                if ((SchrankenTyp == SchrankenType.B_Schranken) && bMenue && string.IsNullOrEmpty(StateProvider.InputLine)) {
+                if ((SchrankenTyp == SchrankenType.Vollschranken) && bMenue && string.IsNullOrEmpty(StateProvider.InputLine)) {
 
                     if (!AktBue.AutomatischFreimelden) {
                         it = m_menu.Items.Add("UF", null, OnContextmenueClick);
@@ -91,8 +91,8 @@ namespace ESTW {
 
 
                 // Fault reset is offered only if at least one of the four directions is of type
-                // Berue, and only on the Ersatz picture.
-                if (((BueType1Nach2 == BueType.Berue) || (BueType2Nach1 == BueType.Berue) || (BueType3Nach4 == BueType.Berue) || (BueType4Nach3 == BueType.Berue))
+                // FUE, and only on the Ersatz picture.
+                if (((BueType1Nach2 == BueType.FUE) || (BueType2Nach1 == BueType.FUE) || (BueType3Nach4 == BueType.FUE) || (BueType4Nach3 == BueType.FUE))
                 && (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Ersatz)
                 && bMenue && string.IsNullOrEmpty(StateProvider.InputLine)) {
                     it = m_menu.Items.Add("STR", null, OnContextmenueClick);

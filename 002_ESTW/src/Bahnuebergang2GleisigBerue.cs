@@ -21,21 +21,21 @@ namespace ESTW
     {
         #region Felder
         bool m_bBlinkState = true;
-        BueState m_bueState = BueState.Frei;
-        BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Keine;
+        BueState m_bueState = BueState.Aus;
+        BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Aus;
         private bool m_bTextBlinking;
         private BlinkEventHandler m_BlinkEventHandler;
         private bool m_bSymbolBlinking;
         private bool m_bBueUeberwachung = true;
         private bool m_bSupportGfmGleis1 = true;
         private bool m_bSupportGfmGleis2 = true;
-        BueType m_bueType1Nach2 = BueType.Normal;
-        BueType m_bueType2Nach1 = BueType.Normal;
-        BueType m_bueType3Nach4 = BueType.Normal;
-        BueType m_bueType4Nach3 = BueType.Normal;
+        BueType m_bueType1Nach2 = BueType.HP;
+        BueType m_bueType2Nach1 = BueType.HP;
+        BueType m_bueType3Nach4 = BueType.HP;
+        BueType m_bueType4Nach3 = BueType.HP;
 
-        BueType m_BueTypeGleis1 = BueType.Normal;
-        BueType m_BueTypeGleis2 = BueType.Normal;
+        BueType m_BueTypeGleis1 = BueType.HP;
+        BueType m_BueTypeGleis2 = BueType.HP;
         SchrankenType m_SchrankenTyp = SchrankenType.Keine;
         
         bool m_bRoadProtectionGleis1 = false;
