@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using ESTW.ClientServerInterfaces;
 using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
-using ESTW.Globals;
 
 namespace ESTW.Loksteuerung
 {
@@ -72,6 +71,10 @@ namespace ESTW.Loksteuerung
         MassStab m_MassStab;
         int m_KompressorLeistungLiterProMin;
         int m_HauptluftBehaelterVolumenLiter;
+        /// <summary>
+        /// Wait in ms of one lock attempt, as AFahrzeug and Wagen use it.
+        /// </summary>
+        const int LockTimeOut = 10;
 
         public Triebfahrzeug()
         {
@@ -1307,7 +1310,7 @@ namespace ESTW.Loksteuerung
             {
                 TriebfahrzeugInstanz?.Tracefile.TraceToFile(
                     TraceKategorie.Loksteuerung,
-                    TraceFile.TraceLevel.Information,
+                    ESTW.ClientServerInterfaces.TraceFile.TraceLevel.Information,
                     DateTime.Now,
                     "Triebfahrzeug " + Name + " Dec-Adr: " + AntriebsdekoderAdresse,
                     "VIst: " + oldValue + " -> " + m_vIst + " " + einheit);
