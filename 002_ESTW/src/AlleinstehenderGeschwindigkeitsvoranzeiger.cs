@@ -408,7 +408,7 @@ namespace ESTW
 
             // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
             if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
-            if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
+            if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
 
             EstwColor textColor = GetTextColor();
 
@@ -598,7 +598,7 @@ namespace ESTW
 
                 // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
                 if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
-                if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
+                if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
 
                 EstwColor textColor = GetTextColor();
 

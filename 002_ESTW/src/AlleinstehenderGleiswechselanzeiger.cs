@@ -244,7 +244,7 @@ namespace ESTW {
 			// Hit areas are taken from the first paint only. Later text changes do not update them
 			// unless they are reset to empty.
 			if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(r.X, r.Y);
-			if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
+			if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
 
 			var textColor = GetTextColor();
 			System.Drawing.Drawing2D.GraphicsState state = null;
@@ -364,7 +364,7 @@ namespace ESTW {
 				Point[] pts = { new Point(r.X + r.Width, r.Y + r.Height) };
 				m.TransformPoints(pts);
 				if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(r.X, r.Y);
-				if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
+				if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
 
 				var textColor = GetTextColor();
 				System.Drawing.Drawing2D.GraphicsState state = null;

@@ -1,4 +1,3 @@
-using ESTW.Constants;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using System;
 using System.ComponentModel;

@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces;
 
 namespace ESTW
 {

@@ -936,7 +936,7 @@ namespace ESTW
 			{
 				using (SolidBrush textB = new SolidBrush(colText))
 				{
-					using (Font textFont = this.SignalFont)
+					using (Font textFont = SignalFont)
 					{
 						// The rectangle is widened by 10 and raised by 2 for drawing only. The
 						// fill and the hit area keep the smaller size.
@@ -951,7 +951,7 @@ namespace ESTW
 			// Draw text behind (if available) km-Text
 			using (SolidBrush blackB = new SolidBrush(EstwColor.WhiteColor))
 			{
-				using (Font font = this.SignalFontSmall)
+				using (Font font = SignalFontSmall)
 				{
 					grfx.DrawString(this.KmText, font, blackB,
 						new RectangleF(new PointF(0.0f - (km_Size.Width / 2.0f), 30.0f), km_Size));

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using ESTW.ClientServerInterfaces;
 using System.ComponentModel;
 using System.Drawing.Design;
-using static ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTW
 {

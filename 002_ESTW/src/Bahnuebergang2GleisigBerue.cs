@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using ESTWDesigner;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.ClientServerInterfaces.ESTWStellwerk.MenuData;
 
 namespace ESTW
 {

@@ -446,7 +446,7 @@ namespace ESTW
             if (this.TextHitOffsetPoint == Point.Empty)
                 this.m_textHitOffsetPoint = new Point(textRect.X, textRect.Y);
 
-            if (this.TextHitSize == ESTW.Size.Empty)
+            if (this.TextHitSize == System.Drawing.Size.Empty)
                 this.m_textHitSize = new Size(textRect.Width, textRect.Height);
 
             EstwColor color = GetTextColor();
@@ -3116,7 +3116,7 @@ namespace ESTW
                     // new mount direction. Without this, clicks would still use the old label
                     // position.
                     this.m_textHitOffsetPoint = Point.Empty;
-                    this.m_textHitSize = ESTW.Size.Empty;
+                    this.m_textHitSize = System.Drawing.Size.Empty;
 
                     this.Invalidate();
                 }

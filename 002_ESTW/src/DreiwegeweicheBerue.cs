@@ -67,7 +67,7 @@ namespace ESTW
 			m_symbolHitOffsetPoint = new Point(0, 0);
 			m_symbolHitSize = new Size(0, 0);
 			m_textHitOffsetPoint = Point.Empty;
-			m_textHitSize = global::ESTW.Size.Empty;
+			m_textHitSize = System.Drawing.Size.Empty;
 			m_menu = new ContextMenuStrip();
 			
 		}
@@ -1949,7 +1949,7 @@ namespace ESTW
 					// after changing mount direction the textposition has to be changed 
 					//the same time the datahiding feature uses the hookpoints
 					this.m_textHitOffsetPoint = Point.Empty;
-					this.m_textHitSize = global::ESTW.Size.Empty;
+					this.m_textHitSize = System.Drawing.Size.Empty;
 					 Invalidate();
 				}
 			}

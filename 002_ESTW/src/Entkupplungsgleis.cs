@@ -370,7 +370,7 @@ namespace ESTW
             // first measured text width even if Text changes later.
             if (TextHitOffsetPoint == Point.Empty)
                 m_textHitOffsetPoint = new Point(rectangleTextDsp.X, rectangleTextDsp.Y + 1);
-            if (TextHitSize == ESTW.Size.Empty)
+            if (TextHitSize == System.Drawing.Size.Empty)
                 m_textHitSize = new Size(rectangleTextDsp.Width, rectangleTextDsp.Height + 5);
 
             EstwColor ecolor = this.GetTextColor();

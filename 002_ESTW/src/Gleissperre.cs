@@ -2750,7 +2750,7 @@ namespace ESTW
                     }
 
                     m_textHitOffsetPoint = Point.Empty;
-                    m_textHitSize = ESTW.Size.Empty;
+                    m_textHitSize = System.Drawing.Size.Empty;
 
                     this.Invalidate();
                 }

@@ -817,7 +817,7 @@ namespace ESTW
             }
             // Example for Abzweig: width |16 - (-16)| = 32, height |0 + 4 - (-14) + 4| = 22,
             // giving the rectangle (-16,-18) size 32x22.
-            if (TextHitSize == ESTW.Size.Empty)
+            if (TextHitSize == System.Drawing.Size.Empty)
             {
                 if (Mountdirection == MountDirection.Kreuzung)
                 {
@@ -2395,7 +2395,7 @@ namespace ESTW
 					// orientation. An invalid value still clears it, and it is then computed again
 					// for the unchanged orientation.
 					m_textHitOffsetPoint = Point.Empty;
-					m_textHitSize = ESTW.Size.Empty;
+					m_textHitSize = System.Drawing.Size.Empty;
 					this.Invalidate();
 				}
 			}

@@ -451,13 +451,13 @@ namespace ESTW
           // offset of (63,8) and a size of (21,21).
           if (SymbolHitOffsetPoint == Point.Empty)
             m_symbolHitOffsetPoint = new Point(rectSignalsign.X - 2, rectSignalsign.Y - 2);
-          if (SymbolHitSize == ESTW.Size.Empty)
+          if (SymbolHitSize == System.Drawing.Size.Empty)
             m_symbolHitSize = new Size(rectSignalsign.Width + 4, rectSignalsign.Height + 4);
           // The railway hit area lies left of the symbol hit area and is as wide as the mast parts
           // minus 2. For example, 14 + 12 + 4 - 2 = 28, so X = 63 - 28 = 35.
           if (ArrangeRailwayHitOffsetPoint == Point.Empty)
             m_arrangeRailwayHitOffsetPoint = new Point(SymbolHitOffsetPoint.X - (rectMast2.Width + rectMast3.Width + rectMast1.Width - 2), SymbolHitOffsetPoint.Y);
-          if (ArrangeRailwayHitSize == ESTW.Size.Empty)
+          if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
             m_arrangeRailwayHitSize = new Size(rectMast2.Width + rectMast3.Width + rectMast1.Width - 2, SymbolHitSize.Height);
         }
 
@@ -686,7 +686,7 @@ namespace ESTW
       if (TextHitOffsetPoint == Point.Empty)
         m_textHitOffsetPoint = new Point(rectText.X, rectText.Y);
       // The text hit area is 4 pixels taller than the drawn text rectangle.
-      if (TextHitSize == ESTW.Size.Empty)
+      if (TextHitSize == System.Drawing.Size.Empty)
         m_textHitSize = new Size(rectText.Width, rectText.Height + 4);
 
       /* get text color */

@@ -5,9 +5,6 @@ namespace ESTW
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using ESTW.ClientServerInterfaces.ESTWStellwerk;
-    using CONTROLLASTSTATE = ESTW.ClientServerInterfaces.ESTWStellwerk.ControlLastState;
-	using Location=ESTW.Point;
-    using Labels=ESTW.ClientServerInterfaces.ESTWStellwerk.Labels;
 
     /// <summary>
 	/// Zusammenfassung für Kreuzungsgruppe.
@@ -221,9 +218,9 @@ namespace ESTW
             // If only one turnout, give this text hitBox.
             if ((DriveCount == 2) || (DriveCount == 1 && !ShowTextOnRightSide) || (DriveCount == 0 && !ShowTextOnRightSide))
             {
-                if (TextHitOffsetPoint == ESTW.Point.Empty)
+                if (TextHitOffsetPoint == System.Drawing.Point.Empty)
                     m_textHitOffsetPoint = new Point(m_rcAB.X, m_rcAB.Y);
-                if (TextHitSize == ESTW.Size.Empty)
+                if (TextHitSize == System.Drawing.Size.Empty)
                     m_textHitSize = new Size(m_rcAB.Width, m_rcAB.Height);
             }
 
@@ -231,9 +228,9 @@ namespace ESTW
             // when the text is shown on the right side. With two drives both defaults are set.
             if ((DriveCount == 2) || (DriveCount == 1 && ShowTextOnRightSide) || (DriveCount == 0 && ShowTextOnRightSide))
             {
-                if (ArrangeRailwayHitOffsetPoint == ESTW.Point.Empty)
+                if (ArrangeRailwayHitOffsetPoint == System.Drawing.Point.Empty)
                     m_arrangeRailwayHitOffsetPoint = new Point(m_rcCD.X, m_rcCD.Y);
-                if (ArrangeRailwayHitSize == ESTW.Size.Empty)
+                if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
                     m_arrangeRailwayHitSize = new Size(m_rcCD.Width, m_rcCD.Height);
             }
 

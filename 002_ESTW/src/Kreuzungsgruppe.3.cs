@@ -8,20 +8,13 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ESTW.ClientServerInterfaces.Archiv;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.HELPER;
-using MarkupLine = ESTW.ClientServerInterfaces.ESTWStellwerk.MarkupLine;
 
 #endregion
 
 namespace ESTW
 {
-  [DesignTimeVisible(true)]
-  [Description("Kreuzungsgruppe")]
-  [Category("Appearance")]
-  [Designer(typeof (UiBaseDesigner))]
-  public sealed class Kreuzungsgruppe : UiBase
+  public sealed partial class Kreuzungsgruppe : UiBase
   {
     public override void OnPaint_Tracks(object sender, PaintEventArgs eventArgs)
     {

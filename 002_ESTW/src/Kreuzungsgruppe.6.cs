@@ -605,13 +605,13 @@ namespace ESTW
                }
 
                // wenn Darstellung geändert wird, dann muss auch die TextSize und der TextHitOffsetPoint angepasst werden
-               m_textHitSize = ESTW.Size.Empty;
+               m_textHitSize = System.Drawing.Size.Empty;
                // The empty hit sizes and offsets must be determined again for the new layout.
                // Until then the corresponding hit rectangles have zero size and a click never
                // falls inside them.
                m_textHitOffsetPoint = Point.Empty;
 
-               m_arrangeRailwayHitSize = ESTW.Size.Empty;
+               m_arrangeRailwayHitSize = System.Drawing.Size.Empty;
                m_arrangeRailwayHitOffsetPoint = Point.Empty;
 
                Invalidate();

@@ -204,8 +204,8 @@ namespace ESTW {
 				// size is therefore kept, and the computed CD label rectangle is just the default.
 				if (ArrangeRailwayHitOffsetPoint == Point.Empty)
 					m_arrangeRailwayHitOffsetPoint = new Point(m_rcCD.X, m_rcCD.Y);
-				if (ArrangeRailwayHitSize == ESTW.Size.Empty)
-					m_arrangeRailwayHitSize = new ESTW.Size(m_rcCD.Width,
+				if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
+					m_arrangeRailwayHitSize = new System.Drawing.Size(m_rcCD.Width,
 						m_rcCD.Height);
 			}
 			// The three hatched areas are only a visual aid for editing and do not change any hit

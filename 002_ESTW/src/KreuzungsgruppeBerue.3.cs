@@ -108,9 +108,9 @@ namespace ESTW
                 this.m_textHitOffsetPoint = new Point(-16, -14);
             }
 
-            if (this.TextHitSize == ESTW.Size.Empty)
+            if (this.TextHitSize == System.Drawing.Size.Empty)
             {
-                this.m_textHitSize = new ESTW.Size(32, 28);
+                this.m_textHitSize = new System.Drawing.Size(32, 28);
             }
 
             #endregion

@@ -395,7 +395,7 @@ namespace ESTW
             if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(rect.X, rect.Y);
             // The hit area is 5 units taller than the text box, which makes the label easier to
             // click below the glyphs.
-            if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height + 5);
+            if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height + 5);
             var color = GetTextColor();
             if (SignalLock)
                 using (var brush = new SolidBrush(ESTWStellwerk.EstwColor.RedColor))
@@ -594,11 +594,11 @@ namespace ESTW
                     // x 20. The route-start area starts at (38,8) with size 31 x 20, covering the
                     // mast up to the lamps. At 90° or 180° both start one unit lower.
                     if (SymbolHitOffsetPoint == Point.Empty) m_symbolHitOffsetPoint = new Point(blinkerLampCutRect.X, leftBlinkerLightRect.Y - 2);
-                    if (SymbolHitSize == ESTW.Size.Empty) m_symbolHitSize = new Size(leftBlinkerLightRect.Width + blinkerLampCutRect.Width + 4, leftBlinkerLightRect.Height + 4);
+                    if (SymbolHitSize == System.Drawing.Size.Empty) m_symbolHitSize = new Size(leftBlinkerLightRect.Width + blinkerLampCutRect.Width + 4, leftBlinkerLightRect.Height + 4);
                     // The route-start hit area reads SymbolHitOffsetPoint and SymbolHitSize, so it
                     // must be computed after those two lines.
                     if (ArrangeRailwayHitOffsetPoint == Point.Empty) m_arrangeRailwayHitOffsetPoint = new Point(mastBottomRect.X, SymbolHitOffsetPoint.Y);
-                    if (ArrangeRailwayHitSize == ESTW.Size.Empty) m_arrangeRailwayHitSize = new Size(SymbolHitOffsetPoint.X - mastBottomRect.X, SymbolHitSize.Height);
+                    if (ArrangeRailwayHitSize == System.Drawing.Size.Empty) m_arrangeRailwayHitSize = new Size(SymbolHitOffsetPoint.X - mastBottomRect.X, SymbolHitSize.Height);
                 }
 
                 // The right light shows the lock colour only for SIG11, or for SIG12_Schutzhalt

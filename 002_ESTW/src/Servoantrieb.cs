@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using ESTW.ClientServerInterfaces;
 using ESTW;
-using Point = ESTW.Point;
-using Size = ESTW.Size;
-using static ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTW
 {

@@ -323,7 +323,7 @@ namespace ESTW
 			{
 				this.m_textHitOffsetPoint = new Point(rectangle.X, rectangle.Y);
 			}
-			if (this.TextHitSize == ESTW.Size.Empty)
+			if (this.TextHitSize == System.Drawing.Size.Empty)
 			{
 				this.m_textHitSize = new Size(rectangle.Width, rectangle.Height + 4);
 			}

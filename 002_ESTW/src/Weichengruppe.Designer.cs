@@ -523,7 +523,7 @@ namespace ESTW
                 System.Drawing.Point[] pt = { new System.Drawing.Point(rect.X + rect.Width, rect.Y + rect.Height) };
                 mtx.TransformPoints(pt);
                 if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(rect.X, rect.Y);
-                if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height);
+                if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height);
 
                 EstwColor color = GetTextColor();
 
@@ -1578,7 +1578,7 @@ namespace ESTW
                 System.Drawing.Point[] pt = { new System.Drawing.Point(rect.X + rect.Width, rect.Y + rect.Height) };
                 mtx.TransformPoints(pt);
                 if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(rect.X, rect.Y);
-                if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height);
+                if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height);
 
                 EstwColor color = GetTextColor();
 
@@ -2806,7 +2806,7 @@ namespace ESTW
                         m_Mountdirection = value;
                     }
                     m_textHitOffsetPoint = Point.Empty;
-                    m_textHitSize = ESTW.Size.Empty;
+                    m_textHitSize = System.Drawing.Size.Empty;
 
                     Invalidate();
                 }
