@@ -64,9 +64,9 @@ namespace ESTW
             }
 
             // The label on the outer side is right-aligned: its X in the table moves left as the
-            // text gets longer. The other label always starts at X = 3. Top mounting puts AB on
+            // text gets longer. The other label always starts at X = 3. Mount_linksobenrechtsunten mounting puts AB on
             // the outer side; any other mount direction puts CD there.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 // Only the X values of these tables matter. The width is replaced straight after
                 // by the measured text width, and Y and Height are always 8 and 16. Lengths of 6
@@ -191,7 +191,7 @@ namespace ESTW
             // These shifts move both labels away from the symbol into their final places. For
             // example, on top mounting a two-character AB label ends at X = 12 - 50 = -38 and Y =
             // 8 - 31 = -23, while CD ends at X = 3 + 15 = 18 and Y = 8.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 m_rcAB.X -= 50;
                 m_rcAB.Y -= 31;
@@ -299,7 +299,7 @@ namespace ESTW
 
                 // Solid selection paints the leg black. This applies only while the element is not
                 // part of a route; a route keeps its own strand colour.
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel1.StrangFarbe = EstwColor.BlackColor;
@@ -374,7 +374,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel2.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel2.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel2.StrangFarbe = EstwColor.BlackColor;
@@ -438,7 +438,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel3.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel3.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel3.StrangFarbe = EstwColor.BlackColor;
@@ -503,7 +503,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel4.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel4.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel4.StrangFarbe = EstwColor.BlackColor;
@@ -590,7 +590,7 @@ namespace ESTW
                         myPath.AddPolygon(Pathpts1);
                         // The hatched fill alternates the selection colour with the background
                         // colour, so the symbol stays visible through it.
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {
@@ -619,7 +619,7 @@ namespace ESTW
                     using (GraphicsPath myPath = new GraphicsPath())
                     {
                         myPath.AddPolygon(Pathpts2);
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {

@@ -53,7 +53,7 @@ namespace ESTW
 
       int iAngle = 0;
 
-      if (this.Mountdirection == MountDirection.N_oben)
+      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, -17);
         schenkel1_wk2_N_oben = new PointF(-1, -2F);
@@ -74,7 +74,7 @@ namespace ESTW
         schenkel3__N_unten = new PointF(schenkel3__N_oben.X*-1f, schenkel3__N_oben.Y*-1f);
         schenkel4__N_unten = new PointF(schenkel4__N_oben.X*-1f + 1f, schenkel4__N_oben.Y*-1f);
       }
-      else if (this.Mountdirection == MountDirection.N_unten)
+      else if (this.Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, 17);
         schenkel1_wk2_N_oben = new PointF(-1, 2F);
@@ -237,7 +237,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -283,7 +283,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -329,7 +329,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -375,7 +375,7 @@ namespace ESTW
                            this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -422,7 +422,7 @@ namespace ESTW
                       penStrang4.EndCap = LineCap.Square;
                       penStrang1.EndCap = LineCap.Square;
 
-                      if (this.Mountdirection == MountDirection.N_oben)
+                      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                       {
                         if (!this.RoadProtection)
                         {

@@ -23,7 +23,7 @@ namespace ESTW
             // The checks run in priority order and the first match wins. A filled selection
             // overrides everything, then missing track clearance, then occupancy, then locking and
             // flank protection.
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.FilledState)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -388,7 +388,7 @@ namespace ESTW
             // = -30.
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(14.5f, 30.0f);
                 }
@@ -409,7 +409,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-14.5f, -30f);
                 }
@@ -432,7 +432,7 @@ namespace ESTW
             {
                 // Mirroring swaps the X sides of legs 1 and 2 (36 and -36/-37). All four leg
                 // starts are relative to the crossing centre before rotation.
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-37f, 0.0f);
                 }
@@ -470,7 +470,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(36f, 0.0f);
                 }
@@ -1122,7 +1122,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("SelectState Brush (default = Hatch) für den ESTW SelectState")]
         [DisplayName("Selektion Füllmuster")]
-        [DefaultValue(SelectStateBrushType.HatchState)]
+        [DefaultValue(SelectStateBrushType.Hatch)]
         public override SelectStateBrushType SelectStateBrush
         {
             get

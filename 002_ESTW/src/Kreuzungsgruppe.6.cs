@@ -580,7 +580,7 @@ namespace ESTW
 
       [
       DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-      DefaultValue(MountDirection.Oben_hinten_unten_vorn),
+      DefaultValue(MountDirection.Mount_linksobenrechtsunten),
       Category("ESTWDesigner"),
       Description("Kreuzungseinbaulage ändern (default = links oben nach rechts unten)"),
       DisplayName("Kreuzungseinbaulage"),
@@ -599,7 +599,7 @@ namespace ESTW
             {
                // Only these two mount directions are accepted. Any other value leaves the stored
                // direction unchanged.
-               if (value == MountDirection.Oben_hinten_unten_vorn || value == MountDirection.Oben_vorn_unten_hinten)
+               if (value == MountDirection.Mount_linksobenrechtsunten || value == MountDirection.Mount_linksuntenrechtsoben)
                {
                   m_Mountdirection = value;
                }
@@ -762,7 +762,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   // ShowSelectState also marks every existing leg paint object as selected.
                   ShowSelectState = true;
                   
@@ -784,7 +784,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   ShowSelectState = true;
 
                   // im Kontextmenu kann der Befehl für die Weiche dargestellt werden
@@ -822,7 +822,7 @@ namespace ESTW
 
                      if (button == MouseButtons.Right)
                      {
-                        SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
 
                         ShowContextMenue(e.Location, strRightSchaltbefehl);

@@ -387,7 +387,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(MountDirection.LeftUpToRightDown)]
+        [DefaultValue(MountDirection.Mount_linksobenrechtsunten)]
         [Category("ESTWDesigner")]
         [Description("Kreuzungseinbaulage ändern (default = links oben nach rechts unten)")]
         [DisplayName("Kreuzungseinbaulage")]
@@ -405,7 +405,7 @@ namespace ESTW
                 {
                     // Only the two diagonal mount directions are stored; any other enum value
                     // leaves the current direction unchanged.
-                    if (value == MountDirection.LeftUpToRightDown || value == MountDirection.LeftDownToRightUp)
+                    if (value == MountDirection.Mount_linksobenrechtsunten || value == MountDirection.Mount_linksuntenrechtsoben)
                     {
                         m_Mountdirection = value;
                     }
@@ -556,7 +556,7 @@ namespace ESTW
                     // right are ignored.
                     if (mouseEventButtons == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Brush2;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
                         this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
@@ -573,7 +573,7 @@ namespace ESTW
                 {
                     if (mouseEventButtons == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.Brush2;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
                         this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
@@ -600,7 +600,7 @@ namespace ESTW
                             string strContextMenueInputline = m_strSchenkelStellbefehl;
                             if (mouseEventButtons == MouseButtons.Right)
                             {
-                                SelectStateBrush = SelectStateBrushType.Brush2;
+                                SelectStateBrush = SelectStateBrushType.Hatch;
                                 ShowSelectState = true;
                                 this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
                             }
