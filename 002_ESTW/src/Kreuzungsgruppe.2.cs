@@ -45,7 +45,7 @@ namespace ESTW
                 {
                     strSign = "*";
                 }
-                if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                 {
                     m_strSignalNameAB = strWithOutStar + "AB" + strSign;
                     m_strSignalNameCD = strWithOutStar + "CD" + strSign;
@@ -286,8 +286,8 @@ namespace ESTW
         public override void OnPaint_NoOberleitungGrey(object sender, PaintEventArgs eventArgs)
         {
             // Each of the four legs is configured in the same way; only the strand it belongs to
-            // differs. Legs 1 and 2 react to BeideStraenge, and legs 3 and 4 react to
-            // BeideStraengeGegenseite. Legs 1 and 3 belong to strand AB, legs 2 and 4 to strand
+            // differs. Legs 1 and 2 react to Kreuzung1und2waagrecht, and legs 3 and 4 react to
+            // Kreuzung3und4schraeg. Legs 1 and 3 belong to strand AB, legs 2 and 4 to strand
             // CD. A leg that is null is skipped.
             if (m_PaintObjectKreuzungVorSchenkel1 != null)
             {
@@ -314,8 +314,8 @@ namespace ESTW
                 // A leg is drawn wide (5 instead of 3) only when it lies in a route, is not under
                 // road protection, and the illumination covers this leg's strand.
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraenge))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                 {
                     nPenWidth = 5;
                 }
@@ -332,7 +332,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (this.CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                     {
                         StellbefehlPaintObject = "CD";
                     }
@@ -346,8 +346,8 @@ namespace ESTW
                 // When the overlay illumination already covers this leg, the overlay is hidden so
                 // that it does not paint over the lit strand. The exception is while the switch
                 // run chain is shown.
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel1.ShowOverlay = false;
                 }
@@ -387,7 +387,7 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangCD || (Illumination == KreuzungsweichenAusleuchtung.BeideStraenge)))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || (Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)))
                 {
                     nPenWidth = 5;
                 }
@@ -402,7 +402,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                     {
                         StellbefehlPaintObject = "AB";
                     }
@@ -413,8 +413,8 @@ namespace ESTW
                 }
                 m_PaintObjectKreuzungVorSchenkel2.Stellbefehl = StellbefehlPaintObject;
 
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel2.ShowOverlay = false;
                 }
@@ -451,8 +451,8 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                 {
                     nPenWidth = 5;
                 }
@@ -467,7 +467,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                         {
                             StellbefehlPaintObject = "AB";
                         }
@@ -478,8 +478,8 @@ namespace ESTW
                 }
 
                 m_PaintObjectKreuzungVorSchenkel3.Stellbefehl = StellbefehlPaintObject;
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel3.ShowOverlay = false;
                 }
@@ -516,8 +516,8 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                 {
                     nPenWidth = 5;
                 }
@@ -532,7 +532,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                     {
-                        if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                        if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                         {
                             StellbefehlPaintObject = "CD";
                         }
@@ -544,8 +544,8 @@ namespace ESTW
 
                     m_PaintObjectKreuzungVorSchenkel4.Stellbefehl = StellbefehlPaintObject;
                                     
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel4.ShowOverlay = false;
                 }

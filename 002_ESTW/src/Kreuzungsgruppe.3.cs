@@ -108,11 +108,11 @@ namespace ESTW
       using (Pen penStrang1 = new Pen((Color)colorStrang1))
       {
         if ((this.UsedByCompleteRailway &&
-             ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-               this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+             ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+               this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
              this.UsedByArrangeRailway &&
-             ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-               this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+             ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+               this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
         {
           penStrang1.Width = 5f;
         }
@@ -124,11 +124,11 @@ namespace ESTW
         using (Pen penStrang2 = new Pen((Color)colorStrang2))
         {
           if ((this.UsedByCompleteRailway &&
-               ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+               ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                 this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                this.UsedByArrangeRailway &&
-               ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+               ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                 this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
           {
             penStrang2.Width = 5f;
           }
@@ -140,11 +140,11 @@ namespace ESTW
           using (Pen penStrang3 = new Pen((Color)colorStrang3))
           {
             if ((this.UsedByCompleteRailway &&
-                 ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                   this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                 ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                   this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                  this.UsedByArrangeRailway &&
-                 ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                   this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                 ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                   this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
             {
               penStrang3.Width = 5f;
             }
@@ -156,11 +156,11 @@ namespace ESTW
             using (Pen penStrang4 = new Pen((Color)colorStrang4))
             {
               if ((this.UsedByCompleteRailway &&
-                   ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                     this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                   ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                    this.UsedByArrangeRailway &&
-                   ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                     this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                   ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
               {
                 penStrang4.Width = 5f;
               }
@@ -172,11 +172,11 @@ namespace ESTW
               using (Pen penStellungsVerschlussMelder1 = new Pen((Color)colorStellungsVerschlussMelder1))
               {
                 if ((this.UsedByCompleteRailway &&
-                     ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                       this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+                     ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                       this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                      this.UsedByArrangeRailway &&
-                     ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                       this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+                     ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                       this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
                 {
                   penStellungsVerschlussMelder1.Width = 5f;
                 }
@@ -188,11 +188,11 @@ namespace ESTW
                 using (Pen penStellungsVerschlussMelder2 = new Pen((Color)colorStellungsVerschlussMelder2))
                 {
                   if ((this.UsedByCompleteRailway &&
-                       ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                         this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+                       ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                         this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                        this.UsedByArrangeRailway &&
-                       ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                        this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+                       ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                        this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
                   {
                     penStellungsVerschlussMelder2.Width = 5f;
                   }
@@ -204,11 +204,11 @@ namespace ESTW
                   using (Pen penStellungsVerschlussMelder3 = new Pen((Color)colorStellungsVerschlussMelder3))
                   {
                     if ((this.UsedByCompleteRailway &&
-                         ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                         ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                          this.UsedByArrangeRailway &&
-                         ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                          this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                         ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                          this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
                     {
                       penStellungsVerschlussMelder3.Width = 5f;
                     }
@@ -220,11 +220,11 @@ namespace ESTW
                     using (Pen penStellungsVerschlussMelder4 = new Pen((Color)colorStellungsVerschlussMelder4))
                     {
                       if ((this.UsedByCompleteRailway &&
-                           ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                             this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                           ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                             this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                            this.UsedByArrangeRailway &&
-                           ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                             this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                           ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                             this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
                       {
                         penStellungsVerschlussMelder4.Width = 5F;
                       }
@@ -233,8 +233,8 @@ namespace ESTW
                         penStellungsVerschlussMelder4.Width = 3F;
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
                         if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
@@ -279,8 +279,8 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
                         if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
@@ -325,8 +325,8 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
                         if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
@@ -371,8 +371,8 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
                         if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
@@ -429,8 +429,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -449,8 +449,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -501,8 +501,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             iAngle = 1;
 
@@ -523,8 +523,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -579,8 +579,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -605,8 +605,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -663,8 +663,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             iAngle = 1;
 
@@ -691,8 +691,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -756,8 +756,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -776,8 +776,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -832,8 +832,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel4 = penStrang4.Color;
 
@@ -852,8 +852,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -910,8 +910,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -935,8 +935,8 @@ namespace ESTW
 
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               (!this.WeichenueberwachungAB_A &&
-                               (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1)))
+                               (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -997,8 +997,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel4 = penStrang4.Color;
 
@@ -1023,8 +1023,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -1096,20 +1096,20 @@ namespace ESTW
 
       if (this.DriveCount > 0)
       {
-        if (this.CrossingSwitchtype == KreuzungsweichenTyp.Einfach_EKW)
+        if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
         {
-          this.PaintAngleSymbol(EkwType.Einfach, schenkel2__N_oben, g);
-          this.PaintAngleSymbol(EkwType.Doppelt, schenkel2__N_unten, g);
+          this.PaintAngleSymbol(EkwType.AbzweigA, schenkel2__N_oben, g);
+          this.PaintAngleSymbol(EkwType.AbzweigB, schenkel2__N_unten, g);
         }
         else
         {
-          if (this.EkwType == EkwType.Einfach)
+          if (this.EkwType == EkwType.AbzweigA)
           {
-            this.PaintAngleSymbol(EkwType.Einfach, schenkel2__N_oben, g);
+            this.PaintAngleSymbol(EkwType.AbzweigA, schenkel2__N_oben, g);
           }
           else
           {
-            this.PaintAngleSymbol(EkwType.Doppelt, schenkel2__N_unten, g);
+            this.PaintAngleSymbol(EkwType.AbzweigB, schenkel2__N_unten, g);
           }
         }
       }

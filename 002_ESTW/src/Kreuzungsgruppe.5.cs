@@ -40,10 +40,10 @@ namespace ESTW
                 return EstwColor.RedColor;
             }
 
-            // Only the AB11 and CD11 illuminations show locking together with the route state.
+            // Only the Abzweig2und4unten and Kreuzung3und4schraeg illuminations show locking together with the route state.
             // Every other illumination shows only flank protection.
-            if (Illumination == KreuzungsweichenAusleuchtung.AB11 ||
-                Illumination == KreuzungsweichenAusleuchtung.CD11)
+            if (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
             {
                 // 			GVerG
                 // 			Gv
@@ -358,7 +358,7 @@ namespace ESTW
                     {
                         if (pDataProvider.IsKreuzungsweiche)
                         {
-                            if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelKreuzungsweiche)
+                            if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                             {
                                 m_strSchenkelStellbefehl = "AB";
                             }
@@ -1038,7 +1038,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("Umstellmöglichkeiten der Kreuzungsweiche (default = DKW)")]
         [DisplayName("Kreuzungsweichen Typ")]
-        [DefaultValue(KreuzungsweichenTyp.DoppelKreuzungsweiche)]
+        [DefaultValue(KreuzungsweichenTyp.DKW)]
         public KreuzungsweichenTyp CrossingSwitchtype
         {
             get

@@ -78,7 +78,7 @@ namespace ESTW
                             // whatever the count above one.
                             if (DriveCount != 1) //Double Kreuzung
                             {
-                                if (CrossingSwitchtype == ESTWStellwerk.KreuzungsweichenTyp.KreuzungsModel)
+                                if (CrossingSwitchtype == ESTWStellwerk.KreuzungsweichenTyp.DKW)
                                 {
                                     tsi = m_menu.Items.Add("AB", null, OnContextmenueClick);
                                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;

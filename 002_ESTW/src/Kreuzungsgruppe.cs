@@ -74,16 +74,16 @@ namespace ESTW
 		/// Weichenbewegung;
 		/// Ausleuchtung
 		/// </summary>
-		private KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.SymmetrischerUnterschiedlicherWinkel;
+		private KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.DKW;
 
 		// ein, zweifach
 		private int m_iDriveCount = 1;
-		private KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.Angle39_1;
+		private KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
 
 		/// <summary>
 		///  Ausleuchtung "KreuzungsweichenAusleuchtung"; overlay
 		/// </summary>
-		private KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.Angle39_1;
+		private KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
 
 		/// <summary>
 		/// "Weichenlage" -A obere Hälfte;
@@ -98,7 +98,7 @@ namespace ESTW
 
 
 		private MountDirection m_Mountdirection = MountDirection.Mount_linksobenrechtsunten;
-		private EkwType m_ekwType = EkwType.None;
+		private EkwType m_ekwType = EkwType.AbzweigA;
 
 		private readonly Point[] m_pts = new Point[2];
 		private string m_strSchenkelStellbefehl = "";
@@ -263,9 +263,9 @@ namespace ESTW
 				pen.EndCap = LineCap.Square;
 				pen.StartCap = LineCap.Square;
 
-				// First group: Angle39_1 or Angle26_1. For the Mount_linksobenrechtsunten mount it draws the two
+				// First group: Kreuzung1und2waagrecht or Abzweig1und3oben. For the Mount_linksobenrechtsunten mount it draws the two
 				// straight stubs on the right; for the other side, those on the left.
-				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle39_1 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_1) || bShowBothStrang)
+				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) || bShowBothStrang)
 				{
 					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
@@ -296,9 +296,9 @@ namespace ESTW
 						}
 					}
 				}
-				// Second group: Angle26_2 or Angle39_1, on the opposite half to the first group.
-				// Angle39_1 therefore lights both straight pairs.
-				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_2 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle39_1) || bShowBothStrang)
+				// Second group: Abzweig2und4unten or Kreuzung1und2waagrecht, on the opposite half to the first group.
+				// Kreuzung1und2waagrecht therefore lights both straight pairs.
+				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || bShowBothStrang)
 				{
 					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
@@ -329,9 +329,9 @@ namespace ESTW
 						}
 					}
 				}
-				// Third group: Angle52 or Angle26_1. It draws the diverging heel-to-inner line and
+				// Third group: Kreuzung3und4schraeg or Abzweig1und3oben. It draws the diverging heel-to-inner line and
 				// the tip line on the left for the Mount_linksobenrechtsunten mount, and on the right otherwise.
-				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle52 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_1) || bShowBothStrang)
+				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) || bShowBothStrang)
 				{
 					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{
@@ -362,9 +362,9 @@ namespace ESTW
 						}
 					}
 				}
-				// Fourth group: Angle52 or Angle26_2, on the half opposite to the third group.
-				// Angle52 therefore lights both diverging pairs.
-				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle52 || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Angle26_2) || bShowBothStrang)
+				// Fourth group: Kreuzung3und4schraeg or Abzweig2und4unten, on the half opposite to the third group.
+				// Kreuzung3und4schraeg therefore lights both diverging pairs.
+				if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten) || bShowBothStrang)
 				{
 					if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 					{

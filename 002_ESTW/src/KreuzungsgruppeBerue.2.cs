@@ -29,7 +29,7 @@ namespace ESTW {
 				string l_strText = Text.Replace("*", "");
 				if (Text.Contains("*"))
 					strNewAppendix = "*";
-				if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche) {
+				if (CrossingSwitchtype == KreuzungsweichenTyp.DKW) {
 					m_strSignalNameAB = l_strText + "AB" + strNewAppendix;
 					m_strSignalNameCD = l_strText + "CD" + strNewAppendix;
 				} else {
@@ -272,11 +272,11 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerA
+						KreuzungsweichenAusleuchtung.Abzweig1und3oben
 						||
 						Illumination ==
 						KreuzungsweichenAusleuchtung
-							.LichterloschenKleinerAGrosserA)
+							.Kreuzung1und2waagrecht)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel1.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel1.RoadProtection = RoadProtection;
@@ -285,7 +285,7 @@ namespace ESTW {
 				// B, while legs 2 and 3 get AB or A. With fewer than two drives the suffix stays
 				// empty.
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "CD";
 					else
 						newAppendix = "B";
@@ -295,9 +295,9 @@ namespace ESTW {
 				// same pair as the pen width, or when the switch run chain is shown. Otherwise the
 				// overlay is forced off.
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerA ||
+					KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerAGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel1.ShowOverlay = ShowOverlay;
 				} else {
@@ -329,26 +329,26 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerB
+						KreuzungsweichenAusleuchtung.Abzweig2und4unten
 						||
 						Illumination ==
 						KreuzungsweichenAusleuchtung
-							.LichterloschenKleinerAGrosserA)
+							.Kreuzung1und2waagrecht)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel2.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel2.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "AB";
 					else
 						newAppendix = "A";
 				}
 				m_PaintObjectKreuzungVorSchenkel2.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerB ||
+					KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerAGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel2.ShowOverlay = ShowOverlay;
 				} else {
@@ -380,25 +380,25 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerA
+						KreuzungsweichenAusleuchtung.Abzweig1und3oben
 						||
 						Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA)
+						KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel3.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel3.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "AB";
 					else
 						newAppendix = "A";
 				}
 				m_PaintObjectKreuzungVorSchenkel3.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerA ||
+					KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel3.ShowOverlay = ShowOverlay;
 				} else {
@@ -429,25 +429,25 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerB
+						KreuzungsweichenAusleuchtung.Abzweig2und4unten
 						||
 						Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA)
+						KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel4.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel4.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "CD";
 					else
 						newAppendix = "B";
 				}
 				m_PaintObjectKreuzungVorSchenkel4.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerB ||
+					KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel4.ShowOverlay = ShowOverlay;
 				} else {

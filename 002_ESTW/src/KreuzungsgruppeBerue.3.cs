@@ -132,9 +132,9 @@ namespace ESTW
                 // route protection every arm is drawn with width 1, and the protection is shown as
                 // a double line.
                 if ((this.UsedByCompleteRailway &&
-                    (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3) ||
+                    (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                     this.UsedByArrangeRailway &&
-                    (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3))
+                    (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                     && !this.RoadProtection)
                 {
                     greenPen.Width = 3;
@@ -147,9 +147,9 @@ namespace ESTW
                 using (Pen bluePen = new Pen(colorStrang2))
                 {
                     if ((this.UsedByCompleteRailway &&
-                        (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3) ||
+                        (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                         this.UsedByArrangeRailway &&
-                        (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3))
+                        (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                         && !this.RoadProtection)
                     {
                         bluePen.Width = 3;
@@ -162,9 +162,9 @@ namespace ESTW
                     using (Pen grayPen = new Pen(colorStrang3))
                     {
                         if ((this.UsedByCompleteRailway &&
-                            (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4) ||
+                            (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                             this.UsedByArrangeRailway &&
-                            (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4))
+                            (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                             && !this.RoadProtection)
                         {
                             grayPen.Width = 3;
@@ -177,9 +177,9 @@ namespace ESTW
                         using (Pen yellowPen = new Pen(colorStrang4))
                         {
                             if ((this.UsedByCompleteRailway &&
-                                (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4) ||
+                                (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                                 this.UsedByArrangeRailway &&
-                                (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4))
+                                (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                                 && !this.RoadProtection)
                             {
                                 yellowPen.Width = 3;
@@ -210,7 +210,7 @@ namespace ESTW
                                 {
                                     // Draw Strang 1 with or without Weichenüberwachung! 
                                     // If the Weichenüberwachung is done than draw gray otherwise draw with the GFM coloration
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         // The colour is saved so the pen can be put back after the
                                         // white override. Otherwise the next paint, and the arms
@@ -237,7 +237,7 @@ namespace ESTW
                                     // The AB_A half controls the two arms that meet pointA/pointD,
                                     // and the CD_B half controls the mirrored arms. Both halves
                                     // share m_bBlinkState, so run-through arms flash in step.
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -253,7 +253,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -269,7 +269,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -287,7 +287,7 @@ namespace ESTW
                                 }
                                 else
                                 {
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -308,7 +308,7 @@ namespace ESTW
                                         grayPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -328,7 +328,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -345,7 +345,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -370,7 +370,7 @@ namespace ESTW
                                 {
                                     // Draw Strang 1 with or without Weichenüberwachung! 
                                     // If the Weichenüberwachung is done than draw gray otherwise draw with the GFM coloration
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -386,7 +386,7 @@ namespace ESTW
                                         grayPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -402,7 +402,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -418,7 +418,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -436,7 +436,7 @@ namespace ESTW
                                 }
                                 else
                                 {
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -457,7 +457,7 @@ namespace ESTW
                                     // blink term. With route protection and a non-Mount_linksobenrechtsunten mount, a
                                     // run-through AB_A half shows this arm only through the
                                     // unmonitored part of the condition.
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -474,7 +474,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -495,7 +495,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -525,20 +525,20 @@ namespace ESTW
             if (this.DriveCount > 0)
             {
                 // Get the angle display of the object and paint them.
-                if (this.CrossingSwitchtype == KreuzungsweichenTyp.Spitz)
+                if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                 {
-                    PaintAngleSymbol(EkwType.Links, pointC, graphics);
-                    PaintAngleSymbol(EkwType.Rechts, baseStrangEnd1, graphics);
+                    PaintAngleSymbol(EkwType.AbzweigA, pointC, graphics);
+                    PaintAngleSymbol(EkwType.AbzweigB, baseStrangEnd1, graphics);
                 }
                 else
                 {
-                    if (EkwType == EkwType.Links)
+                    if (EkwType == EkwType.AbzweigA)
                     {
-                        PaintAngleSymbol(EkwType.Links, pointC, graphics);
+                        PaintAngleSymbol(EkwType.AbzweigA, pointC, graphics);
                     }
                     else
                     {
-                        PaintAngleSymbol(EkwType.Rechts, baseStrangEnd1, graphics);
+                        PaintAngleSymbol(EkwType.AbzweigB, baseStrangEnd1, graphics);
                     }
                 }
             }

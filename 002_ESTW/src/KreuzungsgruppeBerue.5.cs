@@ -138,7 +138,7 @@ namespace ESTW
 					// other cases the field keeps its previous value.
 					if (DriveCount != 1 && iKreuzungsDataprovider.IsKreuzungsweiche)
 					{
-						m_strSchenkelStellbefehl = ((CrossingSwitchtype == KreuzungsweichenTyp.Kreuzung_DKW) ? "AB" : "A");
+						m_strSchenkelStellbefehl = ((CrossingSwitchtype == KreuzungsweichenTyp.DKW) ? "AB" : "A");
 					}
 				}
 				// This assigns the current value back to the property so its setter runs again
@@ -608,7 +608,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(KreuzungsweichenTyp.Kreuzung_DKW)]
+		[DefaultValue(KreuzungsweichenTyp.DKW)]
 		[Category("ESTWDesigner")]
 		[Description("Umstellmöglichkeiten der Kreuzungsweiche (default = DKW)")]
 		[DisplayName("Kreuzungsweichen Typ")]

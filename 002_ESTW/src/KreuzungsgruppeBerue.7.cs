@@ -64,7 +64,7 @@ namespace ESTW
           // gets the AB and CD pairs, and any other type gets A and B.
           if (DriveCount != 1)
           {
-            if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelteKreuzungsweiche)
+            if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
             {
               menuitem = m_menu.Items.Add("AB", null, OnContextmenueClick);
               menuitem.DisplayStyle = ToolStripItemDisplayStyle.Text;

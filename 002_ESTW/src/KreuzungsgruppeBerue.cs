@@ -21,7 +21,7 @@ namespace ESTW {
 
         readonly ContextMenuStrip m_menu;
 
-        KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.KreuzungsweicheEinfach;
+        KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.DKW;
 
         int m_iDriveCount = 1;
         bool m_bOccupyStatus = false;
@@ -29,8 +29,8 @@ namespace ESTW {
         bool m_AufgefahrenCD_B;
         bool m_bUsedByCompleteRailway;
         bool m_bUsedByArrangeRailway;
-        KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.BeideStraenge;
-        KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.BeideStraenge;
+        KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
+        KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
         bool m_bWeichenueberwachungAB_A = true;
         bool m_bWeichenueberwachungCD_B = true;
         bool m_bDeliversFlankprotectionAB_A;
@@ -46,7 +46,7 @@ namespace ESTW {
         LayerControl.PaintObject m_PaintObjectKreuzungVorSchenkel4;
 
         MountDirection m_Mountdirection = MountDirection.Mount_linksobenrechtsunten;
-        EkwType m_ekwType = EkwType.KreuzungBerue;
+        EkwType m_ekwType = EkwType.AbzweigA;
         bool m_bShowTextOnRightSide;
 
         /// <summary>
@@ -213,13 +213,13 @@ namespace ESTW {
                 // point join without a gap.
                 pn.EndCap = LineCap.Square;
                 pn.StartCap = LineCap.Square;
-                // BeideStraenge draws both straight groups and BeideSchenkel both Schenkel groups.
-                // StrangAB draws the two front groups and StrangBA the two back ones. For Mount_linksobenrechtsunten
+                // Kreuzung1und2waagrecht draws both straight groups and Kreuzung3und4schraeg both Schenkel groups.
+                // Abzweig1und3oben draws the two front groups and Abzweig2und4unten the two back ones. For Mount_linksobenrechtsunten
                 // the front straight group uses the Second points, and for Mount_linksuntenrechtsoben the first
                 // ones, so front and back swap with the mount direction. Only Mount_linksobenrechtsunten and
                 // Mount_linksuntenrechtsoben have drawing branches, and any other mount direction draws nothing
                 // here.
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) | bShowBothStrang) {
                     //AB vorne
                     if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
@@ -244,7 +244,7 @@ namespace ESTW {
                         }
                     }                    
                 }
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten) | bShowBothStrang) {
                     //BA hinten
                     if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
@@ -270,7 +270,7 @@ namespace ESTW {
                 }
                 // Each Schenkel path runs from arc start to arc end and on to the side track end,
                 // making one bent line of two segments.
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) | bShowBothStrang) {
                     //AB,CD vorne
                     if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
@@ -297,7 +297,7 @@ namespace ESTW {
 
                     
                 }
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten) | bShowBothStrang) {
                     //CD,AB hinten
                     if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {

@@ -26,12 +26,12 @@ namespace ESTW
 			{
 				this.PaintOutline(e.Graphics, EstwColor.YellowColor, true, 1f);
 			}
-			// Only a two-drive group gets separate labels. An Einheitskreuzungsweiche uses the
+			// Only a two-drive group gets separate labels. A DKW uses the
 			// suffixes AB/CD and other types use A/B. With 0 or 1 drive, both labels carry the
 			// bare Text and only one of them is drawn, as chosen by ShowTextOnRightSide.
 			if (this.DriveCount == 2)
 			{
-				if (this.CrossingSwitchtype == KreuzungsweichenTyp.Einheitskreuzungsweiche)
+				if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 				{
 					this.m_strSignalNameAB = this.Text + "AB";
 					this.m_strSignalNameCD = this.Text + "CD";
@@ -336,8 +336,8 @@ namespace ESTW
 
 		/// <summary>
 		/// Draws the white angled marker as a horizontal 9 px stroke followed by a diagonal.
-		/// AngleLeft sits below-right of the reference point; the other type is the point mirror
-		/// above-left. For example, Mount_linksobenrechtsunten AngleLeft at (0,0) gives (6,10) to (15,10) to (19.5,19).
+		/// AbzweigA sits below-right of the reference point; the other type is the point mirror
+		/// above-left. For example, Mount_linksobenrechtsunten AbzweigA at (0,0) gives (6,10) to (15,10) to (19.5,19).
 		/// For a Mountdirection other than Mount_linksobenrechtsunten or Mount_linksuntenrechtsoben, all points stay at the origin.
 		/// </summary>
 		void PaintAngleSymbol(EkwType ekwType, PointF referenzpoint, Graphics g)
@@ -345,7 +345,7 @@ namespace ESTW
 			PointF base_d = new PointF();
             PointF pt = new PointF();
             PointF m = new PointF();
-			if (ekwType == EkwType.AngleLeft)
+			if (ekwType == EkwType.AbzweigA)
 			{
 				if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
 				{
@@ -402,30 +402,30 @@ namespace ESTW
 		/// <summary>
 		/// Priority is fixed: occupied red, then completed route, then route being set, then idle
 		/// yellow. A strand outside the current Illumination is always white. Strang1 lights for
-		/// Strang1 and Strang1_4.
+		/// Abzweig1und3oben and Kreuzung1und2waagrecht.
 		/// </summary>
 		EstwColor GetStrang1Farbe()
 		{
 			if (this.OccupyStatus
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.RedColor;
 			}
 			else if (this.UsedByCompleteRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.CompleteRailway;
 			}
 			else if (this.UsedByArrangeRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.ArrangeRailway;
 			}
-			else if (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4)
+			else if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
 			{
 				// An idle lit strand turns white when the switch half at the other end is
 				// aufgefahren.
@@ -440,25 +440,25 @@ namespace ESTW
 		EstwColor GetStrang2Farbe()
 		{
 			if (this.OccupyStatus
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.RedColor;
 			}
 			else if (this.UsedByCompleteRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.CompleteRailway;
 			}
 			else if (this.UsedByArrangeRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
 			{
 				return EstwColor.ArrangeRailway;
 			}
-			else if (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4)
+			else if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
 			{
 				if (this.AufgefahrenAB_A)
 				{
@@ -469,31 +469,31 @@ namespace ESTW
 			return EstwColor.WhiteColor;
 		}
 		/// <summary>
-		/// Strang3 lights for Strang1 and Strang2_3, so it shares the Strang1 case with
+		/// Strang3 lights for Abzweig1und3oben and Kreuzung3und4schraeg, so it shares the Abzweig1und3oben case with
 		/// GetStrang1Farbe but uses the AB_A state.
 		/// </summary>
 		EstwColor GetStrang3Farbe()
 		{
 			if (this.OccupyStatus
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.RedColor;
 			}
 			else if (this.UsedByCompleteRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.CompleteRailway;
 			}
 			else if (this.UsedByArrangeRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.ArrangeRailway;
 			}
-			else if (this.Illumination == KreuzungsweichenAusleuchtung.Strang1
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3)
+			else if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 			{
 				if (this.AufgefahrenAB_A)
 				{
@@ -506,25 +506,25 @@ namespace ESTW
 		EstwColor GetStrang4Farbe()
 		{
 			if (this.OccupyStatus
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.RedColor;
 			}
 			else if (this.UsedByCompleteRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.CompleteRailway;
 			}
 			else if (this.UsedByArrangeRailway
-				&& (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3))
+				&& (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
 			{
 				return EstwColor.ArrangeRailway;
 			}
-			else if (this.Illumination == KreuzungsweichenAusleuchtung.Strang2
-				|| this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3)
+			else if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten
+				|| this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 			{
 				if (this.AufgefahrenCD_B)
 				{
@@ -560,7 +560,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Illumination == KreuzungsweichenAusleuchtung.Strang1 || this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4)
+                        if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
                         {
                             // Flank protection is checked before locking, so a flank-protecting
                             // half always shows the completed-route colour. A lock alone colours
@@ -611,7 +611,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Illumination == KreuzungsweichenAusleuchtung.Strang2 || this.Illumination == KreuzungsweichenAusleuchtung.Strang1_4)
+                        if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
                         {
                             if (this.DeliversFlankprotectionAB_A)
                             {
@@ -657,7 +657,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Illumination == KreuzungsweichenAusleuchtung.Strang1 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2_3)
+                        if (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
                         {
                             if (this.DeliversFlankprotectionAB_A)
                             {

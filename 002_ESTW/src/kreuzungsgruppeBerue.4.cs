@@ -26,7 +26,7 @@ namespace ESTW
             // the plain Text.
             if (this.DriveCount == 2)
             {
-                if (this.CrossingSwitchtype == KreuzungsweichenTyp.Double)
+                if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                 {
                     this.m_strSignalNameAB = this.Text + "AB";
                     this.m_strSignalNameCD = this.Text + "CD";
@@ -346,7 +346,7 @@ namespace ESTW
 
         /// <summary>
         /// Draws a white two-stroke angle marker next to referenzpoint: a horizontal stroke 9 long,
-        /// then a diagonal of 4.5 by 9. Left points down-right for Mount_linksobenrechtsunten; the other type is
+        /// then a diagonal of 4.5 by 9. AbzweigA points down-right for Mount_linksobenrechtsunten; the other type is
         /// point-mirrored. With any mount direction other than Mount_linksuntenrechtsoben or Mount_linksobenrechtsunten, all three points
         /// stay at (0,0).
         /// </summary>
@@ -356,7 +356,7 @@ namespace ESTW
             PointF point2 = new PointF();
             PointF point3 = new PointF();
 
-            if (ekwType == EkwType.Left)
+            if (ekwType == EkwType.AbzweigA)
             {
                 if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
@@ -422,19 +422,19 @@ namespace ESTW
             // Priority is occupancy (red) over a complete route over an arranged route over idle.
             // The track only lights when Illumination includes this track. Otherwise it is always
             // yellow.
-            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.RedColor;
             }
-            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc)
+            else if (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
             {
                 // When idle, the track is white if the opposite half is run through (Aufgefahren),
                 // otherwise yellow. The lookup is crossed: track 1 checks CD_B, track 2 checks
@@ -451,19 +451,19 @@ namespace ESTW
         private EstwColor GetStrang2Farbe()
         {
             // Same priority as track 1, but lit for the Ac variants.
-            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.RedColor;
             }
-            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc))
+            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AbUndAcOderAbUndBcOderAcUndBcOderAcbcUndDindUndAc)
+            else if (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)
             {
                 if (this.AufgefahrenAB_A) return EstwColor.WhiteColor; else return EstwColor.YellowColor;
             }
@@ -478,19 +478,19 @@ namespace ESTW
         {
             // Track 3 lights for Ab or the Acbc/Dt illumination. When idle it is white if AB_A is
             // run through.
-            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.RedColor;
             }
-            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Illumination == KreuzungsweichenAusleuchtung.AbOderAbUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc)
+            else if (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
             {
                 if (this.AufgefahrenAB_A) return EstwColor.WhiteColor; else return EstwColor.YellowColor;
             }
@@ -505,19 +505,19 @@ namespace ESTW
         {
             // Track 4 lights for Ac or the Acbc/Dt illumination. When idle it is white if CD_B is
             // run through.
-            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            if (OccupyStatus && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.RedColor;
             }
-            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            if (UsedByCompleteRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc))
+            else if (UsedByArrangeRailway && (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Illumination == KreuzungsweichenAusleuchtung.AcOderAcUndBc || Illumination == KreuzungsweichenAusleuchtung.AcbcUndDtOderAcbcUndDindUndAc)
+            else if (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
             {
                 if (this.AufgefahrenCD_B) return EstwColor.WhiteColor; else return EstwColor.YellowColor;
             }
