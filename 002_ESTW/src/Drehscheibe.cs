@@ -16,7 +16,7 @@ namespace ESTW
 	[Designer(typeof(UiBaseDesigner))]
 	public class Drehscheibe : UiBase
 	{ 	
-		private Weichenlage m_Weichenlage  = Weichenlage.Unplausibel;
+		private Weichenlage m_Weichenlage  = Weichenlage.Verfahrposition1;
 		private BlinkEventHandler m_BlinkEventHandler;
 		private bool m_bBlinkState = true;
 		private bool m_bSymbolBlinking = false;
@@ -503,7 +503,7 @@ namespace ESTW
 				// The symbol blinks when the position is implausible or monitoring is off. The
 				// same rule is applied in the Switchposition setter, so both setters must keep it
 				// consistent.
-				if (Switchposition == Weichenlage.PositionUnplausibel || value == false)
+				if (Switchposition == Weichenlage.undef || value == false)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -539,7 +539,7 @@ namespace ESTW
 			{
 				// This mirrors the blink rule in the Weichenueberwachung setter, using the
 				// incoming position.
-				if (value == Weichenlage.PositionUnplausibel || Weichenueberwachung == false)
+				if (value == Weichenlage.undef || Weichenueberwachung == false)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;

@@ -56,8 +56,8 @@ namespace ESTW
         private bool m_bTakesFlankprotection = false;
         private bool m_bChangePositionRequest = false;
         private bool m_bShowWeichenlaufkette = false;
-        private ESTW.ClientServerInterfaces.ESTWStellwerk.Weichenlage m_Weichenlage = Weichenlage.Rechts_Rechtslage;
-        private ESTW.ClientServerInterfaces.ESTWStellwerk.Weichenlage m_OverlaySwitchposition = Weichenlage.Rechts_Rechtslage;
+        private ESTW.ClientServerInterfaces.ESTWStellwerk.Weichenlage m_Weichenlage = Weichenlage.Rechtslage;
+        private ESTW.ClientServerInterfaces.ESTWStellwerk.Weichenlage m_OverlaySwitchposition = Weichenlage.Rechtslage;
         private bool m_bWeichenueberwachung = true;
         private ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection m_Mountdirection = MountDirection.Mount_1nach2;
         private bool m_bSupportGfmWeichenSpitze = true;
@@ -194,7 +194,7 @@ namespace ESTW
 
                 // The left leg is the diagonal at Y = ±30 through the inner corners (about ±4,
                 // -7/7.5), continued to the far end of the straight track.
-                if (this.OverlaySwitchposition == Weichenlage.Links_Linkslage || bShowBothStrang == true)
+                if (this.OverlaySwitchposition == Weichenlage.Linkslage || bShowBothStrang == true)
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
@@ -223,7 +223,7 @@ namespace ESTW
                     }
                 }
 
-                if (this.OverlaySwitchposition == Weichenlage.Rechts_Rechtslage || bShowBothStrang == true)
+                if (this.OverlaySwitchposition == Weichenlage.Rechtslage || bShowBothStrang == true)
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
@@ -254,7 +254,7 @@ namespace ESTW
 
                 // The middle leg is two horizontal lines about 7 pixels above and below the axis,
                 // across the whole symbol.
-                if (this.OverlaySwitchposition == Weichenlage.Gerade_Mittellage || bShowBothStrang == true)
+                if (this.OverlaySwitchposition == Weichenlage.Mittellage || bShowBothStrang == true)
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
@@ -712,7 +712,7 @@ namespace ESTW
                  ((UsedByCompleteRailway == true)
                         || (UsedByArrangeRailway == true))
                         && RoadProtection == false
-                        && Switchposition == Weichenlage.Links_Linkslage
+                        && Switchposition == Weichenlage.Linkslage
                     )
                     strangWidth = 5;
                 else
@@ -726,7 +726,7 @@ namespace ESTW
                 // OverlaySwitchposition, the same leg PaintOutline frames when drawn alone.
                 if (
                     ShowOverlay 
-                    && OverlaySwitchposition == Weichenlage.Links_Linkslage)
+                    && OverlaySwitchposition == Weichenlage.Linkslage)
                 {
                     this.m_PaintObjectWeichenVorSchenkelLinks.ShowOverlay = true;
                 }
@@ -774,7 +774,7 @@ namespace ESTW
                  ((UsedByCompleteRailway == true)
                         || (UsedByArrangeRailway == true))
                         && RoadProtection == false
-                        && Switchposition == Weichenlage.Rechts_Rechtslage
+                        && Switchposition == Weichenlage.Rechtslage
                     )
                     strangWidth = 5;
                 else
@@ -785,7 +785,7 @@ namespace ESTW
 
                 if (
                     ShowOverlay 
-                    && OverlaySwitchposition == Weichenlage.Rechts_Rechtslage)
+                    && OverlaySwitchposition == Weichenlage.Rechtslage)
                 {
                     this.m_PaintObjectWeichenVorSchenkelRechts.ShowOverlay = true;
                 }
@@ -829,7 +829,7 @@ namespace ESTW
                  ((UsedByCompleteRailway == true)
                         || (UsedByArrangeRailway == true))
                         && RoadProtection == false
-                        && Switchposition == Weichenlage.Gerade_Mittellage
+                        && Switchposition == Weichenlage.Mittellage
                     )
                     strangWidth = 5;
                 else
@@ -840,7 +840,7 @@ namespace ESTW
 
                 if (
                     ShowOverlay && 
-                    OverlaySwitchposition == Weichenlage.Gerade_Mittellage)
+                    OverlaySwitchposition == Weichenlage.Mittellage)
                 {
                     this.m_PaintObjectWeichenVorMittellage.ShowOverlay = true;
                 }
@@ -1002,9 +1002,9 @@ namespace ESTW
                     if (
                         (
                             (UsedByCompleteRailway == true
-                        && Switchposition == Weichenlage.Gerade_Mittellage) ||
+                        && Switchposition == Weichenlage.Mittellage) ||
                         (UsedByArrangeRailway == true
-                        && Switchposition == Weichenlage.Gerade_Mittellage))
+                        && Switchposition == Weichenlage.Mittellage))
                      && RoadProtection == false)
                         penMittelStrang.Width = 5;
                     else
@@ -1015,9 +1015,9 @@ namespace ESTW
                         if (
                             (
                                 (UsedByCompleteRailway == true
-                            && Switchposition == Weichenlage.Links_Linkslage) ||
+                            && Switchposition == Weichenlage.Linkslage) ||
                             (UsedByArrangeRailway == true
-                            && Switchposition == Weichenlage.Links_Linkslage))
+                            && Switchposition == Weichenlage.Linkslage))
                          && RoadProtection == false)
                             penLinkerStrang.Width = 5;
                         else
@@ -1028,9 +1028,9 @@ namespace ESTW
                             if (
                                 (
                                     (UsedByCompleteRailway == true
-                                && Switchposition == Weichenlage.Rechts_Rechtslage) ||
+                                && Switchposition == Weichenlage.Rechtslage) ||
                                 (UsedByArrangeRailway == true
-                                && Switchposition == Weichenlage.Rechts_Rechtslage))
+                                && Switchposition == Weichenlage.Rechtslage))
                              && RoadProtection == false)
                                 penRechterStrang.Width = 5;
                             else
@@ -1051,9 +1051,9 @@ namespace ESTW
                                     if (
                                        (
                                        (UsedByCompleteRailway == true
-                                        && Switchposition == Weichenlage.Gerade_Mittellage) ||
+                                        && Switchposition == Weichenlage.Mittellage) ||
                                         (UsedByArrangeRailway == true
-                                        && Switchposition == Weichenlage.Gerade_Mittellage))
+                                        && Switchposition == Weichenlage.Mittellage))
                                        && RoadProtection == false
                                     )
                                         penMittelStellungsmelder.Width = 5;
@@ -1065,9 +1065,9 @@ namespace ESTW
                                         if (
                                               (
                                               (UsedByCompleteRailway == true
-                                               && Switchposition == Weichenlage.Rechts_Rechtslage) ||
+                                               && Switchposition == Weichenlage.Rechtslage) ||
                                                (UsedByArrangeRailway == true
-                                               && Switchposition == Weichenlage.Rechts_Rechtslage))
+                                               && Switchposition == Weichenlage.Rechtslage))
                                               && RoadProtection == false
                                         )
                                             penRechterStellungsmelder.Width = 5;
@@ -1080,9 +1080,9 @@ namespace ESTW
                                             if (
                                                 (
                                                 (UsedByCompleteRailway == true
-                                                && Switchposition == Weichenlage.Links_Linkslage) ||
+                                                && Switchposition == Weichenlage.Linkslage) ||
                                                 (UsedByArrangeRailway == true
-                                                && Switchposition == Weichenlage.Links_Linkslage))
+                                                && Switchposition == Weichenlage.Linkslage))
                                                 && RoadProtection == false
                                             )
                                                 penLinkerStellungsmelder.Width = 5;
@@ -1094,7 +1094,7 @@ namespace ESTW
                                             // indicators, whatever the position, so the selected
                                             // symbol shows every branch.
                                             if (
-                                                (this.Switchposition == Weichenlage.Links_Linkslage)
+                                                (this.Switchposition == Weichenlage.Linkslage)
                                                 || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid)
                                                )
                                             {
@@ -1130,7 +1130,7 @@ namespace ESTW
                                             }
 
                                             if (
-                                                (this.Switchposition == Weichenlage.Rechts_Rechtslage)
+                                                (this.Switchposition == Weichenlage.Rechtslage)
                                                 || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 if (this.Weichenueberwachung == true)
@@ -1159,7 +1159,7 @@ namespace ESTW
                                             }
 
                                             if (
-                                                (this.Switchposition == Weichenlage.Gerade_Mittellage)
+                                                (this.Switchposition == Weichenlage.Mittellage)
                                                 || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 if (this.Weichenueberwachung == true)
@@ -1191,7 +1191,7 @@ namespace ESTW
                                             // together in the left, right and middle indicator
                                             // colours.
                                             if (
-                                                (this.Switchposition == Weichenlage.Unspecified)
+                                                (this.Switchposition == Weichenlage.undef)
                                                 || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 if (m_bBlinkState == true)
@@ -1502,21 +1502,21 @@ namespace ESTW
         /// </summary>
         private EstwColor GetLinkerStrangFarbe()
         {
-            if (OccupyStatus == true && Switchposition == Weichenlage.Links_Linkslage)
+            if (OccupyStatus == true && Switchposition == Weichenlage.Linkslage)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Links_Linkslage)
+                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Linkslage)
                 {
                     return EstwColor.CompleteRailway;
                 }
-                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Links_Linkslage)
+                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Linkslage)
                 {
                     return EstwColor.ArrangeRailway;
                 }
-                else if (Switchposition == Weichenlage.Links_Linkslage)
+                else if (Switchposition == Weichenlage.Linkslage)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1529,21 +1529,21 @@ namespace ESTW
 
         private EstwColor GetMittelStrangFarbe()
         {
-            if (this.OccupyStatus == true && Switchposition == Weichenlage.Gerade_Mittellage)
+            if (this.OccupyStatus == true && Switchposition == Weichenlage.Mittellage)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Gerade_Mittellage)
+                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Mittellage)
                 {
                     return EstwColor.CompleteRailway;
                 }
-                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Gerade_Mittellage)
+                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Mittellage)
                 {
                     return EstwColor.ArrangeRailway;
                 }
-                else if (Switchposition == Weichenlage.Gerade_Mittellage)
+                else if (Switchposition == Weichenlage.Mittellage)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1556,21 +1556,21 @@ namespace ESTW
 
         private EstwColor GetRechterStrangFarbe()
         {
-            if (this.OccupyStatus == true && Switchposition == Weichenlage.Rechts_Rechtslage)
+            if (this.OccupyStatus == true && Switchposition == Weichenlage.Rechtslage)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Rechts_Rechtslage)
+                if (UsedByCompleteRailway == true && Switchposition == Weichenlage.Rechtslage)
                 {
                     return EstwColor.CompleteRailway;
                 }
-                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Rechts_Rechtslage)
+                else if (UsedByArrangeRailway == true && Switchposition == Weichenlage.Rechtslage)
                 {
                     return EstwColor.ArrangeRailway;
                 }
-                else if (Switchposition == Weichenlage.Rechts_Rechtslage)
+                else if (Switchposition == Weichenlage.Rechtslage)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1620,7 +1620,7 @@ namespace ESTW
 
         /// <summary>
         /// If no segment has track-vacancy detection, all indicators are white because no occupancy
-        /// can be shown. An Unspecified position shows yellow on every indicator.
+        /// can be shown. An undef position shows yellow on every indicator.
         /// </summary>
         private EstwColor GetLinkerStellungsmelderFarbe()
         {
@@ -1645,7 +1645,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Switchposition == Weichenlage.Links_Linkslage)
+                        if (this.Switchposition == Weichenlage.Linkslage)
                         {
                             if (this.UsedByCompleteRailway == true)
                             {
@@ -1660,7 +1660,7 @@ namespace ESTW
                                 return EstwColor.YellowColor;
                             }
                         }
-                        else if (this.Switchposition == Weichenlage.Unspecified)
+                        else if (this.Switchposition == Weichenlage.undef)
                         {
                             return EstwColor.YellowColor;
                         }
@@ -1696,7 +1696,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Switchposition == Weichenlage.Gerade_Mittellage)
+                        if (this.Switchposition == Weichenlage.Mittellage)
                         {
                             if (this.UsedByCompleteRailway == true)
                             {
@@ -1711,7 +1711,7 @@ namespace ESTW
                                 return EstwColor.YellowColor;
                             }
                         }
-                        else if (this.Switchposition == Weichenlage.Unspecified)
+                        else if (this.Switchposition == Weichenlage.undef)
                         {
                             return EstwColor.YellowColor;
                         }
@@ -1747,7 +1747,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.Switchposition == Weichenlage.Rechts_Rechtslage)
+                        if (this.Switchposition == Weichenlage.Rechtslage)
                         {
                             if (this.UsedByCompleteRailway == true)
                             {
@@ -1762,7 +1762,7 @@ namespace ESTW
                                 return EstwColor.YellowColor;
                             }
                         }
-                        else if (this.Switchposition == Weichenlage.Unspecified)
+                        else if (this.Switchposition == Weichenlage.undef)
                         {
                             return EstwColor.YellowColor;
                         }
@@ -2730,7 +2730,7 @@ namespace ESTW
         /// Farbrahmensymbol ändern
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [System.ComponentModel.DefaultValue(Weichenlage.Rechts_Rechtslage)]
+        [System.ComponentModel.DefaultValue(Weichenlage.Rechtslage)]
         [Category("ESTWDesigner")]
         [Description("Farbrahmensymbol ändern (default = Rechtslage)")]
         [DisplayName("Farbrahmen Weichenlage")]
@@ -2751,7 +2751,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [System.ComponentModel.DefaultValue(Weichenlage.Rechts_Rechtslage)]
+        [System.ComponentModel.DefaultValue(Weichenlage.Rechtslage)]
         [Category("ESTWDesigner")]
         [Description("Weichenlage ändern (default = Rechtslage)")]
         [DisplayName("Weichenlage")]
@@ -2764,11 +2764,11 @@ namespace ESTW
                 return this.m_Weichenlage;
             }
             // Blinking is decided on every assignment, even when the value is unchanged. A
-            // position of Unspecified or an unmonitored switch sets it blinking; any other state
+            // position of undef or an unmonitored switch sets it blinking; any other state
             // stops it. The blink phase is reset to "on" in both cases.
             set
             {
-                if (value == Weichenlage.Unspecified || this.Weichenueberwachung == false)
+                if (value == Weichenlage.undef || this.Weichenueberwachung == false)
                 {
                     this.m_bSymbolBlinking = true;
                     this.m_bBlinkState = true;
@@ -2781,9 +2781,9 @@ namespace ESTW
 
                 if (this.m_Weichenlage != value)
                 {
-                    // Only Links, Gerade, Rechts and Unspecified are stored. Any other enum value
+                    // Only Linkslage, Mittellage, Rechtslage and undef are stored. Any other enum value
                     // is dropped, but the control is still redrawn.
-                    if (value == Weichenlage.Links_Linkslage || value == Weichenlage.Gerade_Mittellage || value == Weichenlage.Rechts_Rechtslage || value == Weichenlage.Unspecified)
+                    if (value == Weichenlage.Linkslage || value == Weichenlage.Mittellage || value == Weichenlage.Rechtslage || value == Weichenlage.undef)
                     {
                         this.m_Weichenlage = value;
                     }
@@ -3059,11 +3059,11 @@ namespace ESTW
                 return this.m_bWeichenueberwachung;
             }
             // This is the mirror of the rule in the Switchposition setter. The state blinks if the
-            // position is Unspecified or monitoring is off, so both setters must keep the same
+            // position is undef or monitoring is off, so both setters must keep the same
             // condition.
             set
             {
-                if (this.Switchposition == Weichenlage.Unspecified || value == false)
+                if (this.Switchposition == Weichenlage.undef || value == false)
                 {
                     this.m_bSymbolBlinking = true;
                     this.m_bBlinkState = true;

@@ -37,8 +37,8 @@ namespace ESTW
 		private LayerControl.PaintObject m_PaintObjectWeichenVorSchenkelRechts;
 		private LayerControl.PaintObject m_PaintObjectWeichenVorMittellage;
 		private string m_Merker;
-		private Weichenlage m_Weichenlage = Weichenlage.Rechts;
-		private Weichenlage m_OverlaySwitchposition = Weichenlage.Rechts;
+		private Weichenlage m_Weichenlage = Weichenlage.Rechtslage;
+		private Weichenlage m_OverlaySwitchposition = Weichenlage.Rechtslage;
 		private bool m_bWeichenueberwachung = true;
 		private MountDirection m_Mountdirection = MountDirection.Mount_1nach2;
 		private bool m_bSupportGfmWeichenSpitze = true;
@@ -148,7 +148,7 @@ namespace ESTW
 
 				// Each leg is drawn as two polylines, one on each side of the track, both ending
 				// at the tip points p2 and p3.
-				if (OverlaySwitchposition == Weichenlage.Links || bShowBothStrang)
+				if (OverlaySwitchposition == Weichenlage.Linkslage || bShowBothStrang)
 				{
 					using (GraphicsPath graphicsPath = new GraphicsPath())
 						{
@@ -163,7 +163,7 @@ namespace ESTW
 						g.DrawPath(pen, graphicsPath);
 					}
 				}
-				if (OverlaySwitchposition == Weichenlage.Rechts || bShowBothStrang)
+				if (OverlaySwitchposition == Weichenlage.Rechtslage || bShowBothStrang)
 				{
 					using (GraphicsPath graphicsPath = new GraphicsPath())
 					{
@@ -178,7 +178,7 @@ namespace ESTW
 						g.DrawPath(pen, graphicsPath);
 					}
 				}
-				if (OverlaySwitchposition == Weichenlage.Mitte || bShowBothStrang)
+				if (OverlaySwitchposition == Weichenlage.Mittellage || bShowBothStrang)
 				{
 					using (GraphicsPath graphicsPath = new GraphicsPath())
 					{
@@ -469,7 +469,7 @@ namespace ESTW
 				// A leg is drawn thick only if it is used by a route, is not blocked against
 				// travel, and is the current position. The tip has no position condition.
 				if ((UsedByCompleteRailway || UsedByArrangeRailway) && RoadProtection == false &&
-					Switchposition == Weichenlage.Links)
+					Switchposition == Weichenlage.Linkslage)
 				{
 					this.m_PaintObjectWeichenVorSchenkelLinks.PenWidth = 3;
 				}
@@ -483,7 +483,7 @@ namespace ESTW
 
 				// Only the leg that matches OverlaySwitchposition shows the overlay. The tip
 				// object shows it whenever ShowOverlay is set.
-				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Links)
+				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Linkslage)
 				{
 					this.m_PaintObjectWeichenVorSchenkelLinks.ShowOverlay = true;
 				}
@@ -518,7 +518,7 @@ namespace ESTW
 
 
 				if ((UsedByCompleteRailway || UsedByArrangeRailway) && RoadProtection == false &&
-					Switchposition == Weichenlage.Rechts)
+					Switchposition == Weichenlage.Rechtslage)
 				{
 					this.m_PaintObjectWeichenVorSchenkelRechts.PenWidth = 3;
 				}
@@ -529,7 +529,7 @@ namespace ESTW
 
 				this.m_PaintObjectWeichenVorSchenkelRechts.RoadProtection = this.RoadProtection;
 
-				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Rechts)
+				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Rechtslage)
 				{
 					this.m_PaintObjectWeichenVorSchenkelRechts.ShowOverlay = true;
 				}
@@ -563,7 +563,7 @@ namespace ESTW
 				}
 
 				if ((UsedByCompleteRailway || UsedByArrangeRailway) && RoadProtection == false &&
-					Switchposition == Weichenlage.Mitte)
+					Switchposition == Weichenlage.Mittellage)
 				{
 					this.m_PaintObjectWeichenVorMittellage.PenWidth = 3;
 				}
@@ -572,7 +572,7 @@ namespace ESTW
 					this.m_PaintObjectWeichenVorMittellage.PenWidth = 1;
 				}
 				this.m_PaintObjectWeichenVorMittellage.RoadProtection = this.RoadProtection;
-				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Mitte)
+				if (this.ShowOverlay && OverlaySwitchposition == Weichenlage.Mittellage)
 				{
 					this.m_PaintObjectWeichenVorMittellage.ShowOverlay = true;
 				}
@@ -700,8 +700,8 @@ namespace ESTW
 				using (Pen pen4 = new Pen(eMittelStrang))
 				{
 					if (((UsedByCompleteRailway
-						&& Switchposition == Weichenlage.Mitte) || (UsedByArrangeRailway
-						&& Switchposition == Weichenlage.Mitte)) && RoadProtection == false)
+						&& Switchposition == Weichenlage.Mittellage) || (UsedByArrangeRailway
+						&& Switchposition == Weichenlage.Mittellage)) && RoadProtection == false)
 
 					{
 						pen4.Width = 3;
@@ -716,8 +716,8 @@ namespace ESTW
 					using (Pen themePen = new Pen(eLinkerStrang))
 					{
 						if (((UsedByCompleteRailway
-							&& Switchposition == Weichenlage.Links) ||(UsedByArrangeRailway
-							&& Switchposition == Weichenlage.Links)) && RoadProtection == false)
+							&& Switchposition == Weichenlage.Linkslage) ||(UsedByArrangeRailway
+							&& Switchposition == Weichenlage.Linkslage)) && RoadProtection == false)
 						{
 							themePen.Width = 3;
 						}
@@ -731,8 +731,8 @@ namespace ESTW
 						using (Pen pen3 = new Pen(eRechterStrang))
 						{
 							if (((UsedByCompleteRailway
-								&& Switchposition == Weichenlage.Rechts) ||(UsedByArrangeRailway
-								&& Switchposition == Weichenlage.Rechts)) && RoadProtection == false)
+								&& Switchposition == Weichenlage.Rechtslage) ||(UsedByArrangeRailway
+								&& Switchposition == Weichenlage.Rechtslage)) && RoadProtection == false)
 							{
 								pen3.Width = 3;
 							}
@@ -934,13 +934,13 @@ namespace ESTW
 		/// </summary>
 		private EstwColor GetLinkerStrangFarbe()
 		{
-			if (OccupyStatus && Switchposition == Weichenlage.Links)
+			if (OccupyStatus && Switchposition == Weichenlage.Linkslage)
 				return EstwColor.RedColor;
-			if (UsedByCompleteRailway && Switchposition == Weichenlage.Links)
+			if (UsedByCompleteRailway && Switchposition == Weichenlage.Linkslage)
 				return EstwColor.CompleteRailway;
-			if (UsedByArrangeRailway && Switchposition == Weichenlage.Links)
+			if (UsedByArrangeRailway && Switchposition == Weichenlage.Linkslage)
 				return EstwColor.ArrangeRailway;
-			if (Switchposition == Weichenlage.Links)
+			if (Switchposition == Weichenlage.Linkslage)
 				return EstwColor.YellowColor;
 
 			return EstwColor.YellowColor;
@@ -948,13 +948,13 @@ namespace ESTW
 			
 		private EstwColor GetMittelStrangFarbe()
 		{
-			if (OccupyStatus && Switchposition == Weichenlage.Mitte)
+			if (OccupyStatus && Switchposition == Weichenlage.Mittellage)
 				return EstwColor.RedColor;
-			if (UsedByCompleteRailway && Switchposition == Weichenlage.Mitte)
+			if (UsedByCompleteRailway && Switchposition == Weichenlage.Mittellage)
 				return EstwColor.CompleteRailway;
-			if (UsedByArrangeRailway && Switchposition == Weichenlage.Mitte)
+			if (UsedByArrangeRailway && Switchposition == Weichenlage.Mittellage)
 				return EstwColor.ArrangeRailway;
-			if (Switchposition == Weichenlage.Mitte)
+			if (Switchposition == Weichenlage.Mittellage)
 				return EstwColor.YellowColor;
 
 			return EstwColor.YellowColor;
@@ -962,13 +962,13 @@ namespace ESTW
 
 		private EstwColor GetRechterStrangFarbe()
 		{
-			if (OccupyStatus && Switchposition == Weichenlage.Rechts)
+			if (OccupyStatus && Switchposition == Weichenlage.Rechtslage)
 				return EstwColor.RedColor;
-			if (UsedByCompleteRailway && Switchposition == Weichenlage.Rechts)
+			if (UsedByCompleteRailway && Switchposition == Weichenlage.Rechtslage)
 				return EstwColor.CompleteRailway;
-			if (UsedByArrangeRailway && Switchposition == Weichenlage.Rechts)
+			if (UsedByArrangeRailway && Switchposition == Weichenlage.Rechtslage)
 				return EstwColor.ArrangeRailway;
-			if (Switchposition == Weichenlage.Rechts)
+			if (Switchposition == Weichenlage.Rechtslage)
 				return EstwColor.YellowColor;
 
 			return EstwColor.YellowColor;
@@ -1661,7 +1661,7 @@ namespace ESTW
         }
 
 		[DesignerSerializationVisibility (DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(Weichenlage.Rechts)]
+		[DefaultValue(Weichenlage.Rechtslage)]
 		[Category("ESTWDesigner")]
 		[Description("Farbrahmensymbol ändern (default = Rechtslage)")]
 		[DisplayName("Farbrahmen Weichenlage")]
@@ -1682,7 +1682,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility (DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(Weichenlage.Rechts)]
+		[DefaultValue(Weichenlage.Rechtslage)]
 		[Category("ESTWDesigner")]
 		[Description("Weichenlage ändern (default = Rechtslage)")]
 		[DisplayName("Weichenlage")]
@@ -1696,7 +1696,7 @@ namespace ESTW
 				// The blink flags are recomputed on every assignment, even an unchanged one. A
 				// bad-point position or a lost position supervision (Weichenueberwachung false)
 				// means the symbol blinks.
-				if (value == Weichenlage.Schlechtpunkt || !this.Weichenueberwachung)
+				if (value == Weichenlage.undef || !this.Weichenueberwachung)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -1709,10 +1709,10 @@ namespace ESTW
 
 				if (m_Weichenlage != value)
 				{
-					// Only Links, Mitte, Rechts and Schlechtpunkt are stored. Any other value is
+					// Only Linkslage, Mittellage, Rechtslage and undef are stored. Any other value is
 					// dropped, but it still causes a repaint.
-					if (value == Weichenlage.Links || value == Weichenlage.Mitte || value == Weichenlage.Rechts ||
-						value == Weichenlage.Schlechtpunkt)
+					if (value == Weichenlage.Linkslage || value == Weichenlage.Mittellage || value == Weichenlage.Rechtslage ||
+						value == Weichenlage.undef)
 						this.m_Weichenlage = value;
 					Invalidate();
 					m_layerControl.Invalidate();
@@ -1904,9 +1904,9 @@ namespace ESTW
 			set
 			{
 				// The rule is the same as in Switchposition, checked from this side. Together they
-				// keep m_bSymbolBlinking equal to (Schlechtpunkt or not supervised), whichever of
+				// keep m_bSymbolBlinking equal to (undef or not supervised), whichever of
 				// the two is set last.
-				if (Switchposition == Weichenlage.Schlechtpunkt || !value)
+				if (Switchposition == Weichenlage.undef || !value)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;

@@ -1026,8 +1026,8 @@ namespace ESTW
 
                 using (Pen pg = new Pen(ger_farbe))
                 {
-                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                        (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)) &&
+                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt) ||
+                        (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)) &&
                         !RoadProtection)
                         pg.Width = 5f;
                     else
@@ -1061,8 +1061,8 @@ namespace ESTW
 
                                 using (Pen ps2 = new Pen(ger_s_Farbe))
                                 {
-                                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                                    (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)) &&
+                                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt) ||
+                                    (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)) &&
                                     !RoadProtection)
                                         ps2.Width = 5f;
                                     else
@@ -1122,9 +1122,9 @@ namespace ESTW
                                     }
 
                                     // This is the straight-leg indicator for
-                                    // GS_aufgelegt_aufgelegt. It follows the same monitoring and
+                                    // GS_abgelegt. It follows the same monitoring and
                                     // blinking rules as above.
-                                    if ((Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
+                                    if ((Switchposition == Weichenlage.GS_abgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (Weichenueberwachung)
                                         {
@@ -1157,10 +1157,10 @@ namespace ESTW
                                         }
                                     }
 
-                                    // In position aufgelegt both indicators blink together,
+                                    // In position undef both indicators blink together,
                                     // whatever the monitoring state, because neither end position
                                     // applies.
-                                    if ((Switchposition == Weichenlage.aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
+                                    if ((Switchposition == Weichenlage.undef) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (m_bBlinkState)
                                         {
@@ -1576,24 +1576,24 @@ namespace ESTW
         }
 
         /// <summary>
-        /// The straight leg is coloured only in position GS_aufgelegt_aufgelegt, with the same
+        /// The straight leg is coloured only in position GS_abgelegt, with the same
         /// priority as the point. In any other position it is white.
         /// </summary>
         private EstwColor GetGeraderStrangFarbe()
         {
-            if (OccupyStatus && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            if (OccupyStatus && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.RedColor;
             }
-            else if (UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.YellowColor;
             }
@@ -1680,7 +1680,7 @@ namespace ESTW
 
         /// <summary>
         /// This is the straight-side indicator colour. Selection beats everything, including the
-        /// case of no detection. Position aufgelegt shows yellow even while a route uses the lock.
+        /// case of no detection. Position undef shows yellow even while a route uses the lock.
         /// </summary>
         private EstwColor GetGeraderStellungsmelderFarbe()
         {
@@ -1697,7 +1697,7 @@ namespace ESTW
                 return EstwColor.RedColor;
             else
             {
-                if (Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+                if (Switchposition == Weichenlage.GS_abgelegt)
                 {
                     if (UsedByCompleteRailway)
                     {
@@ -1712,7 +1712,7 @@ namespace ESTW
                         return EstwColor.YellowColor;
                     }
                 } //Ende if (Switchposition...)
-                else if (Switchposition == Weichenlage.aufgelegt)
+                else if (Switchposition == Weichenlage.undef)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1756,7 +1756,7 @@ namespace ESTW
                         return EstwColor.YellowColor;
                     }
                 } //Ende if (Switchposition...)
-                else if (Switchposition == Weichenlage.aufgelegt)
+                else if (Switchposition == Weichenlage.undef)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -2501,7 +2501,7 @@ namespace ESTW
                 // The blink flags are recomputed before the change check, so assigning the same
                 // value still refreshes them. The Weichenueberwachung setter applies the mirrored
                 // rule.
-                if ((value == Weichenlage.aufgelegt) || (!m_bWeichenueberwachung))
+                if ((value == Weichenlage.undef) || (!m_bWeichenueberwachung))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -2517,8 +2517,8 @@ namespace ESTW
                 if (m_Weichenlage != value)
                 {
                     if (((value == Weichenlage.GS_aufgelegt) ||
-                        (value == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                        (value == Weichenlage.aufgelegt)))
+                        (value == Weichenlage.GS_abgelegt) ||
+                        (value == Weichenlage.undef)))
                     {
                         m_Weichenlage = value;
                     }
@@ -2705,7 +2705,7 @@ namespace ESTW
                 // This uses the current Switchposition. Setting this property before
                 // Switchposition can leave the blink flags based on the old position until
                 // Switchposition is assigned.
-                if ((Switchposition == Weichenlage.aufgelegt) || (!value))
+                if ((Switchposition == Weichenlage.undef) || (!value))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;

@@ -44,7 +44,7 @@ namespace ESTW
         private string m_Merker;
 
         /// <summary>
-        /// Only GS_aufgelegt, GS_abgelegt and NichtWeiche are ever stored; the Switchposition
+        /// Only GS_aufgelegt, GS_abgelegt and undef are ever stored; the Switchposition
         /// setter ignores any other value.
         /// </summary>
         private Weichenlage m_Weichenlage = Weichenlage.GS_abgelegt;
@@ -2086,9 +2086,9 @@ namespace ESTW
 			set
 			{ 
 				// The blink flags are set before the equality test, so even assigning the current
-				// value updates them. NichtWeiche or a missing end position check makes the symbol
+				// value updates them. undef or a missing end position check makes the symbol
 				// blink.
-				if ( value == Weichenlage.NichtWeiche || !Weichenueberwachung )
+				if ( value == Weichenlage.undef || !Weichenueberwachung )
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -2106,7 +2106,7 @@ namespace ESTW
 					if (
 						value == Weichenlage.GS_aufgelegt 
 						|| value == Weichenlage.GS_abgelegt
-						|| value == Weichenlage.NichtWeiche
+						|| value == Weichenlage.undef
 						)
 					{
 						m_Weichenlage = value;
@@ -2340,9 +2340,9 @@ namespace ESTW
 		{
 			set
 			{ 
-				// Shares its blink rule with Switchposition: NichtWeiche or value false makes the
+				// Shares its blink rule with Switchposition: undef or value false makes the
 				// symbol blink. This is evaluated on every assignment, even an unchanged one.
-				if ( this.Switchposition == Weichenlage.NichtWeiche || value == false )
+				if ( this.Switchposition == Weichenlage.undef || value == false )
 				{
 					this.m_bSymbolBlinking = true;
 					this.m_bBlinkState = true;

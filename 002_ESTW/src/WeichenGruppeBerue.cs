@@ -144,7 +144,7 @@ namespace ESTW
                 // path that bends at the junction. In the rechts orientations it is the straight
                 // track, a pair of two-point lines. The left-position block below uses the
                 // opposite assignment.
-                if (OverlaySwitchposition == Weichenlage.Rechtsabzweig || bShowBothStrang)
+                if (OverlaySwitchposition == Weichenlage.Rechtslage || bShowBothStrang)
                 {
                     if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                     {
@@ -187,7 +187,7 @@ namespace ESTW
                         }
                     }
                 }
-                if (OverlaySwitchposition == Weichenlage.Linksabzweig || bShowBothStrang)
+                if (OverlaySwitchposition == Weichenlage.Linkslage || bShowBothStrang)
                 {
                     if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                     {
@@ -520,7 +520,7 @@ namespace ESTW
                     m_PaintObjectWeichenVorSchenkelLinks.StrangFarbe = color;
                 }
                 int penwith;
-                if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection && Switchposition == Weichenlage.Linksabzweig)
+                if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection && Switchposition == Weichenlage.Linkslage)
                 {
                     penwith = Convert.ToInt32(3);
                 }
@@ -536,7 +536,7 @@ namespace ESTW
                 // the overlay flag unchanged.
                 if (ShowOverlay)
                 {
-                    if (OverlaySwitchposition == Weichenlage.Linksabzweig)
+                    if (OverlaySwitchposition == Weichenlage.Linkslage)
                     {
                         m_PaintObjectWeichenVorSchenkelLinks.ShowOverlay = true;
                     }
@@ -566,7 +566,7 @@ namespace ESTW
                     m_PaintObjectWeichenVorSchenkelRechts.StrangFarbe = color;
                 }
                 int penwith;
-                if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection && Switchposition == Weichenlage.Rechtsabzweig)
+                if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection && Switchposition == Weichenlage.Rechtslage)
                 {
                     penwith = Convert.ToInt32(3);
                 }
@@ -579,7 +579,7 @@ namespace ESTW
                 m_PaintObjectWeichenVorSchenkelRechts.ShowOverlay = ShowOverlay;
                 if (ShowOverlay)
                 {
-                    if (OverlaySwitchposition == Weichenlage.Rechtsabzweig)
+                    if (OverlaySwitchposition == Weichenlage.Rechtslage)
                     {
                         m_PaintObjectWeichenVorSchenkelRechts.ShowOverlay = true;
                     }
@@ -753,8 +753,8 @@ namespace ESTW
                 }
                 using (Pen penA = new Pen(colorLinkerStrang))
                 {
-                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.Linksabzweig)
-                        || (UsedByArrangeRailway && Switchposition == Weichenlage.Linksabzweig))
+                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.Linkslage)
+                        || (UsedByArrangeRailway && Switchposition == Weichenlage.Linkslage))
                         && !RoadProtection)
                     {
                         penA.Width = Convert.ToInt32(3);
@@ -765,8 +765,8 @@ namespace ESTW
                     }
                     using (Pen penG = new Pen(colorRechterStrang))
                     {
-                        if (((UsedByCompleteRailway && Switchposition == Weichenlage.Rechtsabzweig)
-                            || (UsedByArrangeRailway && Switchposition == Weichenlage.Rechtsabzweig))
+                        if (((UsedByCompleteRailway && Switchposition == Weichenlage.Rechtslage)
+                            || (UsedByArrangeRailway && Switchposition == Weichenlage.Rechtslage))
                             && !RoadProtection)
                         {
                             penG.Width = Convert.ToInt32(3);
@@ -1170,19 +1170,19 @@ namespace ESTW
         /// </summary>
         EstwColor GetLinkerStrangFarbe()
         {
-            if (OccupyStatus && Switchposition == Weichenlage.Linksabzweig)
+            if (OccupyStatus && Switchposition == Weichenlage.Linkslage)
             {
                 return EstwColor.RedColor;
             }
-            else if (UsedByCompleteRailway && Switchposition == Weichenlage.Linksabzweig)
+            else if (UsedByCompleteRailway && Switchposition == Weichenlage.Linkslage)
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && Switchposition == Weichenlage.Linksabzweig)
+            else if (UsedByArrangeRailway && Switchposition == Weichenlage.Linkslage)
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Switchposition == Weichenlage.Linksabzweig)
+            else if (Switchposition == Weichenlage.Linkslage)
             {
                 return EstwColor.YellowColor;
             }
@@ -1194,19 +1194,19 @@ namespace ESTW
 
         EstwColor GetRechterStrangFarbe()
         {
-            if (OccupyStatus && Switchposition == Weichenlage.Rechtsabzweig)
+            if (OccupyStatus && Switchposition == Weichenlage.Rechtslage)
             {
                 return EstwColor.RedColor;
             }
-            else if (UsedByCompleteRailway && Switchposition == Weichenlage.Rechtsabzweig)
+            else if (UsedByCompleteRailway && Switchposition == Weichenlage.Rechtslage)
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && Switchposition == Weichenlage.Rechtsabzweig)
+            else if (UsedByArrangeRailway && Switchposition == Weichenlage.Rechtslage)
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Switchposition == Weichenlage.Rechtsabzweig)
+            else if (Switchposition == Weichenlage.Rechtslage)
             {
                 return EstwColor.YellowColor;
             }
@@ -1805,7 +1805,7 @@ namespace ESTW
             }
         }
 
-        [DefaultValue(Weichenlage.Rechtsabzweig), Browsable(true), ESTWBrowsable(true), DisplayName("Farbrahmen Weichenlage"), Category("ESTWDesigner"), Description("Farbrahmensymbol ändern (default = Rechtslage)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DefaultValue(Weichenlage.Rechtslage), Browsable(true), ESTWBrowsable(true), DisplayName("Farbrahmen Weichenlage"), Category("ESTWDesigner"), Description("Farbrahmensymbol ändern (default = Rechtslage)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Weichenlage OverlaySwitchposition
         {
             get { return m_OverlaySwitchposition; }
@@ -1820,16 +1820,16 @@ namespace ESTW
             }
         }
 
-        [DefaultValue(Weichenlage.Rechtsabzweig), Browsable(true), ESTWBrowsable(true), DisplayName("Weichenlage"), Category("ESTWDesigner"), Description("Weichenlage ändern (default = Rechtslage)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DefaultValue(Weichenlage.Rechtslage), Browsable(true), ESTWBrowsable(true), DisplayName("Weichenlage"), Category("ESTWDesigner"), Description("Weichenlage ändern (default = Rechtslage)"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Weichenlage Switchposition
         {
             get { return m_Weichenlage; }
             set
             {
                 // The blink flags are updated on every assignment, even when the position is
-                // unchanged. The symbol blinks while the position is AuflösendeUeberfahrt or the
+                // unchanged. The symbol blinks while the position is undef or the
                 // switch is not supervised in an end position.
-                if (value == Weichenlage.AuflösendeUeberfahrt || m_bWeichenueberwachung == false)
+                if (value == Weichenlage.undef || m_bWeichenueberwachung == false)
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -1842,10 +1842,10 @@ namespace ESTW
 
                 if (m_Weichenlage != value)
                 {
-                    // Only the left, right and AuflösendeUeberfahrt positions are stored; any
+                    // Only the left, right and undef positions are stored; any
                     // other value leaves the old position in place. The control is still
                     // invalidated whenever the value differs from the stored one.
-                    if (value == Weichenlage.Linksabzweig || value == Weichenlage.Rechtsabzweig || value == Weichenlage.AuflösendeUeberfahrt)
+                    if (value == Weichenlage.Linkslage || value == Weichenlage.Rechtslage || value == Weichenlage.undef)
                     {
                         m_Weichenlage = value;
                     }
@@ -2001,9 +2001,9 @@ namespace ESTW
             set
             {
                 // This mirrors the rule in Switchposition: blinking is on when the stored position
-                // is AuflösendeUeberfahrt or supervision is false. It is evaluated before the new
+                // is undef or supervision is false. It is evaluated before the new
                 // value is stored, so it always runs, even when the value is unchanged.
-                if (m_Weichenlage == Weichenlage.AuflösendeUeberfahrt || value == false)
+                if (m_Weichenlage == Weichenlage.undef || value == false)
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -2723,8 +2723,8 @@ namespace ESTW
         bool m_bSupportGfmWeichenSpitze = true;
         bool m_bSupportGfmWeichenVorSchenkelRechts = true;
         bool m_bSupportGfmWeichenVorSchenkelLinks = true;
-        Weichenlage m_Weichenlage = Weichenlage.Rechtsabzweig;
-        Weichenlage m_OverlaySwitchposition = Weichenlage.Rechtsabzweig;
+        Weichenlage m_Weichenlage = Weichenlage.Rechtslage;
+        Weichenlage m_OverlaySwitchposition = Weichenlage.Rechtslage;
         MountDirection m_Mountdirection = MountDirection.Mount_3linksoben;
         LayerControl.PaintObject m_PaintObjectWeichenVorspitze;
         LayerControl.PaintObject m_PaintObjectWeichenVorSchenkelLinks;

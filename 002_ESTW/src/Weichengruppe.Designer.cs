@@ -1178,7 +1178,7 @@ namespace ESTW
                                     }
 
                                     // Fehler beim umstellen:
-                                    if (Switchposition == Weichenlage.UeberwachungsfarbeblinkendGelb ||
+                                    if (Switchposition == Weichenlage.undef ||
                                          (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (m_bBlinkState)
@@ -1802,7 +1802,7 @@ namespace ESTW
                             return EstwColor.YellowColor;
                         }
                     }
-                    else if (Switchposition == Weichenlage.UeberwachungsfarbeblinkendGelb)
+                    else if (Switchposition == Weichenlage.undef)
                     {
                         return EstwColor.YellowColor;
                     }
@@ -1848,7 +1848,7 @@ namespace ESTW
                             return EstwColor.YellowColor;
                         }
                     }
-                    else if (Switchposition == Weichenlage.UeberwachungsfarbeblinkendGelb)
+                    else if (Switchposition == Weichenlage.undef)
                     {
                         return EstwColor.YellowColor;
                     }
@@ -2525,7 +2525,7 @@ namespace ESTW
             get { return m_Weichenlage; }
             set
             {
-                if (value == Weichenlage.UeberwachungsfarbeblinkendGelb ||
+                if (value == Weichenlage.undef ||
                     this.Weichenueberwachung == false)
                 {
                     m_bSymbolBlinking = true;
@@ -2541,7 +2541,7 @@ namespace ESTW
                 {
                     if (value == Weichenlage.Linkslage ||
                         value == Weichenlage.Rechtslage ||
-                        value == Weichenlage.UeberwachungsfarbeblinkendGelb)
+                        value == Weichenlage.undef)
                     {
                         m_Weichenlage = value;
                     }
@@ -2760,7 +2760,7 @@ namespace ESTW
             get { return m_bWeichenueberwachung; }
             set
             {
-                if (Switchposition == Weichenlage.UeberwachungsfarbeblinkendGelb ||
+                if (Switchposition == Weichenlage.undef ||
                     value == false)
                 {
                     m_bSymbolBlinking = true;
