@@ -181,7 +181,7 @@ namespace ESTW {
 				// area is covered as well as the symbol.
 				Rectangle r = new Rectangle(-15, 9, 88, 20);
 				//background (depending on selected state)
-				if (SelectStateBrush == SelectStateBrushType._0_50prozentGrueneSchraffur && ShowSelectState) {
+				if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
 					using (HatchBrush brush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, SelectStateColor, BackColor)) {
 						g.FillRectangle(brush, r);
 					}
@@ -244,7 +244,7 @@ namespace ESTW {
 			// Hit areas are taken from the first paint only. Later text changes do not update them
 			// unless they are reset to empty.
 			if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(r.X, r.Y);
-			if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
+			if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
 
 			var textColor = GetTextColor();
 			System.Drawing.Drawing2D.GraphicsState state = null;
@@ -364,7 +364,7 @@ namespace ESTW {
 				Point[] pts = { new Point(r.X + r.Width, r.Y + r.Height) };
 				m.TransformPoints(pts);
 				if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(r.X, r.Y);
-				if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
+				if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(r.Width, r.Height + 2);
 
 				var textColor = GetTextColor();
 				System.Drawing.Drawing2D.GraphicsState state = null;
@@ -418,7 +418,7 @@ namespace ESTW {
 		/// symbol visible against a solid SelectStateColor fill.
 		/// </summary>
 		private EstwColor GetColor() {
-			if (SelectStateBrush == SelectStateBrushType.Keine && ShowSelectState) {
+			if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState) {
 				return EstwColor.BlackColor;
 			}
 			else {
@@ -528,11 +528,11 @@ namespace ESTW {
 				// Route commands are offered only with no special context menu type, with
 				// Aufloesung but not FPU, or with Wiederholung but not ZS2. The input line must
 				// also be empty, so they cannot be appended to a half-entered command.
-				bool bAdd = (StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.Aufloesung) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.FPU))
+				bool bAdd = (StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayStartpoint) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayEndpoint))
 							||
-							(StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.Wiederholung) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ZS2))
+							(StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ArrangeRailwayStartpoint) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.ArrangeRailwayEndpoint))
 							||
-							StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Keine;
+							StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				if (bAdd && string.IsNullOrEmpty(StateProvider.InputLine)) {
 					var fpuMenue = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using ESTWDesigner;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.ClientServerInterfaces.ESTWStellwerk.MenuData;
 
 namespace ESTW
 {
@@ -21,21 +19,21 @@ namespace ESTW
     {
         #region Felder
         bool m_bBlinkState = true;
-        BueState m_bueState = BueState.Frei;
-        BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Keine;
+        BueState m_bueState = BueState.Aus;
+        BueEinschaltgrund m_ActualBueEinschaltgrund = BueEinschaltgrund.Aus;
         private bool m_bTextBlinking;
         private BlinkEventHandler m_BlinkEventHandler;
         private bool m_bSymbolBlinking;
         private bool m_bBueUeberwachung = true;
         private bool m_bSupportGfmGleis1 = true;
         private bool m_bSupportGfmGleis2 = true;
-        BueType m_bueType1Nach2 = BueType.Normal;
-        BueType m_bueType2Nach1 = BueType.Normal;
-        BueType m_bueType3Nach4 = BueType.Normal;
-        BueType m_bueType4Nach3 = BueType.Normal;
+        BueType m_bueType1Nach2 = BueType.HP;
+        BueType m_bueType2Nach1 = BueType.HP;
+        BueType m_bueType3Nach4 = BueType.HP;
+        BueType m_bueType4Nach3 = BueType.HP;
 
-        BueType m_BueTypeGleis1 = BueType.Normal;
-        BueType m_BueTypeGleis2 = BueType.Normal;
+        BueType m_BueTypeGleis1 = BueType.HP;
+        BueType m_BueTypeGleis2 = BueType.HP;
         SchrankenType m_SchrankenTyp = SchrankenType.Keine;
         
         bool m_bRoadProtectionGleis1 = false;
@@ -523,7 +521,7 @@ namespace ESTW
                         // A selected track is drawn black only with the colour select brush and
                         // only when no route uses it, so the route colour always wins over the
                         // selection colour.
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis1 && !UsedByArrangeRailwayGleis1)) // black if selected
                             m_PaintObjectLinksGleis1.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -546,7 +544,7 @@ namespace ESTW
                     }
                     if (m_PaintObjectRechtsGleis1 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis1 && !UsedByArrangeRailwayGleis1)) // black if selected
                             m_PaintObjectRechtsGleis1.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -567,7 +565,7 @@ namespace ESTW
                     // road protection and overhead-line state.
                     if (m_PaintObjectLinksGleis2 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis2 && !UsedByArrangeRailwayGleis2)) // black if selected
                             m_PaintObjectLinksGleis2.StrangFarbe = EstwColor.BlackColor;
                         else
@@ -586,7 +584,7 @@ namespace ESTW
                     }
                     if (m_PaintObjectRechtsGleis2 != null)
                     {
-                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Color
+                        if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid
                             && (!UsedByCompleteRailwayGleis2 && !UsedByArrangeRailwayGleis2)) // black if selected
                             m_PaintObjectRechtsGleis2.StrangFarbe = EstwColor.BlackColor;
                         else

@@ -16,7 +16,7 @@ namespace ESTW
 	[Designer(typeof(UiBaseDesigner))]
 	public class Drehscheibe : UiBase
 	{ 	
-		private Weichenlage m_Weichenlage  = Weichenlage.Unplausibel;
+		private Weichenlage m_Weichenlage  = Weichenlage.Verfahrposition1;
 		private BlinkEventHandler m_BlinkEventHandler;
 		private bool m_bBlinkState = true;
 		private bool m_bSymbolBlinking = false;
@@ -429,7 +429,7 @@ namespace ESTW
 				using (GraphicsPath path = new GraphicsPath())
 				{
 					path.AddPolygon(pts);
-					if(SelectStateBrush == SelectStateBrushType.DashedDiagonal && ShowSelectState)
+					if(SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
 					{
 						using (var fillBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
 						{
@@ -503,7 +503,7 @@ namespace ESTW
 				// The symbol blinks when the position is implausible or monitoring is off. The
 				// same rule is applied in the Switchposition setter, so both setters must keep it
 				// consistent.
-				if (Switchposition == Weichenlage.PositionUnplausibel || value == false)
+				if (Switchposition == Weichenlage.undef || value == false)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -539,7 +539,7 @@ namespace ESTW
 			{
 				// This mirrors the blink rule in the Weichenueberwachung setter, using the
 				// incoming position.
-				if (value == Weichenlage.PositionUnplausibel || Weichenueberwachung == false)
+				if (value == Weichenlage.undef || Weichenueberwachung == false)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -837,7 +837,7 @@ namespace ESTW
 			// A solid selection turns the lamp black unless the element belongs to a shunting
 			// route. Otherwise occupancy (red) wins over a shunting-route lock, and yellow is used
 			// in all other cases.
-			if(ShowSelectState && SelectStateBrush == SelectStateBrushType.SolidColor && UsedByArrangeRailway == false)
+			if(ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && UsedByArrangeRailway == false)
 			{
 				return EstwColor.BlackColor;
 			}
@@ -915,7 +915,7 @@ namespace ESTW
 				{
 					if (buttons == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.DashedDiagonal;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}
@@ -933,7 +933,7 @@ namespace ESTW
 					{
 						if (buttons == MouseButtons.Right)
 						{
-							SelectStateBrush = SelectStateBrushType.DashedDiagonal;
+							SelectStateBrush = SelectStateBrushType.Hatch;
 							ShowSelectState = true;
 							ShowContextMenue(e.Location);
 						}
@@ -971,7 +971,7 @@ namespace ESTW
 				// when Stellbefehl is set, ESTWStellbefehl is not set, and either
 				// AFLatchLevelReset is set or AFLatchLevelResetAfterSignalError is not set. In all
 				// other cases only the plain command item appears.
-				bool bBefehlZulaessich = !((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ESTWStellbefehl) == ContextMenuTypes.ESTWStellbefehl) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Stellbefehl) != ContextMenuTypes.Stellbefehl)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.AFLatchLevelReset) == ContextMenuTypes.AFLatchLevelReset) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.AFLatchLevelResetAfterSignalError) != ContextMenuTypes.AFLatchLevelResetAfterSignalError))) || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
+				bool bBefehlZulaessich = !((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint))) || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
 				if (bBefehlZulaessich == true)
 				{

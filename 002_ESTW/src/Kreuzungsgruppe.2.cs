@@ -5,9 +5,6 @@ namespace ESTW
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using ESTW.ClientServerInterfaces.ESTWStellwerk;
-    using CONTROLLASTSTATE = ESTW.ClientServerInterfaces.ESTWStellwerk.ControlLastState;
-	using Location=ESTW.Point;
-    using Labels=ESTW.ClientServerInterfaces.ESTWStellwerk.Labels;
 
     /// <summary>
 	/// Zusammenfassung für Kreuzungsgruppe.
@@ -48,7 +45,7 @@ namespace ESTW
                 {
                     strSign = "*";
                 }
-                if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                 {
                     m_strSignalNameAB = strWithOutStar + "AB" + strSign;
                     m_strSignalNameCD = strWithOutStar + "CD" + strSign;
@@ -67,9 +64,9 @@ namespace ESTW
             }
 
             // The label on the outer side is right-aligned: its X in the table moves left as the
-            // text gets longer. The other label always starts at X = 3. Top mounting puts AB on
+            // text gets longer. The other label always starts at X = 3. Mount_linksobenrechtsunten mounting puts AB on
             // the outer side; any other mount direction puts CD there.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 // Only the X values of these tables matter. The width is replaced straight after
                 // by the measured text width, and Y and Height are always 8 and 16. Lengths of 6
@@ -194,7 +191,7 @@ namespace ESTW
             // These shifts move both labels away from the symbol into their final places. For
             // example, on top mounting a two-character AB label ends at X = 12 - 50 = -38 and Y =
             // 8 - 31 = -23, while CD ends at X = 3 + 15 = 18 and Y = 8.
-            if (Mountdirection == MountDirection.Top)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 m_rcAB.X -= 50;
                 m_rcAB.Y -= 31;
@@ -221,9 +218,9 @@ namespace ESTW
             // If only one turnout, give this text hitBox.
             if ((DriveCount == 2) || (DriveCount == 1 && !ShowTextOnRightSide) || (DriveCount == 0 && !ShowTextOnRightSide))
             {
-                if (TextHitOffsetPoint == ESTW.Point.Empty)
+                if (TextHitOffsetPoint == System.Drawing.Point.Empty)
                     m_textHitOffsetPoint = new Point(m_rcAB.X, m_rcAB.Y);
-                if (TextHitSize == ESTW.Size.Empty)
+                if (TextHitSize == System.Drawing.Size.Empty)
                     m_textHitSize = new Size(m_rcAB.Width, m_rcAB.Height);
             }
 
@@ -231,9 +228,9 @@ namespace ESTW
             // when the text is shown on the right side. With two drives both defaults are set.
             if ((DriveCount == 2) || (DriveCount == 1 && ShowTextOnRightSide) || (DriveCount == 0 && ShowTextOnRightSide))
             {
-                if (ArrangeRailwayHitOffsetPoint == ESTW.Point.Empty)
+                if (ArrangeRailwayHitOffsetPoint == System.Drawing.Point.Empty)
                     m_arrangeRailwayHitOffsetPoint = new Point(m_rcCD.X, m_rcCD.Y);
-                if (ArrangeRailwayHitSize == ESTW.Size.Empty)
+                if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
                     m_arrangeRailwayHitSize = new Size(m_rcCD.Width, m_rcCD.Height);
             }
 
@@ -289,8 +286,8 @@ namespace ESTW
         public override void OnPaint_NoOberleitungGrey(object sender, PaintEventArgs eventArgs)
         {
             // Each of the four legs is configured in the same way; only the strand it belongs to
-            // differs. Legs 1 and 2 react to BeideStraenge, and legs 3 and 4 react to
-            // BeideStraengeGegenseite. Legs 1 and 3 belong to strand AB, legs 2 and 4 to strand
+            // differs. Legs 1 and 2 react to Kreuzung1und2waagrecht, and legs 3 and 4 react to
+            // Kreuzung3und4schraeg. Legs 1 and 3 belong to strand AB, legs 2 and 4 to strand
             // CD. A leg that is null is skipped.
             if (m_PaintObjectKreuzungVorSchenkel1 != null)
             {
@@ -302,7 +299,7 @@ namespace ESTW
 
                 // Solid selection paints the leg black. This applies only while the element is not
                 // part of a route; a route keeps its own strand colour.
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel1.StrangFarbe = EstwColor.BlackColor;
@@ -317,8 +314,8 @@ namespace ESTW
                 // A leg is drawn wide (5 instead of 3) only when it lies in a route, is not under
                 // road protection, and the illumination covers this leg's strand.
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraenge))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                 {
                     nPenWidth = 5;
                 }
@@ -335,7 +332,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (this.CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                     {
                         StellbefehlPaintObject = "CD";
                     }
@@ -349,8 +346,8 @@ namespace ESTW
                 // When the overlay illumination already covers this leg, the overlay is hidden so
                 // that it does not paint over the lit strand. The exception is while the switch
                 // run chain is shown.
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel1.ShowOverlay = false;
                 }
@@ -377,7 +374,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel2.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel2.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel2.StrangFarbe = EstwColor.BlackColor;
@@ -390,7 +387,7 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangCD || (Illumination == KreuzungsweichenAusleuchtung.BeideStraenge)))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || (Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)))
                 {
                     nPenWidth = 5;
                 }
@@ -405,7 +402,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                     {
                         StellbefehlPaintObject = "AB";
                     }
@@ -416,8 +413,8 @@ namespace ESTW
                 }
                 m_PaintObjectKreuzungVorSchenkel2.Stellbefehl = StellbefehlPaintObject;
 
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel2.ShowOverlay = false;
                 }
@@ -441,7 +438,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel3.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel3.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel3.StrangFarbe = EstwColor.BlackColor;
@@ -454,8 +451,8 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                 {
                     nPenWidth = 5;
                 }
@@ -470,7 +467,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                 {
-                    if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                    if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                         {
                             StellbefehlPaintObject = "AB";
                         }
@@ -481,8 +478,8 @@ namespace ESTW
                 }
 
                 m_PaintObjectKreuzungVorSchenkel3.Stellbefehl = StellbefehlPaintObject;
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel3.ShowOverlay = false;
                 }
@@ -506,7 +503,7 @@ namespace ESTW
                 m_PaintObjectKreuzungVorSchenkel4.BackColor = this.BackColor;
                 m_PaintObjectKreuzungVorSchenkel4.SelectStateColor = SelectStateColor;
 
-                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.SolidBrush
+                if (ShowSelectState == true && SelectStateBrush == SelectStateBrushType.Solid
                     && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectKreuzungVorSchenkel4.StrangFarbe = EstwColor.BlackColor;
@@ -519,8 +516,8 @@ namespace ESTW
 
                 int nPenWidth;
                 if ((UsedByCompleteRailway || UsedByArrangeRailway) && !RoadProtection &&
-                    (Illumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                    Illumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite))
+                    (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                    Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                 {
                     nPenWidth = 5;
                 }
@@ -535,7 +532,7 @@ namespace ESTW
 				string StellbefehlPaintObject = "";
                 if (DriveCount == 2) 
                     {
-                        if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelWeiche)
+                        if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                         {
                             StellbefehlPaintObject = "CD";
                         }
@@ -547,8 +544,8 @@ namespace ESTW
 
                     m_PaintObjectKreuzungVorSchenkel4.Stellbefehl = StellbefehlPaintObject;
                                     
-                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangCD ||
-                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraengeGegenseite) && !ShowWeichenlaufkette)
+                if ((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) && !ShowWeichenlaufkette)
                 {
                     m_PaintObjectKreuzungVorSchenkel4.ShowOverlay = false;
                 }
@@ -593,7 +590,7 @@ namespace ESTW
                         myPath.AddPolygon(Pathpts1);
                         // The hatched fill alternates the selection colour with the background
                         // colour, so the symbol stays visible through it.
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {
@@ -622,7 +619,7 @@ namespace ESTW
                     using (GraphicsPath myPath = new GraphicsPath())
                     {
                         myPath.AddPolygon(Pathpts2);
-                        if (SelectStateBrush == SelectStateBrushType.HatchedBrush && ShowSelectState)
+                        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                         {
                             using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                             {

@@ -8,20 +8,13 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ESTW.ClientServerInterfaces.Archiv;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.HELPER;
-using MarkupLine = ESTW.ClientServerInterfaces.ESTWStellwerk.MarkupLine;
 
 #endregion
 
 namespace ESTW
 {
-  [DesignTimeVisible(true)]
-  [Description("Kreuzungsgruppe")]
-  [Category("Appearance")]
-  [Designer(typeof (UiBaseDesigner))]
-  public sealed class Kreuzungsgruppe : UiBase
+  public sealed partial class Kreuzungsgruppe : UiBase
   {
     public override void OnPaint_Tracks(object sender, PaintEventArgs eventArgs)
     {
@@ -60,7 +53,7 @@ namespace ESTW
 
       int iAngle = 0;
 
-      if (this.Mountdirection == MountDirection.N_oben)
+      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, -17);
         schenkel1_wk2_N_oben = new PointF(-1, -2F);
@@ -81,7 +74,7 @@ namespace ESTW
         schenkel3__N_unten = new PointF(schenkel3__N_oben.X*-1f, schenkel3__N_oben.Y*-1f);
         schenkel4__N_unten = new PointF(schenkel4__N_oben.X*-1f + 1f, schenkel4__N_oben.Y*-1f);
       }
-      else if (this.Mountdirection == MountDirection.N_unten)
+      else if (this.Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
       {
         schenkel1_wk1_N_oben = new PointF(-8.5F, 17);
         schenkel1_wk2_N_oben = new PointF(-1, 2F);
@@ -115,11 +108,11 @@ namespace ESTW
       using (Pen penStrang1 = new Pen((Color)colorStrang1))
       {
         if ((this.UsedByCompleteRailway &&
-             ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-               this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+             ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+               this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
              this.UsedByArrangeRailway &&
-             ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-               this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+             ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+               this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
         {
           penStrang1.Width = 5f;
         }
@@ -131,11 +124,11 @@ namespace ESTW
         using (Pen penStrang2 = new Pen((Color)colorStrang2))
         {
           if ((this.UsedByCompleteRailway &&
-               ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+               ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                 this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                this.UsedByArrangeRailway &&
-               ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+               ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                 this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
           {
             penStrang2.Width = 5f;
           }
@@ -147,11 +140,11 @@ namespace ESTW
           using (Pen penStrang3 = new Pen((Color)colorStrang3))
           {
             if ((this.UsedByCompleteRailway &&
-                 ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                   this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                 ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                   this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                  this.UsedByArrangeRailway &&
-                 ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                   this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                 ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                   this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
             {
               penStrang3.Width = 5f;
             }
@@ -163,11 +156,11 @@ namespace ESTW
             using (Pen penStrang4 = new Pen((Color)colorStrang4))
             {
               if ((this.UsedByCompleteRailway &&
-                   ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                     this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                   ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                    this.UsedByArrangeRailway &&
-                   ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                     this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                   ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                     this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
               {
                 penStrang4.Width = 5f;
               }
@@ -179,11 +172,11 @@ namespace ESTW
               using (Pen penStellungsVerschlussMelder1 = new Pen((Color)colorStellungsVerschlussMelder1))
               {
                 if ((this.UsedByCompleteRailway &&
-                     ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                       this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+                     ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                       this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                      this.UsedByArrangeRailway &&
-                     ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                       this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+                     ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                       this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
                 {
                   penStellungsVerschlussMelder1.Width = 5f;
                 }
@@ -195,11 +188,11 @@ namespace ESTW
                 using (Pen penStellungsVerschlussMelder2 = new Pen((Color)colorStellungsVerschlussMelder2))
                 {
                   if ((this.UsedByCompleteRailway &&
-                       ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                         this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel)) ||
+                       ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                         this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht)) ||
                        this.UsedByArrangeRailway &&
-                       ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                        this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel))) && !this.RoadProtection)
+                       ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                        this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))) && !this.RoadProtection)
                   {
                     penStellungsVerschlussMelder2.Width = 5f;
                   }
@@ -211,11 +204,11 @@ namespace ESTW
                   using (Pen penStellungsVerschlussMelder3 = new Pen((Color)colorStellungsVerschlussMelder3))
                   {
                     if ((this.UsedByCompleteRailway &&
-                         ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                         ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                          this.UsedByArrangeRailway &&
-                         ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                          this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                         ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                          this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
                     {
                       penStellungsVerschlussMelder3.Width = 5f;
                     }
@@ -227,11 +220,11 @@ namespace ESTW
                     using (Pen penStellungsVerschlussMelder4 = new Pen((Color)colorStellungsVerschlussMelder4))
                     {
                       if ((this.UsedByCompleteRailway &&
-                           ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                             this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel)) ||
+                           ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                             this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)) ||
                            this.UsedByArrangeRailway &&
-                           ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                             this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel))) && !this.RoadProtection)
+                           ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                             this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))) && !this.RoadProtection)
                       {
                         penStellungsVerschlussMelder4.Width = 5F;
                       }
@@ -240,11 +233,11 @@ namespace ESTW
                         penStellungsVerschlussMelder4.Width = 3F;
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -286,11 +279,11 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -332,11 +325,11 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestAB_A || (this.ChangePositionRequestAB_A && this.m_bBlinkState))
                           {
@@ -378,11 +371,11 @@ namespace ESTW
                         }
                       }
 
-                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2 ||
-                           this.Illumination == KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
+                      if ((this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                           this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                           (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid))
                       {
-                        if (this.Mountdirection == MountDirection.N_oben)
+                        if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                         {
                           if (!this.ChangePositionRequestCD_B || (this.ChangePositionRequestCD_B && this.m_bBlinkState))
                           {
@@ -429,15 +422,15 @@ namespace ESTW
                       penStrang4.EndCap = LineCap.Square;
                       penStrang1.EndCap = LineCap.Square;
 
-                      if (this.Mountdirection == MountDirection.N_oben)
+                      if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                       {
                         if (!this.RoadProtection)
                         {
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -456,8 +449,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -508,8 +501,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             iAngle = 1;
 
@@ -530,8 +523,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -586,8 +579,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -612,8 +605,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -670,8 +663,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             iAngle = 1;
 
@@ -698,8 +691,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -763,8 +756,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -783,8 +776,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -839,8 +832,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel4 = penStrang4.Color;
 
@@ -859,8 +852,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -917,8 +910,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungAB_A &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel3 = penStrang3.Color;
 
@@ -942,8 +935,8 @@ namespace ESTW
 
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
                               (!this.WeichenueberwachungAB_A &&
-                               (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1)))
+                               (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 
@@ -1004,8 +997,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Auffahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_1))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel4 = penStrang4.Color;
 
@@ -1030,8 +1023,8 @@ namespace ESTW
                           if ((this.WeichenueberwachungCD_B && !this.AufgefahrenCD_B) ||
                               ((this.AufgefahrenCD_B && this.m_bBlinkState) ||
                                (!this.WeichenueberwachungCD_B &&
-                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Abfahrt_beide_Schenkel) ||
-                                 this.Illumination == KreuzungsweichenAusleuchtung.Auffahrt_Schenkel_2))))
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten))))
                           {
                             Color vSchenkel1 = penStrang1.Color;
 
@@ -1103,20 +1096,20 @@ namespace ESTW
 
       if (this.DriveCount > 0)
       {
-        if (this.CrossingSwitchtype == KreuzungsweichenTyp.Einfach_EKW)
+        if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
         {
-          this.PaintAngleSymbol(EkwType.Einfach, schenkel2__N_oben, g);
-          this.PaintAngleSymbol(EkwType.Doppelt, schenkel2__N_unten, g);
+          this.PaintAngleSymbol(EkwType.AbzweigA, schenkel2__N_oben, g);
+          this.PaintAngleSymbol(EkwType.AbzweigB, schenkel2__N_unten, g);
         }
         else
         {
-          if (this.EkwType == EkwType.Einfach)
+          if (this.EkwType == EkwType.AbzweigA)
           {
-            this.PaintAngleSymbol(EkwType.Einfach, schenkel2__N_oben, g);
+            this.PaintAngleSymbol(EkwType.AbzweigA, schenkel2__N_oben, g);
           }
           else
           {
-            this.PaintAngleSymbol(EkwType.Doppelt, schenkel2__N_unten, g);
+            this.PaintAngleSymbol(EkwType.AbzweigB, schenkel2__N_unten, g);
           }
         }
       }

@@ -29,7 +29,7 @@ namespace ESTW {
 				string l_strText = Text.Replace("*", "");
 				if (Text.Contains("*"))
 					strNewAppendix = "*";
-				if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche) {
+				if (CrossingSwitchtype == KreuzungsweichenTyp.DKW) {
 					m_strSignalNameAB = l_strText + "AB" + strNewAppendix;
 					m_strSignalNameCD = l_strText + "CD" + strNewAppendix;
 				} else {
@@ -44,7 +44,7 @@ namespace ESTW {
 			}
 			// The label that sits on the outer side is shifted further left as its name gets
 			// longer, so it grows toward the symbol. The other label keeps X = 3 for every length.
-			if (Mountdirection == MountDirection.abgewandt) {
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
 				switch (m_strSignalNameAB.Length) {
 					case 0:
 						m_rcAB = new Rectangle(21, HORIZONTAL_HALF_SIZE + 1 - 9, 9,
@@ -181,7 +181,7 @@ namespace ESTW {
 			// These offsets are applied after the length-based X, so they stack on it. For
 			// example, facing away with a three-character AB name: X = 3 - 50 = -47, and Y =
 			// HORIZONTAL_HALF_SIZE + 1 - 9 - 31.
-			if (Mountdirection == MountDirection.abgewandt) {
+			if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
 				m_rcAB.X -= 50;
 				m_rcAB.Y -= 31;
 				m_rcCD.X += 15;
@@ -204,8 +204,8 @@ namespace ESTW {
 				// size is therefore kept, and the computed CD label rectangle is just the default.
 				if (ArrangeRailwayHitOffsetPoint == Point.Empty)
 					m_arrangeRailwayHitOffsetPoint = new Point(m_rcCD.X, m_rcCD.Y);
-				if (ArrangeRailwayHitSize == ESTW.Size.Empty)
-					m_arrangeRailwayHitSize = new ESTW.Size(m_rcCD.Width,
+				if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
+					m_arrangeRailwayHitSize = new System.Drawing.Size(m_rcCD.Width,
 						m_rcCD.Height);
 			}
 			// The three hatched areas are only a visual aid for editing and do not change any hit
@@ -272,11 +272,11 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerA
+						KreuzungsweichenAusleuchtung.Abzweig1und3oben
 						||
 						Illumination ==
 						KreuzungsweichenAusleuchtung
-							.LichterloschenKleinerAGrosserA)
+							.Kreuzung1und2waagrecht)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel1.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel1.RoadProtection = RoadProtection;
@@ -285,7 +285,7 @@ namespace ESTW {
 				// B, while legs 2 and 3 get AB or A. With fewer than two drives the suffix stays
 				// empty.
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "CD";
 					else
 						newAppendix = "B";
@@ -295,9 +295,9 @@ namespace ESTW {
 				// same pair as the pen width, or when the switch run chain is shown. Otherwise the
 				// overlay is forced off.
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerA ||
+					KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerAGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel1.ShowOverlay = ShowOverlay;
 				} else {
@@ -329,26 +329,26 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerB
+						KreuzungsweichenAusleuchtung.Abzweig2und4unten
 						||
 						Illumination ==
 						KreuzungsweichenAusleuchtung
-							.LichterloschenKleinerAGrosserA)
+							.Kreuzung1und2waagrecht)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel2.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel2.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "AB";
 					else
 						newAppendix = "A";
 				}
 				m_PaintObjectKreuzungVorSchenkel2.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerB ||
+					KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerAGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel2.ShowOverlay = ShowOverlay;
 				} else {
@@ -380,25 +380,25 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerA
+						KreuzungsweichenAusleuchtung.Abzweig1und3oben
 						||
 						Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA)
+						KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel3.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel3.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "AB";
 					else
 						newAppendix = "A";
 				}
 				m_PaintObjectKreuzungVorSchenkel3.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerA ||
+					KreuzungsweichenAusleuchtung.Abzweig1und3oben ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel3.ShowOverlay = ShowOverlay;
 				} else {
@@ -429,25 +429,25 @@ namespace ESTW {
 				var penwidth = (UsedByCompleteRailway || UsedByArrangeRailway) &&
 					!RoadProtection &&
 					(Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerB
+						KreuzungsweichenAusleuchtung.Abzweig2und4unten
 						||
 						Illumination ==
-						KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA)
+						KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
 					? 3 : 1;
 				m_PaintObjectKreuzungVorSchenkel4.PenWidth = penwidth;
 				m_PaintObjectKreuzungVorSchenkel4.RoadProtection = RoadProtection;
 				string newAppendix = "";
 				if (DriveCount == 2) {
-					if (CrossingSwitchtype == KreuzungsweichenTyp.KreuzungsWeiche)
+					if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
 						newAppendix = "CD";
 					else
 						newAppendix = "B";
 				}
 				m_PaintObjectKreuzungVorSchenkel4.Stellbefehl = newAppendix;
 				if (OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerB ||
+					KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
 					OverlaySwitchIllumination ==
-					KreuzungsweichenAusleuchtung.LichterloschenKleinerBGrosserA ||
+					KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg ||
 					ShowWeichenlaufkette) {
 					m_PaintObjectKreuzungVorSchenkel4.ShowOverlay = ShowOverlay;
 				} else {
@@ -481,7 +481,7 @@ namespace ESTW {
 					graphicsPath.AddPolygon(ptsSelection1);
 					// The dashed pattern is only used while the switch is selected. A marker-only
 					// state is always drawn solid gray, whatever brush type is set.
-					if (SelectStateBrush == SelectStateBrushType.Dashed &&
+					if (SelectStateBrush == SelectStateBrushType.Hatch &&
 						ShowSelectState) {
 						using (var lhbrs = new HatchBrush(
 							   HatchStyle.Percent50, SelectStateColor, BackColor)) {
@@ -502,7 +502,7 @@ namespace ESTW {
 				// The second selection area uses the same brush rules as the first.
 				using (var graphicsPath = new GraphicsPath()) {
 					graphicsPath.AddPolygon(ptsSelection2);
-					if (SelectStateBrush == SelectStateBrushType.Dashed &&
+					if (SelectStateBrush == SelectStateBrushType.Hatch &&
 						ShowSelectState) {
 						using (var lhbrs = new HatchBrush(
 							   HatchStyle.Percent50, SelectStateColor, BackColor)) {

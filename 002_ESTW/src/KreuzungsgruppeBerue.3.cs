@@ -45,7 +45,7 @@ namespace ESTW
             // below are scaled before they are rotated.
             graphics.RotateTransform(this.RotationAngle);
             graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
-            // All points start at the origin. A Mountdirection other than RU or RO leaves every
+            // All points start at the origin. A Mountdirection other than Mount_linksobenrechtsunten or Mount_linksuntenrechtsoben leaves every
             // point at (0,0), so all arms collapse to zero-length lines.
             PointF pointA = new PointF(0, 0);
             PointF pointB = new PointF(0, 0);
@@ -60,9 +60,9 @@ namespace ESTW
 
             #region KreuzungsconstanPoints
 
-            // For RU the diagonal arm runs from the origin to (-7,-14), the upper left. RO differs
+            // For Mount_linksobenrechtsunten the diagonal arm runs from the origin to (-7,-14), the upper left. Mount_linksuntenrechtsoben differs
             // only in the sign of pointB.Y, which mirrors the diagonal to (-7,14).
-            if (Mountdirection == MountDirection.RU)
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
             {
                 pointA = new PointF(0, 0);
                 pointB = new PointF(-7, -14);
@@ -74,7 +74,7 @@ namespace ESTW
 
                 // calculate all points for the second strang (connection 3-4)
                 baseStrangEnd3 = new PointF(pointA.X * -1, pointA.Y * -1);
-                // The second pair of arms is the first pair mirrored through the origin. For RU,
+                // The second pair of arms is the first pair mirrored through the origin. For Mount_linksobenrechtsunten,
                 // pointB (-7,-14) gives baseStrangEnd2 (7,14), and pointC (-21,0) gives
                 // baseStrangEnd1 (21,0).
                 baseStrangEnd2 = new PointF(pointB.X * -1, pointB.Y * -1);
@@ -84,7 +84,7 @@ namespace ESTW
                 // (-16,0) gives fahrtenKreis1 (17,0), not (16,0).
                 fahrtenKreis1 = new PointF((baseStrangEnd4.X * -1) + 1, baseStrangEnd4.Y * -1);
             }
-            else if (Mountdirection == MountDirection.RO)
+            else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben)
             {
                 pointA = new PointF(0, 0);
                 pointB = new PointF(-7, 14);
@@ -94,7 +94,7 @@ namespace ESTW
 
                 // calculate all points for the second strang (connection 3-4)
                 baseStrangEnd3 = new PointF(pointA.X * -1, pointA.Y * -1);
-                // Same mirroring as for RU. Here pointB (-7,14) gives baseStrangEnd2 (7,-14).
+                // Same mirroring as for Mount_linksobenrechtsunten. Here pointB (-7,14) gives baseStrangEnd2 (7,-14).
                 baseStrangEnd2 = new PointF(pointB.X * -1, pointB.Y * -1);
                 baseStrangEnd1 = new PointF(pointC.X * -1, pointC.Y * -1);
                 fahrtenKreis2 = new PointF(pointD.X * -1, pointD.Y * -1);
@@ -108,9 +108,9 @@ namespace ESTW
                 this.m_textHitOffsetPoint = new Point(-16, -14);
             }
 
-            if (this.TextHitSize == ESTW.Size.Empty)
+            if (this.TextHitSize == System.Drawing.Size.Empty)
             {
-                this.m_textHitSize = new ESTW.Size(32, 28);
+                this.m_textHitSize = new System.Drawing.Size(32, 28);
             }
 
             #endregion
@@ -132,9 +132,9 @@ namespace ESTW
                 // route protection every arm is drawn with width 1, and the protection is shown as
                 // a double line.
                 if ((this.UsedByCompleteRailway &&
-                    (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3) ||
+                    (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                     this.UsedByArrangeRailway &&
-                    (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3))
+                    (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                     && !this.RoadProtection)
                 {
                     greenPen.Width = 3;
@@ -147,9 +147,9 @@ namespace ESTW
                 using (Pen bluePen = new Pen(colorStrang2))
                 {
                     if ((this.UsedByCompleteRailway &&
-                        (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3) ||
+                        (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) ||
                         this.UsedByArrangeRailway &&
-                        (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang3))
+                        (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht))
                         && !this.RoadProtection)
                     {
                         bluePen.Width = 3;
@@ -162,9 +162,9 @@ namespace ESTW
                     using (Pen grayPen = new Pen(colorStrang3))
                     {
                         if ((this.UsedByCompleteRailway &&
-                            (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4) ||
+                            (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                             this.UsedByArrangeRailway &&
-                            (this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4))
+                            (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                             && !this.RoadProtection)
                         {
                             grayPen.Width = 3;
@@ -177,9 +177,9 @@ namespace ESTW
                         using (Pen yellowPen = new Pen(colorStrang4))
                         {
                             if ((this.UsedByCompleteRailway &&
-                                (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4) ||
+                                (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
                                 this.UsedByArrangeRailway &&
-                                (this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4 || this.Illumination == KreuzungsweichenAusleuchtung.Strang3Strang4))
+                                (this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten || this.Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg))
                                 && !this.RoadProtection)
                             {
                                 yellowPen.Width = 3;
@@ -200,17 +200,17 @@ namespace ESTW
 
                             Color colorbackup;
 
-                            // RU and the other mount direction draw the same four conditions, but
+                            // Mount_linksobenrechtsunten and the other mount direction draw the same four conditions, but
                             // onto swapped geometry. For example, the grayPen arm is pointA-pointB
-                            // for RU and baseStrangEnd3-baseStrangEnd2 otherwise.
-                            if (this.Mountdirection == MountDirection.RU)
+                            // for Mount_linksobenrechtsunten and baseStrangEnd3-baseStrangEnd2 otherwise.
+                            if (this.Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                             {
                                 // Paint the first strang when Strang1 mustn´t have roadprotection, else paint the road protection.
                                 if (!RoadProtection)
                                 {
                                     // Draw Strang 1 with or without Weichenüberwachung! 
                                     // If the Weichenüberwachung is done than draw gray otherwise draw with the GFM coloration
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         // The colour is saved so the pen can be put back after the
                                         // white override. Otherwise the next paint, and the arms
@@ -237,7 +237,7 @@ namespace ESTW
                                     // The AB_A half controls the two arms that meet pointA/pointD,
                                     // and the CD_B half controls the mirrored arms. Both halves
                                     // share m_bBlinkState, so run-through arms flash in step.
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -253,7 +253,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -269,7 +269,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -287,7 +287,7 @@ namespace ESTW
                                 }
                                 else
                                 {
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -308,7 +308,7 @@ namespace ESTW
                                         grayPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -328,7 +328,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -345,7 +345,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -370,7 +370,7 @@ namespace ESTW
                                 {
                                     // Draw Strang 1 with or without Weichenüberwachung! 
                                     // If the Weichenüberwachung is done than draw gray otherwise draw with the GFM coloration
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -386,7 +386,7 @@ namespace ESTW
                                         grayPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -402,7 +402,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -418,7 +418,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -436,7 +436,7 @@ namespace ESTW
                                 }
                                 else
                                 {
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = grayPen.Color;
 
@@ -454,10 +454,10 @@ namespace ESTW
                                     }
 
                                     // Unlike the other arms, this condition has no run-through
-                                    // blink term. With route protection and a non-RU mount, a
+                                    // blink term. With route protection and a non-Mount_linksobenrechtsunten mount, a
                                     // run-through AB_A half shows this arm only through the
                                     // unmonitored part of the condition.
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
@@ -474,7 +474,7 @@ namespace ESTW
                                         bluePen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang2Strang3) || this.Illumination == KreuzungsweichenAusleuchtung.Strang1Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = yellowPen.Color;
 
@@ -486,7 +486,7 @@ namespace ESTW
 
                                         // For this mount direction, the protection pair on the
                                         // pointA-pointB arm is offset +4 in y at the origin end,
-                                        // where RU uses -4, because the diagonal runs the other
+                                        // where Mount_linksobenrechtsunten uses -4, because the diagonal runs the other
                                         // way.
                                         graphics.DrawLine(yellowPen, new PointF(pointA.X - 4 - (float)2.66, pointA.Y + 4), new PointF(pointB.X - 4, pointB.Y));
                                         graphics.DrawLine(yellowPen, new PointF(pointA.X + 4 - (float)2.66, pointA.Y + 4), new PointF(pointB.X + 4, pointB.Y));
@@ -495,7 +495,7 @@ namespace ESTW
                                         yellowPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Strang3Strang4) || this.Illumination == KreuzungsweichenAusleuchtung.Strang2Strang4)))
+                                    if ((this.WeichenueberwachungCD_B && !AufgefahrenCD_B) || (AufgefahrenCD_B && this.m_bBlinkState) || (!this.WeichenueberwachungCD_B && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten)))
                                     {
                                         colorbackup = greenPen.Color;
 
@@ -525,20 +525,20 @@ namespace ESTW
             if (this.DriveCount > 0)
             {
                 // Get the angle display of the object and paint them.
-                if (this.CrossingSwitchtype == KreuzungsweichenTyp.Spitz)
+                if (this.CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                 {
-                    PaintAngleSymbol(EkwType.Links, pointC, graphics);
-                    PaintAngleSymbol(EkwType.Rechts, baseStrangEnd1, graphics);
+                    PaintAngleSymbol(EkwType.AbzweigA, pointC, graphics);
+                    PaintAngleSymbol(EkwType.AbzweigB, baseStrangEnd1, graphics);
                 }
                 else
                 {
-                    if (EkwType == EkwType.Links)
+                    if (EkwType == EkwType.AbzweigA)
                     {
-                        PaintAngleSymbol(EkwType.Links, pointC, graphics);
+                        PaintAngleSymbol(EkwType.AbzweigA, pointC, graphics);
                     }
                     else
                     {
-                        PaintAngleSymbol(EkwType.Rechts, baseStrangEnd1, graphics);
+                        PaintAngleSymbol(EkwType.AbzweigB, baseStrangEnd1, graphics);
                     }
                 }
             }

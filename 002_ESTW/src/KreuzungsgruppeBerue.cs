@@ -21,7 +21,7 @@ namespace ESTW {
 
         readonly ContextMenuStrip m_menu;
 
-        KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.KreuzungsweicheEinfach;
+        KreuzungsweichenTyp m_KreuzungsweichenTyp = KreuzungsweichenTyp.DKW;
 
         int m_iDriveCount = 1;
         bool m_bOccupyStatus = false;
@@ -29,8 +29,8 @@ namespace ESTW {
         bool m_AufgefahrenCD_B;
         bool m_bUsedByCompleteRailway;
         bool m_bUsedByArrangeRailway;
-        KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.BeideStraenge;
-        KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.BeideStraenge;
+        KreuzungsweichenAusleuchtung m_Illumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
+        KreuzungsweichenAusleuchtung m_OverlaySwitchIllumination = KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht;
         bool m_bWeichenueberwachungAB_A = true;
         bool m_bWeichenueberwachungCD_B = true;
         bool m_bDeliversFlankprotectionAB_A;
@@ -45,8 +45,8 @@ namespace ESTW {
         LayerControl.PaintObject m_PaintObjectKreuzungVorSchenkel3;
         LayerControl.PaintObject m_PaintObjectKreuzungVorSchenkel4;
 
-        MountDirection m_Mountdirection = MountDirection.WestNord;
-        EkwType m_ekwType = EkwType.KreuzungBerue;
+        MountDirection m_Mountdirection = MountDirection.Mount_linksobenrechtsunten;
+        EkwType m_ekwType = EkwType.AbzweigA;
         bool m_bShowTextOnRightSide;
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace ESTW {
 
             // The else branch holds the same shape mirrored in y, with upper and lower halves
             // swapped. Both branches must be edited together.
-            if (Mountdirection == MountDirection.WestNord) {
+            if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                 #region Obere Hälfte
                 StartVertikaleMainTrack = new PointF(-17, -7);
                 EndVertikaleMainTrack = new PointF(-17, 7.5f);
@@ -213,15 +213,15 @@ namespace ESTW {
                 // point join without a gap.
                 pn.EndCap = LineCap.Square;
                 pn.StartCap = LineCap.Square;
-                // BeideStraenge draws both straight groups and BeideSchenkel both Schenkel groups.
-                // StrangAB draws the two front groups and StrangBA the two back ones. For WestNord
-                // the front straight group uses the Second points, and for NordWest the first
-                // ones, so front and back swap with the mount direction. Only WestNord and
-                // NordWest have drawing branches, and any other mount direction draws nothing
+                // Kreuzung1und2waagrecht draws both straight groups and Kreuzung3und4schraeg both Schenkel groups.
+                // Abzweig1und3oben draws the two front groups and Abzweig2und4unten the two back ones. For Mount_linksobenrechtsunten
+                // the front straight group uses the Second points, and for Mount_linksuntenrechtsoben the first
+                // ones, so front and back swap with the mount direction. Only Mount_linksobenrechtsunten and
+                // Mount_linksuntenrechtsoben have drawing branches, and any other mount direction draws nothing
                 // here.
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) | bShowBothStrang) {
                     //AB vorne
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrackSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -232,7 +232,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if(Mountdirection == MountDirection.NordWest) {
+                    else if(Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrack, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -244,9 +244,9 @@ namespace ESTW {
                         }
                     }                    
                 }
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideStraenge || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung1und2waagrecht || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten) | bShowBothStrang) {
                     //BA hinten
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrack, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -257,7 +257,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { EndVertikaleMainTrackSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -270,9 +270,9 @@ namespace ESTW {
                 }
                 // Each Schenkel path runs from arc start to arc end and on to the side track end,
                 // making one bent line of two segments.
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangAB) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben) | bShowBothStrang) {
                     //AB,CD vorne
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArk, EndSchenkelArk, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -283,7 +283,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArkSecond, EndSchenkelArkSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -297,9 +297,9 @@ namespace ESTW {
 
                     
                 }
-                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.BeideSchenkel || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.StrangBA) | bShowBothStrang) {
+                if((OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg || OverlaySwitchIllumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten) | bShowBothStrang) {
                     //CD,AB hinten
-                    if (Mountdirection == MountDirection.WestNord) {
+                    if (Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArkSecond, EndSchenkelArkSecond, EndVertikaleSideTrackSecond });
                             g.DrawPath(pn, path1);
@@ -310,7 +310,7 @@ namespace ESTW {
                             g.DrawPath(pn, path1);
                         }
                     }
-                    else if (Mountdirection == MountDirection.NordWest) {
+                    else if (Mountdirection == MountDirection.Mount_linksuntenrechtsoben) {
                         using (GraphicsPath path1 = new GraphicsPath()) {
                             path1.AddLines(new PointF[] { StartSchenkelArk, EndSchenkelArk, EndVertikaleSideTrack });
                             g.DrawPath(pn, path1);
@@ -341,7 +341,7 @@ namespace ESTW {
 
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsAB_A);
-                    if (SelectStateBrush == SelectStateBrushType.HatchPercent50 && ShowSelectState) {
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
                         using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
                             g.FillPath(brush, path1);
                         }
@@ -363,7 +363,7 @@ namespace ESTW {
                 // the first with the same brush.
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsCD_B);
-                    if (SelectStateBrush == SelectStateBrushType.HatchPercent50 && ShowSelectState) {
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
                         using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
                             g.FillPath(brush, path1);
                         }
@@ -437,7 +437,7 @@ namespace ESTW {
             PointF EndSchenkelGegebogenSecond = new PointF(0, 0);
             PointF EndSchenkelArkSecond = new PointF(0, 0);
 
-            if(Mountdirection == MountDirection.WestNord) {
+            if(Mountdirection == MountDirection.Mount_linksobenrechtsunten) {
                 StartVertikaleMainTrack = new PointF(-17, -8.5f);
                 EndVertikaleMainTrack = new PointF(-17, 8.5f);
                 StartVertikaleSideTrack = new PointF(5, -8.5f);

@@ -319,7 +319,7 @@ namespace ESTW
                 var rect = new Rectangle(-15, 8, 103, 21);
                 // With the hatch style, the selection colour alternates with BackColor in a 50 %
                 // pattern. Any other brush type fills solid.
-                if (SelectStateBrush == SelectStateBrushType.HatchStyle && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     using (var hatchBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
                         g.FillRectangle(hatchBrush, rect);
@@ -395,7 +395,7 @@ namespace ESTW
             if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(rect.X, rect.Y);
             // The hit area is 5 units taller than the text box, which makes the label easier to
             // click below the glyphs.
-            if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height + 5);
+            if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(rect.Width, rect.Height + 5);
             var color = GetTextColor();
             if (SignalLock)
                 using (var brush = new SolidBrush(ESTWStellwerk.EstwColor.RedColor))
@@ -553,17 +553,17 @@ namespace ESTW
                     // aspects listed here. With a main signal fault on a plain main signal they
                     // follow the blink phase. On a main-lock signal the listed aspects are drawn
                     // steadily.
-                    if (Signalsign == ESTWStellwerk.SignalSign.HP_0 || Signalsign == ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal || Signalsign == ESTWStellwerk.SignalSign.SIG13 || Signalsign == ESTWStellwerk.SignalSign.SIG16 || Signalsign == ESTWStellwerk.SignalSign.SIG15_SigStell || Signalsign == ESTWStellwerk.SignalSign.Gegengleisfahrt)
-                        if (m_bBlinkState || (!IsHauptsperrsignal && m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG16) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG15_SigStell) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.Gegengleisfahrt) ||
-                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG13))
+                    if (Signalsign == ESTWStellwerk.SignalSign.HP_0 || Signalsign == ESTWStellwerk.SignalSign.KS_1 || Signalsign == ESTWStellwerk.SignalSign.KS_2 || Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht || Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend || Signalsign == ESTWStellwerk.SignalSign.ZS_6)
+                        if (m_bBlinkState || (!IsHauptsperrsignal && m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.ZS_6) ||
+                            (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_2))
                         {
-                            // They are suppressed while a substitute or caution signal, SIG17 or
-                            // SIG16_SigStell is shown, because those symbols are drawn in the same
+                            // They are suppressed while a substitute or caution signal, HP_0_ZS_1 or
+                            // HP_0_ZS_7 is shown, because those symbols are drawn in the same
                             // place further down.
-                            if (!(Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AN || Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AN || Signalsign == ESTWStellwerk.SignalSign.SIG17 || Signalsign == ESTWStellwerk.SignalSign.SIG16_SigStell ||
-                                  Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            if (!(Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1 || Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7 || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_1 || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_7 ||
+                                  Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                             {
                                 g.SmoothingMode = SmoothingMode.None;
                                 g.FillEllipse(brush, middleBlinkerLightRect);
@@ -594,17 +594,17 @@ namespace ESTW
                     // x 20. The route-start area starts at (38,8) with size 31 x 20, covering the
                     // mast up to the lamps. At 90° or 180° both start one unit lower.
                     if (SymbolHitOffsetPoint == Point.Empty) m_symbolHitOffsetPoint = new Point(blinkerLampCutRect.X, leftBlinkerLightRect.Y - 2);
-                    if (SymbolHitSize == ESTW.Size.Empty) m_symbolHitSize = new Size(leftBlinkerLightRect.Width + blinkerLampCutRect.Width + 4, leftBlinkerLightRect.Height + 4);
+                    if (SymbolHitSize == System.Drawing.Size.Empty) m_symbolHitSize = new Size(leftBlinkerLightRect.Width + blinkerLampCutRect.Width + 4, leftBlinkerLightRect.Height + 4);
                     // The route-start hit area reads SymbolHitOffsetPoint and SymbolHitSize, so it
                     // must be computed after those two lines.
                     if (ArrangeRailwayHitOffsetPoint == Point.Empty) m_arrangeRailwayHitOffsetPoint = new Point(mastBottomRect.X, SymbolHitOffsetPoint.Y);
-                    if (ArrangeRailwayHitSize == ESTW.Size.Empty) m_arrangeRailwayHitSize = new Size(SymbolHitOffsetPoint.X - mastBottomRect.X, SymbolHitSize.Height);
+                    if (ArrangeRailwayHitSize == System.Drawing.Size.Empty) m_arrangeRailwayHitSize = new Size(SymbolHitOffsetPoint.X - mastBottomRect.X, SymbolHitSize.Height);
                 }
 
-                // The right light shows the lock colour only for SIG11, or for SIG12_Schutzhalt
+                // The right light shows the lock colour only for HP_0_SH1, or for HP_00
                 // and HP_0 on a main-lock signal. It is only drawn while neither a caution nor a
                 // substitute signal is lit, since the caution triangle uses the same place.
-                if ((Signalsign == ESTWStellwerk.SignalSign.SIG11) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.SIG12_Schutzhalt) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_0))
+                if ((Signalsign == ESTWStellwerk.SignalSign.HP_0_SH1) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_00) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_0))
                     if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AUS) && (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AUS))
                         using (var brush = new SolidBrush(verschlussColor))
                         {
@@ -630,7 +630,7 @@ namespace ESTW
 
                 // A substitute signal, whether on or blinking, takes precedence over the caution
                 // signal in the else branch below. Only one of the two symbols is ever drawn.
-                if (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_AN || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Signalsign == ESTWStellwerk.SignalSign.SIG17 || Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                if (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1 || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend || Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_1 || Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                 {
                     // Ersatzsignal ------------- ZS1_AN
                     var leftBlinkerLightRect2 = new Rectangle(52, 10, 16, 16);
@@ -638,18 +638,18 @@ namespace ESTW
                     // Yellow whenever the blinking substitute state is involved, which takes
                     // precedence over black.
                     var middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.WhiteColor;
-                    if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                     {
                         middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.BlackColor;
                     }
-                    if ((Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                    if ((Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                     {
                         middleBlinkerLightSymbol = ESTWStellwerk.EstwColor.YellowColor;
                     }
 
                     using (var brushgreen = new SolidBrush(middleBlinkerLightSymbol))
                     {
-                        if (!((Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) && Signalsign != ESTWStellwerk.SignalSign.ZS_1_BLINKEND) || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        if (!((Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) && Signalsign != ESTWStellwerk.SignalSign.ZS_1_blinkend) || Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             g.SmoothingMode = SmoothingMode.None;
                             g.FillEllipse(brushgreen, leftBlinkerLightRect2);
@@ -658,7 +658,7 @@ namespace ESTW
                     }
                 }
                 // Vorsichtsignal ------------- ZS7_AN
-                else if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7_AN) || (Signalsign == ESTWStellwerk.SignalSign.SIG16_SigStell))
+                else if ((Vorsichtsignal == ESTWStellwerk.SignalSign.ZS_7) || (Signalsign == ESTWStellwerk.SignalSign.HP_0_ZS_7))
                 {
                     using (var graphicsPath = new GraphicsPath())
                     {
@@ -723,23 +723,23 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG12_Schutzhalt:
+                    case ESTWStellwerk.SignalSign.HP_00:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG11:
+                    case ESTWStellwerk.SignalSign.HP_0_SH1:
                         // On a solid selection fill, white would vanish, so black is used instead.
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -751,22 +751,22 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG12_Schutzhalt:
+                    case ESTWStellwerk.SignalSign.HP_00:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG11:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    case ESTWStellwerk.SignalSign.HP_0_SH1:
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -923,15 +923,15 @@ namespace ESTW
             {
                 case ESTWStellwerk.SignalSign.HP_0:
                     return ESTWStellwerk.EstwColor.RedColor;
-                case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                case ESTWStellwerk.SignalSign.KS_1:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                case ESTWStellwerk.SignalSign.ZS_6:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                case ESTWStellwerk.SignalSign.KS_1_blinkend:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
-                case ESTWStellwerk.SignalSign.SIG13:
+                case ESTWStellwerk.SignalSign.KS_2:
                     return ESTWStellwerk.EstwColor.YellowColor;
-                case ESTWStellwerk.SignalSign.SIG16:
+                case ESTWStellwerk.SignalSign.HP_Kennlicht:
                     return ESTWStellwerk.EstwColor.CompleteRailway;
                 default:
                     return ESTWStellwerk.EstwColor.RedColor;
@@ -941,7 +941,7 @@ namespace ESTW
 
         /// <summary>
         /// Colour of the middle and left lights. Without any fault the colour follows the aspect.
-        /// With a fault on either signal only HP_0, HP_0_REG_PZB, SK and SIG16 are distinguished in
+        /// With a fault on either signal only HP_0, KS_1, KS_1_blinkend and HP_Kennlicht are distinguished in
         /// the on phase, and everything is transparent in the off phase.
         /// </summary>
         private ESTWStellwerk.EstwColor GetSignalsignColorFromSignalsign(ESTWStellwerk.SignalSign signalsign)
@@ -952,18 +952,18 @@ namespace ESTW
                 {
                     case ESTWStellwerk.SignalSign.HP_0:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.SIG14_N_Sperrsignal:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.Gegengleisfahrt:
+                    case ESTWStellwerk.SignalSign.ZS_6:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG15_SigStell:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG13:
+                    case ESTWStellwerk.SignalSign.KS_2:
                         return ESTWStellwerk.EstwColor.YellowColor;
-                    case ESTWStellwerk.SignalSign.SIG16:
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
                         // Black instead of white on a solid selection fill, as with the lock
                         // light.
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -977,12 +977,12 @@ namespace ESTW
                 {
                     case ESTWStellwerk.SignalSign.HP_0:
                         return ESTWStellwerk.EstwColor.RedColor;
-                    case ESTWStellwerk.SignalSign.HP_0_REG_PZB:
+                    case ESTWStellwerk.SignalSign.KS_1:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SK:
+                    case ESTWStellwerk.SignalSign.KS_1_blinkend:
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SignalSign.SIG16:
-                        if ((SelectStateBrush == SelectStateBrushType.SolidStyle) && ShowSelectState)
+                    case ESTWStellwerk.SignalSign.HP_Kennlicht:
+                        if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                             return ESTWStellwerk.EstwColor.BlackColor;
                         return ESTWStellwerk.EstwColor.WhiteColor;
                     default:
@@ -1021,8 +1021,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         // The field guards against adding the same handler twice, which would
                         // double the repaints per blink.
@@ -1036,8 +1036,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -1306,8 +1306,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -1319,8 +1319,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -1423,8 +1423,8 @@ namespace ESTW
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
                         (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
-                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_BLINKEND) ||
-                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND)
+                        (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
+                        Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -1436,8 +1436,8 @@ namespace ESTW
                     {
                         if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_BLINKEND &&
-                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_BLINKEND))
+                            Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -1628,27 +1628,27 @@ namespace ESTW
                 // type. With no type set, it starts a train route.
                 if (textHitRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) == ContextMenuTypes.Fahrstrassentyp_Zug)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Rangier)
-                             == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                              ContextMenuTypes.ArrangeRailwayStartpoint)
+                             == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1667,7 +1667,7 @@ namespace ESTW
                         // end in one: "." for train routes and "-" for shunting routes. For
                         // example, "AB12" becomes "AB12." before this signal's command is
                         // appended.
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1676,7 +1676,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1697,27 +1697,27 @@ namespace ESTW
                 }
                 else if (symbolHitRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) == ContextMenuTypes.Fahrstrassentyp_Zug)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Rangier)
-                             == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                              ContextMenuTypes.ArrangeRailwayStartpoint)
+                             == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1730,7 +1730,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1739,7 +1739,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1758,27 +1758,27 @@ namespace ESTW
                 }
                 else if (arrangeRailwayRect.Contains(pts[0]))
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Rangier) == ContextMenuTypes.Fahrstrassentyp_Rangier)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else if ((StateProvider.GetCurrentContextMenuType() &
-                              ContextMenuTypes.Fahrstrassentyp_Zug)
-                             == ContextMenuTypes.Fahrstrassentyp_Zug)
+                              ContextMenuTypes.CompleteRailwayStartpoint)
+                             == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (mb == MouseButtons.Left)
                         {
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
 
@@ -1791,7 +1791,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1801,7 +1801,7 @@ namespace ESTW
                             OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                                 if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -1844,12 +1844,12 @@ namespace ESTW
                 // type at all. Signal commands are offered only in this case and only while the
                 // input line is empty.
                 var showSignalCommands =
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == 0) &&
-                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                      ContextMenuTypes.Fahrstrassentyp_Zug)) ||
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == 0) &&
-                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                      ContextMenuTypes.Fahrstrassentyp_Rangier)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                      ContextMenuTypes.CompleteRailwayStartpoint)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0) &&
+                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                      ContextMenuTypes.ArrangeRailwayStartpoint)) ||
                     (StateProvider.GetCurrentContextMenuType() == 0);
                 if (showSignalCommands && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
@@ -1860,10 +1860,10 @@ namespace ESTW
                     mi = m_menu.Items.Add("-", null, null);
                 }
                 // Switching to a shunting route is offered while a train route is in progress.
-                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                     ContextMenuTypes.IS_KSSignal_TextHit) ||
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                     ContextMenuTypes.Fahrstrassentyp_Zug))
+                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                     ContextMenuTypes.CompleteRailwayEndpoint) ||
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                     ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     mi = m_menu.Items.Add("R", null, OnContextmenueClick);
                     mi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1872,11 +1872,11 @@ namespace ESTW
                 }
                 // The reverse switch is offered while a shunting route is in progress.
                 if (((StateProvider.GetCurrentContextMenuType() &
-                      ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                     ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ||
+                      ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                     ContextMenuTypes.ArrangeRailwayEndpoint) ||
                     ((StateProvider.GetCurrentContextMenuType() &
-                      ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                     ContextMenuTypes.Fahrstrassentyp_Rangier))
+                      ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                     ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     mi = m_menu.Items.Add("Z", null, OnContextmenueClick);
                     mi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1918,10 +1918,10 @@ namespace ESTW
                 // as the header.
                 if ((StateProvider.SupportDWege) &&
                     (!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                     ContextMenuTypes.IS_KSSignal_TextHit) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                     ContextMenuTypes.Fahrstrassentyp_Zug))
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                     ContextMenuTypes.CompleteRailwayEndpoint) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                     ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     var dwege = StateProvider.DWege;
                     var fstell = StateProvider.FahrstrasseStellbefehl;
@@ -1954,16 +1954,16 @@ namespace ESTW
                 // signal.
                 if (StateProvider.SupportUWege &&
                     !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     var uwege = StateProvider.UWege;
                     var fstell = StateProvider.FahrstrasseStellbefehl;
@@ -2036,16 +2036,16 @@ namespace ESTW
                 // therefore shown only with a non-empty input line and a matching target flag.
                 if (IsMittelweichenStart &&
                     !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     var miMW = (ToolStripMenuItem)m_menu.Items.Add("MW");
                     miMW.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2156,16 +2156,16 @@ namespace ESTW
                 // blocks add to the same submenu, so it appears at most once.
                 ToolStripMenuItem miAndereDropdown = null;
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2181,16 +2181,16 @@ namespace ESTW
                 }
                 // Same condition as the "F" block, so "F", "S" and "FS" always appear together.
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2205,16 +2205,16 @@ namespace ESTW
                     mi.ToolTipText = "Sperrumgehung für Befahrsperre";
                 }
                 if ((!string.IsNullOrEmpty(StateProvider.InputLine)) &&
-                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) ==
-                       ContextMenuTypes.IS_KSSignal_TextHit) &&
-                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                       ContextMenuTypes.Fahrstrassentyp_Zug)) ||
+                    ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) ==
+                       ContextMenuTypes.CompleteRailwayEndpoint) &&
+                      ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                       ContextMenuTypes.CompleteRailwayStartpoint)) ||
                      (((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) ==
-                       ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) &&
+                        ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                       ContextMenuTypes.ArrangeRailwayEndpoint) &&
                       ((StateProvider.GetCurrentContextMenuType() &
-                        ContextMenuTypes.Fahrstrassentyp_Rangier) ==
-                       ContextMenuTypes.Fahrstrassentyp_Rangier))))
+                        ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                       ContextMenuTypes.ArrangeRailwayStartpoint))))
                 {
                     if (miAndereDropdown == null)
                     {
@@ -2306,9 +2306,9 @@ namespace ESTW
                     // The overlap release commands need no route target selection at this signal.
                     // They also need a signal that is not a block signal and that is allowed as a
                     // train route destination.
-                    if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == 0) &&
-                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrassentyp_Zug) ==
-                         ContextMenuTypes.Fahrstrassentyp_Zug) ||
+                    if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                        ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) ==
+                         ContextMenuTypes.CompleteRailwayStartpoint) ||
                         (StateProvider.GetCurrentContextMenuType() == 0))
                     {
                         if (!(kssignal.IsZentralBlocksignal || kssignal.IsSelbstBlocksignal))
@@ -2441,13 +2441,13 @@ namespace ESTW
                 // followed by this element.
                 if (miDropDownItem.Text == kssignal.EstwStellbefehl + kssignal.Stellbefehl)
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
                             { StateProvider.InputLine += "."; }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             if (!StateProvider.InputLine.EndsWith("-") && !StateProvider.InputLine.EndsWith("."))
@@ -2464,18 +2464,18 @@ namespace ESTW
                     StateProvider.ChangeOverlayColorOfAllControls(ESTWStellwerk.EstwColor.ArrangeRailway);
                     // The target flag is read before the flags are cleared. If this signal was the
                     // train target, it becomes the shunting target.
-                    var isZug = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHit) == ContextMenuTypes.IS_KSSignal_TextHit);
+                    var isZug = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = ESTWStellwerk.EstwColor.ArrangeRailway;
                     // Every "." in the line becomes "-", turning the train route separators into
                     // shunting route separators.
                     StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (isZug)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (miDropDownItem.Text == "Z")
@@ -2483,16 +2483,16 @@ namespace ESTW
                     StateProvider.ChangeOverlayColorOfAllControls(ESTWStellwerk.EstwColor.CompleteRailway);
                     // Mirror of "R": the shunting target becomes the train target, and every "-"
                     // becomes ".".
-                    var isRangier = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse) == ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse);
+                    var isRangier = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.IS_KSSignal_TextHitRangierstrasse, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Fahrstrassentyp_Rangier, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = ESTWStellwerk.EstwColor.CompleteRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Fahrstrassentyp_Zug, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (isRangier)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.IS_KSSignal_TextHit, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (miDropDownItem.Text == "BHU")
