@@ -533,6 +533,10 @@ namespace ESTW
 			}
 
 			PointF[] pts = (PointF[])ConnectionPoints.Clone();
+			if (pts.Length == 0)
+			{
+				return;
+			}
 			using (Matrix mtx = GetElementTransform())
 			{
 				mtx.TransformPoints(pts);
