@@ -1,7 +1,4 @@
-using ESTW.ClientServerInterfaces.ESTWGUIDataClasses;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTWSpurplanEditor.Edit.Commands.ItemChange;
-using ESTWSpurplanEditor.ObjResources;
 using System.Windows.Forms;
 
 namespace ESTWSpurplanEditor

@@ -1,6 +1,4 @@
-using ESTW.ClientServerInterfaces.ESTWGUIDataClasses;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTWSpurplanEditor.ObjResources;
 
 using System.Windows.Forms;
 

@@ -2,17 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using MultiLangString;
 using System.Drawing.Drawing2D;
 
 using ESTW;
 using ESTW.ClientServerInterfaces;
-using ESTW.ClientServerInterfaces.Stellwerksserver;
 using ESTW.ClientServerInterfaces.ESTWClient;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.EstwGraph;
-using ESTW.ClientServerInterfaces.ESTWBasis;
-using ESTWGui;
 
 namespace ESTWSpurplanEditor
 {

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing.Drawing2D;
 using ESTW;
-using ESTW.VZG;
-using ESTW.Drawing.Objects;
-using ESTW.EINSTELWERK;
 using ESTW.ClientServerInterfaces;
 using ESTW.ClientServerInterfaces.ESTWClient;
-using ESTW.ClientServerInterfaces.Interfaces;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
@@ -35,16 +31,16 @@ namespace ESTWSpurplanEditor
                 // This list has to stay in step with the type branches below. A type that is
                 // listed but has no branch is accepted and then ignored. A branch whose type is
                 // not listed is never reached.
-                if (e.Data.GetDataPresent(typeof(ESTW.ESTWRootWeichengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootGleisgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootPrellbockgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootFahrstrassengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootStreckengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootBahnuebergangsgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootSchaltmittel))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootErlaubnisgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootRelaisBlockgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRoot))
+                if (e.Data.GetDataPresent(typeof(ESTWRootWeichengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootGleisgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootPrellbockgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootFahrstrassengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootStreckengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootBahnuebergangsgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootSchaltmittel))
+                 || e.Data.GetDataPresent(typeof(ESTWRootErlaubnisgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootRelaisBlockgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRoot))
                  || e.Data.GetDataPresent(typeof(TextfeldObj))
                  || e.Data.GetDataPresent(typeof(BahnsteigObj))
                  || e.Data.GetDataPresent(typeof(BildeinblendungObj))
@@ -54,17 +50,17 @@ namespace ESTWSpurplanEditor
                 {
                     // The station root itself is dropped as a text element that carries the
                     // station name. It is drawn with the station-wide command and support flags.
-                    if (obj is ESTW.ESTWRoot)
+                    if (obj is ESTWRoot)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRoot Root = (ESTW.ESTWRoot)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRoot Root = (ESTWRoot)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // The drop point is given in screen coordinates. Taking away the form's
                         // Location and a fixed 100 gives the stored layout position. For example,
                         // a drop at (600, 400) on a form at (200, 100) is stored as (300, 200).
                         // Every branch uses the same offset, so all element types land
                         // consistently.
-                        ESTW.ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Root.GUID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Root.Name,
+                        ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Root.GUID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Root.Name,
                             ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
@@ -88,8 +84,8 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         TextfeldObj Text = (TextfeldObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Text.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Text.Text, Text.TextColor);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Text.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Text.Text, Text.TextColor);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -111,10 +107,10 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         BahnsteigObj Bahnsteig = (BahnsteigObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // The platform display style is stored as its integer value but passed to
                         // the drawing call as the enum.
-                        ESTW.ESTWRootMonitorbildBahnsteig MonitorbildBahnsteig = Monitorbild.AddMonitorbildBahnsteig(Bahnsteig.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Bahnsteig.Text, Bahnsteig.Feldanzahl, (int)Bahnsteig.Darstellung);
+                        ESTWRootMonitorbildBahnsteig MonitorbildBahnsteig = Monitorbild.AddMonitorbildBahnsteig(Bahnsteig.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Bahnsteig.Text, Bahnsteig.Feldanzahl, (int)Bahnsteig.Darstellung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -130,9 +126,9 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         BildeinblendungObj Bildeinblendung = (BildeinblendungObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // A picture overlay has no angle, so only X and Y are read back.
-                        ESTW.ESTWRootMonitorbildBilddatei MonitorbildBilddatei = Monitorbild.AddMonitorbildBildeinblendung(Bildeinblendung.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y),
+                        ESTWRootMonitorbildBilddatei MonitorbildBilddatei = Monitorbild.AddMonitorbildBildeinblendung(Bildeinblendung.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y),
                             Bildeinblendung.Text, Bildeinblendung.PathFileName);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
@@ -144,12 +140,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootWeichengruppe)
+                    else if (obj is ESTWRootWeichengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootWeichengruppe Weichengruppe = (ESTW.ESTWRootWeichengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildWeichenelement MonitorbildWeichengruppe = Monitorbild.AddMonitorbildWeichengruppe(Weichengruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Weichengruppe.Einbaurichtung);
+                        ESTWRootWeichengruppe Weichengruppe = (ESTWRootWeichengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildWeichenelement MonitorbildWeichengruppe = Monitorbild.AddMonitorbildWeichengruppe(Weichengruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Weichengruppe.Einbaurichtung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -168,7 +164,7 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Weichengruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTW.ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
                                 {
                                     WEgfm = true;
                                 }
@@ -203,7 +199,7 @@ namespace ESTWSpurplanEditor
 
                         // A layout type other than Lupe or BeruÜbersichtsbild stores the switch
                         // but draws nothing.
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeWeichenElement(MonitorbildWeichengruppe.Ref, X, Y, Winkel, Weichengruppe.Type, Weichengruppe.Einbaurichtung, Weichengruppe.Name, null, null, null, null, WEgfm,
                                 Weichengruppe.IsStrecke, kzTyp, driveCount, Weichengruppe.Stellbefehl, Weichengruppe.SupportGFMWeichenSpitze, Weichengruppe.SupportGFMWeichenVorSchenkelLinks,
@@ -212,7 +208,7 @@ namespace ESTWSpurplanEditor
                                 Weichengruppe.ShowWeichenVorSchenkelRechtsGFMSymbol, Weichengruppe.ShowWeichenVorMittellageGFMSymbol, Weichengruppe.ShowWeichenVorSchenkel1GFMSymbol,
                                 Weichengruppe.ShowWeichenVorSchenkel2GFMSymbol, Weichengruppe.ShowWeichenVorSchenkel3GFMSymbol, Weichengruppe.ShowWeichenVorSchenkel4GFMSymbol, ekwTyp);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueWeichenElement(MonitorbildWeichengruppe.Ref, X, Y, Winkel, Weichengruppe.Type, Weichengruppe.Einbaurichtung, Weichengruppe.Name, null, null, null, null, WEgfm,
                                                                 Weichengruppe.IsStrecke, kzTyp, driveCount, Weichengruppe.Stellbefehl, Weichengruppe.SupportGFMWeichenSpitze, Weichengruppe.SupportGFMWeichenVorSchenkelLinks,
@@ -224,11 +220,11 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootSignalgruppe)
+                    else if (obj is ESTWRootSignalgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootSignalgruppe Signalgruppe = (ESTW.ESTWRootSignalgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootSignalgruppe Signalgruppe = (ESTWRootSignalgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         // A signal facing links is inserted turned by 180 degrees. Other
                         // directions keep 0.
@@ -238,7 +234,7 @@ namespace ESTWSpurplanEditor
                             insertWinkel = 180;
                         }
 
-                        ESTW.ESTWRootMonitorbildSignal MonitorbildSignalgruppe = Monitorbild.AddMonitorbildSignalgruppe(Signalgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, Signalgruppe.Einbaurichtung);
+                        ESTWRootMonitorbildSignal MonitorbildSignalgruppe = Monitorbild.AddMonitorbildSignalgruppe(Signalgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, Signalgruppe.Einbaurichtung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -309,11 +305,11 @@ namespace ESTWSpurplanEditor
                             }
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeSignalElement(MonitorbildSignalgruppe.Ref, X, Y, Winkel, Signalgruppe.Type, Signalgruppe.Name, Signalgruppe.IsHauptsperrsignal, Signalgruppe.SupportKennlicht, Signalgruppe.Stellbefehl, RS, ZS, rangStrecke, zugStrecke, Zielsignal, selbstblock, support, supportFahrweg, zugfolgeStellen, isgruppenAusfahrt1, isAusfahrtLs, Signalgruppe.IsLinksVomGleis);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             // In the overview, a dwarf signal that is a group exit is drawn as a
                             // train start without a signal, not as a signal. The command passed is
@@ -330,11 +326,11 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootFahrstrassengruppe)
+                    else if (obj is ESTWRootFahrstrassengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootFahrstrassengruppe FGroup = (ESTW.ESTWRootFahrstrassengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootFahrstrassengruppe FGroup = (ESTWRootFahrstrassengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
                         if (FGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
@@ -347,14 +343,14 @@ namespace ESTWSpurplanEditor
                         // stored and nothing is drawn, yet DropDetected is still set.
                         if (m_Toolbox.SelectedDragDropElement() == "RangierstrStartOhneSignal" || m_Toolbox.SelectedDragDropElement() == "ZugstrStartOhneSignal")
                         {
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 // In the detail view, a shunting route, or a main route that
                                 // starts or ends as a shunting route, becomes a shunting start
                                 // without a signal. Every other route type becomes a train start.
                                 if (FGroup.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -366,7 +362,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -381,7 +377,7 @@ namespace ESTWSpurplanEditor
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -390,14 +386,14 @@ namespace ESTWSpurplanEditor
                                     AddLupeZugStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsAusfahrabschnittZielVerwendung, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis, false);
                                 }
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 // In the overview, the train start and end check comes before the
                                 // type check. A route that is both a train start and a shunting
                                 // route becomes a train start.
                                 if (FGroup.ZugStart || FGroup.ZugZiel)
                                 {
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -415,7 +411,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -425,7 +421,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -440,7 +436,7 @@ namespace ESTWSpurplanEditor
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -452,7 +448,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "FuemAspm")
                         {
-                            ESTW.ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -466,7 +462,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -478,7 +474,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Fahrstrassengruppen")
                         {
-                            ESTW.ESTWRootMonitorbildFahrstrassenelement MonitorbildFahrstrassenelement = Monitorbild.AddMonitorbildFahrstrassenelement(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFahrstrassenelement MonitorbildFahrstrassenelement = Monitorbild.AddMonitorbildFahrstrassenelement(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -492,11 +488,11 @@ namespace ESTWSpurplanEditor
                             bool support = FGroup.SupportSelbstStellbetrieb;
                             bool supportFahrweg = FGroup.SupportZuglenkung;
 
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 AddLupeFahrstrassenelement(MonitorbildFahrstrassenelement.Ref, X, Y, Winkel, FGroup.Name, true, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 AddBerueFahrstrassenelement(MonitorbildFahrstrassenelement.Ref, X, Y, Winkel, FGroup.Name, true, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis, FGroup.RgStart || FGroup.RgZiel);
                             }
@@ -504,11 +500,11 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootStreckengruppe)
+                    else if (obj is ESTWRootStreckengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootStreckengruppe SGroup = (ESTW.ESTWRootStreckengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootStreckengruppe SGroup = (ESTWRootStreckengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
                         if (SGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
@@ -518,7 +514,7 @@ namespace ESTWSpurplanEditor
 
                         if (m_Toolbox.SelectedDragDropElement() == "FuemAspm")
                         {
-                            ESTW.ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -532,7 +528,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -544,7 +540,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Streckengruppen")
                         {
-                            ESTW.ESTWRootMonitorbildStreckengruppenelement MonitorbildStreckengruppenelement = Monitorbild.AddMonitorbildStreckengruppenelement(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildStreckengruppenelement MonitorbildStreckengruppenelement = Monitorbild.AddMonitorbildStreckengruppenelement(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -552,11 +548,11 @@ namespace ESTWSpurplanEditor
                             int Y = Int32.Parse(MonitorbildStreckengruppenelement.Y);
                             int Winkel = Int32.Parse(MonitorbildStreckengruppenelement.Winkel);
 
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 AddLupeStreckengruppenelement(MonitorbildStreckengruppenelement.Ref, X, Y, Winkel, SGroup.Name, SGroup.IsAusfahrabschnittZielVerwendung, SGroup.ZugZiel, SGroup.Stellbefehl, SGroup.SupportSelbstStellbetrieb, SGroup.SupportZuglenkung, SGroup.IsLinksVomGleisSpecified && SGroup.IsLinksVomGleis);
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 AddBerueStreckengruppenelement(MonitorbildStreckengruppenelement.Ref, X, Y, Winkel, SGroup.Name, SGroup.IsAusfahrabschnittZielVerwendung, SGroup.ZugZiel, SGroup.Stellbefehl, SGroup.SupportSelbstStellbetrieb, SGroup.SupportZuglenkung, SGroup.IsLinksVomGleisSpecified && SGroup.IsLinksVomGleis, SGroup.RgStart || SGroup.RgZiel);
                             }
@@ -564,13 +560,13 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootGleisgruppe)
+                    else if (obj is ESTWRootGleisgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootGleisgruppe Gleisgruppe = (ESTW.ESTWRootGleisgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootGleisgruppe Gleisgruppe = (ESTWRootGleisgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // Tracks are always inserted at angle 0.
-                        ESTW.ESTWRootMonitorbildGleis MonitorbildGleisgruppe = Monitorbild.AddMonitorbildGleisgruppe(Gleisgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootMonitorbildGleis MonitorbildGleisgruppe = Monitorbild.AddMonitorbildGleisgruppe(Gleisgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -586,19 +582,19 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Gleisgruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTW.ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
                                 {
                                     wsgfm = true;
                                 }
                             }
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeGleisElement(MonitorbildGleisgruppe.Ref, X, Y, Winkel, Gleisgruppe.Name, null, null, wsgfm, Gleisgruppe.IsSelbstblock, Gleisgruppe.IsStrecke,
                                 !String.IsNullOrEmpty(Gleisgruppe.Gleisfreimeldung), !String.IsNullOrEmpty(Gleisgruppe.Zugnummer), Gleisgruppe.ShowVerschlussSymbolLinks, Gleisgruppe.ShowVerschlussSymbolRechts, Gleisgruppe.ShowGFMSymbol1, Gleisgruppe.ShowGFMSymbol2, Gleisgruppe.Stellbefehl, Gleisgruppe.IsForeignESTW, Gleisgruppe.OnlyShowZN);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueGleisElement(MonitorbildGleisgruppe.Ref, X, Y, Winkel, Gleisgruppe.Name, null, null, wsgfm, Gleisgruppe.IsSelbstblock, Gleisgruppe.IsStrecke,
                                 !String.IsNullOrEmpty(Gleisgruppe.Gleisfreimeldung), !String.IsNullOrEmpty(Gleisgruppe.Zugnummer), Gleisgruppe.ShowVerschlussSymbolLinks, Gleisgruppe.ShowVerschlussSymbolRechts, Gleisgruppe.ShowGFMSymbol1, Gleisgruppe.ShowGFMSymbol2, Gleisgruppe.Stellbefehl, Gleisgruppe.IsForeignESTW, Gleisgruppe.OnlyShowZN);
@@ -606,14 +602,14 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootZNGruppe)
+                    else if (obj is ESTWRootZNGruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootZNGruppe ZNGruppe = (ESTW.ESTWRootZNGruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootZNGruppe ZNGruppe = (ESTWRootZNGruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // Train-number fields are always drawn at angle 0. The stored angle is not
                         // read back.
-                        ESTW.ESTWRootMonitorbildZNMerkschild MonitorbildWeichengruppe = Monitorbild.AddMonitorbildZnGruppe(ZNGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootMonitorbildZNMerkschild MonitorbildWeichengruppe = Monitorbild.AddMonitorbildZnGruppe(ZNGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -624,12 +620,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootPrellbockgruppe)
+                    else if (obj is ESTWRootPrellbockgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootPrellbockgruppe Prellbockgruppe = (ESTW.ESTWRootPrellbockgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildPrellbock MonitorbildPrellbockelement = Monitorbild.AddMonitorbildPrellbock(Prellbockgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootPrellbockgruppe Prellbockgruppe = (ESTWRootPrellbockgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildPrellbock MonitorbildPrellbockelement = Monitorbild.AddMonitorbildPrellbock(Prellbockgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -649,12 +645,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootSchaltmittel)
+                    else if (obj is ESTWRootSchaltmittel)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootSchaltmittel Schaltmittelelement = (ESTW.ESTWRootSchaltmittel)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildSchaltmittelelement MonitorbildSchaltmittelelement = Monitorbild.AddMonitorbildSchaltmittel(Schaltmittelelement.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootSchaltmittel Schaltmittelelement = (ESTWRootSchaltmittel)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildSchaltmittelelement MonitorbildSchaltmittelelement = Monitorbild.AddMonitorbildSchaltmittel(Schaltmittelelement.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -667,12 +663,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootErlaubnisgruppe)
+                    else if (obj is ESTWRootErlaubnisgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootErlaubnisgruppe Erlaubnis = (ESTW.ESTWRootErlaubnisgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildErlaubnisfeldelemente MonitorbildErlaubnisgruppenelement = Monitorbild.AddMonitorbildErlaubnisgruppe(Erlaubnis.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootErlaubnisgruppe Erlaubnis = (ESTWRootErlaubnisgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildErlaubnisfeldelemente MonitorbildErlaubnisgruppenelement = Monitorbild.AddMonitorbildErlaubnisgruppe(Erlaubnis.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -684,22 +680,22 @@ namespace ESTWSpurplanEditor
                             Winkel = 180;
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeErlaubnisgruppe(MonitorbildErlaubnisgruppenelement.Ref, X, Y, Winkel, Erlaubnis.Name, Erlaubnis.Bahnhofsblock);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueErlaubnisgruppe(MonitorbildErlaubnisgruppenelement.Ref, X, Y, Winkel, Erlaubnis.Name, Erlaubnis.Bahnhofsblock);
                         }
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootRelaisBlockgruppe)
+                    else if (obj is ESTWRootRelaisBlockgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootRelaisBlockgruppe BlockGruppe = (ESTW.ESTWRootRelaisBlockgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootRelaisBlockgruppe BlockGruppe = (ESTWRootRelaisBlockgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
                         if (BlockGruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
@@ -709,7 +705,7 @@ namespace ESTWSpurplanEditor
 
                         if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -721,7 +717,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "RelaisBlockgruppen")
                         {
-                            ESTW.ESTWRootMonitorbildRelaisblockgruppenelement monitorbildRelaisblockgruppenelement = Monitorbild.AddMonitorbildRelaisblockgruppe(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildRelaisblockgruppenelement monitorbildRelaisblockgruppenelement = Monitorbild.AddMonitorbildRelaisblockgruppe(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -731,7 +727,7 @@ namespace ESTWSpurplanEditor
                             // Graphics is used here only to turn three offset points by the insert
                             // angle, so the start marker follows a rotated block group. It is
                             // disposed when the block ends.
-                            using (Graphics tempGraphics = this.CreateGraphics())
+                            using (System.Drawing.Graphics tempGraphics = this.CreateGraphics())
                             {
                                 Point[] points = new Point[3];
                                 tempGraphics.ResetTransform();
@@ -747,7 +743,7 @@ namespace ESTWSpurplanEditor
                                 bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Erlaubnis;
 
 
-                                if (MonitorBildType == MonitorBildType.Lupe)
+                                if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                                 {
                                     AddLupeRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
                                     // A start marker is only added for a Gruppe type or when the
@@ -762,7 +758,7 @@ namespace ESTWSpurplanEditor
                                             insertWinkel, BlockGruppe.Name, false, false, BlockGruppe.ZugZiel, false, BlockGruppe.Stellbefehl, false, false, BlockGruppe.IsLinksVomGleis, false);
                                     }
                                 }
-                                else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                                else if (MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     AddBerueRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
                                     if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)
@@ -778,12 +774,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootBahnuebergangsgruppe)
+                    else if (obj is ESTWRootBahnuebergangsgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootBahnuebergangsgruppe BueGruppe = (ESTW.ESTWRootBahnuebergangsgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildBahnuebergang MonitorbildBahnuebergangsgruppenelement = Monitorbild.AddMonitorbildBahnuebergangsgruppe(BueGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootBahnuebergangsgruppe BueGruppe = (ESTWRootBahnuebergangsgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildBahnuebergang MonitorbildBahnuebergangsgruppenelement = Monitorbild.AddMonitorbildBahnuebergangsgruppe(BueGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 

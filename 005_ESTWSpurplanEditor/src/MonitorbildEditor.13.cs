@@ -1,11 +1,8 @@
 using ESTW;
-using ESTWSpurplanEditor.subdialogs;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Estw.MonitorbildPlugin;
-using ESTW.Forms;
 
 namespace ESTWSpurplanEditor
 {

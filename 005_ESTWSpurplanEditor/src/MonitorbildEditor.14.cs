@@ -1,9 +1,6 @@
 using ESTW;
 using ESTW.ClientServerInterfaces.ESTWClient;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
-using ESTW.Core;
-using ESTWSpurplanEditor.GenericTypeDialogs;
-using ESTWSpurplanEditor.ContextMenues;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

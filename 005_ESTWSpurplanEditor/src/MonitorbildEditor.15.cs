@@ -194,7 +194,7 @@ namespace ESTWSpurplanEditor
                                     // transform (translate to the rotation pivot, rotate, scale)
                                     // and then shifted by Location, so the hit test is in the same
                                     // coordinates as the mouse.
-                                    using (Graphics graphics = ctrl.CreateGraphics())
+                                    using (System.Drawing.Graphics graphics = ctrl.CreateGraphics())
                                     {
                                         graphics.ResetTransform();
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ESTW.ClientServerInterfaces.ESTWClient;
-using ESTWSpurplanEditor.EditorComponents;
 using System.Drawing;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using System.Drawing.Drawing2D;
@@ -261,7 +260,7 @@ namespace ESTWSpurplanEditor
 									// rgstart is true only when the first signal group entry
 									// exists and is a Rangierstrassenknoten. A null
 									// FirstSignalgruppe or Item counts as false.
-									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Rangierstrassenknoten;
+									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									// The last argument is true only for Ausfahrt groups whose
 									// first entry is not a Rangierstrassenknoten.
 									this.AddLupeZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
@@ -365,7 +364,7 @@ namespace ESTWSpurplanEditor
 
 								if (!string.IsNullOrEmpty(rootsg.Name))
 								{
-									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Rangierstrassenknoten;
+									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddLupeZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
 										rootsg.IsAusfahrabschnittZielVerwendung, false, rootsg.ZugZiel, false, rootsg.Stellbefehl, rootsg.SupportSelbstStellbetrieb, rootsg.SupportZuglenkung,
 										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt));
@@ -579,7 +578,7 @@ namespace ESTWSpurplanEditor
 								// using block.
 								Point[] points = new Point[2];
 
-								using (Graphics g = this.CreateGraphics())
+								using (System.Drawing.Graphics g = this.CreateGraphics())
 								{
 									// The order translate, then rotate, means each offset is first
 									// rotated by winkel around the element origin and then moved
@@ -1510,7 +1509,7 @@ namespace ESTWSpurplanEditor
 
 								if (!string.IsNullOrEmpty(rootsg_s.Name))
 								{
-									bool rgstart = rootsg_s.FirstSignalgruppe != null && rootsg_s.FirstSignalgruppe.Item != null && rootsg_s.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Rangierstrassenknoten;
+									bool rgstart = rootsg_s.FirstSignalgruppe != null && rootsg_s.FirstSignalgruppe.Item != null && rootsg_s.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddBerueZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg_s.Name,
 										rootsg_s.IsAusfahrabschnittZielVerwendung, false, rootsg_s.ZugZiel, false, rootsg_s.Stellbefehl, rootsg_s.SupportSelbstStellbetrieb, rootsg_s.SupportZuglenkung,
 										rootsg_s.IsLinksVomGleisSpecified && rootsg_s.IsLinksVomGleis, (!rgstart && rootsg_s.Type == ESTWRootStreckengruppeType.Ausfahrt), rootsg_s.RgStart || rootsg_s.RgZiel, start_signalhabhaengig);
@@ -1590,7 +1589,7 @@ namespace ESTWSpurplanEditor
 
 								if (!string.IsNullOrEmpty(rootsg.Name))
 								{
-									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Rangierstrassenknoten;
+									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddBerueZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
 										rootsg.IsAusfahrabschnittZielVerwendung, false, rootsg.ZugZiel, false, rootsg.Stellbefehl, rootsg.SupportSelbstStellbetrieb, rootsg.SupportZuglenkung,
 										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt), rootsg.RgStart || rootsg.RgZiel, false);
@@ -1666,7 +1665,7 @@ namespace ESTWSpurplanEditor
 								// flag instead of choosing a point.
 								Point[] points = new Point[1];
 
-								using (Graphics g = this.CreateGraphics())
+								using (System.Drawing.Graphics g = this.CreateGraphics())
 								{
 									g.ResetTransform();
 									g.TranslateTransform(x, y);

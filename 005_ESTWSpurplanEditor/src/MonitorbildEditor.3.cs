@@ -22,14 +22,14 @@ namespace ESTWSpurplanEditor
                 {
                     // The FindSignal index is used directly into AllSignalgruppen, so both must
                     // refer to the same ordering.
-                    LocalRailML.ESTWRootSignalgruppe osg = (LocalRailML.ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
-                    if (osg.Type == LocalRailML.ESTWRootSignalgruppeType.Ersatzsignal)
+                    ESTWRootSignalgruppe osg = (ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
+                    if (osg.Type == ESTWRootSignalgruppeType.Ersatzsignal)
                         ersatzsignal = true;
-                    else if (osg.Type == LocalRailML.ESTWRootSignalgruppeType.Vorsichtssignal)
+                    else if (osg.Type == ESTWRootSignalgruppeType.Vorsichtssignal)
                         vorsichtsignal = true;
                     // The chain continues only while the next reference is an ID. Any other item
                     // kind ends the walk, as does an ID that FindSignal cannot resolve.
-                    if (osg.NextSignalGruppe.ItemElementName == LocalRailML.ItemChoiceType1.ID)
+                    if (osg.NextSignalGruppe.ItemElementName == ItemChoiceType1.SignalGruppeREF)
                         id_osg = (string)osg.NextSignalGruppe.Item;
                     else
                         id_osg = null;
@@ -52,12 +52,12 @@ namespace ESTWSpurplanEditor
             int iCount = Form1.m_estwRoot.AllFahrstrassengruppen.Length;
             for (int i = 0; i < iCount && !found; ++i)
             {
-                LocalRailML.ESTWRootFahrstrassengruppe fstrg = Form1.m_estwRoot.AllFahrstrassengruppen[i];
+                ESTWRootFahrstrassengruppe fstrg = Form1.m_estwRoot.AllFahrstrassengruppen[i];
                 if (fstrg.FirstSignalgruppe != null)
                 {
                     // Only chains that start with a FirstROsg reference are followed. Groups whose
                     // first item is of another kind are skipped entirely.
-                    if (fstrg.FirstSignalgruppe.ItemElementName == LocalRailML.ItemChoiceType2.FirstROsg)
+                    if (fstrg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF)
                     {
                         string id_osg = (string)fstrg.FirstSignalgruppe.Item;
                         while (!string.IsNullOrEmpty(id_osg) && !found)
@@ -65,7 +65,7 @@ namespace ESTWSpurplanEditor
                             int index = Form1.m_estwRoot.FindSignal(id_osg);
                             if (index >= 0)
                             {
-                                LocalRailML.ESTWRootSignalgruppe osg = (LocalRailML.ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
+                                ESTWRootSignalgruppe osg = (ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
                                 // The start group itself is compared too, so a signal group that
                                 // heads a chain maps to that group.
                                 if (osg.ID == strSignalgruppeId)
@@ -78,7 +78,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 // Same chain rule as in SupportCheck: only an ID reference leads
                                 // to the next signal group.
-                                if (osg.NextSignalGruppe.ItemElementName == LocalRailML.ItemChoiceType1.ID)
+                                if (osg.NextSignalGruppe.ItemElementName == ItemChoiceType1.SignalGruppeREF)
                                     id_osg = (string)osg.NextSignalGruppe.Item;
                                 else
                                     id_osg = null;
@@ -96,10 +96,10 @@ namespace ESTWSpurplanEditor
                 iCount = Form1.m_estwRoot.AllStreckengruppen.Length;
                 for (int i = 0; i < iCount && !found; ++i)
                 {
-                    LocalRailML.ESTWRootStreckengruppe strecke = Form1.m_estwRoot.AllStreckengruppen[i];
+                    ESTWRootStreckengruppe strecke = Form1.m_estwRoot.AllStreckengruppen[i];
                     if (strecke.FirstSignalgruppe != null)
                     {
-                        if (strecke.FirstSignalgruppe.ItemElementName == LocalRailML.ItemChoiceType2.FirstROsg)
+                        if (strecke.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF)
                         {
                             string id_osg = (string)strecke.FirstSignalgruppe.Item;
                             while (!string.IsNullOrEmpty(id_osg) && !found)
@@ -107,14 +107,14 @@ namespace ESTWSpurplanEditor
                                 int index = Form1.m_estwRoot.FindSignal(id_osg);
                                 if (index >= 0)
                                 {
-                                    LocalRailML.ESTWRootSignalgruppe osg = (LocalRailML.ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
+                                    ESTWRootSignalgruppe osg = (ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
                                     if (osg.ID == strSignalgruppeId)
                                     {
                                         found = true;
                                         fsg = strecke;
                                         break;
                                     }
-                                    if (osg.NextSignalGruppe.ItemElementName == LocalRailML.ItemChoiceType1.ID)
+                                    if (osg.NextSignalGruppe.ItemElementName == ItemChoiceType1.SignalGruppeREF)
                                         id_osg = (string)osg.NextSignalGruppe.Item;
                                     else
                                         id_osg = null;

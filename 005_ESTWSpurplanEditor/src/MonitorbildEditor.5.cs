@@ -2,13 +2,8 @@ using ESTW;
 using ESTW.Stellwerk;
 using System.Drawing;
 using System.Windows.Forms;
-using EditorInterfaces;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using ESTW.ClientServerInterfaces.ESTWClient;
-using ESTW.ClientServerInterfaces.ESTWClient.ServiceCallback;
-using ESTW.ClientServerInterfaces.ESTWStell;
-using ESTW.ClientServerInterfaces.Common;
-using System.Windows.Input;
 
 namespace ESTWSpurplanEditor
 {

@@ -6,11 +6,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ESTW;
-using ESTWNetProxy.STkm;
 using ESTW.ClientServerInterfaces;
 using ESTW.ClientServerInterfaces.ESTWClient;
-using ESTWDatenbankDLL;
-using ESTW.ClientServerInterfaces.NameAssignment;
 
 namespace ESTWSpurplanEditor
 {

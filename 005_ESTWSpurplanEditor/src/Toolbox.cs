@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ESTW;
-using ESTW.EditorInterfaces;
 using ESTW.ClientServerInterfaces;
 using ESTWSpurplanEditor.Properties;
 
@@ -269,7 +268,7 @@ namespace ESTWSpurplanEditor
             this.ShowGrid = m_view.MainForm.ShowGrid;
             this.Fangbereich = m_view.MainForm.Fangbereich;
 
-            if (m_view.MonitorBildType == MonitorBildType.Lupe)
+            if (m_view.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 this.GridDistance = m_view.MainForm.GridDistanceLupe;
                 this.GridVerticalOffset = m_view.MainForm.GridVerticalOffsetLupe;
@@ -277,7 +276,7 @@ namespace ESTWSpurplanEditor
                 this.horHilfslinienTextbox1.Text = this.GridDistance.ToString();
                 this.vertOffset.Text = this.GridVerticalOffset.ToString();
             }
-            else if (m_view.MonitorBildType == MonitorBildType.Berue)
+            else if (m_view.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 this.GridDistance = m_view.MainForm.GridDistanceBerue;
                 this.GridVerticalOffset = m_view.MainForm.GridVerticalOffsetBerue;
@@ -969,12 +968,12 @@ namespace ESTWSpurplanEditor
         /// </summary>
         private void Toolbox_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (m_view.MonitorBildType == MonitorBildType.Lupe)
+            if (m_view.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 m_view.MainForm.GridDistanceLupe = this.GridDistance;
                 m_view.MainForm.GridVerticalOffsetLupe = this.GridVerticalOffset;
             }
-            else if (m_view.MonitorBildType == MonitorBildType.Berue)
+            else if (m_view.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 m_view.MainForm.GridDistanceBerue = this.GridDistance;
                 m_view.MainForm.GridVerticalOffsetBerue = this.GridVerticalOffset;
@@ -1283,7 +1282,7 @@ namespace ESTWSpurplanEditor
                                 // or given by ID rather than by Ref. A PflichtFuem route qualifies
                                 // only with RgStart or RgZiel.
                                 if ((fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse &&
-                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.ID))))
+                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe))))
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
                                     {
@@ -1301,7 +1300,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else if ((fs.Type == ESTWRootFahrstrassengruppeType.PflichtFuem &&
                                     (fs.RgStart == true || fs.RgZiel == true)) &&
-                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.ID)))
+                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe)))
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
                                     {
@@ -1421,7 +1420,7 @@ namespace ESTWSpurplanEditor
                                 if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse ||
                                     fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierstrasse ||
                                     fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierfahrstrasse) &&
-                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.ID)))
+                                    (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe)))
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
                                     {
@@ -1550,7 +1549,7 @@ namespace ESTWSpurplanEditor
                                     // A Regelgleis whose first signal group is a Ref with an item
                                     // is excluded; an Abschnitt is always listed.
                                     bool is4M8M = (zfl.FirstSignalgruppe != null && zfl.FirstSignalgruppe.Item != null &&
-                                        zfl.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Ref);
+                                        zfl.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF);
                                     if ((zfl.Type == ESTWRootStreckengruppeType.Abschnitt) || (zfl.Type == ESTWRootStreckengruppeType.Regelgleis && !is4M8M))
 
                                     {
