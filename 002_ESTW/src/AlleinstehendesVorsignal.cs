@@ -553,7 +553,7 @@ namespace ESTW
             // With no fault the colour comes from the signal aspect; with a fault the same colours
             // are shown only in the on phase and transparency in the off phase, which produces the
             // flashing.
-            if (this.VorsignalStoerung == SignalstoerungState.Off)
+            if (this.VorsignalStoerung == SignalstoerungState.OFF)
             {
                 switch (vorsignalAmMast)
                 {
@@ -698,7 +698,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalstoerungState.Off)]
+        [DefaultValue(SignalstoerungState.OFF)]
         [Category("ESTWDesigner")]
         [Description("Vorsignal Störung/Fehler (default = OFF)")]
         [DisplayName("Vorsig. Störung/Fehler einschalten")]
@@ -719,10 +719,10 @@ namespace ESTW
                     // Every fault state that blinks subscribes to the shared static blink event
                     // once; the null check stops a second subscription when switching between
                     // blinking states.
-                    if (this.m_bVorsignalStoerung == SignalstoerungState.On ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord35Hz ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord110Hz ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord170Hz
+                    if (this.m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED
                         )
                     {
                         // Because the event is static, a handler left attached would keep this
@@ -737,7 +737,7 @@ namespace ESTW
                     {
                         // Only Off unsubscribes, and only Off forces the blink phase back to
                         // visible so the symbol does not stay transparent.
-                        if (this.m_bVorsignalStoerung == SignalstoerungState.Off)
+                        if (this.m_bVorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {

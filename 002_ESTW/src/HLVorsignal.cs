@@ -433,19 +433,19 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Only the two Ersatzsignal states make the text blink. Every other state draws solid red
+        /// Only the two ERROR states make the text blink. Every other state draws solid red
         /// and resets the phase to on, so the next blink period starts visible.
         /// </summary>
         private EstwColor GetTextColor()
         {
-            if (VorsignalStoerung == SignalstoerungState.Off)
+            if (VorsignalStoerung == SignalstoerungState.OFF)
             {
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.RedColor;
             }
-            else if ((VorsignalStoerung == SignalstoerungState.Ersatzsignal) ||
-                (VorsignalStoerung == SignalstoerungState.Ersatzsignal_aufgelegt))
+            else if ((VorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
+                (VorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED))
             {
                 m_bTextBlinking = true;
                 if (m_bBlinkState == true)
@@ -485,7 +485,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetSignalsignColorFromSignalsign(SignalSign signalsign)
         {
-            if (VorsignalStoerung == SignalstoerungState.Off)
+            if (VorsignalStoerung == SignalstoerungState.OFF)
             {
                 switch (signalsign)
                 {
@@ -537,7 +537,7 @@ namespace ESTW
                     m_Signalsign = value;
                     // The blink subscription is only dropped here while there is no fault. During
                     // a fault the new sign keeps blinking.
-                    if (m_bVorsignalStoerung == SignalstoerungState.Off)
+                    if (m_bVorsignalStoerung == SignalstoerungState.OFF)
                     {
                         if (m_SignalSignBlinkEventHandler != null)
                         {
@@ -580,7 +580,7 @@ namespace ESTW
         [ESTWBrowsable(true)]
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalstoerungState.Off)]
+        [DefaultValue(SignalstoerungState.OFF)]
         public SignalstoerungState VorsignalStoerung
         {
             get { return m_bVorsignalStoerung; }
@@ -589,13 +589,13 @@ namespace ESTW
                 if (m_bVorsignalStoerung != value)
                 {
                     m_bVorsignalStoerung = value;
-                    // The Ersatzsignal and Fehler states start lamp blinking, and a non-null
+                    // The ERROR and MISTAKE states start lamp blinking, and a non-null
                     // handler guards against a double subscription. Only Off stops it. Any other
                     // state leaves the current subscription as it is.
-                    if ((m_bVorsignalStoerung == SignalstoerungState.Ersatzsignal) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.Ersatzsignal_aufgelegt) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.Fehler) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.FehlerQuittiert))
+                    if ((m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -605,7 +605,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (m_bVorsignalStoerung == SignalstoerungState.Off)
+                        if (m_bVorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {

@@ -911,10 +911,10 @@ namespace ESTW
         }
         else
         {
-          // Only OEV and GROUND faults make the text blink in every automation state. OBE and GBE
+          // Only ERROR_SIGNALED and ERROR_RECEIPTED faults make the text blink in every automation state. MISTAKE_SIGNALED and MISTAKE_RECEIPTED
           // fall through to the steady colours below, even though they make the symbol blink.
-          if ((HauptsignalStoerung == SignalstoerungState.OEV) || (HauptsignalStoerung == SignalstoerungState.GROUND) || (SperrsignalStoerung == SignalstoerungState.OEV)
-            || (SperrsignalStoerung == SignalstoerungState.GROUND))
+          if ((HauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (HauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) || (SperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED)
+            || (SperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED))
           {
             switch (SelfPositioningService)
             {
@@ -1369,10 +1369,10 @@ namespace ESTW
         {
           m_bHauptsignalStoerung = value;
 
-          // OEV, GROUND, OBE and GBE start the symbol blinking. Both fault properties share one
+          // ERROR_SIGNALED, ERROR_RECEIPTED, MISTAKE_SIGNALED and MISTAKE_RECEIPTED start the symbol blinking. Both fault properties share one
           // handler, so it is added once only.
-          if ((m_bHauptsignalStoerung == SignalstoerungState.OEV) || (m_bHauptsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bHauptsignalStoerung == SignalstoerungState.OBE) || (m_bHauptsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bHauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1420,8 +1420,8 @@ namespace ESTW
         {
           m_bSperrsignalStoerung = value;
 
-          if ((m_bSperrsignalStoerung == SignalstoerungState.OEV) || (m_bSperrsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bSperrsignalStoerung == SignalstoerungState.OBE) || (m_bSperrsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bSperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {

@@ -921,10 +921,10 @@ namespace ESTW
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                     }
                 }
-                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN)
+                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED)
                 {
                     switch (this.SelfPositioningService)
                     {
@@ -1145,10 +1145,10 @@ namespace ESTW
                     // or a turquoise substitute is shown. It is released only when all three
                     // faults are OFF and no turquoise aspect remains, and the blink phase then
                     // goes back to lit.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1415,10 +1415,10 @@ namespace ESTW
                     this.m_Ersatzsignal = value;
                     // Same blink subscription rule as in the Signalsign setter, checked again
                     // because the turquoise substitute may come from either property.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend || 
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1549,10 +1549,10 @@ namespace ESTW
                     // These fault states need the blink tick. The handler is removed only when all
                     // three faults are OFF. Unlike the distant signal setter, a turquoise aspect
                     // is not checked here.
-                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1598,10 +1598,10 @@ namespace ESTW
                 if (this.m_bVorsignalStoerung != value)
                 {
                     this.m_bVorsignalStoerung = value;
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1652,10 +1652,10 @@ namespace ESTW
                 {
                     this.m_bSperrsignalStoerung = value;
                     // Same rule as for the main signal fault.
-                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {

@@ -858,8 +858,8 @@ namespace ESTW
             // Only the red fault states make the label blink in every self-positioning state. The
             // yellow fault states fall through to the last block and blink only while waiting for
             // a destination.
-            if ((HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) || (HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
-                (SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) || (SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT))
+            if ((HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) || (HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                (SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) || (SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED))
             {
                 switch (SelfPositioningService)
                 {
@@ -1017,10 +1017,10 @@ namespace ESTW
                 if (m_Signalsign != value)
                 {
                     m_Signalsign = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
+                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1302,10 +1302,10 @@ namespace ESTW
                 if (m_Ersatzsignal != value)
                 {
                     m_Ersatzsignal = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
+                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1419,10 +1419,10 @@ namespace ESTW
                 if (m_bHauptsignalStoerung != value)
                 {
                     m_bHauptsignalStoerung = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT) ||
+                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1477,10 +1477,10 @@ namespace ESTW
                     m_bSperrsignalStoerung = value;
                     // A lock signal fault in any red or yellow state also needs the shared blink
                     // subscription. It is removed here as soon as both fault states are OFF.
-                    if ((m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT) ||
-                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ROT_DURCHKREUZT) ||
-                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB) ||
-                        m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.GELB_DURCHKREUZT)
+                    if ((m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {

@@ -459,7 +459,7 @@ namespace ESTW
 		/// </summary>
 		private EstwColor GetSperrsignalColorFromSignalsign(SignalSign signalsign)
 		{
-			if (this.WartesignalStoerung == SignalstoerungState.Off)
+			if (this.WartesignalStoerung == SignalstoerungState.OFF)
 			{
                 switch (signalsign)
 				{
@@ -519,7 +519,7 @@ namespace ESTW
 				this.m_bBlinkState = true;
 				return EstwColor.WhiteColor;
 			}
-			if (this.WartesignalStoerung == SignalstoerungState.Off)
+			if (this.WartesignalStoerung == SignalstoerungState.OFF)
 			{
 				this.m_bTextBlinking = false;
 				this.m_bBlinkState = true;
@@ -527,7 +527,7 @@ namespace ESTW
 			}
 			// Only the two blinking fault states hide the text every other tick. Steady faults
 			// keep red text.
-			if (this.WartesignalStoerung == SignalstoerungState.StoerungBlink || this.WartesignalStoerung == SignalstoerungState.FehlerBlink)
+			if (this.WartesignalStoerung == SignalstoerungState.ERROR_SIGNALED || this.WartesignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
 			{
 				this.m_bTextBlinking = true;
 				if (this.m_bBlinkState)
@@ -667,7 +667,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(SignalstoerungState.Off)]
+		[DefaultValue(SignalstoerungState.OFF)]
 		[Category("ESTWDesigner")]
 		[Description("Wartesignal Störung/Fehler (default = OFF)")]
 		[DisplayName("Wartesig. Störung/Fehler einschalten")]
@@ -686,7 +686,7 @@ namespace ESTW
 					this.m_bWartesignalStoerung = value;
 					// The blink handler is subscribed for the fault states that blink the sign. It
 					// is only removed when the state goes back to Off.
-					if (this.m_bWartesignalStoerung == SignalstoerungState.StoerungBlink || this.m_bWartesignalStoerung == SignalstoerungState.Stoerung || this.m_bWartesignalStoerung == SignalstoerungState.FehlerBlink || this.m_bWartesignalStoerung == SignalstoerungState.StoerungAufFehlerBlink)
+					if (this.m_bWartesignalStoerung == SignalstoerungState.ERROR_SIGNALED || this.m_bWartesignalStoerung == SignalstoerungState.MISTAKE_SIGNALED || this.m_bWartesignalStoerung == SignalstoerungState.ERROR_RECEIPTED || this.m_bWartesignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED)
 					{
 						if (this.m_SignalSignBlinkEventHandler == null)
 						{
@@ -694,7 +694,7 @@ namespace ESTW
 							UiBase.EventBlink += this.m_SignalSignBlinkEventHandler;
 						}
 					}
-					else if (this.m_bWartesignalStoerung == SignalstoerungState.Off && this.m_SignalSignBlinkEventHandler != null)
+					else if (this.m_bWartesignalStoerung == SignalstoerungState.OFF && this.m_SignalSignBlinkEventHandler != null)
 					{
 						UiBase.EventBlink -= this.m_SignalSignBlinkEventHandler;
 						this.m_SignalSignBlinkEventHandler = null;
