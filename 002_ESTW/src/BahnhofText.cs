@@ -919,7 +919,7 @@ namespace ESTW
                 if (fAdditionalCommands
 					&& string.IsNullOrEmpty(StateProvider.InputLine))
 				{
-					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk
+					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay
                         && dp.SupportZl) //Zuglenkung
 					{
                         var tsmi = m_menu.Items.Add("ZLA", null, OnContextmenueClick);
@@ -933,7 +933,7 @@ namespace ESTW
                         tsmi.ToolTipText = "Zuglenkung einschalten";
                     }
                     
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay
                         && dp.SupportSb) // Selbstbetrieb
                     {
                         var tsmi = m_menu.Items.Add("SBA", null, OnContextmenueClick);
@@ -949,7 +949,7 @@ namespace ESTW
                     
                 }
 
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros) //Lichtsperrsignale
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) //Lichtsperrsignale
                 {
                     var tsmi = m_menu.Items.Add("LSE", null, OnContextmenueClick);
                     tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -972,7 +972,7 @@ namespace ESTW
                     tsmi.ToolTipText = "Oberleitungsgruppen ausblenden";
                 }
 
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk)
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
                 {
                     var tsmi = m_menu.Items.Add("WLA", null, OnContextmenueClick);
                     tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -997,14 +997,14 @@ namespace ESTW
 				{
 					if (tsmiSub == null)
 					{
-						// On the Makros screen the ZL and SB commands go into the submenu, while
-						// on the Stellwerk screen they sit at the top level.
+						// On the RangeOverview screen the ZL and SB commands go into the submenu, while
+						// on the MagnifyDisplay screen they sit at the top level.
 						tsmiSub = (ToolStripMenuItem) m_menu.Items.Add("Andere");
 						tsmiSub.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						tsmiSub.BackColor = Color.LightGray;
 						tsmiSub.ToolTipText = "Andere Befehle";
 
-						if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros
+						if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview
                             && dp.SupportZl) //Zuglenkung
 						{
                             var tsmi = tsmiSub.DropDownItems.Add("ZLA", null, OnContextmenueClick);
@@ -1018,7 +1018,7 @@ namespace ESTW
                             tsmi.ToolTipText = "Zuglenkung einschalten";
                         }
                         
-                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros
+                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview
                             && dp.SupportSb) //Selbstbetrieb
                         {
                             var tsmi = tsmiSub.DropDownItems.Add("SBA", null, OnContextmenueClick);
@@ -1044,7 +1044,7 @@ namespace ESTW
                         tsmi.BackColor = Color.LightGray;
                         tsmi.ToolTipText = "Tagspannung der Lichtsignale einschalten";
 
-                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk)
+                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             tsmi = tsmiSub.DropDownItems.Add("GNA", null, OnContextmenueClick);
                             tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;

@@ -173,7 +173,7 @@ namespace ESTW
                     }
                 }
             }
-            else if(Darstellung == BahnsteigDarstellung.BahnsteigkanteEinzeln)
+            else if(Darstellung == BahnsteigDarstellung.BahnsteigUnten)
             {
                 using (Pen myPen = new Pen(EstwColor.WhiteColor))
                 {
@@ -188,7 +188,7 @@ namespace ESTW
                     }
                 }
             }
-            else if (Darstellung == BahnsteigDarstellung.BahnsteigkanteEinzeln_1Pixel_nachUnten)
+            else if (Darstellung == BahnsteigDarstellung.BahnsteigOben)
             {
                 using (Pen myPen = new Pen(EstwColor.WhiteColor))
                 {

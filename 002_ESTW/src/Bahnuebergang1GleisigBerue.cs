@@ -2624,7 +2624,7 @@ namespace ESTW
 					// The extra route items need the flag from the provider, the track layout
 					// picture and an empty input line, because they replace the line.
 					if (((this.FahrstrassenKontextMenueGleis1 &&
-						this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild)) &&
+						this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)) &&
 						bmerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
 						tsmi = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
@@ -2655,7 +2655,7 @@ namespace ESTW
 						// A "-" text is shown by ToolStrip as a separator and has no click
 						// handler.
 						ti = m_menu.Items.Add("-", null, (EventHandler)null);
-						if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild)
+						if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 						{
 							// The automatic lock items appear only if at least one direction is a
 							// closing type.
@@ -2680,7 +2680,7 @@ namespace ESTW
 							ti.ToolTipText = "Bahnübergang hilfsausschalten";
 						}
 					}
-					if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild &&
+					if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview &&
 						bmerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
 						ToolStripMenuItem tsmi1a = (ToolStripMenuItem)m_menu.Items.Add("Merker");
@@ -2965,7 +2965,7 @@ namespace ESTW
 					}
 					tsmi = null;
 					if (((this.FahrstrassenKontextMenueGleis1 &&
-						this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild)) &&
+						this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)) &&
 						bmerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
 						// Always null at this point, because of the line above. The check creates
@@ -3039,7 +3039,7 @@ namespace ESTW
 							ti.BackColor = Color.LightGray;
 							ti.ToolTipText = "Bahnübergang mit Schrankenvollabschluss freimelden";
 						}
-						if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild)
+						if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 						{
 							ti = m_menu.Items.Add("UHF", null, OnContextmenueClick);
 							ti.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -3069,7 +3069,7 @@ namespace ESTW
 					//  Störungsbehebung
 					if ((this.BueType1Nach2 == BueType.FUE
 						   || this.BueType2Nach1 == BueType.FUE)
-						   && this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Gleisbild &&
+						   && this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview &&
 						   bMerk && string.IsNullOrEmpty(this.StateProvider.InputLine))
 					{
 						ti = m_menu.Items.Add("STR", null, OnContextmenueClick);

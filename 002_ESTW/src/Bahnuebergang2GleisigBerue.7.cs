@@ -61,10 +61,10 @@ namespace ESTW
                                            (StateProvider.GetCurrentContextMenuType() == 0);
 
                 //Fahrstraßenprüfung und -überwachung
-                if ((FahrstrassenKontextMenueGleis1 && bGleis1 || FahrstrassenKontextMenueGleis2 && !bGleis1) && StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Monitorbild && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
+                if ((FahrstrassenKontextMenueGleis1 && bGleis1 || FahrstrassenKontextMenueGleis2 && !bGleis1) && StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     // The route check and supervision submenu is offered only when route menus are
-                    // enabled for the clicked track, the screen is a Monitorbild view, the mode
+                    // enabled for the clicked track, the screen is a RangeOverview view, the mode
                     // permits it and the input line is empty. If any of these fails, only the
                     // header and possibly other groups appear.
                     ToolStripMenuItem menu = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
@@ -89,7 +89,7 @@ namespace ESTW
                 }
 
                 // Switching the crossing on and off is offered on every screen type, while the
-                // commands further down in this block are limited to Monitorbild. A text already
+                // commands further down in this block are limited to RangeOverview. A text already
                 // typed into the input line suppresses all of these, just as it does in the other
                 // groups.
                 if (bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
@@ -111,9 +111,9 @@ namespace ESTW
                     // handler. It appears as a dividing line and does nothing when clicked.
                     item = m_menu.Items.Add("-", null, null);
 
-                    // Automatic lock and auxiliary switch-off are only offered on the Monitorbild
+                    // Automatic lock and auxiliary switch-off are only offered on the RangeOverview
                     // view. On other views the block ends after the separator.
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Monitorbild)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         //Bahnübergang Automatiksperre einschalten
                         //Bahnübergang Automatiksperre löschen
@@ -152,7 +152,7 @@ namespace ESTW
                 }
 
                 //Merkhinweis eingeben / löschen
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Monitorbild && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     //Merker Untermenü
                     string Gleis = bGleis1 ? "1" : "2";
@@ -501,7 +501,7 @@ namespace ESTW
                 // menu3 was just set to null, so the check for null inside this block is always
                 // true. The submenu "Andere" is created only when this condition holds. Otherwise
                 // no empty "Andere" entry is added.
-                if ((FahrstrassenKontextMenueGleis1 && bGleis1 || FahrstrassenKontextMenueGleis2 && !bGleis1) && StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Monitorbild && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
+                if ((FahrstrassenKontextMenueGleis1 && bGleis1 || FahrstrassenKontextMenueGleis2 && !bGleis1) && StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && bContextMenuAllowed && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     if (menu3 == null)
                     {

@@ -63,8 +63,8 @@ namespace ESTW {
                     }
 
 
-                    // Auxiliary clearing (UHF) is offered only on the Ersatz monitor picture.
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Ersatz)
+                    // Auxiliary clearing (UHF) is offered only on the RangeOverview monitor picture.
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                      {
                         it = m_menu.Items.Add("UHF", null, OnContextmenueClick);
                         it.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -91,9 +91,9 @@ namespace ESTW {
 
 
                 // Fault reset is offered only if at least one of the four directions is of type
-                // FUE, and only on the Ersatz picture.
+                // FUE, and only on the RangeOverview picture.
                 if (((BueType1Nach2 == BueType.FUE) || (BueType2Nach1 == BueType.FUE) || (BueType3Nach4 == BueType.FUE) || (BueType4Nach3 == BueType.FUE))
-                && (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Ersatz)
+                && (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                 && bMenue && string.IsNullOrEmpty(StateProvider.InputLine)) {
                     it = m_menu.Items.Add("STR", null, OnContextmenueClick);
                     it.DisplayStyle = ToolStripItemDisplayStyle.Text;

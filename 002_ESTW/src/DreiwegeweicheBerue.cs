@@ -2054,9 +2054,9 @@ namespace ESTW
 				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ArrangeRailwayStartpoint) == (int)ContextMenuTypes.ArrangeRailwayStartpoint) ||
 				StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
-			// In emergency operating, MA is the only extra entry. All other groups require the
-			// Railway monitor, except GLB/GLF, which require simulation.
-			if(StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.EmergencyOperating)
+			// On the MagnifyDisplay screen, MA is the only extra entry. All other groups require the
+			// RangeOverview monitor, except GLB/GLF, which require simulation.
+			if(StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.MagnifyDisplay)
 			{
 				ToolStripMenuItem tsmi_MA = (ToolStripMenuItem)m_menu.Items.Add("MA", null, OnContextmenueClick);
 				tsmi_MA.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2064,7 +2064,7 @@ namespace ESTW
 				tsmi_MA.ToolTipText = "Merkhinweise in der VQ-Zeile anzeigen";
 			}
 
-			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.Railway && bIsReineFahrstrassenEingabe 
+			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.RangeOverview && bIsReineFahrstrassenEingabe 
 				&& string.IsNullOrEmpty(StateProvider.InputLine))
 			{
 				menueitem = m_menu.Items.Add("WU",  null, OnContextmenueClick);
@@ -2088,7 +2088,7 @@ namespace ESTW
 				menueitem.ToolTipText = "Weiche nach Rechtslage umstellen";
 			}
 
-			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.Railway && bIsReineFahrstrassenEingabe 
+			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.RangeOverview && bIsReineFahrstrassenEingabe 
 				&& string.IsNullOrEmpty(StateProvider.InputLine))
 			{
 				// Group headers are added without a click handler. Only their dropdown items
@@ -2114,7 +2114,7 @@ namespace ESTW
 				tsi.ToolTipText = "gestörte Flankenschutz Einrichtung hilfsweise umgehen";
 			}
 
-			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.Railway && bIsReineFahrstrassenEingabe 
+			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.RangeOverview && bIsReineFahrstrassenEingabe 
 				&& string.IsNullOrEmpty(StateProvider.InputLine))
 			{
 				ToolStripMenuItem tsmi = (ToolStripMenuItem)m_menu.Items.Add("Merker");
@@ -2430,7 +2430,7 @@ namespace ESTW
 			
 			// Axle-counter reset is offered only if at least one part of the switch has
 			// track-vacancy detection.
-			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.Railway
+			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.RangeOverview
 				&& fDataProvider.IsAzGfm && (SupportGfmWeichenSpitze || SupportGfmWeichenVorSchenkelLinks ||
 				SupportGfmWeichenVorSchenkelRechts || SupportGfmWeichenVorMittellage) 
 				&& bIsReineFahrstrassenEingabe && string.IsNullOrEmpty(StateProvider.InputLine))
@@ -2459,7 +2459,7 @@ namespace ESTW
 
 
 			ToolStripMenuItem tsmiFeStoerung = null;
-			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.Railway && bIsReineFahrstrassenEingabe 
+			if (StateProvider.Monitorbild.MonitorBildType == global::ESTW.ClientServerInterfaces.MonitorBildType.RangeOverview && bIsReineFahrstrassenEingabe 
 				&& string.IsNullOrEmpty(StateProvider.InputLine))
 			{
 				// The Andere group is created once per opening and collects the switch-specific

@@ -280,7 +280,7 @@ namespace ESTW
             }
             else if(Verschluss)
             {
-                if(Switchstate == SwitchState.Hinnormal)
+                if(Switchstate == SwitchState.Impulsausgabe)
                     return EstwColor.RedColor;
                 else if(UsedByCompleteRailway)
                     return EstwColor.CompleteRailway;
@@ -291,7 +291,7 @@ namespace ESTW
             }
             // When the track is unlocked, only the switched state matters. Route use does not
             // colour the trapezoid here.
-            if (Switchstate == SwitchState.Hinnormal)
+            if (Switchstate == SwitchState.Impulsausgabe)
                 return EstwColor.RedColor;
              
             else

@@ -17,8 +17,8 @@ namespace ESTW
         private bool m_bBlinkState = true;
         private bool m_bTextBlinking;
         private BlinkEventHandler m_TextBlinkEventHandler;
-        private ErlaubnisRichtung m_ActualErlaubnisRichtung = ErlaubnisRichtung.InRichtung1;
-        private ErlaubnisRichtung m_RequestedErlaubnisRichtung = ErlaubnisRichtung.InRichtung1;
+        private ErlaubnisRichtung m_ActualErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
+        private ErlaubnisRichtung m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
         private readonly ContextMenuStrip m_menu;
         private bool m_bStreckeBesetzt;
         private bool m_bRangierstr;
@@ -71,7 +71,7 @@ namespace ESTW
         /// Gibt oder setzt die aktuelle Erlaubnisrichtung
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ErlaubnisRichtung.InRichtung1)]
+        [DefaultValue(ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner")]
         [Description("Aktuelle Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
         [DisplayName("Aktuelle Erlaubnisrichtung")]
@@ -88,20 +88,20 @@ namespace ESTW
                 if (m_ActualErlaubnisRichtung != value)
                 {
                     m_ActualErlaubnisRichtung = value;
-                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung2)
+                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
                     {
-                        this.m_RequestedErlaubnisRichtung = ErlaubnisRichtung.InRichtung2;
+                        this.m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung2;
                     }
-                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung1)
+                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
                     {
-                        this.m_RequestedErlaubnisRichtung = ErlaubnisRichtung.InRichtung1;
+                        this.m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
                     }
 
-                    // Setting the actual direction to InRichtung1 or InRichtung2 also moves the
+                    // Setting the actual direction to inRichtung1 or inRichtung2 also moves the
                     // requested direction to match, so the comparison here can only differ when
-                    // the new value is neither of these. Gebroschen is checked explicitly so that
+                    // the new value is neither of these. PermissionDirection_Undefined is checked explicitly so that
                     // a broken direction always blinks.
-                    if (this.RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.Gebroschen)
+                    if (this.RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                     {
                         m_bTextBlinking = true;
                     }
@@ -121,7 +121,7 @@ namespace ESTW
         /// Gibt oder setzt die Benötigte Erlaubnisrichtung
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ErlaubnisRichtung.InRichtung1)]
+        [DefaultValue(ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner")]
         [Description("Benötigte Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
         [DisplayName("Benötigte Erlaubnisrichtung")]
@@ -406,10 +406,10 @@ namespace ESTW
             var ownColor = GetGwbOwnPermissionColor();
             var neighborColor = GetGwbNeighborPermissionColor();
 
-            // In InRichtung2 the left arrow (own permission) is always drawn, and the right arrow
-            // blinks only while requested and actual differ. InRichtung1 mirrors this with the
+            // In inRichtung2 the left arrow (own permission) is always drawn, and the right arrow
+            // blinks only while requested and actual differ. inRichtung1 mirrors this with the
             // left arrow blinking. In any other direction both arrows blink.
-            if (this.ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung2)
+            if (this.ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
             {
                 using (SolidBrush brush = new SolidBrush(BackColor))
                 {
@@ -458,7 +458,7 @@ namespace ESTW
                     }
                 }
             }
-            else if (this.ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung1)
+            else if (this.ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
             {
                 using (SolidBrush brush = new SolidBrush(BackColor))
                 {
@@ -569,14 +569,14 @@ namespace ESTW
 
         /// <summary>
         /// Colour of the right arrow, which stands for the neighbour's permission. It is red when
-        /// the line is occupied in InRichtung1 on a block that is not a station block, and red when
-        /// broken. It is transparent when the direction is InRichtung2 and settled. Station blocks
+        /// the line is occupied in inRichtung1 on a block that is not a station block, and red when
+        /// broken. It is transparent when the direction is inRichtung2 and settled. Station blocks
         /// use the route colours (shunting or complete) when occupied and white when free, and
         /// other blocks use yellow.
         /// </summary>
         private EstwColor GetGwbNeighborPermissionColor()
         {
-            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung1)
+            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
             {
                 if (IsBhfBlock)
                 {
@@ -594,16 +594,16 @@ namespace ESTW
                     return EstwColor.RedColor;
                 }
             }
-            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.Gebroschen)
+            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                // With an occupied line in InRichtung1 already handled above, this covers a free
-                // line in InRichtung1 or any pending change. The arrow for the opposite direction
+                // With an occupied line in inRichtung1 already handled above, this covers a free
+                // line in inRichtung1 or any pending change. The arrow for the opposite direction
                 // is drawn in transparent when nothing is pending.
-                if (ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung1 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
+                if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
                 {
                     if (IsBhfBlock)
                     {
@@ -636,12 +636,12 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Mirror of the neighbour colour for the left arrow, with InRichtung1 and InRichtung2
+        /// Mirror of the neighbour colour for the left arrow, with inRichtung1 and inRichtung2
         /// swapped. Keep both methods in step when changing the colour rules.
         /// </summary>
         private EstwColor GetGwbOwnPermissionColor()
         {
-            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung2)
+            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
             {
                 if (IsBhfBlock)
                 {
@@ -659,13 +659,13 @@ namespace ESTW
                     return EstwColor.RedColor;
                 }
             }
-            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.Gebroschen)
+            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                if (ActualErlaubnisRichtung == ErlaubnisRichtung.InRichtung2 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
+                if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
                 {
                     if (IsBhfBlock)
                     {

@@ -22,8 +22,8 @@ namespace ESTW
         private readonly ContextMenuStrip m_menu;
         private bool m_bBlinkState = true;
 
-        private ErlaubnisRichtung m_ActualErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1;
-        private ErlaubnisRichtung m_RequestedErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1;
+        private ErlaubnisRichtung m_ActualErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
+        private ErlaubnisRichtung m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
 
         private bool m_bStreckeBesetzt;
         private bool m_bRangierstr;
@@ -75,7 +75,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)]
+        [DefaultValue(ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner"), Description("Aktuelle Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)"), DisplayName("Aktuelle Erlaubnisrichtung")]
         [ESTWBrowsable(true), Browsable(true)]
         public ErlaubnisRichtung ActualErlaubnisRichtung
@@ -88,19 +88,19 @@ namespace ESTW
                     m_ActualErlaubnisRichtung = value;
 
                     // fix für manuelle änderungen da der Melder die Anforderung nicht nachreicht
-                    if(ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2)
+                    if(ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
                     {
-                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2;
+                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung2;
                     }
-                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)
+                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
                     {
-                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1;
+                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
                     }
 
                     // Blinking is on whenever the wanted and actual direction differ, and always
                     // while the permission is aufgehoben. That holds even when both sides say
                     // aufgehoben, because nothing else signals a cancelled permission.
-                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_aufgehoben)
+                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                         m_bTextBlinking = true;
                     else
                     {
@@ -116,7 +116,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)]
+        [DefaultValue(ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner"), Description("Benötigte Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)"), DisplayName("Benötigte Erlaubnisrichtung")]
         [ESTWBrowsable(true), Browsable(true)]
         public ErlaubnisRichtung RequestedErlaubnisRichtung
@@ -333,10 +333,10 @@ namespace ESTW
             EstwColor arrowOwn = GetGwbOwnPermissionColor();
             EstwColor arrowNeighbor = GetGwbNeighborPermissionColor();
 
-            // In InRichtung2 the own (left) arrow is drawn steadily and only the neighbour (right)
-            // arrow may blink. In InRichtung1 it is the other way round. For any other direction,
+            // In inRichtung2 the own (left) arrow is drawn steadily and only the neighbour (right)
+            // arrow may blink. In inRichtung1 it is the other way round. For any other direction,
             // for example aufgehoben, both arrows blink together.
-            if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2)
+            if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
             {
                 using (Pen penOwnArrow = new Pen(arrowOwn))
                 {
@@ -363,7 +363,7 @@ namespace ESTW
                     }
                 }
             }
-            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)
+            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
             {
                 if (ActualErlaubnisRichtung == RequestedErlaubnisRichtung || (ActualErlaubnisRichtung != RequestedErlaubnisRichtung && m_bBlinkState))
                 {
@@ -446,7 +446,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetGwbNeighborPermissionColor()
         {
-            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)
+            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
             {
                 if (IsBhfBlock)
                 {
@@ -461,7 +461,7 @@ namespace ESTW
                     return EstwColor.RedColor;
                 }
             }
-            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_aufgehoben)
+            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
@@ -470,9 +470,9 @@ namespace ESTW
 
 
                 // In steady direction 2 this arrow is transparent. Example: actual = requested =
-                // InRichtung2 with no occupancy gives TransparentColor, so only the own arrow
+                // inRichtung2 with no occupancy gives TransparentColor, so only the own arrow
                 // shows.
-                if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
+                if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
                 {
                     if (IsBhfBlock)
                     {
@@ -507,7 +507,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetGwbOwnPermissionColor()
         {
-            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2)
+            if (StreckeBesetzt && ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
             {
                 if (IsBhfBlock)
                 {
@@ -522,13 +522,13 @@ namespace ESTW
                     return EstwColor.RedColor;
                 }
             }
-            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_aufgehoben)
+            else if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
             else
             {
-                if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
+                if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2 || ActualErlaubnisRichtung != RequestedErlaubnisRichtung)
                 {
                     if (IsBhfBlock)
                     {

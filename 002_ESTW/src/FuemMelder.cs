@@ -21,7 +21,7 @@ namespace ESTW
     private bool m_bTextBlinking;
     private BlinkEventHandler m_TextBlinkEventHandler;
     /// <summary>
-    /// It starts on, so the first Blinken frame drawn before any blink event shows the lamp lit.
+    /// It starts on, so the first Blinklicht frame drawn before any blink event shows the lamp lit.
     /// </summary>
     private bool m_bBlinkState = true;
 
@@ -206,7 +206,7 @@ namespace ESTW
 
         // das eigentliche FUEM-Rechteck (10 * 9 px) wird hier gezeichnet und je nach FuemZustand leuchtet oder blinkt es
         EstwColor ecFuem = GetFuemFarbe();
-        if ((Fuemstate == FuemState.Ein) || (Fuemstate == FuemState.Blinken && m_bBlinkState))
+        if ((Fuemstate == FuemState.Dauerlicht) || (Fuemstate == FuemState.Blinklicht && m_bBlinkState))
         {
           using (SolidBrush brushFuem = new SolidBrush(ecFuem))
           {
@@ -245,7 +245,7 @@ namespace ESTW
     /// <param name="e">EventArgs für den genutzten Event</param>
     private void FuemZfmMelder_EventBlink(object sender, BlinkEventArgs e)
     {
-      // Only the phase is stored; Ein ignores it and lights the lamp regardless of the phase.
+      // Only the phase is stored; Dauerlicht ignores it and lights the lamp regardless of the phase.
       m_bBlinkState = e.BlinkStateOn;
       Invalidate();
     }
@@ -255,7 +255,7 @@ namespace ESTW
     /// <summary>
     /// Wertet den aktuellen FuemState aus und gibt den passenden Farbwert zurück
     /// </summary>
-    /// <returns>gibt die aktuelle Farbe (EstwColor) des Fuem (Ein, Blinken, Aus) zurück</returns>
+    /// <returns>gibt die aktuelle Farbe (EstwColor) des Fuem (Dauerlicht, Blinklicht, Aus) zurück</returns>
     private EstwColor GetFuemFarbe()
     {
       if (Fuemstate == FuemState.Aus)
@@ -282,7 +282,7 @@ namespace ESTW
     #region " Eigenschaften "
 
     /// <summary>
-    /// FUEM Zustand (Ein, Aus, Blinken)
+    /// FUEM Zustand (Dauerlicht, Aus, Blinklicht)
     /// <para>Definiert, wie der Fuemmelder gezeichnet werden soll.</para>
     /// </summary>
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -304,10 +304,10 @@ namespace ESTW
         {
           m_FuemState = value;
 
-          if ((Fuemstate == FuemState.Aus) || (Fuemstate == FuemState.Ein))
+          if ((Fuemstate == FuemState.Aus) || (Fuemstate == FuemState.Dauerlicht))
           {
             m_bTextBlinking = false;
-            // Resetting the phase to on makes a later switch to Blinken start lit until the next
+            // Resetting the phase to on makes a later switch to Blinklicht start lit until the next
             // blink event arrives.
             m_bBlinkState = true;
           }

@@ -2500,7 +2500,7 @@ namespace ESTW
 					( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) == ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				// WU
-				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
+				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
 				{
 					// The item text is the exact key that OnContextmenueClick compares, so
 					// renaming a label here requires the same change there.
@@ -2511,7 +2511,7 @@ namespace ESTW
 				}
 
 				// FPÜ
-				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
+				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
 				{
 					// A parent item without a click handler; only its sub-items send commands.
 					ToolStripMenuItem fpue = (ToolStripMenuItem) m_menu.Items.Add( "FPÜ" );
@@ -2536,7 +2536,7 @@ namespace ESTW
 				// Merker
 				if ( isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
 				{
-					if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang )
+					if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview )
 					{
 						ToolStripMenuItem merker = (ToolStripMenuItem) m_menu.Items.Add( "Merker" );
 						merker.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2640,7 +2640,7 @@ namespace ESTW
 						item.ToolTipText = "Oberleitung abgeschaltet";
 						item.Tag = "ML,";
 					}
-					else if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheEingang )
+					else if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay )
 					{
 						// On the entry screen, MA appears directly in the main menu instead of
 						// inside the marker submenu.
@@ -2652,7 +2652,7 @@ namespace ESTW
 				}
 
 				// AZG
-				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang && dataProvider.IsAzGfm && ( this.SupportGfmGsSpitze || this.SupportGfmGsVorSchenkelGerade ) && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
+				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && dataProvider.IsAzGfm && ( this.SupportGfmGsSpitze || this.SupportGfmGsVorSchenkelGerade ) && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
 				{
 					item = m_menu.Items.Add( "AZG" , null , new EventHandler( OnContextmenueClick ) );
 					item.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2679,7 +2679,7 @@ namespace ESTW
 				ToolStripMenuItem andere = null;
 
 				// WUS
-				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrwegsucheAusgang && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
+				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )
 				{
 					// The "Andere" item is created only when its first entry is needed, so an
 					// empty submenu is never shown.

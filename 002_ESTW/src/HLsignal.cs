@@ -427,10 +427,10 @@ namespace ESTW
         /* paint mast parts */
         g.FillRectangle(brush, rectMast1);
         g.FillRectangle(brush, rectMast2);
-        // The arm follows the blink state. It stays drawn without blinking under ZL with no fault
-        // on either signal part, and for HL_13_ZS1. Under ZL the text blink handler toggles
+        // The arm follows the blink state. It stays drawn without blinking under INITIOATION with no fault
+        // on either signal part, and for HL_13_ZS1. Under INITIOATION the text blink handler toggles
         // m_bBlinkState, so without this exception the arm would blink with the text.
-        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.ZL
+        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.INITIOATION
           && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.HL_13_ZS1)
         {
           g.FillRectangle(brush, rectMast3);
@@ -854,22 +854,22 @@ namespace ESTW
     private EstwColor GetTextColor()
     {
       // A lock overrides faults. The text of a locked signal never blinks because of a fault, only
-      // because of ZL.
+      // because of INITIOATION.
       if (SignalLock)
       {
         switch (SelfPositioningService)
         {
-          case SelfPositioningServiceState.ZD:
+          case SelfPositioningServiceState.ON:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.CompleteRailway;
-          case SelfPositioningServiceState.ZL:
+          case SelfPositioningServiceState.INITIOATION:
             m_bTextBlinking = true;
             if (m_bBlinkState)
               return EstwColor.CompleteRailway;
             else
               return EstwColor.TransparentColor;
-          case SelfPositioningServiceState.ZLA:
+          case SelfPositioningServiceState.DISPOHALT:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.YellowColor;
@@ -889,17 +889,17 @@ namespace ESTW
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.RedColor;
-            case SelfPositioningServiceState.ZD:
+            case SelfPositioningServiceState.ON:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.CompleteRailway;
-            case SelfPositioningServiceState.ZL:
+            case SelfPositioningServiceState.INITIOATION:
               m_bTextBlinking = true;
               if (m_bBlinkState)
                 return EstwColor.CompleteRailway;
               else
                 return EstwColor.TransparentColor;
-            case SelfPositioningServiceState.ZLA:
+            case SelfPositioningServiceState.DISPOHALT:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.YellowColor;
@@ -924,19 +924,19 @@ namespace ESTW
                   return EstwColor.RedColor;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.YellowColor;
@@ -958,17 +958,17 @@ namespace ESTW
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.RedColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.CompleteRailway;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.YellowColor;

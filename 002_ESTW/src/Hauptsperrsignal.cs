@@ -374,7 +374,7 @@ namespace ESTW
                 // the shunting box is drawn only while a substitute or caution aspect is shown.
                 // Otherwise it disappears, which makes it blink.
                 if (this.m_bBlinkState == false &&
-                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON ||
+                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION ||
                     (this.VorsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.HauptsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.SperrsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)))
@@ -872,14 +872,14 @@ namespace ESTW
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         this.m_bTextBlinking = true;
                         if (this.m_bBlinkState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -904,14 +904,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -935,14 +935,14 @@ namespace ESTW
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
@@ -967,14 +967,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;

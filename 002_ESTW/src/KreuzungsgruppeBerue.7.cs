@@ -46,7 +46,7 @@ namespace ESTW
 
         // In display mode only the marker display command is offered at the top level, and no
         // switching commands are added.
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Anzeige)
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
         {
           ToolStripMenuItem menuGleis = (ToolStripMenuItem)m_menu.Items.Add("MA", null, OnContextmenueClick);
           menuGleis.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -54,10 +54,10 @@ namespace ESTW
           menuGleis.ToolTipText = "Merkhinweise in der VQ-Zeile anzeigen";
         }
 
-        // Drive commands appear only in Stellen mode, when switching is allowed, when the input
+        // Drive commands appear only in RangeOverview mode, when switching is allowed, when the input
         // line is empty and when at least one drive exists. A crossing with DriveCount 0 gets none
         // of them.
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellen && stellbAllowed &&
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine) && DriveCount > 0)
         {
           // With more than one drive the operator first picks which drive to act on. A double slip
@@ -113,7 +113,7 @@ namespace ESTW
 
         // The FPÜ, Merker and Andere blocks use the same condition as the drive block without the
         // DriveCount test, so they also appear on crossings without drives.
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellen && stellbAllowed &&
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine))
         {
           // Submenu parents are added without a click handler, so selecting them only opens their
@@ -139,7 +139,7 @@ namespace ESTW
           menuitem.ToolTipText = "gestörte Flankenschutz Einrichtung hilfsweise umgehen";
         }
 
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellen && stellbAllowed &&
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine))
         {
           ToolStripMenuItem menuMerker = (ToolStripMenuItem)m_menu.Items.Add("Merker");
@@ -454,9 +454,9 @@ namespace ESTW
           }
         }
 
-        // The axle counter reset is offered only in Stellen mode for AzGfm elements that support
+        // The axle counter reset is offered only in RangeOverview mode for AzGfm elements that support
         // at least one Gfm strand.
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellen &&
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview &&
             dataprovider.IsAzGfm && (SupportGfmStrang1 || SupportGfmStrang2 || SupportGfmStrang3 || SupportGfmStrang4) && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine))
         {
@@ -466,7 +466,7 @@ namespace ESTW
           menuitem.ToolTipText = "Achszähleinrichtung in Grundstellung bringen (= freimelden)";
         }
 
-        // The simulation occupancy commands are not restricted to Stellen mode, so they can also
+        // The simulation occupancy commands are not restricted to RangeOverview mode, so they can also
         // appear in display mode when switching is allowed and the input line is empty.
         if (dataprovider.IsEstwSimulation && (SupportGfmStrang1 || SupportGfmStrang2 || SupportGfmStrang3 || SupportGfmStrang4) && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine))
@@ -499,7 +499,7 @@ namespace ESTW
         }
 
         ToolStripMenuItem menuItem1 = null;
-        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellen && stellbAllowed &&
+        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && stellbAllowed &&
             string.IsNullOrEmpty(StateProvider.InputLine))
         {
           if (menuItem1 == null)

@@ -807,13 +807,13 @@ namespace ESTW
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SelfPositioningServiceState.WAIT_FOR_DEST:
+                    case ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         m_bTextBlinking = true;
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.CompleteRailway;
 
                         // Transparent in the off phase hides the label, which makes it blink.
                         return ESTWStellwerk.EstwColor.TransparentColor;
-                    case ESTWStellwerk.SelfPositioningServiceState.STARTED:
+                    case ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.YellowColor;
@@ -839,12 +839,12 @@ namespace ESTW
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SelfPositioningServiceState.WAIT_FOR_DEST:
+                    case ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         m_bTextBlinking = true;
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.CompleteRailway;
 
                         return ESTWStellwerk.EstwColor.TransparentColor;
-                    case ESTWStellwerk.SelfPositioningServiceState.STARTED:
+                    case ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.YellowColor;
@@ -868,12 +868,12 @@ namespace ESTW
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.CompleteRailway;
 
                         return ESTWStellwerk.EstwColor.TransparentColor;
-                    case ESTWStellwerk.SelfPositioningServiceState.WAIT_FOR_DEST:
+                    case ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         m_bTextBlinking = true;
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.CompleteRailway;
 
                         return ESTWStellwerk.EstwColor.TransparentColor;
-                    case ESTWStellwerk.SelfPositioningServiceState.STARTED:
+                    case ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         m_bTextBlinking = true;
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.YellowColor;
 
@@ -895,12 +895,12 @@ namespace ESTW
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ESTWStellwerk.SelfPositioningServiceState.WAIT_FOR_DEST:
+                    case ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         m_bTextBlinking = true;
                         if (m_bBlinkState) return ESTWStellwerk.EstwColor.CompleteRailway;
 
                         return ESTWStellwerk.EstwColor.TransparentColor;
-                    case ESTWStellwerk.SelfPositioningServiceState.STARTED:
+                    case ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         m_bTextBlinking = false;
                         m_bBlinkState = true;
                         return ESTWStellwerk.EstwColor.YellowColor;

@@ -32,8 +32,8 @@ namespace ESTW
 
             // The field is set directly, so ActualizeBildType is not run here. The designer
             // defaults, with Grundstellen hidden and Quittieren and the counter shown, already
-            // match LupeBuE.
-            m_MonitorBildType = MonitorBildType.LupeBuE;
+            // match Unknown.
+            m_MonitorBildType = MonitorBildType.Unknown;
 
             // An empty object name clears the marker box.
             ShowMerkerText("", "", "");
@@ -115,21 +115,21 @@ namespace ESTW
         /// </summary>
         private void ActualizeBildType(MonitorBildType monitorBildType)
         {
-            if (monitorBildType == MonitorBildType.LupeBuE)
+            if (monitorBildType == MonitorBildType.Unknown)
             {
                 buttonGrundstellen.Visible = false;
                 buttonQuittieren.Visible = true;
                 labelZaehlwerk1.Visible = true;
                 labelZW.Visible = true;
             }
-            else if (monitorBildType == MonitorBildType.Lupe)
+            else if (monitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 buttonGrundstellen.Visible = true;
                 buttonQuittieren.Visible = false;
                 labelZaehlwerk1.Visible = false;
                 labelZW.Visible = false;
             }
-            else if (monitorBildType == MonitorBildType.BuE)
+            else if (monitorBildType == MonitorBildType.RangeOverview)
             {
                 buttonGrundstellen.Visible = false;
                 buttonQuittieren.Visible = false;

@@ -40,10 +40,10 @@ namespace ESTW
 
 		private bool m_bRaeumungsmelderBlinkState = true;
 		private bool m_bShowErlaubnisfeld = false;
-		private ESTWStellwerk.ErlaubnisRichtung m_ActualErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2;
-		private ESTWStellwerk.ErlaubnisRichtung m_OwnErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1;
-		private ESTWStellwerk.ErlaubnisRichtung m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2;
-		private ESTWStellwerk.FuemState m_FuemState = ESTWStellwerk.FuemState.AUS;
+		private ESTWStellwerk.ErlaubnisRichtung m_ActualErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.inRichtung2;
+		private ESTWStellwerk.ErlaubnisRichtung m_OwnErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.inRichtung1;
+		private ESTWStellwerk.ErlaubnisRichtung m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.inRichtung2;
+		private ESTWStellwerk.FuemState m_FuemState = ESTWStellwerk.FuemState.Aus;
 		private bool m_bAnfangsfeldGeblockt = false;
 		private bool m_bEndfeldGeblockt = false;
 		private bool m_bShowRaeumungsmelder = true;
@@ -128,7 +128,7 @@ namespace ESTW
 		#region Getter / Setter
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1)]
+		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
 		[Category("ESTWDesigner")]
 		[Description("Eigene Erlaubnisrichtung (default = Erlaubnisrichtung_InRichtung1)")]
 		[DisplayName("Eigene Erlaubnisrichtung")]
@@ -146,7 +146,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1)]
+		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
 		[Category("ESTWDesigner")]
 		[Description("Aktuelle Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
 		[DisplayName("Aktuelle Erlaubnisrichtung")]
@@ -161,21 +161,21 @@ namespace ESTW
 
 				m_ActualErlaubnisRichtung = value;
 
-				// Once the actual direction becomes IN_RICHTUNG1 or IN_RICHTUNG2, the requested
-				// direction follows it. After this, only NONE leaves the check below true, so a
-				// settled direction stops the blinking. Example: actual IN_RICHTUNG1, requested
-				// IN_RICHTUNG2 → requested becomes IN_RICHTUNG1 and blinking ends.
-				if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2)
+				// Once the actual direction becomes inRichtung1 or inRichtung2, the requested
+				// direction follows it. After this, only PermissionDirection_Undefined leaves the check below true, so a
+				// settled direction stops the blinking. Example: actual inRichtung1, requested
+				// inRichtung2 → requested becomes inRichtung1 and blinking ends.
+				if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung2)
 				{
-					m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2;
+					m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.inRichtung2;
 				}
 
-				if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1)
+				if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung1)
 				{
-					m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1;
+					m_RequestedErlaubnisRichtung = ESTWStellwerk.ErlaubnisRichtung.inRichtung1;
 				}
 
-				if ((this.RequestedErlaubnisRichtung != this.ActualErlaubnisRichtung) || (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.NONE))
+				if ((this.RequestedErlaubnisRichtung != this.ActualErlaubnisRichtung) || (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined))
 				{
 					m_bTextBlinking = true;
 				}
@@ -194,7 +194,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1)]
+		[DefaultValue(ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
 		[Category("ESTWDesigner")]
 		[Description("Benötigte Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
 		[DisplayName("Benötigte Erlaubnisrichtung")]
@@ -433,7 +433,7 @@ namespace ESTW
 		#region Getter / Setter
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(ESTWStellwerk.FuemState.AUS)]
+		[DefaultValue(ESTWStellwerk.FuemState.Aus)]
 		[Category("ESTWDesigner")]
 		[Description("FÜM Zustand ändern (default = AUS)")]
 		[DisplayName("FÜM Zustand")]
@@ -448,12 +448,12 @@ namespace ESTW
 
 				m_FuemState = value;
 
-				// With direction NONE the blinking set by ActualErlaubnisRichtung is left as it
+				// With direction PermissionDirection_Undefined the blinking set by ActualErlaubnisRichtung is left as it
 				// is, so a FÜM change cannot stop it.
-				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE)
+				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				{
-					// Only the transitional FÜM states blink; AUS and EIN are shown steadily.
-					if ((this.Fuemstate == ESTWStellwerk.FuemState.AUS) || this.Fuemstate == ESTWStellwerk.FuemState.EIN)
+					// Only the transitional FÜM states blink; Aus and Dauerlicht are shown steadily.
+					if ((this.Fuemstate == ESTWStellwerk.FuemState.Aus) || this.Fuemstate == ESTWStellwerk.FuemState.Dauerlicht)
 					{
 						m_bTextBlinking = false;
 						m_bBlinkState = true;
@@ -651,7 +651,7 @@ namespace ESTW
 			g.RotateTransform(RotationAngle);
 			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
-			if (this.SupportAnfangsfeld && (Fuemstate != ESTWStellwerk.FuemState.AUS && ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE))
+			if (this.SupportAnfangsfeld && (Fuemstate != ESTWStellwerk.FuemState.Aus && ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined))
 			{
 				ESTWStellwerk.EstwColor color = GetFuemFarbe();
 
@@ -670,8 +670,8 @@ namespace ESTW
 					g.FillRectangle(brush, new Rectangle(new Point(-28, -9), new Size(16, 18)));
 				}
 
-				// SCHALTET_GERADE_AN shows the lamp only in the on phase; EIN shows it steadily.
-				if (this.Fuemstate == ESTWStellwerk.FuemState.EIN || (this.Fuemstate == ESTWStellwerk.FuemState.SCHALTET_GERADE_AN && m_bBlinkState))
+				// Blinklicht shows the lamp only in the on phase; Dauerlicht shows it steadily.
+				if (this.Fuemstate == ESTWStellwerk.FuemState.Dauerlicht || (this.Fuemstate == ESTWStellwerk.FuemState.Blinklicht && m_bBlinkState))
 				{
 					using (SolidBrush brush = new SolidBrush(color))
 					{
@@ -682,7 +682,7 @@ namespace ESTW
 
 			if (this.SupportEndfeld && this.ShowRueckblocksperre)
 			{
-				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE)
+				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				{
 					ESTWStellwerk.EstwColor colorRueckblocksperre = ESTWStellwerk.EstwColor.RedColor;
 					using (SolidBrush brush = new SolidBrush(colorRueckblocksperre))
@@ -696,7 +696,7 @@ namespace ESTW
 
 			if (this.SupportEndfeld && (ShowRaeumungsmelder || RaeumungsmelderBlinkend))
 			{
-				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE)
+				if (ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				{
 					ESTWStellwerk.EstwColor colorRaeumungsmelder = ESTWStellwerk.EstwColor.YellowColor;
 
@@ -714,10 +714,10 @@ namespace ESTW
 				}
 			}
 
-			// With direction NONE the block arrows are drawn only in the on phase of the clearance
+			// With direction PermissionDirection_Undefined the block arrows are drawn only in the on phase of the clearance
 			// indicator's blink. They then blink red, since the colour helpers return red for
-			// NONE.
-			if (this.SupportAnfangsfeld && (this.ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE || m_bRaeumungsmelderBlinkState == true))
+			// PermissionDirection_Undefined.
+			if (this.SupportAnfangsfeld && (this.ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined || m_bRaeumungsmelderBlinkState == true))
 			{
 				ESTWStellwerk.EstwColor fillColor = GetBlockmelderColorVorblock();
 
@@ -740,7 +740,7 @@ namespace ESTW
 
 			if (this.ShowErlaubnisfeld || this.SupportEndfeld)
 			{
-				if (this.ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.NONE || m_bRaeumungsmelderBlinkState == true)
+				if (this.ActualErlaubnisRichtung != ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined || m_bRaeumungsmelderBlinkState == true)
 				{
 					ESTWStellwerk.EstwColor fillColor = GetBlockmelderColorRueckblock();
 
@@ -767,7 +767,7 @@ namespace ESTW
 				ESTWStellwerk.EstwColor ownColor = GetGwbOwnPermissionColor();
 				ESTWStellwerk.EstwColor neighborColor = GetGwbNeighborPermissionColor();
 
-				if (this.ActualErlaubnisRichtung == this.OwnErlaubnisRichtung && (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1 || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2))
+				if (this.ActualErlaubnisRichtung == this.OwnErlaubnisRichtung && (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung1 || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung2))
 				{
 					// The arrow areas are cleared before the triangles are drawn, so a triangle
 					// skipped in the dark blink phase leaves no leftover pixels from the last
@@ -809,7 +809,7 @@ namespace ESTW
 						}
 					}
 				}
-				else if (this.ActualErlaubnisRichtung != this.OwnErlaubnisRichtung && (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG1 || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.IN_RICHTUNG2))
+				else if (this.ActualErlaubnisRichtung != this.OwnErlaubnisRichtung && (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung1 || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.inRichtung2))
 				{
 					using (SolidBrush brush = new SolidBrush(this.BackColor))
 					{
@@ -918,7 +918,7 @@ namespace ESTW
 
 			// Red means the end field is blocked, or there is no permission direction; otherwise
 			// yellow.
-			if (this.EndfeldGeblockt == true || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.NONE)
+			if (this.EndfeldGeblockt == true || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				color = ESTWStellwerk.EstwColor.RedColor;
 			else
 				color = ESTWStellwerk.EstwColor.YellowColor;
@@ -930,7 +930,7 @@ namespace ESTW
 		{
 			ESTWStellwerk.EstwColor color;
 
-			if (this.AnfangsfeldGeblockt == true || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.NONE)
+			if (this.AnfangsfeldGeblockt == true || this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				color = ESTWStellwerk.EstwColor.RedColor;
 			else
 				color = ESTWStellwerk.EstwColor.YellowColor;
@@ -942,8 +942,8 @@ namespace ESTW
 		{
 			ESTWStellwerk.EstwColor color;
 
-			// AUS is never drawn, since painting skips the lamp in that state.
-			if (this.Fuemstate == ESTWStellwerk.FuemState.AUS)
+			// Aus is never drawn, since painting skips the lamp in that state.
+			if (this.Fuemstate == ESTWStellwerk.FuemState.Aus)
 				color = ESTWStellwerk.EstwColor.TransparentColor;
 			else
 				color = ESTWStellwerk.EstwColor.ArrangeRailway;
@@ -955,10 +955,10 @@ namespace ESTW
 		{
 			ESTWStellwerk.EstwColor color;
 
-			// The order of these checks matters: NONE and an occupied line with the neighbour
+			// The order of these checks matters: PermissionDirection_Undefined and an occupied line with the neighbour
 			// holding the permission both give red before the transparent or yellow cases are
 			// considered.
-			if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.NONE)
+			if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				color = ESTWStellwerk.EstwColor.RedColor;
 			else if (StreckeBesetzt == true && this.ActualErlaubnisRichtung != this.OwnErlaubnisRichtung)
 				color = ESTWStellwerk.EstwColor.RedColor;
@@ -974,10 +974,10 @@ namespace ESTW
 		{
 			ESTWStellwerk.EstwColor color;
 
-			// This mirrors the neighbour colour: red for NONE or when the line is occupied while
+			// This mirrors the neighbour colour: red for PermissionDirection_Undefined or when the line is occupied while
 			// the own side holds the permission. It is transparent only when the neighbour holds a
 			// settled permission.
-			if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.NONE)
+			if (this.ActualErlaubnisRichtung == ESTWStellwerk.ErlaubnisRichtung.PermissionDirection_Undefined)
 				color = ESTWStellwerk.EstwColor.RedColor;
 			else if (StreckeBesetzt == true && this.ActualErlaubnisRichtung == this.OwnErlaubnisRichtung)
 				color = ESTWStellwerk.EstwColor.RedColor;

@@ -24,11 +24,11 @@ namespace ESTW
 
         private bool m_bShowErlaubnisfeld;
 
-        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_ActualErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2;
+        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_ActualErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung2;
 
-        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_RequestedErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2;
+        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_RequestedErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung2;
 
-        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_OwnErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1;
+        private ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung m_OwnErlaubnisRichtung = ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung1;
 
         private bool m_bAnfangsfeldGeblockt = false;
 
@@ -103,7 +103,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner")]
         [Description("Eigene Erlaubnisrichtung (default = Erlaubnisrichtung_InRichtung1)")]
         [DisplayName("Eigene Erlaubnisrichtung")]
@@ -127,7 +127,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner")]
         [Description("Aktuelle Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
         [DisplayName("Aktuelle Erlaubnisrichtung")]
@@ -146,21 +146,21 @@ namespace ESTW
                 {
                     m_ActualErlaubnisRichtung = value;
 
-                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2)
+                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2)
                     {
-                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2;
+                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung2;
                     }
 
-                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)
+                    if (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1)
                     {
-                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1;
+                        m_RequestedErlaubnisRichtung = ErlaubnisRichtung.inRichtung1;
                     }
 
                     // When the actual direction is set to direction 1 or 2, the requested
                     // direction has just been made equal to it, so blinking stops. Only
-                    // Erlaubnisrichtung_Keine, or another value that the requested direction does
+                    // PermissionDirection_Undefined, or another value that the requested direction does
                     // not match, leaves the field blinking.
-                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_Keine)
+                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                         m_bTextBlinking = true;
                     else
                     {
@@ -200,7 +200,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.ErlaubnisRichtung.inRichtung1)]
         [Category("ESTWDesigner")]
         [Description("Benötigte Erlaubnisrichtung ändern (default = Erlaubnisrichtung_InRichtung1)")]
         [DisplayName("Benötigte Erlaubnisrichtung")]
@@ -562,7 +562,7 @@ namespace ESTW
 
                 // The arrow is hidden on the off phase of the clearing blink only when there is no
                 // permission direction. With a direction it is drawn steadily.
-                if (ActualErlaubnisRichtung != ErlaubnisRichtung.Erlaubnisrichtung_Keine || m_bRaeumungsmelderBlinkState)
+                if (ActualErlaubnisRichtung != ErlaubnisRichtung.PermissionDirection_Undefined || m_bRaeumungsmelderBlinkState)
                 {
                     EstwColor vorblockColor = GetBlockmelderColorVorblock();
                     using (var gpath = new GraphicsPath())
@@ -598,7 +598,7 @@ namespace ESTW
             if (ShowErlaubnisfeld ||
                  SupportEndfeld)
             {
-                if (ActualErlaubnisRichtung != ErlaubnisRichtung.Erlaubnisrichtung_Keine || m_bRaeumungsmelderBlinkState)
+                if (ActualErlaubnisRichtung != ErlaubnisRichtung.PermissionDirection_Undefined || m_bRaeumungsmelderBlinkState)
                 {
                     EstwColor rueckblockColor = GetBlockmelderColorRueckblock();
 
@@ -636,8 +636,8 @@ namespace ESTW
                 // one (x = 8.5). While permission lies with the own direction, the own chevron is
                 // steady and the neighbour chevron blinks only while a different direction is
                 // requested.
-                if (ActualErlaubnisRichtung == OwnErlaubnisRichtung && (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1 ||
-                    ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2))
+                if (ActualErlaubnisRichtung == OwnErlaubnisRichtung && (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1 ||
+                    ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2))
                 {
                     using (Pen gwb_Pen = new Pen(gwbownPermissionColor))
                     {
@@ -663,8 +663,8 @@ namespace ESTW
                         }
                     }
                 }
-                else if (ActualErlaubnisRichtung != OwnErlaubnisRichtung && (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung1 ||
-                    ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_InRichtung2))
+                else if (ActualErlaubnisRichtung != OwnErlaubnisRichtung && (ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung1 ||
+                    ActualErlaubnisRichtung == ErlaubnisRichtung.inRichtung2))
                 {
                     if (ActualErlaubnisRichtung == RequestedErlaubnisRichtung || (ActualErlaubnisRichtung != RequestedErlaubnisRichtung && m_bBlinkState == true))
                     {
@@ -741,7 +741,7 @@ namespace ESTW
         {
             // The end arrow turns red when the end field is blocked or there is no permission
             // direction. Otherwise it is yellow.
-            if (EndfeldGeblockt || ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_Keine)
+            if (EndfeldGeblockt || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
@@ -752,7 +752,7 @@ namespace ESTW
         private EstwColor GetBlockmelderColorVorblock()
         {
             // The start arrow follows the same rule, using the start field's block state.
-            if (AnfangsfeldGeblockt || ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_Keine)
+            if (AnfangsfeldGeblockt || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
             {
                 return EstwColor.RedColor;
             }
@@ -767,7 +767,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetGwbNeighborPermissionColor()
         {
-            if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_Keine)
+            if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                 return EstwColor.RedColor;
 
             if (StreckeBesetzt == true && ActualErlaubnisRichtung != OwnErlaubnisRichtung)
@@ -787,7 +787,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetGwbOwnPermissionColor()
         {
-            if (ActualErlaubnisRichtung == ErlaubnisRichtung.Erlaubnisrichtung_Keine)
+            if (ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                 return EstwColor.RedColor;
 
             if (StreckeBesetzt == true && ActualErlaubnisRichtung == OwnErlaubnisRichtung)

@@ -2130,7 +2130,7 @@ namespace ESTW
 
                 // Most commands appear only on the dispatcher display, and only while the input
                 // line is empty. That way a command is never mixed into a half-typed entry.
-                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrdienstleiterAnzeige) & weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
+                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) & weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     tsm = m_menu.Items.Add("WU", null, OnContextmenueClick);
                     tsm.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2148,7 +2148,7 @@ namespace ESTW
                     tsm.ToolTipText = "Weiche nach Rechtslage umstellen";
                 }
 
-                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrdienstleiterAnzeige) && weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
+                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) && weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     ToolStripMenuItem tsmi = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
                     tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2173,7 +2173,7 @@ namespace ESTW
 
                 if (weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
-                    if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrdienstleiterAnzeige))
+                    if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview))
                     {
                         ToolStripMenuItem merkermenu = (ToolStripMenuItem)m_menu.Items.Add("Merker");
                         merkermenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2488,7 +2488,7 @@ namespace ESTW
                     }
                     // On the substitute signal simulation display only MA is offered, as a
                     // top-level item.
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.SimulationErsatzsignale)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
                     {
                         ToolStripMenuItem maMenu = (ToolStripMenuItem)m_menu.Items.Add("MA", null, OnContextmenueClick);
                         maMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2498,7 +2498,7 @@ namespace ESTW
                 }
 
                 // Sonderbedienungen im Anlagenvorbild
-                if (((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrdienstleiterAnzeige) && weichenDataprovider.IsAzGfm && (SupportGfmWeichenSpitze || SupportGfmWeichenVorSchenkelLinks || SupportGfmWeichenVorSchenkelRechts)) && weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
+                if (((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) && weichenDataprovider.IsAzGfm && (SupportGfmWeichenSpitze || SupportGfmWeichenVorSchenkelLinks || SupportGfmWeichenVorSchenkelRechts)) && weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     tsm = m_menu.Items.Add("AZG", null, OnContextmenueClick);
                     tsm.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2524,7 +2524,7 @@ namespace ESTW
                 }
 
                 ToolStripMenuItem submenu = null;
-                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.FahrdienstleiterAnzeige) & (weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine)))
+                if ((StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) & (weicheAbzweigend && String.IsNullOrEmpty(StateProvider.InputLine)))
                 {
                     if (submenu == null)
                     {

@@ -65,7 +65,7 @@ namespace ESTW
 
         public override void OnPaint_ZfmFuemGwb(object sender, PaintEventArgs eventArgs)
         {
-            if (Zfmstate != ZfmState.ZfmInactiv)
+            if (Zfmstate != ZfmState.AUS)
             {
                 // Display in der LayerControl
                 Graphics graphics = eventArgs.Graphics;
@@ -101,11 +101,11 @@ namespace ESTW
 
                 switch (Zfmstate)
                 {
-                    case ZfmState.ZfmWechselnd:
-                    case ZfmState.ZfmEin:
-                        // ZfmEin is always lit. ZfmWechselnd is lit only while the last blink
+                    case ZfmState.BLINKLICHT:
+                    case ZfmState.DAUERLICHT:
+                        // DAUERLICHT is always lit. BLINKLICHT is lit only while the last blink
                         // event reported on.
-                        if ((Zfmstate == ZfmState.ZfmEin) || ((Zfmstate == ZfmState.ZfmWechselnd) && m_bBlinkState))
+                        if ((Zfmstate == ZfmState.DAUERLICHT) || ((Zfmstate == ZfmState.BLINKLICHT) && m_bBlinkState))
                         {
                             using (SolidBrush brush3 = new SolidBrush(farbeZfm))
                             {
@@ -251,7 +251,7 @@ namespace ESTW
 
         private EstwColor GetZfmFarbe()
         {
-            if (this.Zfmstate == ZfmState.ZfmInactiv)
+            if (this.Zfmstate == ZfmState.AUS)
             {
                 // OnPaint_ZfmFuemGwb never draws while inactive, so this branch does not reach the
                 // screen there.
@@ -278,11 +278,11 @@ namespace ESTW
                 {
                     m_ZfmState = value;
 
-                    if (Zfmstate == ZfmState.ZfmInactiv || Zfmstate == ZfmState.ZfmEin)
+                    if (Zfmstate == ZfmState.AUS || Zfmstate == ZfmState.DAUERLICHT)
                     {
                         m_bTextBlinking = false;
                         // Resetting the phase makes the dot show lit after a switch to
-                        // ZfmWechselnd until the first blink event arrives.
+                        // BLINKLICHT until the first blink event arrives.
                         m_bBlinkState = true;
                     }
                     else

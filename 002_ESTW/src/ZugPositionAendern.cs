@@ -83,15 +83,15 @@ namespace ESTW
 
             // If no status button is checked, Wartung is sent. The "funktionsbereit" button maps
             // to Ausfahrbereit.
-            string standortInfo = StandortType.Wartung.ToString();
-            if (radioButtonAufDerAnlageWartungOderDefekt.Checked) standortInfo = StandortType.Wartung.ToString();
-            else if(radioButtonAufDerAnlageFunktionsbereit.Checked) standortInfo = StandortType.Ausfahrbereit.ToString();
-            else if(radioButtonAufDerAnlageAkkuLaden.Checked) standortInfo = StandortType.Akkuladen.ToString();
-            else if (radioButtonAufDerAnlageBeladen.Checked) standortInfo = StandortType.Beladen.ToString();
-            else if(radioButtonAufDerAnlageEntladen.Checked) standortInfo = StandortType.Entladen.ToString();
-            else if(radioButtonAufDerAnlageStreik.Checked) standortInfo = StandortType.Streik.ToString();
-            else if(radioButtonAufDerAnlageTanken.Checked) standortInfo = StandortType.Tankanlage.ToString();
-            else if(radioButtonAufDerAnlageWagenuntersuchung.Checked) standortInfo = StandortType.Wagenuntersuchung.ToString();
+            string standortInfo = StandortType.Auf_der_Anlage_Wartung_oder_defekt.ToString();
+            if (radioButtonAufDerAnlageWartungOderDefekt.Checked) standortInfo = StandortType.Auf_der_Anlage_Wartung_oder_defekt.ToString();
+            else if(radioButtonAufDerAnlageFunktionsbereit.Checked) standortInfo = StandortType.Auf_der_Anlage_fahrbereit.ToString();
+            else if(radioButtonAufDerAnlageAkkuLaden.Checked) standortInfo = StandortType.Auf_der_Anlage_Akku_Laden.ToString();
+            else if (radioButtonAufDerAnlageBeladen.Checked) standortInfo = StandortType.Auf_der_Anlage_Beladen.ToString();
+            else if(radioButtonAufDerAnlageEntladen.Checked) standortInfo = StandortType.Auf_der_Anlage_Entladen.ToString();
+            else if(radioButtonAufDerAnlageStreik.Checked) standortInfo = StandortType.Auf_der_Anlage_Streik.ToString();
+            else if(radioButtonAufDerAnlageTanken.Checked) standortInfo = StandortType.Auf_der_Anlage_Tanken.ToString();
+            else if(radioButtonAufDerAnlageWagenuntersuchung.Checked) standortInfo = StandortType.Auf_der_Anlage_Wagenuntersuchung.ToString();
  
             // Example: ids {"4711"}, GleisStellbefehl "G12", funktionsbereit, Zugspitze links
             // gives "ZPOS,AEN,4711,G12,Ausfahrbereit,1".

@@ -90,14 +90,14 @@ public class ZugPositionLoeschen : Form
 		// ZugnummernIds and ZugnummernSymbolNames must be in the same order.
 		int num = ((listViewZugAuswahl.SelectedItems.Count > 0) ? listViewZugAuswahl.SelectedItems[0].Index : (-1));
 		// Pool is used if no radio button is checked.
-		string value = StandortType.Pool.ToString();
+		string value = StandortType.Fahrzeugpool.ToString();
 		if (radioButtonReparaturEigen.Checked)
 		{
-			value = StandortType.ReparaturEigen.ToString();
+			value = StandortType.Reparatur_Eigen.ToString();
 		}
 		else if (radioButtonReparaturHersteller.Checked)
 		{
-			value = StandortType.ReparaturHersteller.ToString();
+			value = StandortType.Reparatur_Hersteller.ToString();
 		}
 		else if (radioButtonSchachtel.Checked)
 		{
@@ -113,7 +113,7 @@ public class ZugPositionLoeschen : Form
 		}
 		else if (radioButtonFahrzeugpool.Checked)
 		{
-			value = StandortType.Pool.ToString();
+			value = StandortType.Fahrzeugpool.ToString();
 		}
 		else if (radioButtonPaternoster.Checked)
 		{

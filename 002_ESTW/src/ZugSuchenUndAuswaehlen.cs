@@ -222,39 +222,39 @@ namespace ESTW
             // Defaults to maintenance or defect when no location radio button is checked. In the
             // designer, funktionsbereit starts checked, so this default only matters if all
             // buttons get unchecked.
-            string standortinfo = StandortType.AufDerAnlageWartungOderDefekt.ToString();
+            string standortinfo = StandortType.Auf_der_Anlage_Wartung_oder_defekt.ToString();
 
             if (this.radioButtonAufDerAnlageWartungOderDefekt.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageWartungOderDefekt.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Wartung_oder_defekt.ToString();
             }
             else if (this.radioButtonFunktionsbereit.Checked)
             {
-                standortinfo = StandortType.FunktionsBereit.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_fahrbereit.ToString();
             }
             else if (this.radioButtonAufDerAnlageAkkuladen.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageAkkuladen.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Akku_Laden.ToString();
             }
             else if (this.radioButtonAufDerAnlageBeladen.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageBeladen.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Beladen.ToString();
             }
             else if (this.radioButtonAufDerAnlageEntladen.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageEntladen.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Entladen.ToString();
             }
             else if (this.radioButtonAufDerAnlageStreik.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageStreik.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Streik.ToString();
             }
             else if (this.radioButtonAufDerAnlageTanken.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageTanken.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Tanken.ToString();
             }
             else if (this.radioButtonAufDerAnlageWagenuntersuchung.Checked)
             {
-                standortinfo = StandortType.AufDerAnlageWagenuntersuchung.ToString();
+                standortinfo = StandortType.Auf_der_Anlage_Wagenuntersuchung.ToString();
             }
 
             // Message fields are comma-separated: id, track command, location enum name, direction
@@ -668,30 +668,30 @@ namespace ESTW
 
             // welche Zugstandorte sind gewuenscht...
             List<StandortType> lZugstandort = new List<StandortType>();
-            if (this.checkBoxStandortAnlageFunktionsbereit.Checked) lZugstandort.Add(StandortType.FunktionsBereit);
-            if (this.checkBoxAnlageWartungDefekt.Checked) lZugstandort.Add(StandortType.AufDerAnlageWartungOderDefekt);
-            if (this.checkBoxEditorAenderungLaeuft.Checked) lZugstandort.Add(StandortType.EditorAenderungLaeuft);
-            if (this.checkBoxFaehrtAufAnlage.Checked) lZugstandort.Add(StandortType.FaehrtAufAnlage);
-            if (this.checkBoxStandortReparaturEigen.Checked) lZugstandort.Add(StandortType.ReparaturEigen);
-            if (this.checkBoxStandortReparaturHersteller.Checked) lZugstandort.Add(StandortType.ReparaturHersteller);
+            if (this.checkBoxStandortAnlageFunktionsbereit.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_fahrbereit);
+            if (this.checkBoxAnlageWartungDefekt.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Wartung_oder_defekt);
+            if (this.checkBoxEditorAenderungLaeuft.Checked) lZugstandort.Add(StandortType.Editor_Aenderung_laeuft);
+            if (this.checkBoxFaehrtAufAnlage.Checked) lZugstandort.Add(StandortType.Faehrt_auf_der_Anlage);
+            if (this.checkBoxStandortReparaturEigen.Checked) lZugstandort.Add(StandortType.Reparatur_Eigen);
+            if (this.checkBoxStandortReparaturHersteller.Checked) lZugstandort.Add(StandortType.Reparatur_Hersteller);
             if (this.checkBoxStandortFahrzeugpool.Checked) lZugstandort.Add(StandortType.Fahrzeugpool);
             if (this.checkBoxStandortVerliehen.Checked) lZugstandort.Add(StandortType.Verliehen);
             if (this.checkBoxStandortVitrine.Checked) lZugstandort.Add(StandortType.Vitrine);
             if (this.checkBoxStandortPaternoster.Checked) lZugstandort.Add(StandortType.Paternoster);
-            if (this.checkBoxAufDerAnlageWagenuntersuchung.Checked) lZugstandort.Add(StandortType.AufDerAnlageWagenuntersuchung);
-            if (this.checkBoxAufDerAnlageBeladen.Checked) lZugstandort.Add(StandortType.AufDerAnlageBeladen);
-            if (this.checkBoxAufDerAnlageEntladen.Checked) lZugstandort.Add(StandortType.AufDerAnlageEntladen);
-            if (this.checkBoxAufDerAnlageStreik.Checked) lZugstandort.Add(StandortType.AufDerAnlageStreik);
-            if (this.checkBoxAufDerAnlageTanken.Checked) lZugstandort.Add(StandortType.AufDerAnlageTanken);
-            if (this.checkBoxAufDerAnlageAkkuladen.Checked) lZugstandort.Add(StandortType.AufDerAnlageAkkuladen);
+            if (this.checkBoxAufDerAnlageWagenuntersuchung.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Wagenuntersuchung);
+            if (this.checkBoxAufDerAnlageBeladen.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Beladen);
+            if (this.checkBoxAufDerAnlageEntladen.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Entladen);
+            if (this.checkBoxAufDerAnlageStreik.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Streik);
+            if (this.checkBoxAufDerAnlageTanken.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Tanken);
+            if (this.checkBoxAufDerAnlageAkkuladen.Checked) lZugstandort.Add(StandortType.Auf_der_Anlage_Akku_Laden);
             if (this.checkBoxStandortSchachtel.Checked) lZugstandort.Add(StandortType.Schachtel);
             StandortType[] S_zugstandort = lZugstandort.ToArray();
 
             // welche Zugbestandteile sind gewuenscht...
             List<ZugType> lZugType = new List<ZugType>();
-            if (this.checkBoxTfzWagen.Checked) lZugType.Add(ZugType.TfzMitWagen);
-            if (this.checkBoxTfz.Checked) lZugType.Add(ZugType.Tfz);
-            if (this.checkBoxWagen.Checked) lZugType.Add(ZugType.Wagen);
+            if (this.checkBoxTfzWagen.Checked) lZugType.Add(ZugType.TfzWagenGruppe);
+            if (this.checkBoxTfz.Checked) lZugType.Add(ZugType.TfzGruppe);
+            if (this.checkBoxWagen.Checked) lZugType.Add(ZugType.WagenGruppe);
             ZugType[] S_zugType = lZugType.ToArray();
 
             // welche Zugepochen sind gewuenscht...
@@ -720,22 +720,22 @@ namespace ESTW
             }
             string[] S_stellwerkeFilter = lStellwerke.ToArray();
 
-            StellwerksucheType stellwerkeFiltermodus = StellwerksucheType.NachZuegenInStellwerkListe;
+            StellwerksucheType stellwerkeFiltermodus = StellwerksucheType.StellwerkInListe;
             if (radioButtonStwIgnorieren.Checked)
             {
-                stellwerkeFiltermodus = StellwerksucheType.NachAllenZuegen;
+                stellwerkeFiltermodus = StellwerksucheType.StellwerkIgnorieren;
             }
             else if (radioButtonKeinStwZugewiesen.Checked)
             {
-                stellwerkeFiltermodus = StellwerksucheType.NachZuegenOhneStw;
+                stellwerkeFiltermodus = StellwerksucheType.KeinStellwerkZugewiesen;
             }
 
 
 
             // Zugnummern im Server erwuenscht?
-            ZugNummernSucheType filtermodus = ZugNummernSucheType.KeineZugnummernBehandlung;
+            ZugNummernSucheType filtermodus = ZugNummernSucheType.ZugNrIgnorieren;
             if (radioButtonKeineZugNr.Checked)
-                filtermodus = ZugNummernSucheType.KeineZugnummern;
+                filtermodus = ZugNummernSucheType.KeineZugNrZugewiesen;
 
             if (radioButtonZugnummerBekannt.Checked)
             {
@@ -743,19 +743,19 @@ namespace ESTW
                 // switches to that button. The next search then keeps this mode.
                 if (string.IsNullOrEmpty(textBoxZugnummerBekannt.Text))
                 {
-                    filtermodus = ZugNummernSucheType.ZugMitBeliebigerZugnummer;
+                    filtermodus = ZugNummernSucheType.IrgendEineZugNrZugewiesen;
                     radioButtonZugnummerVorhanden.Checked = true;
                 }
                 else
                 {
-                    filtermodus = ZugNummernSucheType.ZugMitBekannterZugnummer;
+                    filtermodus = ZugNummernSucheType.ZugNrBekannt;
                 }
             }
 
             // This check also catches the fallback set just above, giving the same mode either
             // way.
             if (radioButtonZugnummerVorhanden.Checked)
-                filtermodus = ZugNummernSucheType.ZugMitBeliebigerZugnummer;
+                filtermodus = ZugNummernSucheType.IrgendEineZugNrZugewiesen;
 
             // bei TFZ-Webserver anfragen, passende Ergebnisse werden an "UpdateZugPositionSuchen" uebergeben (neue Zeilen in ListBox...)
             Monitorbild.ZugPositionSuchen(new ClientServerInterfaces.UpdateZugPositionSuchenDelegate(UpdateZugPositionSuchen), S_zuggattung, S_zugstandort, S_stellwerkeFilter, S_zugEpochen, S_zugType,

@@ -480,7 +480,7 @@ namespace ESTW
 
         /// <summary>
         /// Draws the signal symbol. A filled triangle means automatic setting is OFF. An outline
-        /// means ON, SWITCHOFF or ACTIVATE, and in ACTIVATE the outline blinks with m_bBlinkState.
+        /// means ON, DISPOHALT or INITIOATION, and in INITIOATION the outline blinks with m_bBlinkState.
         /// Nothing is drawn while HideBerueSignal is set.
         /// </summary>
         public override void OnPaint_SignalSymbols(object sender, PaintEventArgs eventArgs)
@@ -523,8 +523,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE &&
-                            m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF ||
+                        if ((m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION &&
+                            m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT ||
                                 m_SelfPositioningServiceState == SelfPositioningServiceState.ON)
                         {
                             PointF[] linepts = new PointF[4];
@@ -540,13 +540,13 @@ namespace ESTW
                 }
             }
 
-            // The blocking bar is drawn in every state except the dark phase of ACTIVATE, so it
+            // The blocking bar is drawn in every state except the dark phase of INITIOATION, so it
             // blinks together with the outline.
             if (IsHauptsperrsignal == true)
             {
                 if ((m_SelfPositioningServiceState == SelfPositioningServiceState.OFF) ||
-                    (m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE &&
-                     m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF ||
+                    (m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION &&
+                     m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT ||
                      m_SelfPositioningServiceState == SelfPositioningServiceState.ON)
                 {
                     RectangleF horizBar = new RectangleF(-12.5F, -9, 7, 19);
@@ -586,7 +586,7 @@ namespace ESTW
 
             // A red vertical line right of the triangle marks that automatic setting is being
             // switched off.
-            if (m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF)
+            if (m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT)
             {
                 using (Pen pen = new Pen(EstwColor.RedColor))
                 {
@@ -610,8 +610,8 @@ namespace ESTW
         private bool GetZL_SB_ON_State()
         {
             return (((m_SelfPositioningServiceState == SelfPositioningServiceState.ON) || 
-                     (m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF)) 
-                     || (m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE));
+                     (m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT)) 
+                     || (m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION));
         }
 
         #region UiBase Properties
@@ -801,7 +801,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Stores the shared blink phase and repaints, so ACTIVATE symbols blink in step with other
+        /// Stores the shared blink phase and repaints, so INITIOATION symbols blink in step with other
         /// controls.
         /// </summary>
         void ZugstrStartZielOhneSignal_EventBlink(object sender, BlinkEventArgs e)
@@ -1466,7 +1466,7 @@ namespace ESTW
 
                 // The route check and monitoring commands are offered only on the operating
                 // picture, and only before route input.
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG && isEinzelkommaoModus == true &&
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEinzelkommaoModus == true &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     ToolStripMenuItem tsmi = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
@@ -1581,7 +1581,7 @@ namespace ESTW
                             tsi.BackColor = Color.LightGray;
                             tsi.ToolTipText = "Zuglenkung ausschalten";
 
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmi.DropDownItems.Add("ZLE", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1605,7 +1605,7 @@ namespace ESTW
                             tsi.BackColor = Color.LightGray;
                             tsi.ToolTipText = "Selbststellbetrieb ausschalten";
 
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmi.DropDownItems.Add("SBE", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1712,7 +1712,7 @@ namespace ESTW
                     tsi.BackColor = Color.LightGray;
                     tsi.ToolTipText = "Fahrstraße ohne Festlegung auflösen";
 
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         if (UseBhaCmd)
                         {
@@ -1730,7 +1730,7 @@ namespace ESTW
                         }
 
                     }
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         tsi = tsmiAndere.DropDownItems.Add("FAE", null, this.OnContextmenueClick);
                         tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1755,7 +1755,7 @@ namespace ESTW
                         }
                         else if (dp.IsSelbstBlocksignal == true)
                         {
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmiAndere.DropDownItems.Add("BG", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1772,7 +1772,7 @@ namespace ESTW
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
                                 tsi.BackColor = Color.LightGray;
                                 tsi.ToolTipText = "Durchrutschweg auflösen";
-                                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     tsi = tsmiAndere.DropDownItems.Add("DHA", null, this.OnContextmenueClick);
                                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;

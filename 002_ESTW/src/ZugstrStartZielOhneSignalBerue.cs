@@ -472,7 +472,7 @@ namespace ESTW
 						if (bIsZL_SB_Active)
 						{
 							// blinkendes Signalsymbol
-							if ((m_bBlinkState && SelfPositioningService == SelfPositioningServiceState.ON_ZIELGESCHW_2) || SelfPositioningService == SelfPositioningServiceState.ER || SelfPositioningService == SelfPositioningServiceState.ON_ZIELGESCHW_1)
+							if ((m_bBlinkState && SelfPositioningService == SelfPositioningServiceState.INITIOATION) || SelfPositioningService == SelfPositioningServiceState.DISPOHALT || SelfPositioningService == SelfPositioningServiceState.ON)
 							{
 								PointF[] pointfs = new PointF[4];
 								pointfs[0] = new PointF(-4, -7);
@@ -509,7 +509,7 @@ namespace ESTW
 				{
 					// The lock bar is always drawn when automatic operation is off; when it is on,
 					// the bar follows the same visibility as the outline symbol.
-					if (SelfPositioningService == SelfPositioningServiceState.OFF || (m_bBlinkState && SelfPositioningService == SelfPositioningServiceState.ON_ZIELGESCHW_2) || SelfPositioningService == SelfPositioningServiceState.ER || SelfPositioningService == SelfPositioningServiceState.ON_ZIELGESCHW_1)
+					if (SelfPositioningService == SelfPositioningServiceState.OFF || (m_bBlinkState && SelfPositioningService == SelfPositioningServiceState.INITIOATION) || SelfPositioningService == SelfPositioningServiceState.DISPOHALT || SelfPositioningService == SelfPositioningServiceState.ON)
 					{
 						RectangleF rectangleF = new RectangleF(new PointF(-12.5f, -9), new SizeF(7, 19));
 						using (var brush = new SolidBrush(sperrsignalColor))
@@ -546,7 +546,7 @@ namespace ESTW
 				}
 
 				// Fehler beim Selbststellbetrieb
-				if (SelfPositioningService == SelfPositioningServiceState.ER)
+				if (SelfPositioningService == SelfPositioningServiceState.DISPOHALT)
 				{
 					using (var pen = new Pen(EstwColor.RedColor))
 					{
@@ -920,7 +920,7 @@ namespace ESTW
 		{
 			// True for both target-speed states and the error state; OFF and any other state count
 			// as inactive.
-			return (this.SelfPositioningService == (SelfPositioningServiceState.ON_ZIELGESCHW_1) || this.SelfPositioningService == (SelfPositioningServiceState.ER) || this.SelfPositioningService == (SelfPositioningServiceState.ON_ZIELGESCHW_2));
+			return (this.SelfPositioningService == (SelfPositioningServiceState.ON) || this.SelfPositioningService == (SelfPositioningServiceState.DISPOHALT) || this.SelfPositioningService == (SelfPositioningServiceState.INITIOATION));
 		}
 
 		[Browsable(true)]
@@ -1247,7 +1247,7 @@ namespace ESTW
 				}
 
 				// Hilfsweise Umstellungen anbieten
-				if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic && betriebZustandIsNormalbetrieb && String.IsNullOrEmpty(StateProvider.InputLine))
+				if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && betriebZustandIsNormalbetrieb && String.IsNullOrEmpty(StateProvider.InputLine))
 				{
 					ToolStripMenuItem item2 = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
 					item2.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1366,7 +1366,7 @@ namespace ESTW
 							item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
 							item1.BackColor = Color.LightGray;
 							item1.ToolTipText = "Zuglenkung ausschalten";
-							if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic)
+							if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 							{
 								item1 = item2.DropDownItems.Add("ZLE", null, OnContextmenueClick);
 								item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1389,7 +1389,7 @@ namespace ESTW
 							item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
 							item1.BackColor = Color.LightGray;
 							item1.ToolTipText = "Selbststellbetrieb ausschalten";
-							if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic)
+							if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 							{
 								item1 = item2.DropDownItems.Add("SBE", null, OnContextmenueClick);
 								item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1517,7 +1517,7 @@ namespace ESTW
 					item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					item1.BackColor = Color.LightGray;
 					item1.ToolTipText = "Fahrstraße ohne Festlegung auflösen";
-					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic)
+					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 					{
 						if (UseBhaCmd)
 						{
@@ -1556,7 +1556,7 @@ namespace ESTW
 						}
 						else if (dataProvider.IsSelbstBlocksignal)
 						{
-							if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic)
+							if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 							{
 								item1 = item2.DropDownItems.Add("BG", null, OnContextmenueClick);
 								item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1573,7 +1573,7 @@ namespace ESTW
 								item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
 								item1.BackColor = Color.LightGray;
 								item1.ToolTipText = "Durchrutschweg auflösen";
-								if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.TypeElectronic)
+								if (this.StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
 								{
 									item1 = item2.DropDownItems.Add("DHA", null, OnContextmenueClick);
 									item1.DisplayStyle = ToolStripItemDisplayStyle.Text;
