@@ -526,7 +526,7 @@ namespace ESTW {
 				mitem.ToolTipText = "Stellbefehl";
 
 				// Route commands are offered only with no special context menu type, with
-				// Aufloesung but not FPU, or with Wiederholung but not ZS2. The input line must
+				// CompleteRailwayStartpoint but not CompleteRailwayEndpoint, or with ArrangeRailwayStartpoint but not ArrangeRailwayEndpoint. The input line must
 				// also be empty, so they cannot be appended to a half-entered command.
 				bool bAdd = (StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayStartpoint) && !StateProvider.GetCurrentContextMenuType().HasFlag(ContextMenuTypes.CompleteRailwayEndpoint))
 							||

@@ -39,9 +39,9 @@ namespace ESTW
 				m.DisplayStyle = ToolStripItemDisplayStyle.Text;
 				m.BackColor = Color.DarkGray;
 				m.ToolTipText = "Stellbefehl";
-				// Commands below the command item are offered only in these input states: LineLeft
-				// set without LineLeftAlt, LineRight set without LineRightAlt, or exactly Nothing
-				// and no other flag. For example, LineLeft combined with LineLeftAlt fails the
+				// Commands below the command item are offered only in these input states: CompleteRailwayStartpoint
+				// set without CompleteRailwayEndpoint, ArrangeRailwayStartpoint set without ArrangeRailwayEndpoint, or exactly None
+				// and no other flag. For example, CompleteRailwayStartpoint combined with CompleteRailwayEndpoint fails the
 				// first clause, so it needs one of the other two clauses to hold. The state is
 				// read again for each test. If it changes between reads, one evaluation can mix
 				// two states.

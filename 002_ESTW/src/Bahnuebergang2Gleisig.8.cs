@@ -34,8 +34,8 @@ namespace ESTW
                 menue.BackColor = Color.DarkGray;
                 menue.ToolTipText = "Stellbefehl";
 
-                // && binds tighter than ||, so this is true in three cases: GleiseAufgleisen is
-                // set without its Selectable flag, ForcedRoute is set without its Selectable flag,
+                // && binds tighter than ||, so this is true in three cases: CompleteRailwayStartpoint is
+                // set without its Endpoint flag, ArrangeRailwayStartpoint is set without its Endpoint flag,
                 // or the context menu type is exactly None. Any other combination hides every
                 // command entry below and leaves only the first item.
                 var isContextSelectable =

@@ -51,10 +51,10 @@ namespace ESTW
                 item.ToolTipText = "Stellbefehl";
 
                 // Whether commands may be offered at all depends on the current context menu mode,
-                // read as bit flags. There are three ways to allow them. First, the Element bit is
-                // set and the Route bit is clear. Second, the MerkerEinstellung bit is set and the
-                // Merker bit is clear. Third, no flag is set at all (value 0). For example,
-                // Element together with Route blocks everything below the header, while Element
+                // read as bit flags. There are three ways to allow them. First, the CompleteRailwayStartpoint bit is
+                // set and the CompleteRailwayEndpoint bit is clear. Second, the ArrangeRailwayStartpoint bit is set and the
+                // ArrangeRailwayEndpoint bit is clear. Third, no flag is set at all (value 0). For example,
+                // CompleteRailwayStartpoint together with CompleteRailwayEndpoint blocks everything below the header, while CompleteRailwayStartpoint
                 // alone allows it.
                 bool bContextMenuAllowed = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
                                            ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) ||

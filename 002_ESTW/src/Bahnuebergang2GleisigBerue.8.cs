@@ -31,8 +31,8 @@ namespace ESTW {
                 it.BackColor = Color.DarkGray;
                 it.ToolTipText = "Stellbefehl";
 
-                // Menu commands are offered when the menu type has Normal without GleisSperren, or
-                // BloeckeN without BloeckeS, or is exactly Signal. All other flag combinations
+                // Menu commands are offered when the menu type has CompleteRailwayStartpoint without CompleteRailwayEndpoint, or
+                // ArrangeRailwayStartpoint without ArrangeRailwayEndpoint, or is exactly None. All other flag combinations
                 // show only the plain element command.
                 bool bMenue = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                             && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != ContextMenuTypes.CompleteRailwayEndpoint))

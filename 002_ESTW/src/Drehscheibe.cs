@@ -968,8 +968,8 @@ namespace ESTW
 				item.ToolTipText = "Stellbefehl";
 				
 				// A command is allowed when no context-menu type is active. It is also allowed
-				// when Stellbefehl is set, ESTWStellbefehl is not set, and either
-				// AFLatchLevelReset is set or AFLatchLevelResetAfterSignalError is not set. In all
+				// when CompleteRailwayStartpoint is set, CompleteRailwayEndpoint is not set, and either
+				// ArrangeRailwayEndpoint is set or ArrangeRailwayStartpoint is not set. In all
 				// other cases only the plain command item appears.
 				bool bBefehlZulaessich = !((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint))) || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 

@@ -2044,9 +2044,9 @@ namespace ESTW
 
 			ToolStripItem tsi;
 
-			// This is true if one of three conditions holds. Either EsSigNichtAusfahrt is clear
-			// and EsSigNichtHaltStell is set; or ESSigNichtAGefasst is clear and
-			// ESSigNichtHaltGefasst is set; or the menu type is exactly NO. Most command entries
+			// This is true if one of three conditions holds. Either CompleteRailwayEndpoint is clear
+			// and CompleteRailwayStartpoint is set; or ArrangeRailwayEndpoint is clear and
+			// ArrangeRailwayStartpoint is set; or the menu type is exactly None. Most command entries
 			// below require it, together with an empty input line.
 			bool  bIsReineFahrstrassenEingabe =  (((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayEndpoint) == 0
 				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayStartpoint) == (int)ContextMenuTypes.CompleteRailwayStartpoint) ||

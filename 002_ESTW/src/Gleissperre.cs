@@ -2854,7 +2854,7 @@ namespace ESTW
                 ToolStripItem tsi;
 
                 // The && operators bind tighter than ||. The context counts as standard when it is
-                // shunting without Fahrstrasse, when it is a train route start without Zugstrasse,
+                // shunting without ArrangeRailwayEndpoint, when it is a train route start without CompleteRailwayEndpoint,
                 // or when it is exactly None.
                 bool standardcontext = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != ContextMenuTypes.ArrangeRailwayEndpoint
                     && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint

@@ -2492,8 +2492,8 @@ namespace ESTW
 				item.DisplayStyle = ToolStripItemDisplayStyle.Text;
 				item.BackColor = Color.DarkGray;
 				item.ToolTipText = "Stellbefehl";
-				// isEsbManuel is true when the main ESB flag is set without its "alone" flag, or
-				// the auxiliary ESB flag without its "alone" flag, or when the mode is ShowNone.
+				// isEsbManuel is true when CompleteRailwayStartpoint is set without its Endpoint flag, or
+				// ArrangeRailwayStartpoint without its Endpoint flag, or when the mode is None.
 				// Most of the entries below also require an empty input line, so they are offered
 				// only when no command is being typed.
 				bool isEsbManuel = ( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) == ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) ||

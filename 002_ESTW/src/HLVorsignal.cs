@@ -690,9 +690,9 @@ namespace ESTW
                 // a text click.
                 if (rectDrawText.Contains(pts[0]))
                 {
-                    // A left click moves the mode one step further. In Route mode it adds
-                    // OverlayCompleteRailway, in Sperrmittel mode it adds OverlayArrangeRailway,
-                    // and with neither flag set it starts Route mode.
+                    // A left click moves the mode one step further. In CompleteRailwayStartpoint mode it adds
+                    // CompleteRailwayEndpoint, in ArrangeRailwayStartpoint mode it adds ArrangeRailwayEndpoint,
+                    // and with neither flag set it starts CompleteRailwayStartpoint mode.
                     if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
@@ -809,8 +809,8 @@ namespace ESTW
                 }
                 else if (rectLayerInputLine.Contains(pts[0]))
                 {
-                    // Unlike the branches above, this one tests Sperrmittel before Route, and with
-                    // neither flag set it starts Sperrmittel mode. Its default overlay colour is
+                    // Unlike the branches above, this one tests ArrangeRailwayStartpoint before CompleteRailwayStartpoint, and with
+                    // neither flag set it starts ArrangeRailwayStartpoint mode. Its default overlay colour is
                     // ArrangeRailway.
                     if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
@@ -890,8 +890,8 @@ namespace ESTW
                 tsi.ToolTipText = "Stellbefehl";
 
                 ToolStripMenuItem tsmiFPU;
-                // The extra command groups are offered when Route mode is active but not yet
-                // overlaid, or Sperrmittel mode is active but not yet overlaid, or no mode is set.
+                // The extra command groups are offered when CompleteRailwayStartpoint mode is active but not yet
+                // overlaid, or ArrangeRailwayStartpoint mode is active but not yet overlaid, or no mode is set.
                 // In addition, the input line must be empty.
                 bool bFPU = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
                     ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)) ||

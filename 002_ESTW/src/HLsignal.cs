@@ -1700,7 +1700,7 @@ namespace ESTW
         }
         else if (ArrangeRailwayRect.Contains(point[0]))
         {
-          // Here the Rearrange test comes first, so a shunting route has priority over a train
+          // Here the ArrangeRailwayStartpoint test comes first, so a shunting route has priority over a train
           // route. An initial click starts a shunting route.
           if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {

@@ -1790,8 +1790,8 @@ namespace ESTW
                 // in overlapping areas is handled by the first match only.
                 if (hitAreaText.Contains(pt[0]))
                 {
-                    // The first left click sets HAUPTGLEISART as the route start. A click while
-                    // the mode is already set adds RANGFAHRSTRASSE (or UMFAHRGLEISART for
+                    // The first left click sets CompleteRailwayStartpoint as the route start. A click while
+                    // the mode is already set adds CompleteRailwayEndpoint (or ArrangeRailwayEndpoint for
                     // shunting), which marks a following point.
                     if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
                         ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
@@ -2027,7 +2027,7 @@ namespace ESTW
                 item.BackColor = Color.DarkGray;
                 item.ToolTipText = "Stellbefehl";
                 ToolStripItem SubItem;
-                // The base menu is shown when there is no selection state yet (UNDEF), or when no
+                // The base menu is shown when there is no selection state yet (None), or when no
                 // route type is active in either mode. Its holding, bypass, train-control,
                 // marker-light, substitute-signal and release commands are offered only while the
                 // input line is still empty.
@@ -2097,7 +2097,7 @@ namespace ESTW
                     }
                 }
                 // Overlap choices are offered only once a route start is in the input line, the
-                // route is in train mode (both RANGFAHRSTRASSE and HAUPTGLEISART are set), and the
+                // route is in train mode (both CompleteRailwayEndpoint and CompleteRailwayStartpoint are set), and the
                 // state provider reports overlap support.
                 if (this.StateProvider.SupportDWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
                     ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
@@ -2135,8 +2135,8 @@ namespace ESTW
                         }
                     }
                 }
-                // Bypass routes are offered in train mode (RANGFAHRSTRASSE and HAUPTGLEISART) or
-                // in shunting mode (UMFAHRGLEISART and NEBENGLEISART), and only with a non-empty
+                // Bypass routes are offered in train mode (CompleteRailwayEndpoint and CompleteRailwayStartpoint) or
+                // in shunting mode (ArrangeRailwayEndpoint and ArrangeRailwayStartpoint), and only with a non-empty
                 // input line.
                 if (this.StateProvider.SupportUWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
                     (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
@@ -2506,8 +2506,8 @@ namespace ESTW
                         SubItem.BackColor = Color.LightGray;
                         SubItem.ToolTipText = "Signal entsperren (Fahrtstellung erlauben)";
                     }
-                    // This is the inverse of the first half of the base-menu test: HAUPTGLEISART
-                    // is set and RANGFAHRSTRASSE is clear, or nothing is selected. Only in that
+                    // This is the inverse of the first half of the base-menu test: CompleteRailwayStartpoint
+                    // is set and CompleteRailwayEndpoint is clear, or nothing is selected. Only in that
                     // state can overlap release be offered.
                     if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
                     (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) != 
@@ -2711,7 +2711,7 @@ namespace ESTW
                     // both modes at once.
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway);
                     // This records whether a route was already under way, so that state can be
-                    // carried into the new mode as UMFAHRGLEISART.
+                    // carried into the new mode as ArrangeRailwayEndpoint.
                     bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
                         ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();

@@ -43,9 +43,9 @@ namespace ESTW
                 ToolStripItem je;
 
                 {
-                    // A group is offered in three cases. The first is when the TrafficScheme flag
-                    // is clear and every FullContextMenu bit is set. The second is when the
-                    // RestrictiveContextMenu flag is clear and every TrafficSchemeFullContextMenu
+                    // A group is offered in three cases. The first is when the CompleteRailwayEndpoint flag
+                    // is clear and every CompleteRailwayStartpoint bit is set. The second is when the
+                    // ArrangeRailwayEndpoint flag is clear and every ArrangeRailwayStartpoint
                     // bit is set. The third is when no mode flag is set at all. The same test is
                     // repeated before each group below, and each repetition queries the current
                     // mode again.

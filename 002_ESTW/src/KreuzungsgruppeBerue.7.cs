@@ -32,9 +32,9 @@ namespace ESTW
         menuitemStb.ToolTipText = "Stellbefehl";
         ToolStripItem menuitem;
 
-        // stellbAllowed is true in two cases. The first is when no Freemeldung bit is set, every
-        // Bedientaster bit is set, and either the RichtungsabhaengigGegensatz bit is set or not
-        // all RichtungsabhaengigGleichsinn bits are set. The second is when the context menu type
+        // stellbAllowed is true in two cases. The first is when no CompleteRailwayEndpoint bit is set, every
+        // CompleteRailwayStartpoint bit is set, and either the ArrangeRailwayEndpoint bit is set or not
+        // all ArrangeRailwayStartpoint bits are set. The second is when the context menu type
         // is exactly None. Every operating command below requires it, so only the header and the
         // display-mode MA entry appear without it.
         bool stellbAllowed =

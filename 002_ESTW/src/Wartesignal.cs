@@ -956,7 +956,7 @@ namespace ESTW
 				toolStripItem.ToolTipText = "Stellbefehl";
 				// Base commands show when no route mode is half-entered: either the start-click
 				// mode bit is set or its partner flag is clear, for both the train pair and the
-				// shunt pair, or the menu type is exactly MenueInit. They are then only offered
+				// shunt pair, or the menu type is exactly None. They are then only offered
 				// while the input line is empty.
 				bool showBaseCommands = !(((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) != ContextMenuTypes.CompleteRailwayStartpoint) && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != 0 || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) != ContextMenuTypes.ArrangeRailwayStartpoint)) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 				if (showBaseCommands && string.IsNullOrEmpty(StateProvider.InputLine))

@@ -1175,9 +1175,9 @@ namespace ESTW
                 // always wins there.
                 if (hitText.Contains(pts[0])) // ist der Text gefasst
                 {
-                    // Mode progression. A first left click sets TRAINROUTE (start point), and a
-                    // second one adds ROUTE (target). In shunting mode (UMFAHRSTRASSE),
-                    // ARRANGE_RAILWAY is added instead.
+                    // Mode progression. A first left click sets CompleteRailwayStartpoint (start point), and a
+                    // second one adds CompleteRailwayEndpoint (target). In shunting mode (ArrangeRailwayStartpoint),
+                    // ArrangeRailwayEndpoint is added instead.
                     if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
@@ -1322,7 +1322,7 @@ namespace ESTW
                 else if (hitPlus.Contains(pts[0])) // ist der Pluspunkt gefasst?
                 {
                     // The plus area starts a shunting route: with no mode set, a left click starts
-                    // UMFAHRSTRASSE rather than TRAINROUTE. An active mode is continued.
+                    // ArrangeRailwayStartpoint rather than CompleteRailwayStartpoint. An active mode is continued.
                     if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
@@ -1418,8 +1418,8 @@ namespace ESTW
                 tsi.ToolTipText = "Stellbefehl";
 
                 // True while no route input is in progress. That is: train route mode without
-                // ROUTE set yet, or shunting mode without ARRANGE_RAILWAY set yet, or no mode at
-                // all (UNDEF). Single-element commands such as HaGT, FA or ZLA are only offered in
+                // CompleteRailwayEndpoint set yet, or shunting mode without ArrangeRailwayEndpoint set yet, or no mode at
+                // all (None). Single-element commands such as HaGT, FA or ZLA are only offered in
                 // this state.
                 bool isEinzelkommaoModus = (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
                                              (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
@@ -1427,8 +1427,8 @@ namespace ESTW
                                              (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ||
                                              (StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None));
 
-                // True once a route has a start, meaning the second flag of a mode is set: ROUTE
-                // with TRAINROUTE, or ARRANGE_RAILWAY with UMFAHRSTRASSE. Route modifiers (F, S,
+                // True once a route has a start, meaning the second flag of a mode is set: CompleteRailwayEndpoint
+                // with CompleteRailwayStartpoint, or ArrangeRailwayEndpoint with ArrangeRailwayStartpoint. Route modifiers (F, S,
                 // MW, U-Weg) are only offered in this state.
                 bool isRouteInput = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
                                      (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||

@@ -1211,7 +1211,7 @@ namespace ESTW
 				ToolStripItem item1;
 				// Normal operation means route entry is armed but not yet started (the Minus flag
 				// set without the started flag) for either train or shunting routes, or the menu
-				// type is exactly FMA_Norm. Commands that replace the whole input line are offered
+				// type is exactly None. Commands that replace the whole input line are offered
 				// only in this state with an empty line.
 				bool betriebZustandIsNormalbetrieb = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
 													((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
@@ -1546,7 +1546,7 @@ namespace ESTW
 					}
 
 					// Block and overlap release entries need the train route to be armed and not
-					// started, or the menu type to be exactly FMA_Norm.
+					// started, or the menu type to be exactly None.
 					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) && 
 					     (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
 					    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None)
