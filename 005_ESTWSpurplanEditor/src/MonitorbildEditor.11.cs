@@ -203,7 +203,7 @@ namespace ESTWSpurplanEditor
 
                         // A layout type other than Lupe or BeruÜbersichtsbild stores the switch
                         // but draws nothing.
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeWeichenElement(MonitorbildWeichengruppe.Ref, X, Y, Winkel, Weichengruppe.Type, Weichengruppe.Einbaurichtung, Weichengruppe.Name, null, null, null, null, WEgfm,
                                 Weichengruppe.IsStrecke, kzTyp, driveCount, Weichengruppe.Stellbefehl, Weichengruppe.SupportGFMWeichenSpitze, Weichengruppe.SupportGFMWeichenVorSchenkelLinks,
@@ -212,7 +212,7 @@ namespace ESTWSpurplanEditor
                                 Weichengruppe.ShowWeichenVorSchenkelRechtsGFMSymbol, Weichengruppe.ShowWeichenVorMittellageGFMSymbol, Weichengruppe.ShowWeichenVorSchenkel1GFMSymbol,
                                 Weichengruppe.ShowWeichenVorSchenkel2GFMSymbol, Weichengruppe.ShowWeichenVorSchenkel3GFMSymbol, Weichengruppe.ShowWeichenVorSchenkel4GFMSymbol, ekwTyp);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueWeichenElement(MonitorbildWeichengruppe.Ref, X, Y, Winkel, Weichengruppe.Type, Weichengruppe.Einbaurichtung, Weichengruppe.Name, null, null, null, null, WEgfm,
                                                                 Weichengruppe.IsStrecke, kzTyp, driveCount, Weichengruppe.Stellbefehl, Weichengruppe.SupportGFMWeichenSpitze, Weichengruppe.SupportGFMWeichenVorSchenkelLinks,
@@ -309,11 +309,11 @@ namespace ESTWSpurplanEditor
                             }
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeSignalElement(MonitorbildSignalgruppe.Ref, X, Y, Winkel, Signalgruppe.Type, Signalgruppe.Name, Signalgruppe.IsHauptsperrsignal, Signalgruppe.SupportKennlicht, Signalgruppe.Stellbefehl, RS, ZS, rangStrecke, zugStrecke, Zielsignal, selbstblock, support, supportFahrweg, zugfolgeStellen, isgruppenAusfahrt1, isAusfahrtLs, Signalgruppe.IsLinksVomGleis);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             // In the overview, a dwarf signal that is a group exit is drawn as a
                             // train start without a signal, not as a signal. The command passed is
@@ -347,7 +347,7 @@ namespace ESTWSpurplanEditor
                         // stored and nothing is drawn, yet DropDetected is still set.
                         if (m_Toolbox.SelectedDragDropElement() == "RangierstrStartOhneSignal" || m_Toolbox.SelectedDragDropElement() == "ZugstrStartOhneSignal")
                         {
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 // In the detail view, a shunting route, or a main route that
                                 // starts or ends as a shunting route, becomes a shunting start
@@ -390,7 +390,7 @@ namespace ESTWSpurplanEditor
                                     AddLupeZugStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsAusfahrabschnittZielVerwendung, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis, false);
                                 }
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 // In the overview, the train start and end check comes before the
                                 // type check. A route that is both a train start and a shunting
@@ -492,11 +492,11 @@ namespace ESTWSpurplanEditor
                             bool support = FGroup.SupportSelbstStellbetrieb;
                             bool supportFahrweg = FGroup.SupportZuglenkung;
 
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 AddLupeFahrstrassenelement(MonitorbildFahrstrassenelement.Ref, X, Y, Winkel, FGroup.Name, true, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 AddBerueFahrstrassenelement(MonitorbildFahrstrassenelement.Ref, X, Y, Winkel, FGroup.Name, true, isZielsignal, fahrwegsicherung, isFlankenschutz, FGroup.Stellbefehl, support, supportFahrweg, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis, FGroup.RgStart || FGroup.RgZiel);
                             }
@@ -552,11 +552,11 @@ namespace ESTWSpurplanEditor
                             int Y = Int32.Parse(MonitorbildStreckengruppenelement.Y);
                             int Winkel = Int32.Parse(MonitorbildStreckengruppenelement.Winkel);
 
-                            if (MonitorBildType == MonitorBildType.Lupe)
+                            if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                             {
                                 AddLupeStreckengruppenelement(MonitorbildStreckengruppenelement.Ref, X, Y, Winkel, SGroup.Name, SGroup.IsAusfahrabschnittZielVerwendung, SGroup.ZugZiel, SGroup.Stellbefehl, SGroup.SupportSelbstStellbetrieb, SGroup.SupportZuglenkung, SGroup.IsLinksVomGleisSpecified && SGroup.IsLinksVomGleis);
                             }
-                            else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                            else if (MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 AddBerueStreckengruppenelement(MonitorbildStreckengruppenelement.Ref, X, Y, Winkel, SGroup.Name, SGroup.IsAusfahrabschnittZielVerwendung, SGroup.ZugZiel, SGroup.Stellbefehl, SGroup.SupportSelbstStellbetrieb, SGroup.SupportZuglenkung, SGroup.IsLinksVomGleisSpecified && SGroup.IsLinksVomGleis, SGroup.RgStart || SGroup.RgZiel);
                             }
@@ -593,12 +593,12 @@ namespace ESTWSpurplanEditor
                             }
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeGleisElement(MonitorbildGleisgruppe.Ref, X, Y, Winkel, Gleisgruppe.Name, null, null, wsgfm, Gleisgruppe.IsSelbstblock, Gleisgruppe.IsStrecke,
                                 !String.IsNullOrEmpty(Gleisgruppe.Gleisfreimeldung), !String.IsNullOrEmpty(Gleisgruppe.Zugnummer), Gleisgruppe.ShowVerschlussSymbolLinks, Gleisgruppe.ShowVerschlussSymbolRechts, Gleisgruppe.ShowGFMSymbol1, Gleisgruppe.ShowGFMSymbol2, Gleisgruppe.Stellbefehl, Gleisgruppe.IsForeignESTW, Gleisgruppe.OnlyShowZN);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueGleisElement(MonitorbildGleisgruppe.Ref, X, Y, Winkel, Gleisgruppe.Name, null, null, wsgfm, Gleisgruppe.IsSelbstblock, Gleisgruppe.IsStrecke,
                                 !String.IsNullOrEmpty(Gleisgruppe.Gleisfreimeldung), !String.IsNullOrEmpty(Gleisgruppe.Zugnummer), Gleisgruppe.ShowVerschlussSymbolLinks, Gleisgruppe.ShowVerschlussSymbolRechts, Gleisgruppe.ShowGFMSymbol1, Gleisgruppe.ShowGFMSymbol2, Gleisgruppe.Stellbefehl, Gleisgruppe.IsForeignESTW, Gleisgruppe.OnlyShowZN);
@@ -684,11 +684,11 @@ namespace ESTWSpurplanEditor
                             Winkel = 180;
                         }
 
-                        if (MonitorBildType == MonitorBildType.Lupe)
+                        if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             AddLupeErlaubnisgruppe(MonitorbildErlaubnisgruppenelement.Ref, X, Y, Winkel, Erlaubnis.Name, Erlaubnis.Bahnhofsblock);
                         }
-                        else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                        else if (MonitorBildType == MonitorBildType.RangeOverview)
                         {
                             AddBerueErlaubnisgruppe(MonitorbildErlaubnisgruppenelement.Ref, X, Y, Winkel, Erlaubnis.Name, Erlaubnis.Bahnhofsblock);
                         }
@@ -747,7 +747,7 @@ namespace ESTWSpurplanEditor
                                 bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Erlaubnis;
 
 
-                                if (MonitorBildType == MonitorBildType.Lupe)
+                                if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                                 {
                                     AddLupeRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
                                     // A start marker is only added for a Gruppe type or when the
@@ -762,7 +762,7 @@ namespace ESTWSpurplanEditor
                                             insertWinkel, BlockGruppe.Name, false, false, BlockGruppe.ZugZiel, false, BlockGruppe.Stellbefehl, false, false, BlockGruppe.IsLinksVomGleis, false);
                                     }
                                 }
-                                else if (MonitorBildType == MonitorBildType.BeruÜbersichtsbild)
+                                else if (MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     AddBerueRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
                                     if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)

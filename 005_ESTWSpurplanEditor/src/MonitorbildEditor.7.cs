@@ -65,14 +65,14 @@ namespace ESTWSpurplanEditor
                 // Only screens of this editor's own kind are candidates: "LB" IDs for a magnifier
                 // and "BB" IDs for an overview. Any other MonitorBildType leaves the list empty,
                 // so every key ends in the not-found branch without a message.
-                if (MonitorBildType == MonitorBildType.Lupe)
+                if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                 {
                     // The current screen is not excluded, so an F key can name this same screen as
                     // the target.
                     berueMonitorbilder
                         .AddRange(monitorbilder.Where(t => t.ID.StartsWith("LB")));
                 }
-                else if (MonitorBildType == MonitorBildType.Berue)
+                else if (MonitorBildType == MonitorBildType.RangeOverview)
                 {
                     berueMonitorbilder
                         .AddRange(monitorbilder.Where(t => t.ID.StartsWith("BB")));
@@ -86,7 +86,7 @@ namespace ESTWSpurplanEditor
                 }
                 else
                 {
-                    if (MonitorBildType == MonitorBildType.Lupe)
+                    if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                     {
                         if (bAltpressed)
                         {
@@ -99,7 +99,7 @@ namespace ESTWSpurplanEditor
                             MessageBox.Show(this, "Nicht Erfolgreich. Lupenbild " + (ibildindex + 1) + " existiert nicht.", "Kopieren auf anderes Lupenbild", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
-                    else if (MonitorBildType == MonitorBildType.Berue)
+                    else if (MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         if (bAltpressed)
                         {

@@ -161,7 +161,7 @@ namespace ESTWSpurplanEditor
 
             // The buffer stop is drawn as a magnifier symbol only when this editor shows the
             // magnifier screen.
-            prellbock.IsLupenSymbol = MonitorBildType == MonitorBildType.Lupe;
+            prellbock.IsLupenSymbol = MonitorBildType == MonitorBildType.MagnifyDisplay;
 
             prellbock.Layercontrol = m_extctrl;
             m_extctrl.AddControl(prellbock);
@@ -184,7 +184,7 @@ namespace ESTWSpurplanEditor
         {
             // Only the magnifier screen and the two ticket screen types create a crossing. For any
             // other MonitorBildType the call adds nothing and uses no tab index.
-            if (this.MonitorBildType == MonitorBildType.Lupe)
+            if (this.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 // A double-track crossing uses all four connection point sets and the track-2
                 // data. This covers the command, block, GFM and the 3-to-4 and 4-to-3 types.
@@ -272,7 +272,7 @@ namespace ESTWSpurplanEditor
                     ResumeLayout(false);
                 }
             }
-            else if (this.MonitorBildType == MonitorBildType.TicketpaketErstellung || this.MonitorBildType == MonitorBildType.TicketanlageAbmeldeungen)
+            else if (this.MonitorBildType == MonitorBildType.RangeOverview || this.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 if (isZweigleisig)
                 {

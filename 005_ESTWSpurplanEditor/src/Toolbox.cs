@@ -269,7 +269,7 @@ namespace ESTWSpurplanEditor
             this.ShowGrid = m_view.MainForm.ShowGrid;
             this.Fangbereich = m_view.MainForm.Fangbereich;
 
-            if (m_view.MonitorBildType == MonitorBildType.Lupe)
+            if (m_view.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 this.GridDistance = m_view.MainForm.GridDistanceLupe;
                 this.GridVerticalOffset = m_view.MainForm.GridVerticalOffsetLupe;
@@ -277,7 +277,7 @@ namespace ESTWSpurplanEditor
                 this.horHilfslinienTextbox1.Text = this.GridDistance.ToString();
                 this.vertOffset.Text = this.GridVerticalOffset.ToString();
             }
-            else if (m_view.MonitorBildType == MonitorBildType.Berue)
+            else if (m_view.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 this.GridDistance = m_view.MainForm.GridDistanceBerue;
                 this.GridVerticalOffset = m_view.MainForm.GridVerticalOffsetBerue;
@@ -969,12 +969,12 @@ namespace ESTWSpurplanEditor
         /// </summary>
         private void Toolbox_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (m_view.MonitorBildType == MonitorBildType.Lupe)
+            if (m_view.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
                 m_view.MainForm.GridDistanceLupe = this.GridDistance;
                 m_view.MainForm.GridVerticalOffsetLupe = this.GridVerticalOffset;
             }
-            else if (m_view.MonitorBildType == MonitorBildType.Berue)
+            else if (m_view.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 m_view.MainForm.GridDistanceBerue = this.GridDistance;
                 m_view.MainForm.GridVerticalOffsetBerue = this.GridVerticalOffset;
