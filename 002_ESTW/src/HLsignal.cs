@@ -427,10 +427,10 @@ namespace ESTW
         /* paint mast parts */
         g.FillRectangle(brush, rectMast1);
         g.FillRectangle(brush, rectMast2);
-        // The arm follows the blink state. It stays drawn without blinking under ZL with no fault
-        // on either signal part, and for HL_13_ZS1. Under ZL the text blink handler toggles
+        // The arm follows the blink state. It stays drawn without blinking under INITIOATION with no fault
+        // on either signal part, and for HL_13_ZS1. Under INITIOATION the text blink handler toggles
         // m_bBlinkState, so without this exception the arm would blink with the text.
-        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.ZL
+        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.INITIOATION
           && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.HL_13_ZS1)
         {
           g.FillRectangle(brush, rectMast3);
@@ -854,22 +854,22 @@ namespace ESTW
     private EstwColor GetTextColor()
     {
       // A lock overrides faults. The text of a locked signal never blinks because of a fault, only
-      // because of ZL.
+      // because of INITIOATION.
       if (SignalLock)
       {
         switch (SelfPositioningService)
         {
-          case SelfPositioningServiceState.ZD:
+          case SelfPositioningServiceState.ON:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.CompleteRailway;
-          case SelfPositioningServiceState.ZL:
+          case SelfPositioningServiceState.INITIOATION:
             m_bTextBlinking = true;
             if (m_bBlinkState)
               return EstwColor.CompleteRailway;
             else
               return EstwColor.TransparentColor;
-          case SelfPositioningServiceState.ZLA:
+          case SelfPositioningServiceState.DISPOHALT:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.YellowColor;
@@ -889,17 +889,17 @@ namespace ESTW
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.RedColor;
-            case SelfPositioningServiceState.ZD:
+            case SelfPositioningServiceState.ON:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.CompleteRailway;
-            case SelfPositioningServiceState.ZL:
+            case SelfPositioningServiceState.INITIOATION:
               m_bTextBlinking = true;
               if (m_bBlinkState)
                 return EstwColor.CompleteRailway;
               else
                 return EstwColor.TransparentColor;
-            case SelfPositioningServiceState.ZLA:
+            case SelfPositioningServiceState.DISPOHALT:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.YellowColor;
@@ -911,10 +911,10 @@ namespace ESTW
         }
         else
         {
-          // Only OEV and GROUND faults make the text blink in every automation state. OBE and GBE
+          // Only ERROR_SIGNALED and ERROR_RECEIPTED faults make the text blink in every automation state. MISTAKE_SIGNALED and MISTAKE_RECEIPTED
           // fall through to the steady colours below, even though they make the symbol blink.
-          if ((HauptsignalStoerung == SignalstoerungState.OEV) || (HauptsignalStoerung == SignalstoerungState.GROUND) || (SperrsignalStoerung == SignalstoerungState.OEV)
-            || (SperrsignalStoerung == SignalstoerungState.GROUND))
+          if ((HauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (HauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) || (SperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED)
+            || (SperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED))
           {
             switch (SelfPositioningService)
             {
@@ -924,19 +924,19 @@ namespace ESTW
                   return EstwColor.RedColor;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.YellowColor;
@@ -958,17 +958,17 @@ namespace ESTW
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.RedColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.CompleteRailway;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.YellowColor;
@@ -1369,10 +1369,10 @@ namespace ESTW
         {
           m_bHauptsignalStoerung = value;
 
-          // OEV, GROUND, OBE and GBE start the symbol blinking. Both fault properties share one
+          // ERROR_SIGNALED, ERROR_RECEIPTED, MISTAKE_SIGNALED and MISTAKE_RECEIPTED start the symbol blinking. Both fault properties share one
           // handler, so it is added once only.
-          if ((m_bHauptsignalStoerung == SignalstoerungState.OEV) || (m_bHauptsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bHauptsignalStoerung == SignalstoerungState.OBE) || (m_bHauptsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bHauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1420,8 +1420,8 @@ namespace ESTW
         {
           m_bSperrsignalStoerung = value;
 
-          if ((m_bSperrsignalStoerung == SignalstoerungState.OEV) || (m_bSperrsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bSperrsignalStoerung == SignalstoerungState.OBE) || (m_bSperrsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bSperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1700,7 +1700,7 @@ namespace ESTW
         }
         else if (ArrangeRailwayRect.Contains(point[0]))
         {
-          // Here the Rearrange test comes first, so a shunting route has priority over a train
+          // Here the ArrangeRailwayStartpoint test comes first, so a shunting route has priority over a train
           // route. An initial click starts a shunting route.
           if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {

@@ -374,7 +374,7 @@ namespace ESTW
                 // the shunting box is drawn only while a substitute or caution aspect is shown.
                 // Otherwise it disappears, which makes it blink.
                 if (this.m_bBlinkState == false &&
-                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON ||
+                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION ||
                     (this.VorsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.HauptsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.SperrsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)))
@@ -872,14 +872,14 @@ namespace ESTW
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         this.m_bTextBlinking = true;
                         if (this.m_bBlinkState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -904,14 +904,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -921,10 +921,10 @@ namespace ESTW
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                     }
                 }
-                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN)
+                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED)
                 {
                     switch (this.SelfPositioningService)
                     {
@@ -935,14 +935,14 @@ namespace ESTW
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
@@ -967,14 +967,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -1145,10 +1145,10 @@ namespace ESTW
                     // or a turquoise substitute is shown. It is released only when all three
                     // faults are OFF and no turquoise aspect remains, and the blink phase then
                     // goes back to lit.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1415,10 +1415,10 @@ namespace ESTW
                     this.m_Ersatzsignal = value;
                     // Same blink subscription rule as in the Signalsign setter, checked again
                     // because the turquoise substitute may come from either property.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend || 
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1549,10 +1549,10 @@ namespace ESTW
                     // These fault states need the blink tick. The handler is removed only when all
                     // three faults are OFF. Unlike the distant signal setter, a turquoise aspect
                     // is not checked here.
-                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1598,10 +1598,10 @@ namespace ESTW
                 if (this.m_bVorsignalStoerung != value)
                 {
                     this.m_bVorsignalStoerung = value;
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1652,10 +1652,10 @@ namespace ESTW
                 {
                     this.m_bSperrsignalStoerung = value;
                     // Same rule as for the main signal fault.
-                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1790,8 +1790,8 @@ namespace ESTW
                 // in overlapping areas is handled by the first match only.
                 if (hitAreaText.Contains(pt[0]))
                 {
-                    // The first left click sets HAUPTGLEISART as the route start. A click while
-                    // the mode is already set adds RANGFAHRSTRASSE (or UMFAHRGLEISART for
+                    // The first left click sets CompleteRailwayStartpoint as the route start. A click while
+                    // the mode is already set adds CompleteRailwayEndpoint (or ArrangeRailwayEndpoint for
                     // shunting), which marks a following point.
                     if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
                         ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
@@ -2027,7 +2027,7 @@ namespace ESTW
                 item.BackColor = Color.DarkGray;
                 item.ToolTipText = "Stellbefehl";
                 ToolStripItem SubItem;
-                // The base menu is shown when there is no selection state yet (UNDEF), or when no
+                // The base menu is shown when there is no selection state yet (None), or when no
                 // route type is active in either mode. Its holding, bypass, train-control,
                 // marker-light, substitute-signal and release commands are offered only while the
                 // input line is still empty.
@@ -2097,7 +2097,7 @@ namespace ESTW
                     }
                 }
                 // Overlap choices are offered only once a route start is in the input line, the
-                // route is in train mode (both RANGFAHRSTRASSE and HAUPTGLEISART are set), and the
+                // route is in train mode (both CompleteRailwayEndpoint and CompleteRailwayStartpoint are set), and the
                 // state provider reports overlap support.
                 if (this.StateProvider.SupportDWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
                     ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
@@ -2135,8 +2135,8 @@ namespace ESTW
                         }
                     }
                 }
-                // Bypass routes are offered in train mode (RANGFAHRSTRASSE and HAUPTGLEISART) or
-                // in shunting mode (UMFAHRGLEISART and NEBENGLEISART), and only with a non-empty
+                // Bypass routes are offered in train mode (CompleteRailwayEndpoint and CompleteRailwayStartpoint) or
+                // in shunting mode (ArrangeRailwayEndpoint and ArrangeRailwayStartpoint), and only with a non-empty
                 // input line.
                 if (this.StateProvider.SupportUWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
                     (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
@@ -2506,8 +2506,8 @@ namespace ESTW
                         SubItem.BackColor = Color.LightGray;
                         SubItem.ToolTipText = "Signal entsperren (Fahrtstellung erlauben)";
                     }
-                    // This is the inverse of the first half of the base-menu test: HAUPTGLEISART
-                    // is set and RANGFAHRSTRASSE is clear, or nothing is selected. Only in that
+                    // This is the inverse of the first half of the base-menu test: CompleteRailwayStartpoint
+                    // is set and CompleteRailwayEndpoint is clear, or nothing is selected. Only in that
                     // state can overlap release be offered.
                     if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
                     (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) != 
@@ -2711,7 +2711,7 @@ namespace ESTW
                     // both modes at once.
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway);
                     // This records whether a route was already under way, so that state can be
-                    // carried into the new mode as UMFAHRGLEISART.
+                    // carried into the new mode as ArrangeRailwayEndpoint.
                     bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
                         ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();
