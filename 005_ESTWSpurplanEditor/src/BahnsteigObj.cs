@@ -27,7 +27,7 @@ namespace ESTWSpurplanEditor
         /// These defaults match the values the Darstellung and Feldanzahl setters skip when
         /// flagging changes.
         /// </summary>
-        private BahnsteigDarstellung m_Darstellung = BahnsteigDarstellung.Strich;
+        private BahnsteigDarstellung m_Darstellung = BahnsteigDarstellung.ZweiBahnsteigkanten;
         private int m_iFeldanzahl = 10;
         private int m_xPos = 0;
         private int m_yPos = 0;
@@ -85,9 +85,9 @@ namespace ESTWSpurplanEditor
             {
                 if (m_Darstellung != value)
                 {
-                    // Only a switch away from Strich sets the flag; switching back to Strich
+                    // Only a switch away from ZweiBahnsteigkanten sets the flag; switching back to it
                     // stores the style without flagging.
-                    if (value != BahnsteigDarstellung.Strich)
+                    if (value != BahnsteigDarstellung.ZweiBahnsteigkanten)
                         IsBahnsteigChanged = true;
 
                     m_Darstellung = value;

@@ -154,7 +154,7 @@ namespace ESTWSpurplanEditor
                         int Winkel = Int32.Parse(MonitorbildWeichengruppe.Winkel);
 
                         // A switch gets the switch-occupancy display only when its occupancy group
-                        // exists and has the type Weichenfreimeldung. A missing, empty or unknown
+                        // exists and has the type Achszaehlung. A missing, empty or unknown
                         // group name leaves this false. A negative index from FindGfmGruppe means
                         // the group was not found.
                         bool WEgfm = false;
@@ -164,7 +164,7 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Weichengruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
                                 {
                                     WEgfm = true;
                                 }
@@ -180,8 +180,8 @@ namespace ESTWSpurplanEditor
                         }
 
                         string kzType = Weichengruppe.CrossingSwitchtype;
-                        KreuzungsweichenTyp kzTyp = KreuzungsweichenTyp.Nurkreuzungsweiche;
-                        // An empty crossing-switch type falls back to Nurkreuzungsweiche. A
+                        KreuzungsweichenTyp kzTyp = KreuzungsweichenTyp.DKW;
+                        // An empty crossing-switch type falls back to DKW. A
                         // non-empty value has to match an enum member name exactly, or Enum.Parse
                         // throws.
                         if (!String.IsNullOrEmpty(kzType))
@@ -189,8 +189,8 @@ namespace ESTWSpurplanEditor
                             kzTyp = (KreuzungsweichenTyp)Enum.Parse(typeof(KreuzungsweichenTyp), kzType);
                         }
 
-                        EkwType ekwTyp = EkwType.einheitlich;
-                        // Here only null falls back to einheitlich. An empty string reaches
+                        EkwType ekwTyp = EkwType.AbzweigA;
+                        // Here only null falls back to AbzweigA. An empty string reaches
                         // Enum.Parse and throws.
                         if (Weichengruppe.EKWType != null)
                         {
@@ -226,10 +226,10 @@ namespace ESTWSpurplanEditor
                         ESTWRootSignalgruppe Signalgruppe = (ESTWRootSignalgruppe)obj;
                         ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
-                        // A signal facing links is inserted turned by 180 degrees. Other
+                        // A signal facing Item2nach1 (right to left) is inserted turned by 180 degrees. Other
                         // directions keep 0.
                         int insertWinkel = 0;
-                        if (Signalgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (Signalgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
@@ -268,11 +268,11 @@ namespace ESTWSpurplanEditor
                                 {
                                     RS = true;
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz)
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
                                 {
                                     ZS = true;
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Ausfahrstrasse)
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
                                 {
                                     isAusfahrtLs = true;
                                 }
@@ -289,11 +289,11 @@ namespace ESTWSpurplanEditor
                             else if (belongFGroup is ESTWRootStreckengruppe)
                             {
                                 ESTWRootStreckengruppe SGroup = (ESTWRootStreckengruppe)belongFGroup;
-                                if (SGroup.Type == ESTWRootStreckengruppeType.Ausfahrstrecke)
+                                if (SGroup.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
                                 {
                                     rangStrecke = true;
                                 }
-                                else if (SGroup.Type == ESTWRootStreckengruppeType.Zugfolgestrecke)
+                                else if (SGroup.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe)
                                 {
                                     zugStrecke = true;
                                 }
@@ -314,7 +314,7 @@ namespace ESTWSpurplanEditor
                             // In the overview, a dwarf signal that is a group exit is drawn as a
                             // train start without a signal, not as a signal. The command passed is
                             // the one from the found group, not the signal's own.
-                            if ((Signalgruppe.Type == ESTWRootSignalgruppeType.Zwergsignal) && isgruppenAusfahrt1)
+                            if ((Signalgruppe.Type == ESTWRootSignalgruppeType.Lichtsperrsignal) && isgruppenAusfahrt1)
                             {
                                 AddBerueZugStartOhneSignalElement(MonitorbildSignalgruppe.Ref, X, Y, Winkel, Signalgruppe.Name, false, RS, Zielsignal, ZS, sbefehl, support, supportFahrweg, false, false, true, isgruppenAusfahrt1);
                             }
@@ -333,7 +333,7 @@ namespace ESTWSpurplanEditor
                         ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (FGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (FGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
@@ -360,7 +360,7 @@ namespace ESTWSpurplanEditor
                                     // Otherwise the element is drawn on the default side.
                                     AddLupeRgStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
                                     ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
@@ -373,7 +373,7 @@ namespace ESTWSpurplanEditor
                                 else
                                 {
                                     bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
@@ -419,7 +419,7 @@ namespace ESTWSpurplanEditor
                                     int Winkel = Int32.Parse(MonitorbildStartOhneSignal.Winkel);
                                     AddBerueRgStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
                                     ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
@@ -432,7 +432,7 @@ namespace ESTWSpurplanEditor
                                 else
                                 {
                                     bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
@@ -483,7 +483,7 @@ namespace ESTWSpurplanEditor
                             int Winkel = Int32.Parse(MonitorbildFahrstrassenelement.Winkel);
 
                             bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                            bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                            bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                             bool fahrwegsicherung = FGroup.ZugZiel;
                             bool support = FGroup.SupportSelbstStellbetrieb;
                             bool supportFahrweg = FGroup.SupportZuglenkung;
@@ -507,7 +507,7 @@ namespace ESTWSpurplanEditor
                         ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (SGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (SGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
@@ -582,7 +582,7 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Gleisgruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
                                 {
                                     wsgfm = true;
                                 }
@@ -632,12 +632,12 @@ namespace ESTWSpurplanEditor
                         int X = Int32.Parse(MonitorbildPrellbockelement.X);
                         int Y = Int32.Parse(MonitorbildPrellbockelement.Y);
 
-                        // For buffer stops and permission groups the turn applies to rechts. For
-                        // signals, routes, lines and relay blocks it applies to links. The angle
+                        // For buffer stops and permission groups the turn applies to Item1rechts (Item1nach2 for a permission group). For
+                        // signals, routes, lines and relay blocks it applies to Item2nach1. The angle
                         // of buffer stops and permission groups is stored as 0 and only the
                         // drawing is turned.
                         int arrow = 0;
-                        if (Prellbockgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.rechts)
+                        if (Prellbockgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1rechts)
                         {
                             arrow = 180;
                         }
@@ -675,7 +675,7 @@ namespace ESTWSpurplanEditor
                         int X = Int32.Parse(MonitorbildErlaubnisgruppenelement.X);
                         int Y = Int32.Parse(MonitorbildErlaubnisgruppenelement.Y);
                         int Winkel = 0;
-                        if (Erlaubnis.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.rechts)
+                        if (Erlaubnis.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
                         {
                             Winkel = 180;
                         }
@@ -698,7 +698,7 @@ namespace ESTWSpurplanEditor
                         ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (BlockGruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (BlockGruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
@@ -739,18 +739,18 @@ namespace ESTWSpurplanEditor
                                 points[1] = new Point(X - 25, Y + 00);
                                 points[2] = new Point(X - 95, Y - 52);
                                 tempGraphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, points);
-                                bool isGroupOneTimer = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe;
-                                bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Erlaubnis;
+                                bool isGroupOneTimer = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld;
+                                bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld;
 
 
                                 if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                                 {
                                     AddLupeRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
-                                    // A start marker is only added for a Gruppe type or when the
+                                    // A start marker is only added for a RelaisblockAnfangsfeld or when the
                                     // permission field is shown. In the detail view it sits at
                                     // point 2 for the left side of the track and at point 0
                                     // otherwise. In the overview it always sits at point 1.
-                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)
+                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || BlockGruppe.ShowErlaubnisfeld)
                                     {
                                         AddLupeZugStartOhneSignalElement(monitorbildRelaisblockgruppenelement.Ref,
                                             BlockGruppe.IsLinksVomGleis ? points[2].X : points[0].X,
@@ -761,7 +761,7 @@ namespace ESTWSpurplanEditor
                                 else if (MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     AddBerueRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
-                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)
+                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || BlockGruppe.ShowErlaubnisfeld)
                                     {
                                         AddBerueZugStartOhneSignalElement(monitorbildRelaisblockgruppenelement.Ref,
                                             points[1].X,

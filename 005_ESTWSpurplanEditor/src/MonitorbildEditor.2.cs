@@ -100,15 +100,15 @@ namespace ESTWSpurplanEditor
 											// Only one of run, reg and isgrma is set, depending on
 											// the route group type. Other types leave all three
 											// false.
-											if (frsg.Type == ESTWRootFahrstrassengruppeType.Aus)
+											if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz)
 											{
 												run = true;
 											}
-											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Gegen)
+											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
 											{
 												reg = true;
 											}
-											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Deckungssignal)
+											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
 											{
 												isgrma = true;
 											}
@@ -126,14 +126,14 @@ namespace ESTWSpurplanEditor
 										{
 											ESTWRootStreckengruppe srsg = (ESTWRootStreckengruppe)o;
 
-											// For a Streckengruppe, Annaeherung and Ausfahrt set
+											// For a Streckengruppe, SB and ZB set
 											// isbs1 and isbs1q. The route-only flags run, reg and
 											// isgrma stay false.
-											if (srsg.Type == ESTWRootStreckengruppeType.Annaeherung)
+											if (srsg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
 											{
 												isbs1 = true;
 											}
-											else if (srsg.Type == ESTWRootStreckengruppeType.Ausfahrt)
+											else if (srsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe)
 											{
 												isbs1q = true;
 											}
@@ -236,8 +236,8 @@ namespace ESTWSpurplanEditor
 								{
 									// Type Aus becomes the rzstart_a flag and type Gegen becomes
 									// the deckungsg flag. All other types leave both false.
-									bool rzstart_a = rootsg.Type == ESTWRootFahrstrassengruppeType.Aus;
-									bool deckungsg = rootsg.Type == ESTWRootFahrstrassengruppeType.Gegen;
+									bool rzstart_a = rootsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz;
+									bool deckungsg = rootsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
 									bool rzstart = rootsg.ZugZiel;
 									bool sel = rootsg.SupportSelbstStellbetrieb;
 									bool zl = rootsg.SupportZuglenkung;
@@ -265,7 +265,7 @@ namespace ESTWSpurplanEditor
 									// first entry is not a Rangierstrassenknoten.
 									this.AddLupeZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
 										rootsg.IsAusfahrabschnittZielVerwendung, false, rootsg.ZugZiel, false, rootsg.Stellbefehl, rootsg.SupportSelbstStellbetrieb, rootsg.SupportZuglenkung,
-										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt));
+										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe));
 								}
 								else
 								{
@@ -367,7 +367,7 @@ namespace ESTWSpurplanEditor
 									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddLupeZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
 										rootsg.IsAusfahrabschnittZielVerwendung, false, rootsg.ZugZiel, false, rootsg.Stellbefehl, rootsg.SupportSelbstStellbetrieb, rootsg.SupportZuglenkung,
-										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt));
+										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe));
 								}
 								else
 								{
@@ -465,7 +465,7 @@ namespace ESTWSpurplanEditor
 								if (!string.IsNullOrEmpty(rootsg.Name))
 								{
 									//Nur für bestimmte Streckengruppen bzw. Relaisbockgruppen vorhanden
-									if (rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt && rootsg.ZugZiel || rootsg.Type == ESTWRootStreckengruppeType.Annaeherung)
+									if (rootsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe && rootsg.ZugZiel || rootsg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
 									{
 										// Named groups that fail the type test are skipped without
 										// a message and stay referenced.
@@ -607,12 +607,12 @@ namespace ESTWSpurplanEditor
 								if (!string.IsNullOrEmpty(rootrbg.Name))
 								{
 									this.AddLupeRelaisblockgruppe(elm.Ref, x, y, winkel, rootrbg.Name, rootrbg.ShowErlaubnisfeld,
-										rootrbg.Type == ESTWRootRelaisBlockgruppeType.Fahrstrasse, rootrbg.Type == ESTWRootRelaisBlockgruppeType.Strecke);
+										rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld, rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld);
 
 									// The start field is added in addition to the block group
-									// itself, and only for the Fahrstrasse type or when the
+									// itself, and only for the RelaisblockAnfangsfeld or when the
 									// permission field is shown.
-									if (rootrbg.Type == ESTWRootRelaisBlockgruppeType.Fahrstrasse || rootrbg.ShowErlaubnisfeld)
+									if (rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || rootrbg.ShowErlaubnisfeld)
 									{
 										// The start field sits at the left-side anchor when
 										// IsLinksVomGleis is set, and at the right-side anchor
@@ -833,7 +833,7 @@ namespace ESTWSpurplanEditor
 									}
 
 									// A track counts as a blind GFM only when its Gleisfreimeldung
-									// ID resolves to a group of type Fahrstrassen_Anzeigefeld. An
+									// ID resolves to a group of type Achszaehlung. An
 									// unknown ID leaves it false.
 									bool isblindegf = false;
 									if (!string.IsNullOrEmpty(rootgl.Gleisfreimeldung))
@@ -841,7 +841,7 @@ namespace ESTWSpurplanEditor
 										int i_gfm = Form1.m_estwRoot.FindGfmGruppe(rootgl.Gleisfreimeldung);
 										if (i_gfm >= 0)
 										{
-											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Fahrstrassen_Anzeigefeld)
+											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
 											{
 												isblindegf = true;
 											}
@@ -1043,7 +1043,7 @@ namespace ESTWSpurplanEditor
 										int i_gfm = Form1.m_estwRoot.FindGfmGruppe(rootwg.Gleisfreimeldung);
 										if (i_gfm >= 0)
 										{
-											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Fahrstrassen_Anzeigefeld)
+											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
 											{
 												isblindegf = true;
 											}
@@ -1059,16 +1059,16 @@ namespace ESTWSpurplanEditor
 									}
 
 									string crossingSwitchType = rootwg.CrossingSwitchtype;
-									KreuzungsweichenTyp crossingSwitchTyp_t = KreuzungsweichenTyp.Unknown;
+									KreuzungsweichenTyp crossingSwitchTyp_t = KreuzungsweichenTyp.DKW;
 									// Enum.Parse is case-sensitive and throws on a name that is
 									// not a member of KreuzungsweichenTyp. An empty or null text
-									// keeps Unknown.
+									// keeps DKW.
 									if (!string.IsNullOrEmpty(crossingSwitchType))
 									{
 										crossingSwitchTyp_t = (KreuzungsweichenTyp)Enum.Parse(typeof(KreuzungsweichenTyp), crossingSwitchType);
 									}
 
-									EkwType ekwType = EkwType.Unknown;
+									EkwType ekwType = EkwType.AbzweigA;
 									// EKWType is parsed whenever it is not null.
 									if (rootwg.EKWType != null)
 									{
@@ -1152,9 +1152,9 @@ namespace ESTWSpurplanEditor
 							// Feldanzahl must be an integer string as well, or loading stops here.
 							int feldanzahl = Int32.Parse(elm.Feldanzahl);
 
-							// An empty Bahnsteigdarstellung keeps the plain Bahnsteig style. Any
+							// An empty Bahnsteigdarstellung keeps ZweiBahnsteigkanten. Any
 							// other text must match an enum name exactly.
-							BahnsteigDarstellung bahnsteigdarstellung = BahnsteigDarstellung.Bahnsteig;
+							BahnsteigDarstellung bahnsteigdarstellung = BahnsteigDarstellung.ZweiBahnsteigkanten;
 							string bahnsteigdarstellung_t = elm.Bahnsteigdarstellung;
 							if (!string.IsNullOrEmpty(bahnsteigdarstellung_t))
 							{
@@ -1341,15 +1341,15 @@ namespace ESTWSpurplanEditor
 										{
 											ESTWRootFahrstrassengruppe frsg = (ESTWRootFahrstrassengruppe)o;
 
-											if (frsg.Type == ESTWRootFahrstrassengruppeType.Aus)
+											if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz)
 											{
 												run = true;
 											}
-											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Gegen)
+											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
 											{
 												reg = true;
 											}
-											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Deckungssignal)
+											else if (frsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
 											{
 												isgrma = true;
 											}
@@ -1365,11 +1365,11 @@ namespace ESTWSpurplanEditor
 										{
 											ESTWRootStreckengruppe srsg = (ESTWRootStreckengruppe)o;
 
-											if (srsg.Type == ESTWRootStreckengruppeType.Annaeherung)
+											if (srsg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
 											{
 												isbs1 = true;
 											}
-											else if (srsg.Type == ESTWRootStreckengruppeType.Ausfahrt)
+											else if (srsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe)
 											{
 												isbs1q = true;
 											}
@@ -1383,11 +1383,11 @@ namespace ESTWSpurplanEditor
 										}
 									}
 
-									// An entry signal without an Asig is drawn as a start field
+									// A Lichtsperrsignal is drawn as a start field
 									// instead of a signal, once it has a train destination, a
 									// train start or the light-signal flag. Otherwise the normal
 									// signal element is used.
-									if (rootsg.Type == ESTWRootSignalgruppeType.Einfahr_Signal_Ohne_Asig && (rzstart || ze || lichtbild))
+									if (rootsg.Type == ESTWRootSignalgruppeType.Lichtsperrsignal && (rzstart || ze || lichtbild))
 									{
 										// isangesto, isbs1 and isgrma are not passed on this path.
 										// The fixed true marks the element as coming from a
@@ -1477,8 +1477,8 @@ namespace ESTWSpurplanEditor
 
 								if (!string.IsNullOrEmpty(rootsg.Name))
 								{
-									bool rzstart_a = rootsg.Type == ESTWRootFahrstrassengruppeType.Aus;
-									bool deckungsg = rootsg.Type == ESTWRootFahrstrassengruppeType.Gegen;
+									bool rzstart_a = rootsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz;
+									bool deckungsg = rootsg.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
 									bool rzstart = rootsg.ZugZiel;
 									bool sel = rootsg.SupportSelbstStellbetrieb;
 									bool zl = rootsg.SupportZuglenkung;
@@ -1512,7 +1512,7 @@ namespace ESTWSpurplanEditor
 									bool rgstart = rootsg_s.FirstSignalgruppe != null && rootsg_s.FirstSignalgruppe.Item != null && rootsg_s.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddBerueZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg_s.Name,
 										rootsg_s.IsAusfahrabschnittZielVerwendung, false, rootsg_s.ZugZiel, false, rootsg_s.Stellbefehl, rootsg_s.SupportSelbstStellbetrieb, rootsg_s.SupportZuglenkung,
-										rootsg_s.IsLinksVomGleisSpecified && rootsg_s.IsLinksVomGleis, (!rgstart && rootsg_s.Type == ESTWRootStreckengruppeType.Ausfahrt), rootsg_s.RgStart || rootsg_s.RgZiel, start_signalhabhaengig);
+										rootsg_s.IsLinksVomGleisSpecified && rootsg_s.IsLinksVomGleis, (!rgstart && rootsg_s.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe), rootsg_s.RgStart || rootsg_s.RgZiel, start_signalhabhaengig);
 								}
 								else
 								{
@@ -1592,7 +1592,7 @@ namespace ESTWSpurplanEditor
 									bool rgstart = rootsg.FirstSignalgruppe != null && rootsg.FirstSignalgruppe.Item != null && rootsg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF;
 									this.AddBerueZugStartOhneSignalElement(elm.Ref, x, y, winkel, rootsg.Name,
 										rootsg.IsAusfahrabschnittZielVerwendung, false, rootsg.ZugZiel, false, rootsg.Stellbefehl, rootsg.SupportSelbstStellbetrieb, rootsg.SupportZuglenkung,
-										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Ausfahrt), rootsg.RgStart || rootsg.RgZiel, false);
+										rootsg.IsLinksVomGleisSpecified && rootsg.IsLinksVomGleis, (!rgstart && rootsg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe), rootsg.RgStart || rootsg.RgZiel, false);
 								}
 								else
 								{
@@ -1682,9 +1682,9 @@ namespace ESTWSpurplanEditor
 								if (!string.IsNullOrEmpty(rootrbg.Name))
 								{
 									this.AddBerueRelaisblockgruppe(elm.Ref, x, y, winkel, rootrbg.Name, rootrbg.ShowErlaubnisfeld,
-										rootrbg.Type == ESTWRootRelaisBlockgruppeType.Fahrstrasse, rootrbg.Type == ESTWRootRelaisBlockgruppeType.Strecke);
+										rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld, rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld);
 
-									if (rootrbg.Type == ESTWRootRelaisBlockgruppeType.Fahrstrasse || rootrbg.ShowErlaubnisfeld)
+									if (rootrbg.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || rootrbg.ShowErlaubnisfeld)
 									{
 										this.AddBerueZugStartOhneSignalElement(elm.Ref, points[0].X, points[0].Y, winkel, rootrbg.Name,
 											false, false, rootrbg.ZugZiel, false, rootrbg.Stellbefehl, false, false,
@@ -1895,7 +1895,7 @@ namespace ESTWSpurplanEditor
 										int i_gfm = Form1.m_estwRoot.FindGfmGruppe(rootgl.Gleisfreimeldung);
 										if (i_gfm >= 0)
 										{
-											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Fahrstrassen_Anzeigefeld)
+											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
 											{
 												isblindegf = true;
 											}
@@ -2096,7 +2096,7 @@ namespace ESTWSpurplanEditor
 										int i_gfm = Form1.m_estwRoot.FindGfmGruppe(rootwg.Gleisfreimeldung);
 										if (i_gfm >= 0)
 										{
-											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Fahrstrassen_Anzeigefeld)
+											if (Form1.m_estwRoot.AllGleisfreimeldegruppen[i_gfm].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
 											{
 												isblindegf = true;
 											}
@@ -2110,13 +2110,13 @@ namespace ESTWSpurplanEditor
 									}
 
 									string crossingSwitchType = rootwg.CrossingSwitchtype;
-									KreuzungsweichenTyp crossingSwitchTyp_t = KreuzungsweichenTyp.Unknown;
+									KreuzungsweichenTyp crossingSwitchTyp_t = KreuzungsweichenTyp.DKW;
 									if (!string.IsNullOrEmpty(crossingSwitchType))
 									{
 										crossingSwitchTyp_t = (KreuzungsweichenTyp)Enum.Parse(typeof(KreuzungsweichenTyp), crossingSwitchType);
 									}
 
-									EkwType ekwType = EkwType.Unknown;
+									EkwType ekwType = EkwType.AbzweigA;
 									if (rootwg.EKWType != null)
 									{
 										ekwType = (EkwType)Enum.Parse(typeof(EkwType), rootwg.EKWType);
@@ -2195,7 +2195,7 @@ namespace ESTWSpurplanEditor
 							int winkel = Int32.Parse(elm.Winkel);
 							int feldanzahl = Int32.Parse(elm.Feldanzahl);
 
-							BahnsteigDarstellung bahnsteigdarstellung = BahnsteigDarstellung.Bahnsteig;
+							BahnsteigDarstellung bahnsteigdarstellung = BahnsteigDarstellung.ZweiBahnsteigkanten;
 							string bahnsteigdarstellung_t = elm.Bahnsteigdarstellung;
 							if (!string.IsNullOrEmpty(bahnsteigdarstellung_t))
 							{

@@ -25,7 +25,7 @@ namespace ESTWSpurplanEditor
                     ESTWRootSignalgruppe osg = (ESTWRootSignalgruppe)Form1.m_estwRoot.AllSignalgruppen[index];
                     if (osg.Type == ESTWRootSignalgruppeType.Ersatzsignal)
                         ersatzsignal = true;
-                    else if (osg.Type == ESTWRootSignalgruppeType.Vorsichtssignal)
+                    else if (osg.Type == ESTWRootSignalgruppeType.Vorsichtsignal)
                         vorsichtsignal = true;
                     // The chain continues only while the next reference is an ID. Any other item
                     // kind ends the walk, as does an ID that FindSignal cannot resolve.

@@ -44,7 +44,7 @@ namespace ESTWSpurplanEditor
              EkwType ekwType
              )
         {
-            if (wgType == ESTWRootWeichengruppeType.WEICHE)
+            if (wgType == ESTWRootWeichengruppeType.Weiche)
             {
                 ESTW.WeichenGruppe currentWeg = new WeichenGruppe();
                 WeichenDataprovider dp = new WeichenDataprovider();
@@ -108,7 +108,7 @@ namespace ESTWSpurplanEditor
                 // from layout.
                 this.ResumeLayout(false);
             }
-            else if (wgType == ESTWRootWeichengruppeType.KREUZUNG)
+            else if (wgType == ESTWRootWeichengruppeType.Kreuzung)
             {
                 ESTW.Kreuzungsgruppe currentWeg = new Kreuzungsgruppe();
                 KreuzungsDataprovider dp = new KreuzungsDataprovider();
@@ -123,9 +123,9 @@ namespace ESTWSpurplanEditor
                 currentWeg.OldLocation = new Point(0, 0);
                 currentWeg.TabIndex = m_iTabIndex++;
                 currentWeg.RotationAngle = winkel;
-                // A plain crossing always gets type KW with zero drives, so its control carries no
+                // A plain crossing always gets type DKW with zero drives, so its control carries no
                 // drives.
-                currentWeg.CrossingSwitchtype = ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.KW;
+                currentWeg.CrossingSwitchtype = ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW;
                 currentWeg.DriveCount = 0;
                 currentWeg.Mountdirection = GetMountDirectionFromEinbaurichtung(einbaurichtung);
                 currentWeg.Text = strName;
@@ -167,7 +167,7 @@ namespace ESTWSpurplanEditor
                 ((System.ComponentModel.ISupportInitialize)(currentWeg)).EndInit();
                 this.ResumeLayout(false);
             }
-            else if (wgType == ESTWRootWeichengruppeType.KREUZUNGSWEICHE)
+            else if (wgType == ESTWRootWeichengruppeType.Kreuzungsweiche)
             {
                 ESTW.Kreuzungsgruppe currentWeg = new Kreuzungsgruppe();
                 KreuzungsDataprovider dp = new KreuzungsDataprovider();
@@ -182,7 +182,7 @@ namespace ESTWSpurplanEditor
                 currentWeg.OldLocation = new Point(0, 0);
                 currentWeg.TabIndex = m_iTabIndex++;
                 currentWeg.RotationAngle = winkel;
-                currentWeg.CrossingSwitchtype = ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.KW;
+                currentWeg.CrossingSwitchtype = ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW;
                 // The control's DriveCount stays fixed at 2 for a slip switch, while dp.DriveCount
                 // below takes the caller's value. The two can differ.
                 currentWeg.DriveCount = 2;
@@ -230,7 +230,7 @@ namespace ESTWSpurplanEditor
                 ((System.ComponentModel.ISupportInitialize)(currentWeg)).EndInit();
                 this.ResumeLayout(false);
             }
-            else if (wgType == ESTWRootWeichengruppeType.DREIWEGEWEICHE)
+            else if (wgType == ESTWRootWeichengruppeType.Dreiwegeweiche)
             {
                 ESTW.Dreiwegeweiche currentWeg = new Dreiwegeweiche();
                 DreiwegeWeichenDataprovider dp = new DreiwegeWeichenDataprovider();
@@ -283,7 +283,7 @@ namespace ESTWSpurplanEditor
                 ((System.ComponentModel.ISupportInitialize)(currentWeg)).EndInit();
                 this.ResumeLayout(false);
             }
-            else if (wgType == ESTWRootWeichengruppeType.GLEISSPERRE)
+            else if (wgType == ESTWRootWeichengruppeType.Gleissperre)
             {
                 ESTW.Gleissperre currentWeg = new Gleissperre();
                 GsDataprovider dp = new GsDataprovider();
@@ -332,7 +332,7 @@ namespace ESTWSpurplanEditor
                 ((System.ComponentModel.ISupportInitialize)(currentWeg)).EndInit();
                 this.ResumeLayout(false);
             }
-            else if (wgType == ESTWRootWeichengruppeType.DREHSCHEIBE)
+            else if (wgType == ESTWRootWeichengruppeType.Drehscheibe)
             {
                 // The turntable gets no RotationAngle or Mountdirection, so winkel and
                 // einbaurichtung have no effect on it.

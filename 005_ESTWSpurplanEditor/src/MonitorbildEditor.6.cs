@@ -18,7 +18,7 @@ namespace ESTWSpurplanEditor
         {
             // Ks main signal: the symbol is picked from isHauptsperrsignal, so it must not be set
             // before this flag is known.
-            if (sgType == ESTWRootSignalgruppeType.Asig)
+            if (sgType == ESTWRootSignalgruppeType.KSsignal)
             {
                 KsSignal mybuffer = new KsSignal();
                 ESTW.Stellwerk.KsSignalDataprovider signaldata = new ESTW.Stellwerk.KsSignalDataprovider();
@@ -64,15 +64,15 @@ namespace ESTWSpurplanEditor
                 mybuffer.Layercontrol = this.m_extctrl;
                 m_extctrl.AddControl(mybuffer);
                 mybuffer.DataProvider = signaldata;
-                // A Hauptsperrsignal gets the combined distant symbol. Every other Ks signal gets
-                // the main symbol with Kennlicht 2.
+                // A Hauptsperrsignal gets the HP_00 symbol (main and lock light red). Every other Ks signal gets
+                // the HP_Kennlicht symbol.
                 if (isHauptsperrsignal)
                 {
-                    mybuffer.Signalsign = SignalSign.CombinedDistant;
+                    mybuffer.Signalsign = SignalSign.HP_00;
                 }
                 else
                 {
-                    mybuffer.Signalsign = SignalSign.CombinedMainWithKennlicht2;
+                    mybuffer.Signalsign = SignalSign.HP_Kennlicht;
                 }
                 if (isMittelweichenStart)
                 {
@@ -81,7 +81,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlsigDunkelschaltung)
+            else if (sgType == ESTWRootSignalgruppeType.Hauptsignal)
             {
                 Hauptsperrsignal mybuffer = new Hauptsperrsignal();
                 ESTW.Stellwerk.HauptsperrsignalDataprovider signaldata = new ESTW.Stellwerk.HauptsperrsignalDataprovider();
@@ -94,7 +94,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.RotationAngle = winkel;
                 // Unlike the Ks branch, the symbol here is fixed and does not depend on
                 // isHauptsperrsignal.
-                mybuffer.Signalsign = SignalSign.CombinedMainWithKennlicht2;
+                mybuffer.Signalsign = SignalSign.HP_Kennlicht;
                 mybuffer.Text = strName;
                 mybuffer.MouseDown += new MouseEventHandler(MonitorbildEditor_MouseDown);
                 mybuffer.MouseUp += new MouseEventHandler(MonitorbildEditor_MouseUp);
@@ -124,7 +124,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.Hsig)
+            else if (sgType == ESTWRootSignalgruppeType.Hauptsperrsignal)
             {
                 Hauptsperrsignal mybuffer = new Hauptsperrsignal();
                 ESTW.Stellwerk.HauptsperrsignalDataprovider signaldata = new ESTW.Stellwerk.HauptsperrsignalDataprovider();
@@ -136,7 +136,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.TabIndex = m_iTabIndex++;
                 mybuffer.RotationAngle = winkel;
                 mybuffer.IsHauptsperrsignal = true;
-                mybuffer.Signalsign = SignalSign.CombinedDistant;
+                mybuffer.Signalsign = SignalSign.HP_00;
                 mybuffer.Text = strName;
                 mybuffer.MouseDown += new MouseEventHandler(MonitorbildEditor_MouseDown);
                 mybuffer.MouseUp += new MouseEventHandler(MonitorbildEditor_MouseUp);
@@ -160,9 +160,9 @@ namespace ESTWSpurplanEditor
                 m_extctrl.AddControl(mybuffer);
                 mybuffer.DataProvider = signaldata;
                 // Signalsign is set a second time to the same value after DataProvider is
-                // assigned, so the symbol after the provider is set is always the combined distant
+                // assigned, so the symbol after the provider is set is always the HP_00
                 // one.
-                mybuffer.Signalsign = SignalSign.CombinedDistant;
+                mybuffer.Signalsign = SignalSign.HP_00;
                 if (isMittelweichenStart)
                 {
                     mybuffer.IsMittelweichenStartStellbar = true;
@@ -170,7 +170,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.Hl)
+            else if (sgType == ESTWRootSignalgruppeType.HLSignal)
             {
                 HLsignal mybuffer = new HLsignal();
                 ESTW.Stellwerk.HauptsperrsignalDataprovider signaldata = new ESTW.Stellwerk.HauptsperrsignalDataprovider();
@@ -182,7 +182,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.TabIndex = m_iTabIndex++;
                 mybuffer.RotationAngle = winkel;
                 mybuffer.IsHauptsperrsignal = true;
-                mybuffer.Signalsign = SignalSign.Hl;
+                mybuffer.Signalsign = SignalSign.HL_13;
                 mybuffer.Text = strName;
                 mybuffer.MouseDown += new MouseEventHandler(MonitorbildEditor_MouseDown);
                 mybuffer.MouseUp += new MouseEventHandler(MonitorbildEditor_MouseUp);
@@ -205,9 +205,9 @@ namespace ESTWSpurplanEditor
                 mybuffer.Layercontrol = this.m_extctrl;
                 m_extctrl.AddControl(mybuffer);
                 mybuffer.DataProvider = signaldata;
-                // The Hl symbol is set again after the provider is assigned, the same way as in
-                // the Hsig branch.
-                mybuffer.Signalsign = SignalSign.Hl;
+                // The HL_13 symbol is set again after the provider is assigned, the same way as in
+                // the Hauptsperrsignal branch.
+                mybuffer.Signalsign = SignalSign.HL_13;
                 if (isMittelweichenStart)
                 {
                     mybuffer.IsMittelweichenStartStellbar = true;
@@ -215,7 +215,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.HlVorsignal)
+            else if (sgType == ESTWRootSignalgruppeType.HLVorsignal)
             {
                 HlVorsignal mybuffer = new HlVorsignal();
                 ESTW.Stellwerk.HauptsperrsignalDataprovider signaldata = new ESTW.Stellwerk.HauptsperrsignalDataprovider();
@@ -226,7 +226,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.OldLocation = new Point(0, 0);
                 mybuffer.TabIndex = m_iTabIndex++;
                 mybuffer.RotationAngle = winkel;
-                mybuffer.Signalsign = SignalSign.HlVorsignal;
+                mybuffer.Signalsign = SignalSign.HL_10;
                 mybuffer.Text = strName;
                 mybuffer.MouseDown += new MouseEventHandler(MonitorbildEditor_MouseDown);
                 mybuffer.MouseUp += new MouseEventHandler(MonitorbildEditor_MouseUp);
@@ -251,7 +251,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.Gsig || sgType == ESTWRootSignalgruppeType.SperrsignalMitMelden)
+            else if (sgType == ESTWRootSignalgruppeType.Lichtsperrsignal)
             {
                 Sperrsignal mybuffer = new Sperrsignal();
                 ESTW.Stellwerk.SperrsignalDataprovider signaldata = new ESTW.Stellwerk.SperrsignalDataprovider();
@@ -288,7 +288,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.Wartesignal)
+            else if (sgType == ESTWRootSignalgruppeType.Wartezeichen)
             {
                 Wartesignal mybuffer = new Wartesignal();
                 ESTW.Stellwerk.SperrsignalDataprovider signaldata = new ESTW.Stellwerk.SperrsignalDataprovider();
@@ -313,7 +313,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehendesKsVorsignal)
+            else if (sgType == ESTWRootSignalgruppeType.KSVorsignal)
             {
 
                 AlleinstehendesKsVorsignal mybuffer = new AlleinstehendesKsVorsignal();
@@ -338,7 +338,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehendesVorsignal)
+            else if (sgType == ESTWRootSignalgruppeType.Vorsignal_alleinstehend)
             {
 
                 AlleinstehendesVorsignal mybuffer = new AlleinstehendesVorsignal();
@@ -363,7 +363,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehenderGleiswechselAnzeiger)
+            else if (sgType == ESTWRootSignalgruppeType.Gleiswechselanzeiger)
             {
 
                 AlleinstehenderGleiswechselanzeiger mybuffer = new AlleinstehenderGleiswechselanzeiger();
@@ -388,7 +388,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehenderGeschwindigkeitsvoranzeiger)
+            else if (sgType == ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger)
             {
 
                 AlleinstehenderGeschwindigkeitsvoranzeiger mybuffer = new AlleinstehenderGeschwindigkeitsvoranzeiger();
@@ -413,7 +413,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehenderGeschwindigkeitsanzeiger)
+            else if (sgType == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger)
             {
 
                 AlleinstehenderGeschwindigkeitsanzeiger mybuffer = new AlleinstehenderGeschwindigkeitsanzeiger();
@@ -438,7 +438,7 @@ namespace ESTWSpurplanEditor
                 mybuffer.EndInit();
                 ResumeLayout(false);
             }
-            else if (sgType == ESTWRootSignalgruppeType.AlleinstehenderRichtungsAnzeiger)
+            else if (sgType == ESTWRootSignalgruppeType.Richtungsanzeiger)
             {
 
                 AlleinstehenderRichtungsanzeiger mybuffer = new AlleinstehenderRichtungsanzeiger();

@@ -209,9 +209,9 @@ namespace ESTWSpurplanEditor
                     else if (selected is Drehscheibe)
                     {
                         // A turntable has no mounting direction of its own and is always stored as
-                        // Normal.
+                        // Undefined.
                         targetmonitor.AddMonitorbildWeichengruppe(selecteduibase, selected.Location.X, selected.Location.Y,
-                            selected.RotationAngle, ESTWRootPrellbockgruppeEinbaurichtung.Normal);
+                            selected.RotationAngle, ESTWRootPrellbockgruppeEinbaurichtung.Undefined);
                         if (bAltpressed)
                         {
                             RemoveMonitorbildWeichengruppe(selecteduibase);
@@ -279,10 +279,10 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is Hauptsperrsignal)
                     {
-                        // Links is the fallback direction if the ID is not found in the root or is
+                        // Item2nach1 is the fallback direction if the ID is not found in the root or is
                         // not a signal group. Otherwise the direction comes from the model, not
                         // from the control.
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         // The same signal-group lookup is repeated in each signal branch below.
                         // Each type is stored through AddMonitorbildSignalgruppe and removed
                         // through RemoveMonitorbildSignalgruppe.
@@ -301,7 +301,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is ZugstrStartZielMitSignalBerue)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -317,7 +317,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is HLsignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -333,7 +333,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is HlVorsignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -349,7 +349,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is KsSignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -365,7 +365,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is Sperrsignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -381,7 +381,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is RangierstrStartZielMitSignalBerue)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -397,7 +397,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is Wartesignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -413,7 +413,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehendesKsVorsignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -429,7 +429,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehendesVorsignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -445,7 +445,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehenderGleiswechselanzeiger)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -461,7 +461,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehenderGeschwindigkeitsvoranzeiger)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -477,7 +477,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehenderGeschwindigkeitsanzeiger)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -493,7 +493,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is AlleinstehenderRichtungsanzeiger)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootSignalgruppe)
                         {
@@ -510,8 +510,8 @@ namespace ESTWSpurplanEditor
                     else if (selected is RangierstrStartZielOhneSignal)
                     {
                         // Shunting start/end points without a signal take their direction from a
-                        // Fahrstrassengruppe, with the same Links fallback.
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        // Fahrstrassengruppe, with the same Item2nach1 fallback.
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootFahrstrassengruppe elementgruppeFahrstrasse)
                         {
@@ -526,7 +526,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is RangierstrStartZielOhneSignalBerue)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootFahrstrassengruppe elementgruppeFahrstrasse)
                         {
@@ -541,7 +541,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is ZugstrStartZielOhneSignal)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootFahrstrassengruppe elementgruppeFahrstrasse)
                         {
@@ -572,7 +572,7 @@ namespace ESTWSpurplanEditor
                     }
                     else if (selected is ZugstrStartZielOhneSignalBerue)
                     {
-                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                        var er = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                         var gruppe = Form1.m_estwRoot.GetObjFRomId(selecteduibase);
                         if (gruppe is ESTWRootFahrstrassengruppe elementgruppeFahrstrasse)
                         {

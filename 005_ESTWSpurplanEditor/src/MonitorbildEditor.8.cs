@@ -311,7 +311,7 @@ namespace ESTWSpurplanEditor
             newElement.Layercontrol = m_extctrl;
             // Here the state and the flag are set before the control is added. The train-number
             // indicator instead sets its state after adding.
-            newElement.Fuemstate = FuemState.FUEM;
+            newElement.Fuemstate = FuemState.Dauerlicht;
             newElement.IsAusfahrSperrmelder = isAusfahrsperrmelder;
             m_extctrl.AddControl(newElement);
             ((System.ComponentModel.ISupportInitialize)(newElement)).EndInit();
@@ -510,7 +510,7 @@ namespace ESTWSpurplanEditor
             newElement.Layercontrol = m_extctrl;
             m_extctrl.AddControl(newElement);
             // The state is assigned after the control has been added to the layer.
-            newElement.Zfmstate = ZfmState.ZFM;
+            newElement.Zfmstate = ZfmState.DAUERLICHT;
             ((System.ComponentModel.ISupportInitialize)(newElement)).EndInit();
             this.ResumeLayout(false);
         }

@@ -4,6 +4,7 @@ using ESTW;
 using ESTW.ClientServerInterfaces.ESTWClient;
 using ESTW.ClientServerInterfaces;
 using ESTW.Stellwerk;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {
@@ -80,7 +81,7 @@ namespace ESTWSpurplanEditor
         {
             // A track lock is shown as an Entkupplungsgleis. Its provider is filled with both
             // commands here, but it is never assigned to the control.
-            if (smType == ESTWRootSchaltmittelType.ESTWRootGleissperre)
+            if (smType == ESTWRootSchaltmittelType.Impulsausgabe)
             {
                 var entkupplungsgleis = new Entkupplungsgleis();
                 var schaltmittelgruppeDataprovider = new ESTW.ClientServerInterfaces.ESTWStellwerk.SchaltmittelgruppeDataprovider();
@@ -107,7 +108,7 @@ namespace ESTWSpurplanEditor
                 entkupplungsgleis.EndInit();
                 ResumeLayout(false);
             }
-            else if (smType == ESTWRootSchaltmittelType.ESTWRootWeiche)
+            else if (smType == ESTWRootSchaltmittelType.Umschalter)
             {
                 // Points are shown as a Servoantrieb and get the provider with both commands.
                 var servoantrieb = new Servoantrieb();
@@ -219,10 +220,10 @@ namespace ESTWSpurplanEditor
                     bueDataprovider.SupportGfmGleis1 = bSupportGfmGleis1;
                     bueDataprovider.SupportGfmGleis2 = bSupportGfmGleis2;
                     bueDataprovider.KmText = strKmText;
-                    bueDataprovider.BueType1Nach2 = bueType1Nach2;
-                    bueDataprovider.BueType2Nach1 = bueType2Nach1;
-                    bueDataprovider.BueType3Nach4 = bueType3Nach4;
-                    bueDataprovider.BueType4Nach3 = bueType4Nach3;
+                    bueDataprovider.BueType1Nach2 = (BueType)bueType1Nach2;
+                    bueDataprovider.BueType2Nach1 = (BueType)bueType2Nach1;
+                    bueDataprovider.BueType3Nach4 = (BueType)bueType3Nach4;
+                    bueDataprovider.BueType4Nach3 = (BueType)bueType4Nach3;
                     bueDataprovider.SchrankenTyp = schrankenType;
 
                     bue.Layercontrol = m_extctrl;
@@ -260,8 +261,8 @@ namespace ESTWSpurplanEditor
                     bueDataprovider.IsSelbstblockGleis1 = bIsSelbstblockGleis1;
                     bueDataprovider.SupportGfmGleis1 = bSupportGfmGleis1;
                     bueDataprovider.KmText = strKmText;
-                    bueDataprovider.BueType1Nach2 = bueType1Nach2;
-                    bueDataprovider.BueType2Nach1 = bueType2Nach1;
+                    bueDataprovider.BueType1Nach2 = (BueType)bueType1Nach2;
+                    bueDataprovider.BueType2Nach1 = (BueType)bueType2Nach1;
                     bueDataprovider.SchrankenTyp = schrankenType;
 
                     bue.Layercontrol = m_extctrl;
@@ -305,10 +306,10 @@ namespace ESTWSpurplanEditor
                     bueDataprovider.SupportGfmGleis1 = bSupportGfmGleis1;
                     bueDataprovider.SupportGfmGleis2 = bSupportGfmGleis2;
                     bueDataprovider.KmText = strKmText;
-                    bueDataprovider.BueType1Nach2 = bueType1Nach2;
-                    bueDataprovider.BueType2Nach1 = bueType2Nach1;
-                    bueDataprovider.BueType3Nach4 = bueType3Nach4;
-                    bueDataprovider.BueType4Nach3 = bueType4Nach3;
+                    bueDataprovider.BueType1Nach2 = (BueType)bueType1Nach2;
+                    bueDataprovider.BueType2Nach1 = (BueType)bueType2Nach1;
+                    bueDataprovider.BueType3Nach4 = (BueType)bueType3Nach4;
+                    bueDataprovider.BueType4Nach3 = (BueType)bueType4Nach3;
                     bueDataprovider.SchrankenTyp = schrankenType;
 
                     bue.Layercontrol = m_extctrl;
@@ -346,8 +347,8 @@ namespace ESTWSpurplanEditor
                     bueDataprovider.IsSelbstblockGleis1 = bIsSelbstblockGleis1;
                     bueDataprovider.SupportGfmGleis1 = bSupportGfmGleis1;
                     bueDataprovider.KmText = strKmText;
-                    bueDataprovider.BueType1Nach2 = bueType1Nach2;
-                    bueDataprovider.BueType2Nach1 = bueType2Nach1;
+                    bueDataprovider.BueType1Nach2 = (BueType)bueType1Nach2;
+                    bueDataprovider.BueType2Nach1 = (BueType)bueType2Nach1;
                     bueDataprovider.SchrankenTyp = schrankenType;
 
                     bue.Layercontrol = m_extctrl;
@@ -500,55 +501,23 @@ namespace ESTWSpurplanEditor
         }
 
         /// <summary>
-        /// Maps the buffer stop mounting direction from the root data onto the display's
-        /// MountDirection. Each R9 value maps to the matching R9 direction.
+        /// Maps the mounting direction from the root data onto the display's MountDirection.
         /// </summary>
         private ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection GetMountDirectionFromEinbaurichtung(ESTWRootPrellbockgruppeEinbaurichtung einbaurichtung)
         {
-            switch (einbaurichtung)
-            {
-                // The default label shares the Unbekannt case. Any value not listed, including
-                // values added to the enum later, becomes MountDirection.Unknown instead of
-                // throwing.
-                default:
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungUnbekannt:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Unknown;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungOben:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Up;
-                // The diagonal cases do not share the names of their source values. For example,
-                // Oben_Links maps to DiagonalLinksUnten. Keep the R9 cases below in the same
-                // pattern when changing either list.
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungOben_Links:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalLinksUnten;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungLinks:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Left;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungLinks_Unten:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalLinksOben;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungUnten:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Down;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungUnten_Rechts:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalRechtsUnten;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungRechts:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Right;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungRechts_Oben:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalRechtsOben;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungOben_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Up_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungOben_Links_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalLinksUnten_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungLinks_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Left_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungLinks_Unten_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalLinksOben_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungUnten_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Down_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungUnten_Rechts_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalRechtsUnten_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungRechts_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.Right_R9;
-                case ESTWRootPrellbockgruppeEinbaurichtung.ESTWRootPrellbockgruppeEinbaurichtungRechts_Oben_R9:
-                    return ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection.DiagonalRechtsOben_R9;
-            }
+            // Both enums list the same directions in the same order from Undefined = 0 on
+            // (Item1nach2 -> Mount_1nach2, Item3linksoben -> Mount_3linksoben, Pos1 -> Mount_Pos1), so
+            // each value maps to the member at the same place.
+            return (ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection)(int)einbaurichtung;
+        }
+
+        /// <summary>
+        /// The inverse of GetMountDirectionFromEinbaurichtung, for storing a control's mount
+        /// direction in the plan.
+        /// </summary>
+        private ESTWRootPrellbockgruppeEinbaurichtung GetEinbaurichtungFromMountDirection(ESTW.ClientServerInterfaces.ESTWStellwerk.MountDirection mountDirection)
+        {
+            return (ESTWRootPrellbockgruppeEinbaurichtung)(int)mountDirection;
         }
 
         #endregion

@@ -130,7 +130,7 @@ namespace ESTWSpurplanEditor
 				((System.ComponentModel.ISupportInitialize)(kreuzungsgruppeBerue)).EndInit();
 				this.ResumeLayout(false);
 			}
-			else if (wgType == ESTWRootWeichengruppeType.KreuzungKomplett)
+			else if (wgType == ESTWRootWeichengruppeType.Kreuzungsweiche)
 			{
 				ESTW.KreuzungsgruppeBerue kreuzungsgruppeBerue = new ESTW.KreuzungsgruppeBerue();
 				ESTW.Stellwerk.KreuzungsDataprovider kreuzungsDataprovider = new ESTW.Stellwerk.KreuzungsDataprovider();

@@ -1043,7 +1043,7 @@ namespace ESTWSpurplanEditor
                             {
                                 foreach (ESTWRootSchaltmittel schaltmittel in SchaltmittelList)
                                 {
-                                    if (schaltmittel.Type == ESTWRootSchaltmittelType.Schaltmittel)
+                                    if (schaltmittel.Type == ESTWRootSchaltmittelType.Umschalter)
                                     {
                                         if (!string.IsNullOrEmpty(schaltmittel.Name))
                                         {
@@ -1081,7 +1081,7 @@ namespace ESTWSpurplanEditor
                             {
                                 foreach (ESTWRootSchaltmittel schaltmittel in SchaltmittelList)
                                 {
-                                    if (schaltmittel.Type == ESTWRootSchaltmittelType.Entkuepplungsgleis)
+                                    if (schaltmittel.Type == ESTWRootSchaltmittelType.Impulsausgabe)
                                     {
                                         if (!string.IsNullOrEmpty(schaltmittel.Name))
                                         {
@@ -1173,8 +1173,8 @@ namespace ESTWSpurplanEditor
                         {
                             foreach (ESTWRootWeichengruppe weiche in WeichengruppenList)
                             {
-                                // On "LB" pictures every switch group is listed. Elsewhere both
-                                // crossing switch types are left out entirely, even when placed.
+                                // On "LB" pictures every switch group is listed. Elsewhere crossing
+                                // switches (DKW and EKW) are left out entirely, even when placed.
                                 if (m_view.MonitorbildID.StartsWith("LB"))
                                 {
                                     if (!string.IsNullOrEmpty(weiche.Name))
@@ -1193,8 +1193,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else
                                 {
-                                    if ((weiche.Type != ESTWRootWeichengruppeType.Kreuzungsweiche) &&
-                                        (weiche.Type != ESTWRootWeichengruppeType.EinfacheKreuzungsweiche))
+                                    if (weiche.Type != ESTWRootWeichengruppeType.Kreuzungsweiche)
                                     {
                                         if (!string.IsNullOrEmpty(weiche.Name))
                                         {
@@ -1241,23 +1240,15 @@ namespace ESTWSpurplanEditor
                                         m_PlatzierteElemente.Add(signal);
                                     }
                                     // Only the following signal types can be added
-                                    else if ((signal.Type == ESTWRootSignalgruppeType.Blocksignal) ||
-                                        (signal.Type == ESTWRootSignalgruppeType.Einfahrsignal) ||
+                                    else if ((signal.Type == ESTWRootSignalgruppeType.KSsignal) ||
+                                        (signal.Type == ESTWRootSignalgruppeType.HLSignal) ||
                                         (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Ersatzsignal) ||
                                         (signal.Type == ESTWRootSignalgruppeType.Hauptsignal) ||
-                                        (signal.Type == ESTWRootSignalgruppeType.Blockhaltfalllichtsignal) ||
-                                        (signal.Type == ESTWRootSignalgruppeType.Ausfahrsignal) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Vorsignalwiederholer) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Sperrsignal) ||
+                                        (signal.Type == ESTWRootSignalgruppeType.Hauptsperrsignal) ||
+                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer) ||
+                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Lichtsperrsignal) ||
                                         (signal.IsSelbstblocksignal == true) ||
-                                        (signal.IsZentralblocksignal == true) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.EinzelAbschnittZustimmung) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Durchfahrt) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Haltefeld) ||
-                                        (signal.Type == ESTWRootSignalgruppeType.Signalfunktionstaster) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Signalein) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Signalaus) ||
-                                        (isLupenbild && signal.Type == ESTWRootSignalgruppeType.Befehlstaste))
+                                        (signal.IsZentralblocksignal == true))
                                     {
                                         listBoxElementAuswahl.Items.Add(signal.Name);
                                         m_ElementAuswahl.Add(signal);
@@ -1279,7 +1270,7 @@ namespace ESTWSpurplanEditor
                             foreach (ESTWRootFahrstrassengruppe fs in FsList)
                             {
                                 // Only shunting routes qualify whose first signal group is absent
-                                // or given by ID rather than by Ref. A PflichtFuem route qualifies
+                                // or KeineSignalGruppe. A Zugstrasse qualifies
                                 // only with RgStart or RgZiel.
                                 if ((fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse &&
                                     (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe))))
@@ -1298,7 +1289,7 @@ namespace ESTWSpurplanEditor
                                         }
                                     }
                                 }
-                                else if ((fs.Type == ESTWRootFahrstrassengruppeType.PflichtFuem &&
+                                else if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse &&
                                     (fs.RgStart == true || fs.RgZiel == true)) &&
                                     (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe)))
                                 {
@@ -1366,7 +1357,7 @@ namespace ESTWSpurplanEditor
                             foreach (ESTWRootFahrstrassengruppe fs in FsList)
                             {
                                 // Route groups used as exit targets or with Ausfahrsperrmelder
-                                // qualify, as do PflichtFuem routes with ZugStart or ZugZiel.
+                                // qualify, as do Zugstrassen with ZugStart or ZugZiel.
                                 if (fs.IsAusfahrabschnittZielVerwendung || fs.Ausfahrsperrmelder)
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
@@ -1383,7 +1374,7 @@ namespace ESTWSpurplanEditor
                                         }
                                     }
                                 }
-                                else if (fs.Type == ESTWRootFahrstrassengruppeType.PflichtFuem && (fs.ZugZiel == true || fs.ZugStart == true))
+                                else if (fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse && (fs.ZugZiel == true || fs.ZugStart == true))
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
                                     {
@@ -1416,10 +1407,10 @@ namespace ESTWSpurplanEditor
                             foreach (ESTWRootFahrstrassengruppe fs in FsList)
                             {
                                 // The three train route types qualify only when the first signal
-                                // group is absent or given by ID.
+                                // group is absent or KeineSignalGruppe.
                                 if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse ||
-                                    fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierstrasse ||
-                                    fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierfahrstrasse) &&
+                                    fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz ||
+                                    fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart) &&
                                     (fs.FirstSignalgruppe == null || (fs.FirstSignalgruppe != null && fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe)))
                                 {
                                     if (!string.IsNullOrEmpty(fs.Name))
@@ -1460,12 +1451,11 @@ namespace ESTWSpurplanEditor
                                 foreach (ESTWRootFahrstrassengruppe aspm in AsPmList)
                                 {
                                     //Show only on ZugStart
-                                    if ((aspm.Type == ESTWRootFahrstrassengruppeType.Fahrweg ||
+                                    if ((aspm.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal ||
                                         aspm.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse ||
-                                        aspm.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierfahrstrasse ||
-                                        aspm.Type == ESTWRootFahrstrassengruppeType.PflichtFuem ||
+                                        aspm.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart ||
                                         aspm.Type == ESTWRootFahrstrassengruppeType.Zugstrasse ||
-                                        aspm.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierstrasse) &&
+                                        aspm.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) &&
                                         aspm.ZugStart == true)
                                     {
                                         if (!string.IsNullOrEmpty(aspm.Name))
@@ -1490,9 +1480,9 @@ namespace ESTWSpurplanEditor
                             {
                                 foreach (ESTWRootStreckengruppe zfl in ZflList)
                                 {
-                                    // A section qualifies as an Abschnitt not used as an exit
-                                    // target, or as a Regelgleis with Ausfahrsperrmelder.
-                                    if (zfl.Type == ESTWRootStreckengruppeType.Abschnitt && !zfl.IsAusfahrabschnittZielVerwendung)
+                                    // A section qualifies as an SB section not used as an exit
+                                    // target, or as a ZB section with Ausfahrsperrmelder.
+                                    if (zfl.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe && !zfl.IsAusfahrabschnittZielVerwendung)
                                     {
                                         if (!string.IsNullOrEmpty(zfl.Name))
                                         {
@@ -1508,7 +1498,7 @@ namespace ESTWSpurplanEditor
                                             }
                                         }
                                     }
-                                    else if (zfl.Type == ESTWRootStreckengruppeType.Regelgleis && zfl.Ausfahrsperrmelder == true)
+                                    else if (zfl.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe && zfl.Ausfahrsperrmelder == true)
                                     {
                                         if (!string.IsNullOrEmpty(zfl.Name))
                                         {
@@ -1546,11 +1536,11 @@ namespace ESTWSpurplanEditor
                             {
                                 foreach (ESTWRootStreckengruppe zfl in ZflList)
                                 {
-                                    // A Regelgleis whose first signal group is a Ref with an item
-                                    // is excluded; an Abschnitt is always listed.
+                                    // A ZB section whose first signal group is a SignalGruppeREF with an item
+                                    // is excluded; an SB section is always listed.
                                     bool is4M8M = (zfl.FirstSignalgruppe != null && zfl.FirstSignalgruppe.Item != null &&
                                         zfl.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF);
-                                    if ((zfl.Type == ESTWRootStreckengruppeType.Abschnitt) || (zfl.Type == ESTWRootStreckengruppeType.Regelgleis && !is4M8M))
+                                    if ((zfl.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe) || (zfl.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe && !is4M8M))
 
                                     {
                                         if (!string.IsNullOrEmpty(zfl.Name))
@@ -1577,12 +1567,11 @@ namespace ESTWSpurplanEditor
                             {
                                 foreach (ESTWRootFahrstrassengruppe fs in FsList)
                                 {
-                                    if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrweg ||
+                                    if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal ||
                                         fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse ||
-                                        fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierfahrstrasse ||
-                                        fs.Type == ESTWRootFahrstrassengruppeType.PflichtFuem ||
+                                        fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart ||
                                         fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse ||
-                                        fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse_Rangierstrasse) &&
+                                        fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) &&
                                         fs.ZugZiel == true)
                                     {
                                         if (!string.IsNullOrEmpty(fs.Name))
@@ -1611,8 +1600,8 @@ namespace ESTWSpurplanEditor
                                 {
                                     // && binds before ||, so the condition reads (Fahrweg and
                                     // ZugZiel) or (Rangierfahrstrasse and ShowErlaubnisfeld).
-                                    if ((rb.Type == ESTWRootRelaisBlockgruppeType.Fahrweg && rb.ZugZiel == true) ||
-                                        rb.Type == ESTWRootRelaisBlockgruppeType.Rangierfahrstrasse && rb.ShowErlaubnisfeld == true)
+                                    if ((rb.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld && rb.ZugZiel == true) ||
+                                        rb.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld && rb.ShowErlaubnisfeld == true)
                                     {
                                         if (!string.IsNullOrEmpty(rb.Name))
                                         {
