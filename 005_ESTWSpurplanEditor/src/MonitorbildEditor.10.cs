@@ -379,6 +379,29 @@ namespace ESTWSpurplanEditor
 		}
 		#endregion
 
+		#region PaintCrossCursor()
+		/// <summary>
+		/// zeichnet den Fadenkreuz-Cursor der eingestellten Art an xPos/yPos; der vorige wird
+		/// zuvor entfernt. Im Pfeil-Modus (Toolbox.m_currentCursor ist nicht der leere Cursor) wird
+		/// nur entfernt.
+		/// </summary>
+		private void PaintCrossCursor(int xPos, int yPos)
+		{
+			RemoveCrossCursor();
+			if (Toolbox.m_currentCursor == Toolbox.m_emptyCursor)
+			{
+				// DrawReversibleLine inverts the pixels, so the lines RemoveCrossCursor draws for a
+				// stored position paint the cursor there; the position is stored again afterwards
+				// for the next removal.
+				m_oldxPos = xPos;
+				m_oldyPos = yPos;
+				RemoveCrossCursor();
+				m_oldxPos = xPos;
+				m_oldyPos = yPos;
+			}
+		}
+		#endregion
+
 
         /// <summary>
         /// When the input field closes, changed texts, platforms and inserted pictures of the
@@ -406,10 +429,10 @@ namespace ESTWSpurplanEditor
 						{
 							for(int j = (rootMonitorbild.Texte).Length, txtIdx = 0; txtIdx < j; ++txtIdx)
 							{
-								if(((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Ref == textProv.Id)
+								if(((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Ref == textProv.Id)
 								{
-									((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Text = textProv.Text;
-									((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Farbe = textProv.TextColor.ArgBvalue.ToString();
+									((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Text = textProv.Text;
+									((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Farbe = textProv.TextColor.ArgBvalue.ToString();
 								}
 							}
 							Form1.EstwChanged = true;
@@ -426,11 +449,11 @@ namespace ESTWSpurplanEditor
                         {
                             for(int j = (rootMonitorbild.Bahnsteige).Length, bbIdx = 0; bbIdx < j; ++bbIdx)
 							{
-                                if(((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Ref == bbChangeProv.ID)
+                                if(((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Ref == bbChangeProv.ID)
 								{
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Text = bbChangeProv.Text;
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Feldanzahl = (bbChangeProv.Feldanzahl).ToString();
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Bahnsteigdarstellung = (bbChangeProv.Darstellung).ToString();
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Text = bbChangeProv.Text;
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Feldanzahl = (bbChangeProv.Feldanzahl).ToString();
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Bahnsteigdarstellung = (bbChangeProv.Darstellung).ToString();
 								}
 							}
 							Form1.EstwChanged = true;
@@ -447,10 +470,10 @@ namespace ESTWSpurplanEditor
 						{
 							for(int j = (rootMonitorbild.Bildeinblendungen).Length, bildIdx = 0; bildIdx < j; ++bildIdx)
 							{
-								if(((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Ref == pictureProv.ID)
+								if(((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Ref == pictureProv.ID)
 								{
-									((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Text = pictureProv.Text;
-									((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Dateiname = pictureProv.PathFileName;
+									((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Text = pictureProv.Text;
+									((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Dateiname = pictureProv.PathFileName;
 								}
 							}
 							Form1.EstwChanged = true;
@@ -473,10 +496,10 @@ namespace ESTWSpurplanEditor
 						{
 							for(int j = (rootMonitorbild.Texte).Length, txtIdx = 0; txtIdx < j; ++txtIdx)
 							{
-								if(((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Ref == textProv.Id)
+								if(((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Ref == textProv.Id)
 								{
-									((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Text = textProv.Text;
-									((TextfeldObj)rootMonitorbild.Texte[txtIdx]).Farbe = textProv.TextColor.ArgBvalue.ToString();
+									((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Text = textProv.Text;
+									((ESTWRootMonitorbildText)rootMonitorbild.Texte[txtIdx]).Farbe = textProv.TextColor.ArgBvalue.ToString();
 								}
 							}
 							Form1.EstwChanged = true;
@@ -493,11 +516,11 @@ namespace ESTWSpurplanEditor
                         {
                             for(int j = (rootMonitorbild.Bahnsteige).Length, bbIdx = 0; bbIdx < j; ++bbIdx)
 							{
-                                if(((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Ref == bbChangeProv.ID)
+                                if(((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Ref == bbChangeProv.ID)
 								{
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Text = bbChangeProv.Text;
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Feldanzahl = (bbChangeProv.Feldanzahl).ToString();
-									((BahnsteigObj)rootMonitorbild.Bahnsteige[bbIdx]).Bahnsteigdarstellung = (bbChangeProv.Darstellung).ToString();
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Text = bbChangeProv.Text;
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Feldanzahl = (bbChangeProv.Feldanzahl).ToString();
+									((ESTWRootMonitorbildBahnsteig)rootMonitorbild.Bahnsteige[bbIdx]).Bahnsteigdarstellung = (bbChangeProv.Darstellung).ToString();
 								}
 							}
 							Form1.EstwChanged = true;
@@ -514,10 +537,10 @@ namespace ESTWSpurplanEditor
 						{
 							for(int j = (rootMonitorbild.Bildeinblendungen).Length, bildIdx = 0; bildIdx < j; ++bildIdx)
 							{
-								if(((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Ref == pictureProv.ID)
+								if(((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Ref == pictureProv.ID)
 								{
-									((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Text = pictureProv.Text;
-									((BildeinblendungObj)rootMonitorbild.Bildeinblendungen[bildIdx]).Dateiname = pictureProv.PathFileName;
+									((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Text = pictureProv.Text;
+									((ESTWRootMonitorbildBilddatei)rootMonitorbild.Bildeinblendungen[bildIdx]).Dateiname = pictureProv.PathFileName;
 								}
 							}
 							Form1.EstwChanged = true;
@@ -535,6 +558,27 @@ namespace ESTWSpurplanEditor
 			// handler gets them in editor client coordinates.
 			MouseEventArgs mouse = new MouseEventArgs(e.Button, e.Clicks, lupeEingabefeld1.Location.X + e.X, lupeEingabefeld1.Location.Y + e.Y, e.Delta);
 			MonitorbildEditor_MouseMove(sender, mouse);
+		}
+
+		private void m_toolbox_EventMouseMove(object sender, MouseEventArgs e)
+		{
+			// The toolbox reports positions relative to its own window, so they are moved by the
+			// toolbox location (screen) minus the editor location to reach editor client
+			// coordinates.
+			MouseEventArgs mouse = new MouseEventArgs(e.Button, e.Clicks, m_Toolbox.Location.X + e.X - Location.X, m_Toolbox.Location.Y + e.Y - Location.Y, e.Delta);
+			MonitorbildEditor_MouseMove(sender, mouse);
+		}
+
+		private void m_toolbox_GridDistanceChanged(object sender, EventArgs e)
+		{
+			// SetGrid takes the new distance from the toolbox.
+			SetGrid(ShowGrid);
+		}
+
+		private void m_toolbox_VerticalOffsetChanged(object sender, EventArgs e)
+		{
+			// SetGrid takes the new offset from the toolbox.
+			SetGrid(ShowGrid);
 		}
 
 		#region Paint an OnPaint

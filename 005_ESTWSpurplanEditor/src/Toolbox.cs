@@ -1828,7 +1828,7 @@ namespace ESTWSpurplanEditor
                         buttonDel.Enabled = true;
                         if (root.Bildeinblendungen != null)
                         {
-                            foreach (ESTWRootBildeinblendung ectBi in root.Bildeinblendungen)
+                            foreach (ESTWRootMonitorbildBilddatei ectBi in root.Bildeinblendungen)
                             {
                                 containedIDs.Add(ectBi.Ref);
                             }
