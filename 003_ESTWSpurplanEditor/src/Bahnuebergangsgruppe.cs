@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EditorInterfaces;
-using ESTWClientServerIcons;
-using LageplanEditorObjekte;
 
 namespace ESTWSpurplanEditor
 {

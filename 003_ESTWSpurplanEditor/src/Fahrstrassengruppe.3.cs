@@ -727,17 +727,5 @@ namespace ESTWSpurplanEditor
         {
             ValueChanged = true;
         }
-
-        /// <inheritdoc />
-        protected override void Dispose(bool disposing)
-        {
-            // The designer-created components are released only on an explicit Dispose, not when
-            // called with disposing false.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using EditorBasis;
-using EditorCommon;
 using EditorInterfaces;
 using ESTWClientServerInterfaces;
 

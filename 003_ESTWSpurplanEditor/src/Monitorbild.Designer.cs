@@ -725,5 +725,19 @@ namespace ESTWSpurplanEditor
 
             GuidTextChanged();
         }
+
+        private void textBoxStellwerkGUID49_TextChanged(object sender, EventArgs e)
+        {
+            ValueChanged = true;
+
+            GuidTextChanged();
+        }
+
+        private void textBoxStellwerkGUID50_TextChanged(object sender, EventArgs e)
+        {
+            ValueChanged = true;
+
+            GuidTextChanged();
+        }
     }
 }

@@ -353,7 +353,7 @@ namespace ESTWSpurplanEditor
 
 		/// <summary>
 		/// Writes every box back to the object, whether it is valid or not. The error icons do not
-		/// stop a save. bGuiUpdate asks the main form to refresh its Richtungswechselgruppen
+		/// stop a save. bGuiUpdate asks the main form to refresh its Monitorbilder
 		/// afterwards.
 		/// </summary>
 		public void SetValuesToObj(bool bGuiUpdate)
@@ -421,7 +421,7 @@ namespace ESTWSpurplanEditor
 					// This suppresses the unsaved-changes prompt while the main form refreshes,
 					// because that refresh may call CheckValueChanged on this panel.
 					m_bGuiUpdate = true;
-					m_frmForm1.UpdateRichtungswechselgruppen();
+					m_frmForm1.UpdateMonitorbilder();
 					m_bGuiUpdate = false;
 				}
 
@@ -498,7 +498,7 @@ namespace ESTWSpurplanEditor
 		}
 
 		/// <summary>
-		/// Saves without the Richtungswechselgruppen refresh, then refreshes the monitor view list
+		/// Saves without the refresh in SetValuesToObj, then refreshes the monitor view list
 		/// under m_bGuiUpdate so that the refresh does not prompt.
 		/// </summary>
 		private void buttonApply_Click(object sender, System.EventArgs e)

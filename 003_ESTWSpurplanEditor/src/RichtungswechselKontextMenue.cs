@@ -1,4 +1,3 @@
-using ESTW.Core.Util;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using EditorInterfaces;
-using ESTWCSharpCommonGui;
 using ESTWSpurplanEditor.Properties;
 using System;
 using System.Collections.Generic;

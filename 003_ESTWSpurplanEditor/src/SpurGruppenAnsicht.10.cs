@@ -7,41 +7,6 @@ namespace ESTWSpurplanEditor
     public partial class SpurGruppenAnsicht : UserControl
     {
         /// <summary>
-        /// Current group. Its ID is written into the neighbour's moved link on each double-click.
-        /// While null, double-clicks only redraw.
-        /// </summary>
-        private IIconSelection m_objRef;
-
-
-        /// <summary>
-        /// Neighbour handled by pictureBoxLinks. While null, a double-click there only redraws.
-        /// </summary>
-        public IIconSelection ConnectionObjLinks
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// Neighbour handled by pictureBoxLinksUnten, with the same rules as ConnectionObjLinks.
-        /// </summary>
-        public IIconSelection ConnectionObjLinksUnten
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// Neighbour handled by pictureBoxRechtsOben. Unlike the other two, it may also be a
-        /// direction-change group.
-        /// </summary>
-        public IIconSelection ConnectionObjRechtsOben
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
         /// Moves the left neighbour's link to the current group onto the paired connector of that
         /// neighbour, then updates the current group's record to match.
         /// </summary>

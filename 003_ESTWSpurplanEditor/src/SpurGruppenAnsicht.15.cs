@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 using ESTW;
-using ESTW.WorkWithModelData;
-using ESTW.WorkWithStell;
 
-using ESTW.Datatype;
-using OperationenAufGleisplan;
 
 
 namespace ESTWSpurplanEditor

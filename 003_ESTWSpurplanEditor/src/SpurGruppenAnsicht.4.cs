@@ -1,14 +1,11 @@
 using EditorInterfaces;
 using ESTWSpurplanEditor.Properties;
-using ESTWStorage;
 using Microsoft.Win32;
-using SchemaMappings;
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using ESTWCtrlLib;
 using ESTWSpurplanEditor.InstallHelper;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Reflection.Emit;
 
 using System.Xml.Serialization;
-using ClientServerInterface;
 using System.Security.Policy;
 using ESTWSpurplanEditor;
 using System.Diagnostics.PerformanceData;

@@ -1,6 +1,4 @@
 using ESTWSpurplanEditor.Properties;
-using EstwSpurplanEditorInterfaces;
-using ReglerProperties;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;

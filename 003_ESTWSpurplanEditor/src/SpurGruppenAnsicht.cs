@@ -17,7 +17,6 @@ namespace ESTWSpurplanEditor
         {
             m_form1 = form1;
         }
-		private System.ComponentModel.IContainer components = null; // Required designer variable.
         /// <summary>
         /// Together with m_strRemovedId, this holds the state of a drag that removes a link from
         /// one of the side boxes.
