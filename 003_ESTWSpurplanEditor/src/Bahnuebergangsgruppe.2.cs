@@ -2,6 +2,8 @@ namespace ESTWSpurplanEditor
 {
     using System;
     using System.Windows.Forms;
+    using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
     public partial class Bahnuebergangsgruppe : UserControl, IGuiChangeObj
     {

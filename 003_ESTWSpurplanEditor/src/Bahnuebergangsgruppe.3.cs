@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ESTWSpurplanEditor.Properties;
+using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using EditorInterfaces;
 
 namespace ESTWSpurplanEditor
 {

@@ -8,6 +8,7 @@ namespace ESTWSpurplanEditor
     using System.Data;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
     /// <summary>
     /// Editor panel for one overlap element of a route or of an external overlap request. Group

@@ -24,7 +24,7 @@ namespace ESTWSpurplanEditor
             m_frmForm1 = frmForm1;
         }
 
-        public void SetObjRef(EditorInterfaces.IUniqueID obj)
+        public void SetObjRef(IUniqueID obj)
         {
             // Values are reloaded only for a different object. Passing the current object again
             // keeps unsaved edits in the controls.

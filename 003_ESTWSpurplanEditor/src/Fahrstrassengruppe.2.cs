@@ -134,9 +134,9 @@ namespace ESTWSpurplanEditor {
                     int nMax2 = Form1.m_estwRoot.AllRelaisBlockgruppen.Length;
                     for (int i = 0; i < nMax2; i++) {
                         ESTWRootRelaisBlockgruppe relblock = Form1.m_estwRoot.AllRelaisBlockgruppen[i];
-                        // Relay block groups are offered only if they are a Signalblock or show a
+                        // Relay block groups are offered only if they are an Anfangsfeld or show a
                         // permission field.
-                        if (relblock.Type == ESTWRootRelaisBlockgruppeType.Signalblock || relblock.ShowErlaubnisfeld) {
+                        if (relblock.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || relblock.ShowErlaubnisfeld) {
                             listBoxRueckblock.Items.Add("[" + relblock.ID + "] " + relblock.Name);
                         }
                     }

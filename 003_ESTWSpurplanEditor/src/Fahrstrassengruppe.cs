@@ -1,4 +1,3 @@
-using EditorInterfaces;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EditorInterfaces;
 using System.Text.RegularExpressions;
 
 namespace ESTWSpurplanEditor

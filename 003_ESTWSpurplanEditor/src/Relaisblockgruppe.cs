@@ -110,7 +110,7 @@ namespace ESTWSpurplanEditor
                 // The Vorblock source shows only for Zwischenfeld; the Rückblock source and the
                 // route group show only for Endfeld. With the permission field, all of them show,
                 // plus the groups below.
-                groupBoxVorblockenGfmInput.Visible = ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld) || m_objRef.ShowErlaubnisfeld);
+                groupBoxVorblockenGfmInput.Visible = ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) || m_objRef.ShowErlaubnisfeld);
                 groupBoxRueckblockenGfmInput.Visible = ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld) || m_objRef.ShowErlaubnisfeld);
                 groupBoxFahrstrassengruppe.Visible = (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || m_objRef.ShowErlaubnisfeld);
 
@@ -456,7 +456,7 @@ namespace ESTWSpurplanEditor
                     for (int i = 0; i < nMax3; i++)
                     {
                         ESTWRootRelaisBlockgruppe block = Form1.m_estwRoot.AllRelaisBlockgruppen[i];
-                        if ((block.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld) || block.ShowErlaubnisfeld)
+                        if ((block.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld) || block.ShowErlaubnisfeld)
                         {
                             listBoxRueckblock.Items.Add("[" + block.ID + "] " + block.Name);
                         }
@@ -511,7 +511,7 @@ namespace ESTWSpurplanEditor
                     }
                 }
 
-                if (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || m_objRef.ShowErlaubnisfeld)
+                if (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || m_objRef.ShowErlaubnisfeld)
                 {
                     if (m_objRef.GfmVorblockQuelleCOMSpecified)
                     {
@@ -531,7 +531,7 @@ namespace ESTWSpurplanEditor
 
                 //Hardware Port
                 if (((radioButtonRbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || checkBoxShowErlaubnisfeld.Checked)))
-                    || (radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || checkBoxShowErlaubnisfeld.Checked)))
+                    || (radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || checkBoxShowErlaubnisfeld.Checked)))
                 {
                     groupBoxHWPort.Visible = true;
                 }
@@ -691,7 +691,7 @@ namespace ESTWSpurplanEditor
                 m_objRef.RgZiel = false;
 
                 m_objRef.ZugStart = false;
-                m_objRef.ZugZiel = (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || m_objRef.ShowErlaubnisfeld);
+                m_objRef.ZugZiel = (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || m_objRef.ShowErlaubnisfeld);
 
                 if (listBoxBlockGleisfreimeldungen.SelectedItems != null && listBoxBlockGleisfreimeldungen.SelectedItems.Count > 0)
                 {
@@ -1135,7 +1135,7 @@ namespace ESTWSpurplanEditor
                 groupBoxBlockZustandsSpiegelung.Visible = false;
             }
             if (((radioButtonRbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || checkBoxShowErlaubnisfeld.Checked)))
-                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || checkBoxShowErlaubnisfeld.Checked))))
+                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || checkBoxShowErlaubnisfeld.Checked))))
             {
                 groupBoxHWPort.Visible = true;
             }
@@ -1160,7 +1160,7 @@ namespace ESTWSpurplanEditor
                 groupBoxBlockZustandsSpiegelung.Visible = false;
             }
             if (((radioButtonRbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || checkBoxShowErlaubnisfeld.Checked)))
-                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || checkBoxShowErlaubnisfeld.Checked))))
+                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || checkBoxShowErlaubnisfeld.Checked))))
             {
                 groupBoxHWPort.Visible = true;
             }
@@ -1193,7 +1193,7 @@ namespace ESTWSpurplanEditor
                 groupBoxRueckblock.Visible = false;
             }
             if (((radioButtonRbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || checkBoxShowErlaubnisfeld.Checked)))
-                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || checkBoxShowErlaubnisfeld.Checked))))
+                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || checkBoxShowErlaubnisfeld.Checked))))
             {
                 groupBoxHWPort.Visible = true;
             }
@@ -1225,7 +1225,7 @@ namespace ESTWSpurplanEditor
                 groupBoxRueckblock.Visible = false;
             }
             if (((radioButtonRbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || checkBoxShowErlaubnisfeld.Checked)))
-                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockZwischenfeld || checkBoxShowErlaubnisfeld.Checked))))
+                || ((radioButtonVbAuswahlCOMSchnittstelle.Checked == true) && ((m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || checkBoxShowErlaubnisfeld.Checked))))
             {
                 groupBoxHWPort.Visible = true;
             }

@@ -1,4 +1,3 @@
-using EditorInterfaces;
 using ESTWSpurplanEditor.Properties;
 using System;
 using System.Collections.Generic;

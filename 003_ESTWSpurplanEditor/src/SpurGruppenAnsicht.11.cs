@@ -1,12 +1,10 @@
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTWSpurplanEditor
 {
-    using EditorInterfaces;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
     using ESTWSpurplanEditor.Properties;
-    using ESTWClientServerInterfaces;
 
     public partial class SpurGruppenAnsicht : System.Windows.Forms.UserControl
     {

@@ -1,4 +1,3 @@
-using ESTWClientServerInterfaces;
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using EditorInterfaces;
 using ESTWSpurplanEditor.Properties;
 using Microsoft.Win32;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
-using ESTWClientServerInterfaces;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
@@ -22,7 +21,7 @@ namespace ESTWSpurplanEditor
       string[] formats = e.Data.GetFormats();
       // Only the first format offered by the drag source is read. If that object is not an
       // IUniqueID, data is null, nothing is linked, and the tree is still revalidated below.
-      ESTWClientServerInterfaces.IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
+      IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
 
       if (data != null &&
         (e.Data.GetDataPresent(typeof(ESTWRootWeichengruppe))
@@ -257,7 +256,7 @@ namespace ESTWSpurplanEditor
     private void pictureBoxOben_DragDrop(object sender, DragEventArgs e)
     {
       string[] formats = e.Data.GetFormats();
-      ESTWClientServerInterfaces.IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
+      IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
 
       // Signalgruppe
       if (data != null &&
@@ -326,7 +325,7 @@ namespace ESTWSpurplanEditor
     private void pictureBoxUnten_DragDrop(object sender, DragEventArgs e)
     {
       string[] formats = e.Data.GetFormats();
-      ESTWClientServerInterfaces.IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
+      IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
 
       if (data != null &&
         (e.Data.GetDataPresent(typeof(ESTWRootSignalgruppe)))
@@ -394,7 +393,7 @@ namespace ESTWSpurplanEditor
     private void pictureBoxRechtsOben_DragDrop(object sender, DragEventArgs e)
     {
       string[] formats = e.Data.GetFormats();
-      ESTWClientServerInterfaces.IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
+      IUniqueID data = e.Data.GetData(formats[0]) as IUniqueID;
 
       if (data != null &&
         (e.Data.GetDataPresent(typeof(ESTWRootWeichengruppe))

@@ -594,7 +594,7 @@ namespace ESTWSpurplanEditor
                 for (int  s = 0; s < i; s++)
                 {
                     ESTWRootRelaisBlockgruppe obj = Form1.m_estwRoot.AllRelaisBlockgruppen[s];
-                    if (obj.Type == ESTWRootRelaisBlockgruppeType.Relaisblock || obj.ShowErlaubnisfeld == true)
+                    if (obj.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || obj.ShowErlaubnisfeld == true)
                     {
                         listBoxRueckblock.Items.Add("[" + obj.ID + "] " + obj.Name);
                     }

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
 
 namespace ESTWSpurplanEditor
 {
@@ -282,7 +283,7 @@ namespace ESTWSpurplanEditor
                     if (!String.IsNullOrEmpty(m_objRef.CrossingSwitchtype))
                     {
                         // Stored type names are compared with the enum names, ignoring case.
-                        if (m_objRef.CrossingSwitchtype.ToLower() == ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString().ToLower())
+                        if (m_objRef.CrossingSwitchtype.ToLower() == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString().ToLower())
                         {
                             this.radioButtonDKW.Checked = true;
                             errorProvider.SetError(this.radioButtonDKW, "");
@@ -294,7 +295,7 @@ namespace ESTWSpurplanEditor
                             if (!string.IsNullOrEmpty(m_objRef.EKWType))
                             {
                                 // Any non-empty EKWType other than AbzweigA is shown as strand B.
-                                if (m_objRef.EKWType.ToLower() == ESTWStellwerk.EkwType.AbzweigA.ToString().ToLower())
+                                if (m_objRef.EKWType.ToLower() == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigA.ToString().ToLower())
                                 {
                                     radioButtonEKWA.Checked = true;
                                     errorProvider.SetError(this.radioButtonEKWA, "");
