@@ -51,14 +51,15 @@ namespace ESTWSpurplanEditor
                 }
             }
 
+            if (pictureBox.BackgroundImage != null)
+            {
+                pictureBox.BackgroundImage.Dispose();
+                pictureBox.BackgroundImage = null;
+            }
             Bitmap bild = (Bitmap)allowedIcons[einbaurichtung];
             if (bild == null)
             {
                 return;
-            }
-            if (pictureBox.BackgroundImage != null)
-            {
-                pictureBox.BackgroundImage.Dispose();
             }
             pictureBox.BackgroundImage = (Image)bild.Clone();
 
