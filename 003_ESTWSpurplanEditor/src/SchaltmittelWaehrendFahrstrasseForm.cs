@@ -1,5 +1,3 @@
-using EditorInterfaces;
-using ESTWCSharpCommonGui;
 using ESTWSpurplanEditor.Properties;
 using System;
 using System.Collections.Generic;
