@@ -340,13 +340,35 @@ namespace ESTW
 		/// <summary>
 		/// The transform from element to LayerControl coordinates.
 		/// </summary>
-		private Matrix GetElementTransform()
+		protected Matrix GetElementTransform()
 		{
 			Matrix mtx = new Matrix();
 			mtx.Translate(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			mtx.Rotate(RotationAngle);
 			mtx.Scale(ScaleFactor, ScaleFactor);
 			return mtx;
+		}
+
+		/// <summary>
+		/// The bounds, in LayerControl coordinates, of a rectangle given in element coordinates.
+		/// </summary>
+		protected Rectangle GetLayerRectangle(Rectangle rect)
+		{
+			PointF[] pts = {
+				new PointF(rect.Left, rect.Top), new PointF(rect.Right, rect.Top),
+				new PointF(rect.Left, rect.Bottom), new PointF(rect.Right, rect.Bottom) };
+			using (Matrix mtx = GetElementTransform())
+			{
+				mtx.TransformPoints(pts);
+			}
+
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddPolygon(pts);
+				RectangleF bounds = path.GetBounds();
+				return Rectangle.FromLTRB((int)Math.Floor(bounds.Left), (int)Math.Floor(bounds.Top),
+					(int)Math.Ceiling(bounds.Right), (int)Math.Ceiling(bounds.Bottom));
+			}
 		}
 		#endregion
 
