@@ -381,63 +381,69 @@ namespace ESTW
         {
             if (DataProvider is IGleisDataprovider && StateProvider != null)
             {
-                IGleisDataprovider dataProvider = (IGleisDataprovider)DataProvider;
-
                 m_menu.Items.Clear();
                 m_menu.Closed -= OnContextmenueClosed;
                 m_menu.Closed += OnContextmenueClosed;
-                ToolStripItem tsi = AddMenuItem(m_menu.Items, dataProvider.EstwStellbefehl + dataProvider.Stellbefehl, "Stellbefehl", null);
-                tsi.BackColor = Color.DarkGray;
-
-                ContextMenuTypes type = StateProvider.GetCurrentContextMenuType();
-                bool showCommands =
-                    ((type & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (type & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
-                    ((type & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (type & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) ||
-                    type == ContextMenuTypes.None;
-
-                if (showCommands && String.IsNullOrEmpty(StateProvider.InputLine))
-                {
-                    ToolStripMenuItem gatewayMenu = AddSubMenu(m_menu.Items, "FPÜ", "Fahrstraßenprüfung- und Überwachung");
-                    AddMenuItem(gatewayMenu.DropDownItems, "GHU", "gestörte Gleisfreimeldung hilfsweise umgehen", null);
-                    AddMenuItem(gatewayMenu.DropDownItems, "THU", "gestörte technische Einrichtung im Fahrweg hilfsweise umgehen", null);
-
-                    ToolStripMenuItem merkerMenu = AddSubMenu(m_menu.Items, "Merker", "Merker Untermenü");
-                    AddMenuItem(merkerMenu.DropDownItems, "MA", "Merkhinweise in der VQ-Zeile anzeigen", null);
-                    string[,] merker = dataProvider.IsStrecke ? ms_merkerStrecke : ms_merkerBahnhof;
-                    ToolStripMenuItem merkerEntry = AddSubMenu(merkerMenu.DropDownItems, "ME", "Merkhinweis eingeben");
-                    ToolStripMenuItem merkerDelete = AddSubMenu(merkerMenu.DropDownItems, "ML", "Merkhinweis löschen");
-                    for (int i = 0; i < merker.GetLength(0); i++)
-                    {
-                        AddMenuItem(merkerEntry.DropDownItems, merker[i, 0], merker[i, 1], "ME,");
-                        AddMenuItem(merkerDelete.DropDownItems, merker[i, 0], merker[i, 1], "ML,");
-                    }
-
-                    if (dataProvider.IsAzGfm && SupportGfm)
-                    {
-                        AddMenuItem(m_menu.Items, "AZG", "Achszähleinrichtung in Grundstellung bringen (= freimelden)", null);
-                    }
-
-                    if (dataProvider.IsEstwSimulation && SupportGfm)
-                    {
-                        AddMenuItem(m_menu.Items, "GLB", "Gleis besetzt melden (nur bei Simulation)", null);
-                        AddMenuItem(m_menu.Items, "GLF", "Gleis frei melden (nur bei Simulation)", null);
-                    }
-
-                    ToolStripMenuItem otherTransactions = AddSubMenu(m_menu.Items, "Andere", "Andere Befehle");
-                    AddMenuItem(otherTransactions.DropDownItems, "FAE", "Fahrstraße Einzelelement ohne Festlegung auflösen", null);
-                    AddMenuItem(otherTransactions.DropDownItems, "FHAE", "Fahrstraße Einzelelement hilfsauflösen", null);
-                    AddMenuItem(otherTransactions.DropDownItems, "FSP", "Fahrstrassenelement sperren", null);
-                    AddMenuItem(otherTransactions.DropDownItems, "FESP", "Fahrstrassenelement entsperren", null);
-                }
-
+                AddContextMenueItems(m_menu.Items, (IGleisDataprovider)DataProvider, StateProvider, SupportGfm, OnContextmenueClick);
                 m_menu.Show(m_layerControl, pt);
                 StateProvider.ContextMenuVisible = true;
             }
         }
 
-        private ToolStripItem AddMenuItem(ToolStripItemCollection items, string text, string toolTip, string tag)
+        /// <summary>
+        /// Die Einträge des Gleismenüs (auch für GleisBerue): Stellbefehl, Fahrstraßenprüfung,
+        /// Merker, Achszählgrundstellung, Simulation und andere Befehle.
+        /// </summary>
+        internal static void AddContextMenueItems(ToolStripItemCollection items, IGleisDataprovider dataProvider, IStateProvider stateProvider, bool bSupportGfm, EventHandler onClick)
         {
-            ToolStripItem tsi = items.Add(text, null, OnContextmenueClick);
+            ToolStripItem tsi = AddMenuItem(items, dataProvider.EstwStellbefehl + dataProvider.Stellbefehl, "Stellbefehl", null, onClick);
+            tsi.BackColor = Color.DarkGray;
+
+            ContextMenuTypes type = stateProvider.GetCurrentContextMenuType();
+            bool showCommands =
+                ((type & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (type & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+                ((type & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (type & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) ||
+                type == ContextMenuTypes.None;
+
+            if (showCommands && String.IsNullOrEmpty(stateProvider.InputLine))
+            {
+                ToolStripMenuItem gatewayMenu = AddSubMenu(items, "FPÜ", "Fahrstraßenprüfung- und Überwachung");
+                AddMenuItem(gatewayMenu.DropDownItems, "GHU", "gestörte Gleisfreimeldung hilfsweise umgehen", null, onClick);
+                AddMenuItem(gatewayMenu.DropDownItems, "THU", "gestörte technische Einrichtung im Fahrweg hilfsweise umgehen", null, onClick);
+
+                ToolStripMenuItem merkerMenu = AddSubMenu(items, "Merker", "Merker Untermenü");
+                AddMenuItem(merkerMenu.DropDownItems, "MA", "Merkhinweise in der VQ-Zeile anzeigen", null, onClick);
+                string[,] merker = dataProvider.IsStrecke ? ms_merkerStrecke : ms_merkerBahnhof;
+                ToolStripMenuItem merkerEntry = AddSubMenu(merkerMenu.DropDownItems, "ME", "Merkhinweis eingeben");
+                ToolStripMenuItem merkerDelete = AddSubMenu(merkerMenu.DropDownItems, "ML", "Merkhinweis löschen");
+                for (int i = 0; i < merker.GetLength(0); i++)
+                {
+                    AddMenuItem(merkerEntry.DropDownItems, merker[i, 0], merker[i, 1], "ME,", onClick);
+                    AddMenuItem(merkerDelete.DropDownItems, merker[i, 0], merker[i, 1], "ML,", onClick);
+                }
+
+                if (dataProvider.IsAzGfm && bSupportGfm)
+                {
+                    AddMenuItem(items, "AZG", "Achszähleinrichtung in Grundstellung bringen (= freimelden)", null, onClick);
+                }
+
+                if (dataProvider.IsEstwSimulation && bSupportGfm)
+                {
+                    AddMenuItem(items, "GLB", "Gleis besetzt melden (nur bei Simulation)", null, onClick);
+                    AddMenuItem(items, "GLF", "Gleis frei melden (nur bei Simulation)", null, onClick);
+                }
+
+                ToolStripMenuItem otherTransactions = AddSubMenu(items, "Andere", "Andere Befehle");
+                AddMenuItem(otherTransactions.DropDownItems, "FAE", "Fahrstraße Einzelelement ohne Festlegung auflösen", null, onClick);
+                AddMenuItem(otherTransactions.DropDownItems, "FHAE", "Fahrstraße Einzelelement hilfsauflösen", null, onClick);
+                AddMenuItem(otherTransactions.DropDownItems, "FSP", "Fahrstrassenelement sperren", null, onClick);
+                AddMenuItem(otherTransactions.DropDownItems, "FESP", "Fahrstrassenelement entsperren", null, onClick);
+            }
+        }
+
+        private static ToolStripItem AddMenuItem(ToolStripItemCollection items, string text, string toolTip, string tag, EventHandler onClick)
+        {
+            ToolStripItem tsi = items.Add(text, null, onClick);
             tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
             tsi.BackColor = Color.LightGray;
             tsi.ToolTipText = toolTip;
@@ -454,31 +460,33 @@ namespace ESTW
             return menu;
         }
 
-        /// <summary>
-        /// Der Stellbefehl wird an die Eingabezeile angehängt, ein Kommando ersetzt sie:
-        /// "KOMMANDO,Stellbefehl" bzw. bei Merkern "ME,KÜRZEL,Stellbefehl".
-        /// </summary>
         private void OnContextmenueClick(object sender, EventArgs args)
         {
             if (sender is ToolStripDropDownItem)
             {
-                ToolStripDropDownItem item = (ToolStripDropDownItem)sender;
-                string strStellbefehl = DataProvider.EstwStellbefehl + DataProvider.Stellbefehl;
-
-                if (item.Tag != null)
-                {
-                    StateProvider.InputLine = (string)item.Tag + item.Text + "," + strStellbefehl;
-                }
-                else if (item.Text == strStellbefehl)
-                {
-                    StateProvider.InputLine += strStellbefehl;
-                }
-                else
-                {
-                    StateProvider.InputLine = item.Text + "," + strStellbefehl;
-                }
-
+                ExecuteContextMenueItem((ToolStripDropDownItem)sender, DataProvider, StateProvider);
                 ShowSelectState = false;
+            }
+        }
+
+        /// <summary>
+        /// Der Stellbefehl wird an die Eingabezeile angehängt, ein Kommando ersetzt sie:
+        /// "KOMMANDO,Stellbefehl" bzw. bei Merkern "ME,KÜRZEL,Stellbefehl".
+        /// </summary>
+        internal static void ExecuteContextMenueItem(ToolStripDropDownItem item, IDataProvider dataProvider, IStateProvider stateProvider)
+        {
+            string strStellbefehl = dataProvider.EstwStellbefehl + dataProvider.Stellbefehl;
+            if (item.Tag != null)
+            {
+                stateProvider.InputLine = (string)item.Tag + item.Text + "," + strStellbefehl;
+            }
+            else if (item.Text == strStellbefehl)
+            {
+                stateProvider.InputLine += strStellbefehl;
+            }
+            else
+            {
+                stateProvider.InputLine = item.Text + "," + strStellbefehl;
             }
         }
 

@@ -431,6 +431,25 @@ namespace ESTW
 		{
 			get { return new Rectangle(); }
 		}
+
+		/// <summary>
+		/// The click area of a signal or route start/end element: 100 x 50 right of and below the
+		/// fix point at 0 degrees, left of and above it at 180 degrees, else a 100 x 100 square
+		/// around it.
+		/// </summary>
+		protected Rectangle GetSignalClickArea()
+		{
+			Point fix = new Point(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
+			if (RotationAngle == 0)
+			{
+				return new Rectangle(fix, new Size(100, 50));
+			}
+			else if (RotationAngle == 180)
+			{
+				return new Rectangle(fix.X - 100, fix.Y - 50, 100, 50);
+			}
+			return new Rectangle(fix.X - 50, fix.Y - 50, 100, 100);
+		}
 		#endregion
 
 		#region Painting
@@ -512,6 +531,36 @@ namespace ESTW
 		public virtual void OnPaint_Texts(object sender, PaintEventArgs eventArgs) { }
 		public virtual void OnPaint_GridLines(object sender, PaintEventArgs eventArgs) { }
 		public virtual void OnPaint_LayerControlBorder(object sender, PaintEventArgs eventArgs) { }
+
+		/// <summary>
+		/// The name of a signal-like element, right-aligned in front of its symbol (x = 36, y = 9);
+		/// between 90 and 270 degrees turned about its centre so that it stays readable.
+		/// </summary>
+		protected void PaintSignalText(Graphics g, EstwColor color)
+		{
+			g.ResetTransform();
+			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
+			g.RotateTransform(RotationAngle);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
+
+			using (Font f = SignalFont)
+			{
+				RectangleF rect = new RectangleF(0, 9, g.MeasureString(Text, f).Width + 1.5f, 16);
+				rect.X = 36 - rect.Width;
+				if (RotationAngle > 90 && RotationAngle < 270)
+				{
+					PointF center = new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+					g.TranslateTransform(center.X, center.Y);
+					g.RotateTransform(180);
+					g.TranslateTransform(-center.X, -center.Y);
+				}
+				using (SolidBrush brush = new SolidBrush(color))
+				{
+					g.DrawString(Text, f, brush, rect, StringFormat.GenericDefault);
+				}
+			}
+			g.ResetTransform();
+		}
 
 		/// <summary>
 		/// Frames the text hit area with a dotted line.
