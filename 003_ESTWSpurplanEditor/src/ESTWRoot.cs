@@ -501,7 +501,7 @@ namespace ESTWSpurplanEditor
             OberleitungExist = true;
         }
 
-        public ESTWRoot(string strName, string strStellbefehl, bool bEstwSimulation, bool bOberleitungExist)
+        public ESTWRoot(string strName, string strStellbefehl, bool bEstwSimulation, bool bOberleitungExist) : this()
         {
             Name = strName;
             Stellbefehl = strStellbefehl;
