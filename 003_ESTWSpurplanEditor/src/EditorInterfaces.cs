@@ -167,6 +167,7 @@ namespace ESTWSpurplanEditor
         bool GesamtaufloesungDurchZielBelegung { get; set; }
         bool GesamtaufloesungDurchZielBelegungUndFreifahren { get; set; }
         bool Restaufloesung { get; set; }
+        void CreateId(int[] ignorelist);
     }
 
     /// <summary>A route: Zugstrasse, Rangierstrasse, Blockabschnitt or MittelweichenTeilFahrstrasse.</summary>
