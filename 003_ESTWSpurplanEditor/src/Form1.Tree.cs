@@ -242,6 +242,10 @@ namespace ESTWSpurplanEditor
         private static TreeNode SetFolder(TreeNodeCollection nodes, int i, string strName, string strText, int iIcon)
         {
             TreeNode node = i < nodes.Count ? nodes[i] : nodes.Add(strName);
+            if (node.Name != strName)
+            {
+                node.Nodes.Clear();
+            }
             node.Name = strName;
             node.Text = strText;
             node.Tag = null;
@@ -504,7 +508,7 @@ namespace ESTWSpurplanEditor
             TreeNode node = e.Item as TreeNode;
             if (node != null && node.Tag != null)
             {
-                DoDragDrop(node.Tag, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link);
+                treeView.DoDragDrop(node.Tag, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link);
             }
         }
 
