@@ -60,6 +60,7 @@ namespace ESTWSpurplanEditor
             this.menuItemAnsicht,
             this.menuItemExtras});
             this.menuStrip.Name = "menuStrip";
+            this.menuStrip.MenuActivate += new System.EventHandler(this.menuStrip_MenuActivate);
             // 
             // menuItemDatei
             // 
@@ -155,6 +156,7 @@ namespace ESTWSpurplanEditor
             this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
             this.treeView.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView_ItemDrag);
             this.treeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView_NodeMouseClick);
+            this.treeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseDown);
             // 
             // imageList32
             // 

@@ -20,9 +20,19 @@ namespace ESTWSpurplanEditor
         private static readonly string[] ms_arrKategorienOhneMenue = { "Gleis", "Streckengruppen", "Prellbockgruppen", "Schaltmittel", "Gleisfreimeldegruppen", "Fahrstrassenelement", "Monitorbild" };
         private static readonly Type[] ms_arrTypenOhneMenue = { null, typeof(ESTWRootStreckengruppeType), null, typeof(ESTWRootSchaltmittelType), typeof(ESTWRootGleisfreimeldegruppeType), typeof(ESTWRootFahrstrassengruppeType), typeof(ESTWRoot.MonitorbildTyp) };
 
-        private void treeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        /// <summary>A click in the tree or on the menu closes the context menu of a node.</summary>
+        private void treeView_MouseDown(object sender, MouseEventArgs e)
         {
             ResetTreenodeContextMenue();
+        }
+
+        private void menuStrip_MenuActivate(object sender, EventArgs e)
+        {
+            ResetTreenodeContextMenue();
+        }
+
+        private void treeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
             if (e.Button == MouseButtons.Right)
             {
                 treeView.SelectedNode = e.Node;

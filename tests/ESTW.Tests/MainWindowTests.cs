@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -104,7 +105,17 @@ namespace ESTW.Tests
             Call("treeView_NodeMouseClick", Tree, new TreeNodeMouseClickEventArgs(Node(strKey), MouseButtons.Right, 1, 0, 0));
             Form frm = (Form)Field("m_frmKontextMenue");
             ToolStrip menu = frm != null ? (ToolStrip)frm.Controls[0] : (ToolStrip)Field("contextMenuKategorie");
-            menu.Items.Find(strEintrag, true)[0].PerformClick();
+            foreach (ToolStripMenuItem item in menu.Items)
+            {
+                foreach (ToolStripItem itemAktion in item.DropDownItems.Count > 0 ? (IEnumerable)item.DropDownItems : new[] { item })
+                {
+                    if (itemAktion.Name == strEintrag)
+                    {
+                        itemAktion.PerformClick();
+                        return;
+                    }
+                }
+            }
         }
 
         private object Field(string strName)
