@@ -1,4 +1,3 @@
-using ESTW.Constants;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using System;
 using System.ComponentModel;
@@ -66,7 +65,7 @@ namespace ESTW
                 using (var gp = new GraphicsPath())
                 {
                     gp.AddPolygon(pts);
-                    if (SelectStateBrush == SelectStateBrushType.HATCHBRUSH_CB && ShowSelectState)
+                    if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                     {
                         using (var pgb = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         {
@@ -723,7 +722,7 @@ namespace ESTW
                 {
                     if (mButton == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }
@@ -738,7 +737,7 @@ namespace ESTW
                 {
                     if (mButton == MouseButtons.Right)
                     {
-                        SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         ShowContextMenue(e.Location);
                     }
@@ -770,11 +769,11 @@ namespace ESTW
                 // current menu type allows them: either no menu type is set, or the offer-field
                 // flag is set without "all locations", or the pre-announcement flag is set without
                 // "route". The command item itself is always present.
-                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_ORTE_ALLE) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_ANBIETEFELD) == ContextMenuTypes.CONTEXTMENUTYPE_ANBIETEFELD ||
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_FAHRSTRASSE) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CONTEXTMENUTYPE_VORANZEIGEFELD) == ContextMenuTypes.CONTEXTMENUTYPE_VORANZEIGEFELD ||
-                    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.CONTEXTMENUTYPE_NONE) &&
+                if (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint ||
+                    StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None) &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     if (IsAnbietenAnnehmenFeld)
@@ -1131,7 +1130,7 @@ namespace ESTW
             if (sender is ToolStripDropDownItem)
             {
                 ToolStripDropDownItem item = (ToolStripDropDownItem)sender;
-                SelectStateBrush = SelectStateBrushType.HATCHBRUSH_CB;
+                SelectStateBrush = SelectStateBrushType.Hatch;
                 ShowSelectState = true;
                 if (item.Text == "ANB ...")
                 {

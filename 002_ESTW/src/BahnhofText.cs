@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces;
 
 namespace ESTW
 {
@@ -266,7 +267,7 @@ namespace ESTW
 
 					// This branch is only reached when ShowSelectState is true, so the hatch and
 					// solid fills are the only fills used; the gray fill is never reached here.
-					if (SelectStateBrush == SelectStateBrushType.WithHatches
+					if (SelectStateBrush == SelectStateBrushType.Hatch
 						&& ShowSelectState)
 					{
 						using (HatchBrush hb = new HatchBrush(
@@ -857,7 +858,7 @@ namespace ESTW
 				{
 					if (mb == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.WithHatches;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}
@@ -873,7 +874,7 @@ namespace ESTW
 				{
 					if (mb == MouseButtons.Right)
 					{
-						SelectStateBrush = SelectStateBrushType.WithHatches;
+						SelectStateBrush = SelectStateBrushType.Hatch;
 						ShowSelectState = true;
 						ShowContextMenue(e.Location);
 					}
@@ -907,10 +908,10 @@ namespace ESTW
 
                 // The extra commands are offered when no context menu type is set, or when a node
                 // type bit is set without its matching track or change-point bit.
-                bool fAdditionalCommands = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Track) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrackNode) == ContextMenuTypes.TrackNode)
-                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ChangeTrackPoint) == 0
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ChangeTrackPointNode) == ContextMenuTypes.ChangeTrackPointNode))
+                bool fAdditionalCommands = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
                     || StateProvider.GetCurrentContextMenuType() == (ContextMenuTypes)0;
 
                 // Extra commands are only offered while the input line is empty, because they
@@ -918,7 +919,7 @@ namespace ESTW
                 if (fAdditionalCommands
 					&& string.IsNullOrEmpty(StateProvider.InputLine))
 				{
-					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk
+					if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay
                         && dp.SupportZl) //Zuglenkung
 					{
                         var tsmi = m_menu.Items.Add("ZLA", null, OnContextmenueClick);
@@ -932,7 +933,7 @@ namespace ESTW
                         tsmi.ToolTipText = "Zuglenkung einschalten";
                     }
                     
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay
                         && dp.SupportSb) // Selbstbetrieb
                     {
                         var tsmi = m_menu.Items.Add("SBA", null, OnContextmenueClick);
@@ -948,7 +949,7 @@ namespace ESTW
                     
                 }
 
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros) //Lichtsperrsignale
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview) //Lichtsperrsignale
                 {
                     var tsmi = m_menu.Items.Add("LSE", null, OnContextmenueClick);
                     tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -971,7 +972,7 @@ namespace ESTW
                     tsmi.ToolTipText = "Oberleitungsgruppen ausblenden";
                 }
 
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk)
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
                 {
                     var tsmi = m_menu.Items.Add("WLA", null, OnContextmenueClick);
                     tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -996,14 +997,14 @@ namespace ESTW
 				{
 					if (tsmiSub == null)
 					{
-						// On the Makros screen the ZL and SB commands go into the submenu, while
-						// on the Stellwerk screen they sit at the top level.
+						// On the RangeOverview screen the ZL and SB commands go into the submenu, while
+						// on the MagnifyDisplay screen they sit at the top level.
 						tsmiSub = (ToolStripMenuItem) m_menu.Items.Add("Andere");
 						tsmiSub.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						tsmiSub.BackColor = Color.LightGray;
 						tsmiSub.ToolTipText = "Andere Befehle";
 
-						if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros
+						if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview
                             && dp.SupportZl) //Zuglenkung
 						{
                             var tsmi = tsmiSub.DropDownItems.Add("ZLA", null, OnContextmenueClick);
@@ -1017,7 +1018,7 @@ namespace ESTW
                             tsmi.ToolTipText = "Zuglenkung einschalten";
                         }
                         
-                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Makros
+                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview
                             && dp.SupportSb) //Selbstbetrieb
                         {
                             var tsmi = tsmiSub.DropDownItems.Add("SBA", null, OnContextmenueClick);
@@ -1043,7 +1044,7 @@ namespace ESTW
                         tsmi.BackColor = Color.LightGray;
                         tsmi.ToolTipText = "Tagspannung der Lichtsignale einschalten";
 
-                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.Stellwerk)
+                        if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
                             tsmi = tsmiSub.DropDownItems.Add("GNA", null, OnContextmenueClick);
                             tsmi.DisplayStyle = ToolStripItemDisplayStyle.Text;

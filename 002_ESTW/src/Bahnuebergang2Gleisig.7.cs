@@ -39,15 +39,15 @@ namespace ESTW
 				m.DisplayStyle = ToolStripItemDisplayStyle.Text;
 				m.BackColor = Color.DarkGray;
 				m.ToolTipText = "Stellbefehl";
-				// Commands below the command item are offered only in these input states: LineLeft
-				// set without LineLeftAlt, LineRight set without LineRightAlt, or exactly Nothing
-				// and no other flag. For example, LineLeft combined with LineLeftAlt fails the
+				// Commands below the command item are offered only in these input states: CompleteRailwayStartpoint
+				// set without CompleteRailwayEndpoint, ArrangeRailwayStartpoint set without ArrangeRailwayEndpoint, or exactly None
+				// and no other flag. For example, CompleteRailwayStartpoint combined with CompleteRailwayEndpoint fails the
 				// first clause, so it needs one of the other two clauses to hold. The state is
 				// read again for each test. If it changes between reads, one evaluation can mix
 				// two states.
-				bool enabled = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineLeftAlt) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineLeft) == ContextMenuTypes.LineLeft)
-					|| ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineRightAlt) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.LineRight) == ContextMenuTypes.LineRight)
-					|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Nothing;
+				bool enabled = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+					|| ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
+					|| StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 				// Route check items appear only if the clicked track has route menus switched on,
 				// through FahrstrassenKontextMenueGleis1 or FahrstrassenKontextMenueGleis2. The
 				// same test guards the "Andere" submenu further down.
@@ -97,11 +97,11 @@ namespace ESTW
 						// handler, so clicking it sends no command.
 						m = m_menu.Items.Add("-", null, null);
 						// The automatic lock commands UAS and UAE are offered only when a
-						// direction of the clicked track is Reset. Track 1 uses 1Nach2 and 2Nach1,
+						// direction of the clicked track is FUE. Track 1 uses 1Nach2 and 2Nach1,
 						// and track 2 uses 3Nach4 and 4Nach3. The closing separator is added only
 						// together with them. That keeps UHA at the end of the list without an
 						// extra separator when they are missing.
-						if (((BueType1Nach2 == BueType.Reset || BueType2Nach1 == BueType.Reset) && bGleis1) || ((BueType3Nach4 == BueType.Reset || BueType4Nach3 == BueType.Reset) && !bGleis1))
+						if (((BueType1Nach2 == BueType.FUE || BueType2Nach1 == BueType.FUE) && bGleis1) || ((BueType3Nach4 == BueType.FUE || BueType4Nach3 == BueType.FUE) && !bGleis1))
 						{
 							//UAS automatische Einschaltung sperren (Automatiksperre)
 							m = m_menu.Items.Add("UAS", null, OnContextmenueClick);

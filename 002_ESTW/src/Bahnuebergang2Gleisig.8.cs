@@ -34,15 +34,15 @@ namespace ESTW
                 menue.BackColor = Color.DarkGray;
                 menue.ToolTipText = "Stellbefehl";
 
-                // && binds tighter than ||, so this is true in three cases: GleiseAufgleisen is
-                // set without its Selectable flag, ForcedRoute is set without its Selectable flag,
+                // && binds tighter than ||, so this is true in three cases: CompleteRailwayStartpoint is
+                // set without its Endpoint flag, ArrangeRailwayStartpoint is set without its Endpoint flag,
                 // or the context menu type is exactly None. Any other combination hides every
                 // command entry below and leaves only the first item.
                 var isContextSelectable =
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GleiseAufgleisenSelectable) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GleiseAufgleisen) == ContextMenuTypes.GleiseAufgleisen ||
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ForcedRouteSelectable) == 0 &&
-                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ForcedRoute) == ContextMenuTypes.ForcedRoute ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 &&
+                    (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint ||
                     StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                 // The command entries appear only while the input line is empty, because selecting
@@ -60,7 +60,7 @@ namespace ESTW
                     menue = m_menu.Items.Add("-", null, null);
                 }
 
-                if (SchrankenTyp == SchrankenType.Ja && isContextSelectable && string.IsNullOrEmpty(StateProvider.InputLine))
+                if (SchrankenTyp == SchrankenType.Vollschranken && isContextSelectable && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     // Clearing with UF is offered only when the crossing does not clear itself
                     // automatically; the auxiliary clearing UHF is always offered for crossings
@@ -97,10 +97,10 @@ namespace ESTW
 
                 // Fault reset is offered only when at least one of the four approach directions is
                 // guarded by a monitoring signal.
-                if ((BueType1Nach2 == BueType.Ueberwachungssignal ||
-                    BueType2Nach1 == BueType.Ueberwachungssignal ||
-                    BueType3Nach4 == BueType.Ueberwachungssignal ||
-                    BueType4Nach3 == BueType.Ueberwachungssignal) &&
+                if ((BueType1Nach2 == BueType.FUE ||
+                    BueType2Nach1 == BueType.FUE ||
+                    BueType3Nach4 == BueType.FUE ||
+                    BueType4Nach3 == BueType.FUE) &&
                     isContextSelectable &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {

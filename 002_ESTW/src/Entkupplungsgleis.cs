@@ -272,7 +272,7 @@ namespace ESTW
             
             // A solid selection has the highest priority, but only while the track is not used by
             // any route. A route colour always stays visible, even when the element is selected.
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.solid && 
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid && 
                 !this.UsedByCompleteRailway && 
                 !this.UsedByArrangeRailway)
             {
@@ -280,7 +280,7 @@ namespace ESTW
             }
             else if(Verschluss)
             {
-                if(Switchstate == SwitchState.Hinnormal)
+                if(Switchstate == SwitchState.Impulsausgabe)
                     return EstwColor.RedColor;
                 else if(UsedByCompleteRailway)
                     return EstwColor.CompleteRailway;
@@ -291,7 +291,7 @@ namespace ESTW
             }
             // When the track is unlocked, only the switched state matters. Route use does not
             // colour the trapezoid here.
-            if (Switchstate == SwitchState.Hinnormal)
+            if (Switchstate == SwitchState.Impulsausgabe)
                 return EstwColor.RedColor;
              
             else
@@ -305,7 +305,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetRechteckColor()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.solid &&
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid &&
                 !this.UsedByCompleteRailway &&
                 !this.UsedByArrangeRailway)
             {
@@ -370,7 +370,7 @@ namespace ESTW
             // first measured text width even if Text changes later.
             if (TextHitOffsetPoint == Point.Empty)
                 m_textHitOffsetPoint = new Point(rectangleTextDsp.X, rectangleTextDsp.Y + 1);
-            if (TextHitSize == ESTW.Size.Empty)
+            if (TextHitSize == System.Drawing.Size.Empty)
                 m_textHitSize = new Size(rectangleTextDsp.Width, rectangleTextDsp.Height + 5);
 
             EstwColor ecolor = this.GetTextColor();
@@ -476,7 +476,7 @@ namespace ESTW
                 Rectangle rectangleTextDsp = new Rectangle(0, 8, 79, 21);
                 // The hatch mixes the selection colour with the back colour. Any other brush type
                 // fills the box solid.
-                if (SelectStateBrush == SelectStateBrushType.diagonalcross && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
                     using (HatchBrush dbrushtextbackground = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
                     {
@@ -777,7 +777,7 @@ namespace ESTW
                     {
                         // The hatched selection marks the element while its menu is open. Closing
                         // the menu or clicking an item clears it again.
-                        this.SelectStateBrush = SelectStateBrushType.diagonalcross;
+                        this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
                         ShowContextMenue((Point)e.Location);
                     }
@@ -792,7 +792,7 @@ namespace ESTW
                 {
                     if (btn == MouseButtons.Right)
                     {
-                        this.SelectStateBrush = SelectStateBrushType.diagonalcross;
+                        this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
                         ShowContextMenue((Point)e.Location);
                     }

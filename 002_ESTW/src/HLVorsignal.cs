@@ -56,8 +56,8 @@ namespace ESTW
 
             base.m_selectStateSize = new Size(99, 21);
 
-            // The sign starts as R47, even though the designer's default attribute names undef.
-            m_Signalsign = SignalSign.R47;
+            // The sign starts as HL_10, even though the designer's default attribute names undef.
+            m_Signalsign = SignalSign.HL_10;
             
             m_menu = new ContextMenuStrip();
         }
@@ -199,7 +199,7 @@ namespace ESTW
                 // The selection field spans the text area and the symbol in local units, and is
                 // drawn under the other layers.
                 Rectangle rect = new Rectangle(-15, 8, 99, 21);
-                if ((SelectStateBrush == SelectStateBrushType.Hatched) && (ShowSelectState == true))
+                if ((SelectStateBrush == SelectStateBrushType.Hatch) && (ShowSelectState == true))
                     using (HatchBrush hatchBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                         g.FillRectangle(hatchBrush, rect);
                 else
@@ -433,19 +433,19 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Only the two Ersatzsignal states make the text blink. Every other state draws solid red
+        /// Only the two ERROR states make the text blink. Every other state draws solid red
         /// and resets the phase to on, so the next blink period starts visible.
         /// </summary>
         private EstwColor GetTextColor()
         {
-            if (VorsignalStoerung == SignalstoerungState.Off)
+            if (VorsignalStoerung == SignalstoerungState.OFF)
             {
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.RedColor;
             }
-            else if ((VorsignalStoerung == SignalstoerungState.Ersatzsignal) ||
-                (VorsignalStoerung == SignalstoerungState.Ersatzsignal_aufgelegt))
+            else if ((VorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
+                (VorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED))
             {
                 m_bTextBlinking = true;
                 if (m_bBlinkState == true)
@@ -462,18 +462,18 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Vr0, Vr1 and Vr2 draw the mast in the complete-railway colour. R47 and every other sign
+        /// HL_1, HL_4 and HL_7 draw the mast in the complete-railway colour. HL_10 and every other sign
         /// draw it yellow.
         /// </summary>
         private EstwColor GetMastColorFromSignalsign(SignalSign signalsign)
         {
             switch (signalsign)
             {
-                case SignalSign.Vr0:
-                case SignalSign.Vr1:
-                case SignalSign.Vr2:
+                case SignalSign.HL_1:
+                case SignalSign.HL_4:
+                case SignalSign.HL_7:
                     return EstwColor.CompleteRailway;
-                case SignalSign.R47:
+                case SignalSign.HL_10:
                     return EstwColor.YellowColor;
             }
             return EstwColor.YellowColor;
@@ -485,15 +485,15 @@ namespace ESTW
         /// </summary>
         private EstwColor GetSignalsignColorFromSignalsign(SignalSign signalsign)
         {
-            if (VorsignalStoerung == SignalstoerungState.Off)
+            if (VorsignalStoerung == SignalstoerungState.OFF)
             {
                 switch (signalsign)
                 {
-                    case SignalSign.Vr0:
-                    case SignalSign.Vr1:
-                    case SignalSign.Vr2:
+                    case SignalSign.HL_1:
+                    case SignalSign.HL_4:
+                    case SignalSign.HL_7:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.R47:
+                    case SignalSign.HL_10:
                         return EstwColor.YellowColor;
                     default:
                         return EstwColor.YellowColor;
@@ -503,11 +503,11 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case SignalSign.Vr0:
-                    case SignalSign.Vr1:
-                    case SignalSign.Vr2:
+                    case SignalSign.HL_1:
+                    case SignalSign.HL_4:
+                    case SignalSign.HL_7:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.R47:
+                    case SignalSign.HL_10:
                         return EstwColor.YellowColor;
                     default:
                         return EstwColor.YellowColor;
@@ -537,7 +537,7 @@ namespace ESTW
                     m_Signalsign = value;
                     // The blink subscription is only dropped here while there is no fault. During
                     // a fault the new sign keeps blinking.
-                    if (m_bVorsignalStoerung == SignalstoerungState.Off)
+                    if (m_bVorsignalStoerung == SignalstoerungState.OFF)
                     {
                         if (m_SignalSignBlinkEventHandler != null)
                         {
@@ -580,7 +580,7 @@ namespace ESTW
         [ESTWBrowsable(true)]
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalstoerungState.Off)]
+        [DefaultValue(SignalstoerungState.OFF)]
         public SignalstoerungState VorsignalStoerung
         {
             get { return m_bVorsignalStoerung; }
@@ -589,13 +589,13 @@ namespace ESTW
                 if (m_bVorsignalStoerung != value)
                 {
                     m_bVorsignalStoerung = value;
-                    // The Ersatzsignal and Fehler states start lamp blinking, and a non-null
+                    // The ERROR and MISTAKE states start lamp blinking, and a non-null
                     // handler guards against a double subscription. Only Off stops it. Any other
                     // state leaves the current subscription as it is.
-                    if ((m_bVorsignalStoerung == SignalstoerungState.Ersatzsignal) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.Ersatzsignal_aufgelegt) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.Fehler) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.FehlerQuittiert))
+                    if ((m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -605,7 +605,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (m_bVorsignalStoerung == SignalstoerungState.Off)
+                        if (m_bVorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
@@ -690,23 +690,23 @@ namespace ESTW
                 // a text click.
                 if (rectDrawText.Contains(pts[0]))
                 {
-                    // A left click moves the mode one step further. In Route mode it adds
-                    // OverlayCompleteRailway, in Sperrmittel mode it adds OverlayArrangeRailway,
-                    // and with neither flag set it starts Route mode.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    // A left click moves the mode one step further. In CompleteRailwayStartpoint mode it adds
+                    // CompleteRailwayEndpoint, in ArrangeRailwayStartpoint mode it adds ArrangeRailwayEndpoint,
+                    // and with neither flag set it starts CompleteRailwayStartpoint mode.
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Route, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -717,7 +717,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // A separator goes in front of the command only when the line already
                             // holds something that does not end in "-" or ".". Example: "12"
@@ -731,7 +731,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -755,20 +755,20 @@ namespace ESTW
                 {
                     // A click on the symbol or the arrange area follows the same rules as a click
                     // on the text.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Route, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -779,7 +779,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -789,7 +789,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -809,23 +809,23 @@ namespace ESTW
                 }
                 else if (rectLayerInputLine.Contains(pts[0]))
                 {
-                    // Unlike the branches above, this one tests Sperrmittel before Route, and with
-                    // neither flag set it starts Sperrmittel mode. Its default overlay colour is
+                    // Unlike the branches above, this one tests ArrangeRailwayStartpoint before CompleteRailwayStartpoint, and with
+                    // neither flag set it starts ArrangeRailwayStartpoint mode. Its default overlay colour is
                     // ArrangeRailway.
-                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)
+                    if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayArrangeRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.OverlayCompleteRailway, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     else
                     {
                         if (buttons == MouseButtons.Left)
-                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Sperrmittel, StateProvider.Monitorbild.MonitorbildIndex);
+                            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                     if (buttons == MouseButtons.Right)
                     {
@@ -836,7 +836,7 @@ namespace ESTW
                     {
                         ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
-                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == ContextMenuTypes.OverlayCompleteRailway)
+                        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -846,7 +846,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == ContextMenuTypes.OverlayArrangeRailway)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -890,14 +890,14 @@ namespace ESTW
                 tsi.ToolTipText = "Stellbefehl";
 
                 ToolStripMenuItem tsmiFPU;
-                // The extra command groups are offered when Route mode is active but not yet
-                // overlaid, or Sperrmittel mode is active but not yet overlaid, or no mode is set.
+                // The extra command groups are offered when CompleteRailwayStartpoint mode is active but not yet
+                // overlaid, or ArrangeRailwayStartpoint mode is active but not yet overlaid, or no mode is set.
                 // In addition, the input line must be empty.
-                bool bFPU = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayCompleteRailway) == 0) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Route) == ContextMenuTypes.Route)) ||
-                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.OverlayArrangeRailway) == 0) &&
-                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Sperrmittel) == ContextMenuTypes.Sperrmittel)) ||
-                    (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.Undefined);
+                bool bFPU = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)) ||
+                    (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0) &&
+                    ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)) ||
+                    (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
                 if ((bFPU == true) && string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     tsmiFPU = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");

@@ -67,7 +67,7 @@ namespace ESTW
       /* set default select state size */
       m_selectStateSize = new Size(99, 21);
       /* set default signal aspect */
-      m_Signalsign = SignalSign.Hp1;
+      m_Signalsign = SignalSign.HL_13;
 
       /* create context menu strip */
       m_menu = new ContextMenuStrip();
@@ -353,7 +353,7 @@ namespace ESTW
         Rectangle rectBackground = new Rectangle(-15, 8, 99, 21);
 
         /* paint select state rect */
-        if (SelectStateBrush == SelectStateBrushType.Hatched && ShowSelectState)
+        if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
         {
           // Percent50 mixes SelectStateColor with BackColor, so the symbol under the selection
           // stays visible.
@@ -427,11 +427,11 @@ namespace ESTW
         /* paint mast parts */
         g.FillRectangle(brush, rectMast1);
         g.FillRectangle(brush, rectMast2);
-        // The arm follows the blink state. It stays drawn without blinking under ZL with no fault
-        // on either signal part, and for Ra12. Under ZL the text blink handler toggles
+        // The arm follows the blink state. It stays drawn without blinking under INITIOATION with no fault
+        // on either signal part, and for HL_13_ZS1. Under INITIOATION the text blink handler toggles
         // m_bBlinkState, so without this exception the arm would blink with the text.
-        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.ZL
-          && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.Ra12)
+        if ((m_bBlinkState || (SelfPositioningService == SelfPositioningServiceState.INITIOATION
+          && HauptsignalStoerung == SignalstoerungState.OFF && SperrsignalStoerung == SignalstoerungState.OFF)) || Signalsign == SignalSign.HL_13_ZS1)
         {
           g.FillRectangle(brush, rectMast3);
         }
@@ -451,24 +451,24 @@ namespace ESTW
           // offset of (63,8) and a size of (21,21).
           if (SymbolHitOffsetPoint == Point.Empty)
             m_symbolHitOffsetPoint = new Point(rectSignalsign.X - 2, rectSignalsign.Y - 2);
-          if (SymbolHitSize == ESTW.Size.Empty)
+          if (SymbolHitSize == System.Drawing.Size.Empty)
             m_symbolHitSize = new Size(rectSignalsign.Width + 4, rectSignalsign.Height + 4);
           // The railway hit area lies left of the symbol hit area and is as wide as the mast parts
           // minus 2. For example, 14 + 12 + 4 - 2 = 28, so X = 63 - 28 = 35.
           if (ArrangeRailwayHitOffsetPoint == Point.Empty)
             m_arrangeRailwayHitOffsetPoint = new Point(SymbolHitOffsetPoint.X - (rectMast2.Width + rectMast3.Width + rectMast1.Width - 2), SymbolHitOffsetPoint.Y);
-          if (ArrangeRailwayHitSize == ESTW.Size.Empty)
+          if (ArrangeRailwayHitSize == System.Drawing.Size.Empty)
             m_arrangeRailwayHitSize = new Size(rectMast2.Width + rectMast3.Width + rectMast1.Width - 2, SymbolHitSize.Height);
         }
 
         /* paint sperrsignal symbol */
-        if (IsHauptsperrsignal == true && (Signalsign == SignalSign.Hp1 || Signalsign == SignalSign.Hp2))
+        if (IsHauptsperrsignal == true && (Signalsign == SignalSign.HL_13 || Signalsign == SignalSign.HL_13_RA12))
         {
           /* create brushes */
           using (SolidBrush sBrush = new SolidBrush(sperrsignalColor))
           {
-            // This branch only runs for Hp1 or Hp2, so this test is always true here.
-            if (Signalsign != SignalSign.Ra12)
+            // This branch only runs for HL_13 or HL_13_RA12, so this test is always true here.
+            if (Signalsign != SignalSign.HL_13_ZS1)
             {
               /* paint sperrsignal symbol */
               g.FillRectangle(sBrush, rectSperrsignal);
@@ -479,12 +479,12 @@ namespace ESTW
 
         /* get color */
         EstwColor color = EstwColor.WhiteColor;
-        // On a solid selection background, white would not stand out, so the Ra12 triangle is
+        // On a solid selection background, white would not stand out, so the HL_13_ZS1 triangle is
         // drawn in black instead.
         if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState) color = EstwColor.BlackColor;
 
         /* draw triangle */
-        if (Signalsign == SignalSign.Ra12)
+        if (Signalsign == SignalSign.HL_13_ZS1)
         {
           using (GraphicsPath gp = new GraphicsPath())
           {
@@ -686,7 +686,7 @@ namespace ESTW
       if (TextHitOffsetPoint == Point.Empty)
         m_textHitOffsetPoint = new Point(rectText.X, rectText.Y);
       // The text hit area is 4 pixels taller than the drawn text rectangle.
-      if (TextHitSize == ESTW.Size.Empty)
+      if (TextHitSize == System.Drawing.Size.Empty)
         m_textHitSize = new Size(rectText.Width, rectText.Height + 4);
 
       /* get text color */
@@ -791,7 +791,7 @@ namespace ESTW
 
 
     /// <summary>
-    /// Returns the Sperrsignal colour. Hp2 is white, or black on a solid selection background.
+    /// Returns the Sperrsignal colour. HL_13_RA12 is white, or black on a solid selection background.
     /// Every other aspect is red. During any Sperrsignal fault the colour is transparent in the off
     /// phase.
     /// </summary>
@@ -801,9 +801,9 @@ namespace ESTW
       {
         switch (signalsign)
         {
-          case SignalSign.Hp1:
+          case SignalSign.HL_13:
             return EstwColor.RedColor;
-          case SignalSign.Hp2:
+          case SignalSign.HL_13_RA12:
             if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
               return EstwColor.BlackColor;
             else
@@ -818,9 +818,9 @@ namespace ESTW
         {
           switch (signalsign)
           {
-            case SignalSign.Hp1:
+            case SignalSign.HL_13:
               return EstwColor.RedColor;
-            case SignalSign.Hp2:
+            case SignalSign.HL_13_RA12:
               if ((SelectStateBrush == SelectStateBrushType.Solid) && ShowSelectState)
                 return EstwColor.BlackColor;
               else
@@ -854,22 +854,22 @@ namespace ESTW
     private EstwColor GetTextColor()
     {
       // A lock overrides faults. The text of a locked signal never blinks because of a fault, only
-      // because of ZL.
+      // because of INITIOATION.
       if (SignalLock)
       {
         switch (SelfPositioningService)
         {
-          case SelfPositioningServiceState.ZD:
+          case SelfPositioningServiceState.ON:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.CompleteRailway;
-          case SelfPositioningServiceState.ZL:
+          case SelfPositioningServiceState.INITIOATION:
             m_bTextBlinking = true;
             if (m_bBlinkState)
               return EstwColor.CompleteRailway;
             else
               return EstwColor.TransparentColor;
-          case SelfPositioningServiceState.ZLA:
+          case SelfPositioningServiceState.DISPOHALT:
             m_bTextBlinking = false;
             m_bBlinkState = true;
             return EstwColor.YellowColor;
@@ -889,17 +889,17 @@ namespace ESTW
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.RedColor;
-            case SelfPositioningServiceState.ZD:
+            case SelfPositioningServiceState.ON:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.CompleteRailway;
-            case SelfPositioningServiceState.ZL:
+            case SelfPositioningServiceState.INITIOATION:
               m_bTextBlinking = true;
               if (m_bBlinkState)
                 return EstwColor.CompleteRailway;
               else
                 return EstwColor.TransparentColor;
-            case SelfPositioningServiceState.ZLA:
+            case SelfPositioningServiceState.DISPOHALT:
               m_bTextBlinking = false;
               m_bBlinkState = true;
               return EstwColor.YellowColor;
@@ -911,10 +911,10 @@ namespace ESTW
         }
         else
         {
-          // Only OEV and GROUND faults make the text blink in every automation state. OBE and GBE
+          // Only ERROR_SIGNALED and ERROR_RECEIPTED faults make the text blink in every automation state. MISTAKE_SIGNALED and MISTAKE_RECEIPTED
           // fall through to the steady colours below, even though they make the symbol blink.
-          if ((HauptsignalStoerung == SignalstoerungState.OEV) || (HauptsignalStoerung == SignalstoerungState.GROUND) || (SperrsignalStoerung == SignalstoerungState.OEV)
-            || (SperrsignalStoerung == SignalstoerungState.GROUND))
+          if ((HauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (HauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) || (SperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED)
+            || (SperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED))
           {
             switch (SelfPositioningService)
             {
@@ -924,19 +924,19 @@ namespace ESTW
                   return EstwColor.RedColor;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.YellowColor;
@@ -958,17 +958,17 @@ namespace ESTW
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.RedColor;
-              case SelfPositioningServiceState.ZD:
+              case SelfPositioningServiceState.ON:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.CompleteRailway;
-              case SelfPositioningServiceState.ZL:
+              case SelfPositioningServiceState.INITIOATION:
                 m_bTextBlinking = true;
                 if (m_bBlinkState)
                   return EstwColor.CompleteRailway;
                 else
                   return EstwColor.TransparentColor;
-              case SelfPositioningServiceState.ZLA:
+              case SelfPositioningServiceState.DISPOHALT:
                 m_bTextBlinking = false;
                 m_bBlinkState = true;
                 return EstwColor.YellowColor;
@@ -983,32 +983,32 @@ namespace ESTW
     }
 
     /// <summary>
-    /// The aspects listed here draw the mast in CompleteRailway. Every other aspect, Hp2 and Ra12
+    /// The aspects listed here draw the mast in CompleteRailway. Every other aspect, HL_13_RA12 and HL_13_ZS1
     /// included, gives red.
     /// </summary>
     private EstwColor GetMastColorFromSignalsign(SignalSign signalsign)
     {
       switch (signalsign)
       {
-        case SignalSign.PersAufLaaDwSA:
-        case SignalSign.PersAufLaaSA:
-        case SignalSign.StrassBueFrAuf_SH_SA:
-        case SignalSign.BueFreiFuerAufbruch_SH_SA:
-        case SignalSign.BueFreiFuerBBauf_SH_SA:
-        case SignalSign.BueBSauf_SA:
-        case SignalSign.AufstossPersAufLaaSH_SA:
-        case SignalSign.AufstossPersAufLaa_DplSA:
-        case SignalSign.AufstossStrassBueEintrSH_SA:
-        case SignalSign.So3:
-        case SignalSign.AufstossPersAufLaa_ZsigSA:
-        case SignalSign.AufstossStrassBueEintrZs_SA:
-        case SignalSign.So16:
-        case SignalSign.So16Aufstoss:
-        case SignalSign.AufstossPersAufLaa_DplSH_SA:
+        case SignalSign.HL_1:
+        case SignalSign.HL_2:
+        case SignalSign.HL_3A:
+        case SignalSign.HL_3B:
+        case SignalSign.HL_4:
+        case SignalSign.HL_5:
+        case SignalSign.HL_6A:
+        case SignalSign.HL_6B:
+        case SignalSign.HL_7:
+        case SignalSign.HL_8:
+        case SignalSign.HL_9A:
+        case SignalSign.HL_9B:
+        case SignalSign.HL_11:
+        case SignalSign.HL_12A:
+        case SignalSign.HL_12B:
           return EstwColor.CompleteRailway;
-        case SignalSign.Hp2:
+        case SignalSign.HL_13_RA12:
           return EstwColor.RedColor;
-        case SignalSign.Ra12:
+        case SignalSign.HL_13_ZS1:
           return EstwColor.RedColor;
         default:
           return EstwColor.RedColor;
@@ -1025,25 +1025,25 @@ namespace ESTW
       {
         switch (signalsign)
         {
-          case SignalSign.PersAufLaaDwSA:
-          case SignalSign.PersAufLaaSA:
-          case SignalSign.StrassBueFrAuf_SH_SA:
-          case SignalSign.BueFreiFuerAufbruch_SH_SA:
-          case SignalSign.BueFreiFuerBBauf_SH_SA:
-          case SignalSign.BueBSauf_SA:
-          case SignalSign.AufstossPersAufLaaSH_SA:
-          case SignalSign.AufstossPersAufLaa_DplSA:
-          case SignalSign.AufstossStrassBueEintrSH_SA:
-          case SignalSign.So3:
-          case SignalSign.AufstossPersAufLaa_ZsigSA:
-          case SignalSign.AufstossStrassBueEintrZs_SA:
-          case SignalSign.So16:
-          case SignalSign.So16Aufstoss:
-          case SignalSign.AufstossPersAufLaa_DplSH_SA:
+          case SignalSign.HL_1:
+          case SignalSign.HL_2:
+          case SignalSign.HL_3A:
+          case SignalSign.HL_3B:
+          case SignalSign.HL_4:
+          case SignalSign.HL_5:
+          case SignalSign.HL_6A:
+          case SignalSign.HL_6B:
+          case SignalSign.HL_7:
+          case SignalSign.HL_8:
+          case SignalSign.HL_9A:
+          case SignalSign.HL_9B:
+          case SignalSign.HL_11:
+          case SignalSign.HL_12A:
+          case SignalSign.HL_12B:
             return EstwColor.CompleteRailway;
-          case SignalSign.Hp2:
+          case SignalSign.HL_13_RA12:
             return EstwColor.RedColor;
-          case SignalSign.Ra12:
+          case SignalSign.HL_13_ZS1:
             return EstwColor.RedColor;
           default:
             return EstwColor.RedColor;
@@ -1056,27 +1056,27 @@ namespace ESTW
           EstwColor returnColor;
           switch (signalsign)
           {
-            case SignalSign.PersAufLaaDwSA:
-            case SignalSign.PersAufLaaSA:
-            case SignalSign.StrassBueFrAuf_SH_SA:
-            case SignalSign.BueFreiFuerAufbruch_SH_SA:
-            case SignalSign.BueFreiFuerBBauf_SH_SA:
-            case SignalSign.BueBSauf_SA:
-            case SignalSign.AufstossPersAufLaaSH_SA:
-            case SignalSign.AufstossPersAufLaa_DplSA:
-            case SignalSign.AufstossStrassBueEintrSH_SA:
-            case SignalSign.So3:
-            case SignalSign.AufstossPersAufLaa_ZsigSA:
-            case SignalSign.AufstossStrassBueEintrZs_SA:
-            case SignalSign.So16:
-            case SignalSign.So16Aufstoss:
-            case SignalSign.AufstossPersAufLaa_DplSH_SA:
+            case SignalSign.HL_1:
+            case SignalSign.HL_2:
+            case SignalSign.HL_3A:
+            case SignalSign.HL_3B:
+            case SignalSign.HL_4:
+            case SignalSign.HL_5:
+            case SignalSign.HL_6A:
+            case SignalSign.HL_6B:
+            case SignalSign.HL_7:
+            case SignalSign.HL_8:
+            case SignalSign.HL_9A:
+            case SignalSign.HL_9B:
+            case SignalSign.HL_11:
+            case SignalSign.HL_12A:
+            case SignalSign.HL_12B:
               returnColor = EstwColor.CompleteRailway;
               break;
-            case SignalSign.Hp2:
+            case SignalSign.HL_13_RA12:
               returnColor = EstwColor.RedColor;
               break;
-            case SignalSign.Ra12:
+            case SignalSign.HL_13_ZS1:
               returnColor = EstwColor.RedColor;
               break;
             default:
@@ -1109,12 +1109,12 @@ namespace ESTW
 
       set
       {
-        // Setting Hp2 also marks the signal as a Hauptsperrsignal. No aspect resets that mark
+        // Setting HL_13_RA12 also marks the signal as a Hauptsperrsignal. No aspect resets that mark
         // here.
         if (m_Signalsign != value)
         {
           m_Signalsign = value;
-          if (m_Signalsign == SignalSign.Hp2)
+          if (m_Signalsign == SignalSign.HL_13_RA12)
           {
             IsHauptsperrsignal = true;
           }
@@ -1369,10 +1369,10 @@ namespace ESTW
         {
           m_bHauptsignalStoerung = value;
 
-          // OEV, GROUND, OBE and GBE start the symbol blinking. Both fault properties share one
+          // ERROR_SIGNALED, ERROR_RECEIPTED, MISTAKE_SIGNALED and MISTAKE_RECEIPTED start the symbol blinking. Both fault properties share one
           // handler, so it is added once only.
-          if ((m_bHauptsignalStoerung == SignalstoerungState.OEV) || (m_bHauptsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bHauptsignalStoerung == SignalstoerungState.OBE) || (m_bHauptsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bHauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1420,8 +1420,8 @@ namespace ESTW
         {
           m_bSperrsignalStoerung = value;
 
-          if ((m_bSperrsignalStoerung == SignalstoerungState.OEV) || (m_bSperrsignalStoerung == SignalstoerungState.GROUND)
-            || (m_bSperrsignalStoerung == SignalstoerungState.OBE) || (m_bSperrsignalStoerung == SignalstoerungState.GBE))
+          if ((m_bSperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1549,22 +1549,22 @@ namespace ESTW
         if (TextRect.Contains(point[0]))
         {
           /* set contextmenu type to what type was clicked */
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
               // With a train route already started, a second click marks the overlap selection
               // step. Otherwise the click starts a train route.
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1572,7 +1572,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1588,7 +1588,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               // Route elements are joined with "." for train routes and "-" for shunting routes.
               // No separator is added to an empty line or after an existing one. For example, "A1"
@@ -1603,7 +1603,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1627,20 +1627,20 @@ namespace ESTW
         }
         else if (SymbolRect.Contains(point[0]) || ((IsHauptsperrsignal == false) && (ArrangeRailwayRect.Contains(point[0]))))
         {
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1648,7 +1648,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1664,7 +1664,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1676,7 +1676,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1700,22 +1700,22 @@ namespace ESTW
         }
         else if (ArrangeRailwayRect.Contains(point[0]))
         {
-          // Here the Rearrange test comes first, so a shunting route has priority over a train
+          // Here the ArrangeRailwayStartpoint test comes first, so a shunting route has priority over a train
           // route. An initial click starts a shunting route.
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
           {
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
           else
@@ -1723,7 +1723,7 @@ namespace ESTW
             /* overlay the control */
             if (mouseButton == MouseButtons.Left)
             {
-              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+              StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
             }
           }
 
@@ -1739,7 +1739,7 @@ namespace ESTW
             ShowOverlay = true;
             StateProvider.StoreActivatedOverlay(this);
 
-            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+            if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1751,7 +1751,7 @@ namespace ESTW
               OverlayColor = EstwColor.CompleteRailway;
               StateProvider.OverlayColor = OverlayColor;
             }
-            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+            else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
             {
               if (!string.IsNullOrEmpty(StateProvider.InputLine))
               {
@@ -1802,11 +1802,11 @@ namespace ESTW
 
         // "main" means no destination has been chosen yet: a train or shunting route has been
         // started but not continued, or no mode is active.
-        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten))
-           || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
-            || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.NONE)
+        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+           || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
+            || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None)
         )
           main = true;
 
@@ -1824,8 +1824,8 @@ namespace ESTW
         }
 
         /* add rearange command */
-        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
         {
           /* add rearrange command */
           control = m_menu.Items.Add("R", null, OnContextmenueClick);
@@ -1835,8 +1835,8 @@ namespace ESTW
         }
 
         /* add train road menu */
-        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange)
+        if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+          || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
         {
           /* add train road command */
           control = m_menu.Items.Add("Z", null, OnContextmenueClick);
@@ -1886,8 +1886,8 @@ namespace ESTW
                                   "hilfsweise umgehen";
           }
         }
-        else if (StateProvider.SupportDWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
+        else if (StateProvider.SupportDWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
         {
           // Overlap choices are offered only once a train route has a destination, and only with a
           // route command from the StateProvider.
@@ -1922,10 +1922,10 @@ namespace ESTW
         }
 
         /* create submenu U-Weg */
-        if (StateProvider.SupportUWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-            || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if (StateProvider.SupportUWege && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+            || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+            && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           string[] defaultWeg = StateProvider.UWege;
           string InnnutCommand = StateProvider.FahrstrasseStellbefehl;
@@ -2016,10 +2016,10 @@ namespace ESTW
         }
 
         /* create submenu MW */
-        if (IsMittelweichenStart == true && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if (IsMittelweichenStart == true && (!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           subItem = (ToolStripMenuItem)m_menu.Items.Add("MW");
           subItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2103,10 +2103,10 @@ namespace ESTW
         subItem = null;
 
         /* F Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2124,10 +2124,10 @@ namespace ESTW
         }
 
         /* S Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2145,10 +2145,10 @@ namespace ESTW
         }
 
         /* FS Fahrstrasse */
-        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten)
-           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad
-           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange) == ContextMenuTypes.Rearrange))
+        if ((!string.IsNullOrEmpty(StateProvider.InputLine)) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+           || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint
+           && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
         {
           if (subItem == null)
           {
@@ -2245,9 +2245,9 @@ namespace ESTW
           // Overlap release is offered only for signals that are neither central nor automatic
           // block signals, that may be a train route destination, and only in train mode before a
           // destination or with no mode active.
-          if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == 0)
-            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseStarten) == ContextMenuTypes.ZugstrasseStarten))
-            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.NONE
+          if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0)
+            && ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+            || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None
           )
           {
             if (!dataProvider.IsZentralBlocksignal)
@@ -2415,7 +2415,7 @@ namespace ESTW
         /* check which menu item was clicked */
         if (menuItem.Text == dataProvider.EstwStellbefehl + dataProvider.Stellbefehl)
         {
-          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect)
+          if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint)
           {
             if (!string.IsNullOrEmpty(StateProvider.InputLine))
             {
@@ -2425,7 +2425,7 @@ namespace ESTW
               }
             }
           }
-          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad)
+          else if ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint)
           {
             if (!string.IsNullOrEmpty(StateProvider.InputLine))
             {
@@ -2450,22 +2450,22 @@ namespace ESTW
 
           // The overlap state must be read before the mode bits are cleared, so it can be carried
           // over as the matching shunting state.
-          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rearrange_DWegSelect) == ContextMenuTypes.Rearrange_DWegSelect;
+          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
           StateProvider.DeactivateOnlyRoadControls();
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           StateProvider.OverlayColor = EstwColor.ArrangeRailway;
 
           /* replace "." with "-" in query */
           StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           if (isDWeg)
           {
-            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
+            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
           }
         }
         else if (menuItem.Text == "Z")
@@ -2475,22 +2475,22 @@ namespace ESTW
 
           // Mirror of "R": the shunting destination state becomes the train overlap state, and "-"
           // separators become ".".
-          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RearrangeRoad) == ContextMenuTypes.RearrangeRoad;
+          bool isDWeg = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
           StateProvider.DeactivateOnlyRoadControls();
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.RearrangeRoad, StateProvider.Monitorbild.MonitorbildIndex);
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.Rearrange, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           StateProvider.OverlayColor = EstwColor.CompleteRailway;
 
           /* replace "-" with "." in query */
           StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 
           /* change state provider mode */
-          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ZugstrasseStarten, StateProvider.Monitorbild.MonitorbildIndex);
+          StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
           if (isDWeg)
           {
-            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.Rearrange_DWegSelect, StateProvider.Monitorbild.MonitorbildIndex);
+            StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
           }
         }
         else if (menuItem.Text == "BHU")

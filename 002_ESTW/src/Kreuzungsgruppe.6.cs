@@ -580,7 +580,7 @@ namespace ESTW
 
       [
       DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-      DefaultValue(MountDirection.Oben_hinten_unten_vorn),
+      DefaultValue(MountDirection.Mount_linksobenrechtsunten),
       Category("ESTWDesigner"),
       Description("Kreuzungseinbaulage ändern (default = links oben nach rechts unten)"),
       DisplayName("Kreuzungseinbaulage"),
@@ -599,19 +599,19 @@ namespace ESTW
             {
                // Only these two mount directions are accepted. Any other value leaves the stored
                // direction unchanged.
-               if (value == MountDirection.Oben_hinten_unten_vorn || value == MountDirection.Oben_vorn_unten_hinten)
+               if (value == MountDirection.Mount_linksobenrechtsunten || value == MountDirection.Mount_linksuntenrechtsoben)
                {
                   m_Mountdirection = value;
                }
 
                // wenn Darstellung geändert wird, dann muss auch die TextSize und der TextHitOffsetPoint angepasst werden
-               m_textHitSize = ESTW.Size.Empty;
+               m_textHitSize = System.Drawing.Size.Empty;
                // The empty hit sizes and offsets must be determined again for the new layout.
                // Until then the corresponding hit rectangles have zero size and a click never
                // falls inside them.
                m_textHitOffsetPoint = Point.Empty;
 
-               m_arrangeRailwayHitSize = ESTW.Size.Empty;
+               m_arrangeRailwayHitSize = System.Drawing.Size.Empty;
                m_arrangeRailwayHitOffsetPoint = Point.Empty;
 
                Invalidate();
@@ -762,7 +762,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   // ShowSelectState also marks every existing leg paint object as selected.
                   ShowSelectState = true;
                   
@@ -784,7 +784,7 @@ namespace ESTW
                {
                   // Kontextmenu anzeigen
 
-                  SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                  SelectStateBrush = SelectStateBrushType.Hatch;
                   ShowSelectState = true;
 
                   // im Kontextmenu kann der Befehl für die Weiche dargestellt werden
@@ -822,7 +822,7 @@ namespace ESTW
 
                      if (button == MouseButtons.Right)
                      {
-                        SelectStateBrush = SelectStateBrushType.SelectActiveRoute;
+                        SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
 
                         ShowContextMenue(e.Location, strRightSchaltbefehl);

@@ -138,7 +138,7 @@ namespace ESTW
 					// other cases the field keeps its previous value.
 					if (DriveCount != 1 && iKreuzungsDataprovider.IsKreuzungsweiche)
 					{
-						m_strSchenkelStellbefehl = ((CrossingSwitchtype == KreuzungsweichenTyp.Kreuzung_DKW) ? "AB" : "A");
+						m_strSchenkelStellbefehl = ((CrossingSwitchtype == KreuzungsweichenTyp.DKW) ? "AB" : "A");
 					}
 				}
 				// This assigns the current value back to the property so its setter runs again
@@ -152,7 +152,7 @@ namespace ESTW
 		[ESTWBrowsable(false)]
 		public PointF Weichenschenkel4Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(7f, 14f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(7f, 14f), 
 			_ => new PointF(-7f, 14f), 
 		};
 
@@ -161,7 +161,7 @@ namespace ESTW
 		[Browsable(false)]
 		public PointF Weichenschenkel3Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(-7f, -14f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(-7f, -14f), 
 			_ => new PointF(7f, -14f), 
 		};
 
@@ -170,7 +170,7 @@ namespace ESTW
 		[Browsable(false)]
 		public PointF Weichenschenkel2Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(-17f, 0f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(-17f, 0f), 
 			_ => new PointF(16f, 0f), 
 		};
 
@@ -185,7 +185,7 @@ namespace ESTW
 		[ESTWBrowsable(false)]
 		public PointF Weichenschenkel1Point => Mountdirection switch
 		{
-			MountDirection.HorizontalLeft => new PointF(16f, 0f), 
+			MountDirection.Mount_linksobenrechtsunten => new PointF(16f, 0f), 
 			_ => new PointF(-16f, 0f), 
 		};
 
@@ -608,7 +608,7 @@ namespace ESTW
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[DefaultValue(KreuzungsweichenTyp.Kreuzung_DKW)]
+		[DefaultValue(KreuzungsweichenTyp.DKW)]
 		[Category("ESTWDesigner")]
 		[Description("Umstellmöglichkeiten der Kreuzungsweiche (default = DKW)")]
 		[DisplayName("Kreuzungsweichen Typ")]

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using ESTW.ClientServerInterfaces;
 using ESTW;
-using Point = ESTW.Point;
-using Size = ESTW.Size;
-using static ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTW
 {
@@ -406,7 +404,7 @@ namespace ESTW
           graphicsPath.AddPolygon(overlayPoints);
           // The chequered selection look mixes the selection colour with the background. The solid
           // look is used for any other brush type.
-          if (SelectStateBrush == SelectStateBrushType.Karomuster && ShowSelectState)
+          if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
           {
             using (HatchBrush selecter = new(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
             {
@@ -781,7 +779,7 @@ namespace ESTW
         {
           if (mousebutton == MouseButtons.Right)
           {
-            SelectStateBrush = SelectStateBrushType.Karomuster;
+            SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
             ShowContextMenue((Point)e.Location);
           }
@@ -794,7 +792,7 @@ namespace ESTW
         {
           if (mousebutton == MouseButtons.Right)
           {
-            SelectStateBrush = SelectStateBrushType.Karomuster;
+            SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
             ShowContextMenue((Point)e.Location);
           }
@@ -829,8 +827,8 @@ namespace ESTW
 
         // The menu type is a flag set. A route start without a matching target flag, or no flags
         // at all, allows the element commands.
-        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ZugstrasseZiel) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrasse) == ContextMenuTypes.Zugstrasse))
-          || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.RangierstrasseZiel) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rangierstrasse) == ContextMenuTypes.Rangierstrasse))
+        if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint))
+          || (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
           || (StateProvider.GetCurrentContextMenuType() == 0))
         {
           if (string.IsNullOrEmpty(StateProvider.InputLine))
@@ -1088,7 +1086,7 @@ namespace ESTW
     /// </summary>
     private EstwColor GetVerschlussmelderFarbe()
     {
-      if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Einfarbig && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+      if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
       {
         return EstwColor.BlackColor;
       }

@@ -467,6 +467,7 @@ namespace ESTWSpurplanEditor
         public void UpdateRichtungswechselgruppen() { UpdateKategorie("Richtungswechselgruppen", true); }
         public void UpdateGleiskontaktgruppen() { UpdateKategorie("Gleiskontaktgruppen", true); }
         public void UpdateZugnummerngruppen() { UpdateKategorie("ZNGruppen", true); }
+        public void UpdateFahrstrassengruppen() { UpdateKategorie("Fahrstrassenelement", true); }
         public void UpdateGleisfreimeldegruppen() { UpdateKategorie("Gleisfreimeldegruppen", true); }
         public void UpdateHwPorts() { UpdateKategorie("HWPorts", true); }
         public void UpdateHwdlLs() { UpdateKategorie("HWDLL", true); }
