@@ -249,7 +249,10 @@ namespace ESTWSpurplanEditor
             }
         }
 
-        /// <summary>A new group of the category, of the subtype the menu entry names, with the ID from its Create*Id as its name.</summary>
+        /// <summary>
+        /// A new group of the category, of the subtype the menu entry names, with the ID from its
+        /// Create*Id as its name; track groups get their (required) loco-control parameters.
+        /// </summary>
         private static object NeueGruppe(string strKey, string strSub)
         {
             object obj = null;
@@ -266,13 +269,21 @@ namespace ESTWSpurplanEditor
                 case "Weiche":
                     ESTWRootWeichengruppe w = new ESTWRootWeichengruppe();
                     w.Type = (ESTWRootWeichengruppeType)GetTyp(typeof(ESTWRootWeichengruppeType), strSub);
+                    w.LOKSteuerung = new GleisParameterLoksteuerung();
                     strId = w.CreateWeichenId(); obj = w; break;
-                case "Gleis": ESTWRootGleisgruppe g = new ESTWRootGleisgruppe(); strId = g.CreateGleisgruppenId(); obj = g; break;
+                case "Gleis":
+                    ESTWRootGleisgruppe g = new ESTWRootGleisgruppe();
+                    g.LOKSteuerung = new GleisParameterLoksteuerung();
+                    strId = g.CreateGleisgruppenId(); obj = g; break;
                 case "Streckengruppen":
                     ESTWRootStreckengruppe st = new ESTWRootStreckengruppe();
                     st.Type = (ESTWRootStreckengruppeType)GetTyp(typeof(ESTWRootStreckengruppeType), strSub);
                     strId = st.CreateStreckengruppenId(); obj = st; break;
-                case "Bahnuebergang": ESTWRootBahnuebergangsgruppe bue = new ESTWRootBahnuebergangsgruppe(); strId = bue.CreateBahnuebergangsId(); obj = bue; break;
+                case "Bahnuebergang":
+                    ESTWRootBahnuebergangsgruppe bue = new ESTWRootBahnuebergangsgruppe();
+                    bue.LOKSteuerungGleis1 = new GleisParameterLoksteuerung();
+                    bue.LOKSteuerungGleis2 = new GleisParameterLoksteuerung();
+                    strId = bue.CreateBahnuebergangsId(); obj = bue; break;
                 case "Erlaubnisgruppen": ESTWRootErlaubnisgruppe erl = new ESTWRootErlaubnisgruppe(); strId = erl.CreateErlaubnisId(); obj = erl; break;
                 case "RelaisBlockgruppen":
                     ESTWRootRelaisBlockgruppe blg = new ESTWRootRelaisBlockgruppe();

@@ -24,12 +24,12 @@ namespace ESTW.Tests
   </AllPrellbockGruppen>
   <AllGleisgruppen>
     <Gleisgruppe ID=""G001"" Name=""Gleis 1"" Stellbefehl=""11"" Einbaurichtung=""1nach2"">GFM
-      <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade>
+      <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade><LOKSteuerung Spurbreite=""SpurH0""/>
       <NextGruppe1 VerbindungMit=""CP1""><PrellbockREF>PB001</PrellbockREF></NextGruppe1>
       <NextGruppe2 VerbindungMit=""CP1""><WeichengruppeREF>W001</WeichengruppeREF></NextGruppe2></Gleisgruppe>
   </AllGleisgruppen>
   <AllWeichengruppen>
-    <Weichengruppe ID=""W001"" Name=""W1"" Stellbefehl=""21"" Type=""Weiche"">
+    <Weichengruppe ID=""W001"" Name=""W1"" Stellbefehl=""21"" Type=""Weiche""><LOKSteuerung Spurbreite=""SpurH0""/>
       <NextGruppe1 VerbindungMit=""CP2""><GleisgruppeREF>G001</GleisgruppeREF></NextGruppe1>
       <NextGruppe2 VerbindungMit=""CP1""><PrellbockREF>PB002</PrellbockREF></NextGruppe2></Weichengruppe>
   </AllWeichengruppen>
