@@ -465,5 +465,96 @@ namespace ESTWSpurplanEditor
             }            
             
         }
+
+        /// <summary>
+        /// The overview (Berü) counterpart of AddLupeSignalElement, with the same parameters: a main
+        /// signal (Ks, H, Hauptsperrsignal, Hl) becomes a train route start/target field with signal,
+        /// a Lichtsperrsignal a shunting route start/target field with signal. The flags go to the
+        /// same data providers as in the magnifier view. Other signal types are not shown in the
+        /// overview and add nothing.
+        /// </summary>
+        private void AddBerueSignalElement(string id, int xPos, int yPos, int winkel, ESTWRootSignalgruppeType sgType, string strName, bool isHauptsperrsignal, bool supportKennlicht, string strStellbefehl, bool isElokSchutz, bool isMittelweichenStart, bool isSelbstBlocksignal, bool isZentralBlocksignal, bool isZugstrasseZielAllowed, bool supportErsatzsignal, bool supportSb, bool supportZl, bool supportVorsichtsignal, bool isGruppenAusfahrt, bool isZugdeckungssignal, bool isLinksVomGleis)
+        {
+            UiBase mybuffer;
+            ESTW.ClientServerInterfaces.ESTWStellwerk.IDataProvider dataprovider;
+            if (sgType == ESTWRootSignalgruppeType.KSsignal)
+            {
+                ESTW.Stellwerk.KsSignalDataprovider signaldata = new ESTW.Stellwerk.KsSignalDataprovider();
+                signaldata.IsElokSchutz = isElokSchutz;
+                signaldata.IsHauptsperrsignal = isHauptsperrsignal;
+                signaldata.IsMittelweichenStart = isMittelweichenStart;
+                signaldata.IsSelbstBlocksignal = isSelbstBlocksignal;
+                signaldata.IsZentralBlocksignal = isZentralBlocksignal;
+                signaldata.IsZugstrasseZielAllowed = isZugstrasseZielAllowed;
+                signaldata.Stellbefehl = strStellbefehl;
+                signaldata.SupportErsatzsignal = supportErsatzsignal;
+                signaldata.SupportKennlicht = supportKennlicht;
+                signaldata.SupportSb = supportSb;
+                signaldata.SupportVorsichtsignal = supportVorsichtsignal;
+                signaldata.SupportZl = supportZl;
+                signaldata.IsLinksVomGleis = isLinksVomGleis;
+                mybuffer = new ZugstrStartZielMitSignalBerue();
+                ((ZugstrStartZielMitSignalBerue)mybuffer).IsHauptsperrsignal = isHauptsperrsignal;
+                dataprovider = signaldata;
+            }
+            else if (sgType == ESTWRootSignalgruppeType.Hauptsignal || sgType == ESTWRootSignalgruppeType.Hauptsperrsignal || sgType == ESTWRootSignalgruppeType.HLSignal)
+            {
+                ESTW.Stellwerk.HauptsperrsignalDataprovider signaldata = new ESTW.Stellwerk.HauptsperrsignalDataprovider();
+                signaldata.IsElokSchutz = isElokSchutz;
+                signaldata.IsHauptsperrsignal = isHauptsperrsignal;
+                signaldata.IsMittelweichenStart = isMittelweichenStart;
+                signaldata.IsSelbstBlocksignal = isSelbstBlocksignal;
+                signaldata.IsZentralBlocksignal = isZentralBlocksignal;
+                signaldata.IsZugstrasseZielAllowed = isZugstrasseZielAllowed;
+                signaldata.Stellbefehl = strStellbefehl;
+                signaldata.SupportErsatzsignal = supportErsatzsignal;
+                signaldata.SupportKennlicht = supportKennlicht;
+                signaldata.SupportSb = supportSb;
+                signaldata.SupportVorsichtsignal = supportVorsichtsignal;
+                signaldata.SupportZl = supportZl;
+                signaldata.IsLinksVomGleis = isLinksVomGleis;
+                mybuffer = new ZugstrStartZielMitSignalBerue();
+                ((ZugstrStartZielMitSignalBerue)mybuffer).IsHauptsperrsignal = isHauptsperrsignal || sgType == ESTWRootSignalgruppeType.Hauptsperrsignal;
+                dataprovider = signaldata;
+            }
+            else if (sgType == ESTWRootSignalgruppeType.Lichtsperrsignal)
+            {
+                ESTW.Stellwerk.SperrsignalDataprovider signaldata = new ESTW.Stellwerk.SperrsignalDataprovider();
+                signaldata.IsElokSchutz = isElokSchutz;
+                signaldata.IsMittelweichenStart = isMittelweichenStart;
+                signaldata.IsZugstrasseZielAllowed = isZugstrasseZielAllowed;
+                signaldata.Stellbefehl = strStellbefehl;
+                signaldata.SupportKennlicht = supportKennlicht;
+                signaldata.IsGruppenAusfahrt = isGruppenAusfahrt;
+                signaldata.IsZugdeckungssignal = isZugdeckungssignal;
+                signaldata.ColoredTextfield = false;
+                signaldata.IsLinksVomGleis = isLinksVomGleis;
+                mybuffer = new RangierstrStartZielMitSignalBerue();
+                dataprovider = signaldata;
+            }
+            else
+            {
+                return;
+            }
+            // The rest is set up as for every element of the magnifier view: the provider is set
+            // once the control is in the layer.
+            mybuffer.BeginInit();
+            SuspendLayout();
+            mybuffer.Location = new Point(xPos, yPos);
+            mybuffer.Name = id;
+            mybuffer.OldLocation = new Point(0, 0);
+            mybuffer.TabIndex = m_iTabIndex++;
+            mybuffer.RotationAngle = winkel;
+            mybuffer.Text = strName;
+            mybuffer.MouseDown += new MouseEventHandler(MonitorbildEditor_MouseDown);
+            mybuffer.MouseUp += new MouseEventHandler(MonitorbildEditor_MouseUp);
+            mybuffer.MouseMove += new MouseEventHandler(MonitorbildEditor_MouseMove);
+            mybuffer.PrePaint += new PaintEventHandler(MonitorbildEditor_UiBasePrePaint);
+            mybuffer.Layercontrol = this.m_extctrl;
+            m_extctrl.AddControl(mybuffer);
+            mybuffer.DataProvider = dataprovider;
+            mybuffer.EndInit();
+            ResumeLayout(false);
+        }
     }
 }
