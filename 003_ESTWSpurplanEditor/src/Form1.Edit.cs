@@ -129,6 +129,10 @@ namespace ESTWSpurplanEditor
             ToolStripItem itemLoeschen = contextMenuKategorie.Items.Add("Löschen", null, KontextMenueItem_Click);
             itemLoeschen.Name = "toolStripMenuItemLoeschen";
             itemLoeschen.Enabled = node.Tag != null;
+            if (node.Tag is ESTWRootMonitorbild)
+            {
+                contextMenuKategorie.Items.Add("Monitorbild-Editor", null, delegate { ShowMonitorbildEditor((ESTWRootMonitorbild)node.Tag); }).Name = "toolStripMenuItemMonitorbildEditor";
+            }
             contextMenuKategorie.Show(pt);
         }
 

@@ -243,7 +243,7 @@ namespace ESTWSpurplanEditor
             {
                 this.m_extctrl.DragDrop -= MonitorbildEditor_DragDrop;
                 this.m_extctrl.DragEnter -= MonitorbildEditor_DragEnter;
-                this.m_extctrl.DragLeave += MonitorbildEditor_DragLeave;
+                this.m_extctrl.DragLeave -= MonitorbildEditor_DragLeave;
                 this.m_extctrl.MouseDown -= MonitorbildEditor_MouseDown;
                 this.m_extctrl.MouseUp -= MonitorbildEditor_MouseUp;
                 this.m_extctrl.MouseMove -= MonitorbildEditor_MouseMove;
@@ -400,11 +400,13 @@ namespace ESTWSpurplanEditor
 
             t = t.BaseType;
             // Reads the private fields "doccomment", "gridView" and "hotcommands" by reflection
-            // from the type two levels above this class. If any field name is absent, GetField
-            // returns null and the following GetValue throws, which makes the constructor fail.
+            // from the type two levels above this class (.NET Framework's PropertyGrid). A field
+            // the runtime's PropertyGrid does not have (Mono names them otherwise) is skipped, so
+            // moves over that part of the grid are not reported.
             System.Reflection.FieldInfo tt = t.GetField("doccomment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            Control ctrl = (Control)tt.GetValue(this);
-
+            Control ctrl = (Control)tt?.GetValue(this);
+            if (ctrl != null)
+            {
             ctrl.MouseMove += fieldData_MouseMove;
             ctrl.MouseEnter += fieldData_MouseEnter;
 
@@ -412,20 +414,29 @@ namespace ESTWSpurplanEditor
             // "m_labelDesc" is looked up on the runtime type of the doccomment control, not on the
             // grid, so it depends on that inner control's layout.
             tt = tttt.GetField("m_labelDesc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ctrl = (Control)tt.GetValue(ctrl);
-
+            ctrl = (Control)tt?.GetValue(ctrl);
+            if (ctrl != null)
+            {
             ctrl.MouseMove += fieldData_MouseMove;
             ctrl.MouseEnter += fieldData_MouseEnter;
+            }
+            }
 
             tt = t.GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ctrl = (Control)tt.GetValue(this);
+            ctrl = (Control)tt?.GetValue(this);
+            if (ctrl != null)
+            {
             ctrl.MouseMove += fieldData_MouseMove;
             ctrl.MouseEnter += fieldData_MouseEnter;
+            }
 
             tt = t.GetField("hotcommands", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ctrl = (Control)tt.GetValue(this);
+            ctrl = (Control)tt?.GetValue(this);
+            if (ctrl != null)
+            {
             ctrl.MouseMove += fieldData_MouseMove;
             ctrl.MouseEnter += fieldData_MouseEnter;
+            }
         }
 
         private void fieldData_MouseEnter(object sender, EventArgs e)
