@@ -197,7 +197,7 @@ namespace ESTWSpurplanEditor
                             ekwTyp = (EkwType)Enum.Parse(typeof(EkwType), (String)Weichengruppe.EKWType);
                         }
 
-                        // A layout type other than Lupe or BeruÜbersichtsbild stores the switch
+                        // A layout type other than MagnifyDisplay or RangeOverview stores the switch
                         // but draws nothing.
                         if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {

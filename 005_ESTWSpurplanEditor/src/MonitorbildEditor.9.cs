@@ -183,7 +183,7 @@ namespace ESTWSpurplanEditor
             BUEType bueType1Nach2, BUEType bueType2Nach1, BUEType bueType3Nach4, BUEType bueType4Nach3,
             SchrankenType schrankenType)
         {
-            // Only the magnifier screen and the two ticket screen types create a crossing. For any
+            // Only the magnifier and the overview screen create a crossing. For any
             // other MonitorBildType the call adds nothing and uses no tab index.
             if (this.MonitorBildType == MonitorBildType.MagnifyDisplay)
             {
