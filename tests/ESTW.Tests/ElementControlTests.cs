@@ -8,6 +8,7 @@ using Xunit;
 
 namespace ESTW.Tests
 {
+    [Collection("LayerControl")]
     public class ElementControlTests
     {
         /// <summary>A 400x200 LayerControl (its size is the screen size less 6x133).</summary>
@@ -97,6 +98,7 @@ namespace ESTW.Tests
             }
         }
 
+        [Collection("LayerControl")]
         public class UiBaseRules
         {
             [Fact]

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElementDemo;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
+using Xunit;
+
+namespace ESTW.Tests
+{
+    /// <summary>
+    /// The element controls in operation, joined as examples/ElementDemo joins them. Test classes that create a
+    /// LayerControl share the collection "LayerControl", so they do not run in parallel: LayerControl keeps its
+    /// newest instance in a static field that CreatePaintObject binds to and Dispose clears.
+    /// </summary>
+    [Collection("LayerControl")]
+    public class ElementOperationTests
+    {
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void SwitchContextMenu_EntryWritesItsCommand_RemoveLastInputTakesItBack()
+        {
+            using (DemoForm form = new DemoForm())
+            {
+                // a right click on the switch's track lead (LayerControl coordinates) opens the switch's menu
+                form.Layer.OnMouseDown(form.Layer, new MouseEventArgs(MouseButtons.Right, 1, 300, 140, 0));
+                var menu = (ContextMenuStrip)typeof(WeichenGruppe).GetField("m_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.Weiche);
+                Assert.True(form.StateProvider.ContextMenuVisible);
+
+                foreach (ToolStripItem item in menu.Items)
+                {
+                    if (item.Text == "WU") item.PerformClick();
+                }
+                menu.Close();
+
+                Assert.Equal("WU,12W1", form.Eingabefeld.CmdLine.Text);
+                Assert.Equal("WU,12W1", form.StateProvider.RemoveLastInput());
+                Assert.Equal("", form.Eingabefeld.CmdLine.Text);
+            }
+        }
+
+        [Fact]
+        public void SwitchPositionChanged_RepaintsTheOtherLeg()
+        {
+            using (DemoForm form = new DemoForm())
+            {
+                // the switch's fix point is (160,140): its straight leg runs left along y = 140, the diverging one up-left
+                Point straight = new Point(150, 140), diverging = new Point(153, 125);
+                var invalidated = new List<Rectangle>();
+                form.Layer.Invalidated += (s, e) => invalidated.Add(e.InvalidRect);
+                using (Bitmap before = new Bitmap(form.Layer.Width, form.Layer.Height))
+                using (Bitmap after = new Bitmap(form.Layer.Width, form.Layer.Height))
+                {
+                    form.Layer.DrawToBitmap(before, form.Layer.ClientRectangle);
+                    form.Weiche.Switchposition = Weichenlage.Linkslage;
+                    form.Layer.DrawToBitmap(after, form.Layer.ClientRectangle);
+
+                    Assert.Contains(invalidated, r => r.Contains(form.Weiche.GetInvalidateRectangle()));
+                    Assert.Equal(Color.Black.ToArgb(), before.GetPixel(straight.X, straight.Y).ToArgb());
+                    Assert.NotEqual(Color.Black.ToArgb(), after.GetPixel(straight.X, straight.Y).ToArgb());
+                    Assert.NotEqual(Color.Black.ToArgb(), before.GetPixel(diverging.X, diverging.Y).ToArgb());
+                    Assert.Equal(Color.Black.ToArgb(), after.GetPixel(diverging.X, diverging.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void ZugnummerEingeben_OK_HandsOnTheNumber()
+        {
+            using (ZugnummerEingeben dialog = new ZugnummerEingeben())
+            {
+                dialog.Show();
+                Find<TextBox>(dialog, "textBoxZugnummer").Text = "4711";
+                Find<Button>(dialog, "buttonOK").PerformClick();
+
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("4711", dialog.Zugnummer);
+            }
+        }
+
+        [Fact]
+        public void TrainSearch_ListsWhatTheServerHolds_OkHandsOnTheZposSetCommand()
+        {
+            using (DemoForm form = new DemoForm())
+            {
+                form.Show();
+                ZugSuchenUndAuswaehlen dialog = form.Layer.ZugSuchenUndAuswaehlenDlg;
+                CheckedListBox stellwerke = Find<CheckedListBox>(dialog, "checkedListBoxStellwerke");
+                ListView list = Find<ListView>(dialog, "listView");
+                PumpUntil(() => stellwerke.Items.Count == 2);
+                Assert.Equal(new object[] { "Adorf", "Bstadt" }, stellwerke.Items.Cast<object>());
+
+                Find<Button>(dialog, "buttonSuchen").PerformClick();
+                PumpUntil(() => list.Items.Count == 2);
+                Assert.Equal("TFZWGN00001", list.Items[0].Text);
+                Assert.Equal("TFZGRP00002", list.Items[1].Text);
+
+                list.Items[0].Selected = true;
+                PumpUntil(() => dialog.ZugnummernId != null);
+                Find<Button>(dialog, "buttonOK").PerformClick();
+
+                Assert.Equal("ZPOS,SET,TFZWGN00001,12G1,Auf_der_Anlage_fahrbereit,1", form.StateProvider.InputLine);
+            }
+        }
+    }
+}
