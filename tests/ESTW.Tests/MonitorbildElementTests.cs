@@ -4,6 +4,10 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using ESTW.Stellwerk;
 using Xunit;
 
+// A new LayerControl takes over the static PaintObject factory (LayerControl.CreatePaintObject) and
+// m_screenSize is static: test classes that draw on LayerControls must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ESTW.Tests
 {
     public class MonitorbildElementTests
