@@ -8,7 +8,6 @@ using Xunit;
 
 namespace ESTW.Tests
 {
-    [Collection("LayerControl")]
     public class ElementControlTests
     {
         /// <summary>A 400x200 LayerControl (its size is the screen size less 6x133).</summary>
@@ -98,7 +97,6 @@ namespace ESTW.Tests
             }
         }
 
-        [Collection("LayerControl")]
         public class UiBaseRules
         {
             [Fact]

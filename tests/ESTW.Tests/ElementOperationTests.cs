@@ -10,12 +10,7 @@ using Xunit;
 
 namespace ESTW.Tests
 {
-    /// <summary>
-    /// The element controls in operation, joined as examples/ElementDemo joins them. Test classes that create a
-    /// LayerControl share the collection "LayerControl", so they do not run in parallel: LayerControl keeps its
-    /// newest instance in a static field that CreatePaintObject binds to and Dispose clears.
-    /// </summary>
-    [Collection("LayerControl")]
+    /// <summary>The element controls in operation, joined as examples/ElementDemo joins them.</summary>
     public class ElementOperationTests
     {
         private static T Find<T>(Control parent, string name) where T : Control
