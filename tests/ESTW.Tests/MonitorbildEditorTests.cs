@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using ESTWSpurplanEditor;
 using Xunit;
 
-// Form1's document (m_estwRoot, EstwChanged) is static, so the test classes that open a plan must not run at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ESTW.Tests
 {
     /// <summary>The Monitorbild editor (005) as the main window opens it from a Monitorbild node of the tree.</summary>
