@@ -79,8 +79,7 @@ namespace ESTWSpurplanEditor
         /// </summary>
         private void AddLupeSchaltmittel(string id, int xPos, int yPos, int winkel, string strName, ESTWRootSchaltmittelType smType, string strStellbefehl, string strEstwStellbefehl)
         {
-            // A track lock is shown as an Entkupplungsgleis. Its provider is filled with both
-            // commands here, but it is never assigned to the control.
+            // A track lock is shown as an Entkupplungsgleis and gets the provider with both commands.
             if (smType == ESTWRootSchaltmittelType.Impulsausgabe)
             {
                 var entkupplungsgleis = new Entkupplungsgleis();
@@ -104,6 +103,7 @@ namespace ESTWSpurplanEditor
 
                 entkupplungsgleis.Layercontrol = m_extctrl;
                 m_extctrl.AddControl(entkupplungsgleis);
+                entkupplungsgleis.DataProvider = schaltmittelgruppeDataprovider;
 
                 entkupplungsgleis.EndInit();
                 ResumeLayout(false);

@@ -211,21 +211,21 @@ namespace ESTWSpurplanEditor
 
 
 		/// <summary>
-		/// LayerControl instances are left out even though they are UiBase; the result is never
-		/// null.
+		/// The elements placed on the picture's LayerControl (nested LayerControl instances are left
+		/// out); the result is never null.
 		/// </summary>
 		public UiBase[] AllControls
 		{
 			get
 			{
 				List<UiBase> res = new List<UiBase>();
-				for (int i = 0, c = this.Controls.Count; i < c; ++i)
+				for (int i = 0, c = m_extctrl.LayerControlCount; i < c; ++i)
 				{
-					if (this.Controls[i] is UiBase)
+					if (m_extctrl.GetLayeredControl(i) is UiBase)
 					{
-						if (!(this.Controls[i] is LayerControl))
+						if (!(m_extctrl.GetLayeredControl(i) is LayerControl))
 						{
-							res.Add(this.Controls[i] as UiBase);
+							res.Add(m_extctrl.GetLayeredControl(i));
 						}
 					}
 				}
