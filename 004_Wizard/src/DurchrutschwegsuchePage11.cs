@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Wizard.Entities;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 

@@ -5,20 +5,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using Wizard.General;
-using Wizard.Page1;
-using Wizard.Page3;
-using Wizard.Page4;
-using Wizard.Page6;
-using Wizard.Page7;
-using Wizard.Page8;
-using Wizard.Page10;
-using Wizard.Page11;
-using Wizard.Page12;
-using Wizard.Page13;
-using Wizard.Page2;
-using Wizard.Page5;
-using Wizard.Page9;
 using FahrstrWizardLibrary.Windows.Forms;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
@@ -58,19 +44,19 @@ namespace Wizard
     {
       this.InitializeComponent();
 
-      this.m_BegruessungsdialogPage1 = new Wizard.Page1.BegruessungsdialogPage1();
-      this.m_GesamtfunktionsauswahlPage2 = new Wizard.Page2.GesamtfunktionsauswahlPage2();
-      this.m_CopyObjectAuswahlPage3 = new Wizard.Page3.CopyObjectAuswahlPage3();
-      this.m_UnterschiedZuCopyFestlegenPage4 = new Wizard.Page4.UnterschiedZuCopyFestlegenPage4();
-      this.m_StartZielpunktWaehlenPage5 = new Wizard.Page5.StartZielpunktWaehlenPage5();
-      this.m_UmfahrelementWaehlenPage6 = new Wizard.Page6.UmfahrelementWaehlenPage6();
-      this.m_FahrwegsuchePage7 = new Wizard.Page7.FahrwegsuchePage7();
-      this.m_TeilaufloesungWaehlenPage8 = new Wizard.Page8.TeilaufloesungWaehlenPage8();
-      this.m_FlankenschutzsuchePage9 = new Wizard.Page9.FlankenschutzsuchePage9();
-      this.m_DurchrutschwegZielWaehlenPage10 = new Wizard.Page10.DurchrutschwegZielWaehlenPage10();
-      this.m_DurchrutschwegsuchePage11 = new Wizard.Page11.DurchrutschwegsuchePage11();
-      this.m_DWegFlankenschutzsuchePage12 = new Wizard.Page12.DWegFlankenschutzsuchePage12();
-      this.m_ErgebnisseUebernehmenPage13 = new Wizard.Page13.ErgebnisseUebernehmenPage13();
+      this.m_BegruessungsdialogPage1 = new Wizard.BegruessungsdialogPage1();
+      this.m_GesamtfunktionsauswahlPage2 = new Wizard.GesamtfunktionsauswahlPage2();
+      this.m_CopyObjectAuswahlPage3 = new Wizard.CopyObjectAuswahlPage3();
+      this.m_UnterschiedZuCopyFestlegenPage4 = new Wizard.UnterschiedZuCopyFestlegenPage4();
+      this.m_StartZielpunktWaehlenPage5 = new Wizard.StartZielpunktWaehlenPage5();
+      this.m_UmfahrelementWaehlenPage6 = new Wizard.UmfahrelementWaehlenPage6();
+      this.m_FahrwegsuchePage7 = new Wizard.FahrwegsuchePage7();
+      this.m_TeilaufloesungWaehlenPage8 = new Wizard.TeilaufloesungWaehlenPage8();
+      this.m_FlankenschutzsuchePage9 = new Wizard.FlankenschutzsuchePage9();
+      this.m_DurchrutschwegZielWaehlenPage10 = new Wizard.DurchrutschwegZielWaehlenPage10();
+      this.m_DurchrutschwegsuchePage11 = new Wizard.DurchrutschwegsuchePage11();
+      this.m_DWegFlankenschutzsuchePage12 = new Wizard.DWegFlankenschutzsuchePage12();
+      this.m_ErgebnisseUebernehmenPage13 = new Wizard.ErgebnisseUebernehmenPage13();
       // The pages are added in their step order, one through thirteen. Every page is a child
       // control of this form, so each page is also reachable through Controls and not only through
       // its field.

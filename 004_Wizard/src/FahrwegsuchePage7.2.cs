@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using ESTWSpurplanEditor;
-using ESTWClientServerInterfaces;
-using ESTWClientServerInterfaces.CT;
 using System.Linq;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 

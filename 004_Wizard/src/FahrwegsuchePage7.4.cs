@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using EditorInterfaces;
-using ESTWClientServerInterfaces;
 using ESTWSpurplanEditor;
 
 using FahrstrWizardLibrary.Windows.Forms;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using FahrstrWizardLibrary;
 using FahrstrWizardLibrary.Windows.Forms;
 
-using ESTWClientServerInterfaces;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 

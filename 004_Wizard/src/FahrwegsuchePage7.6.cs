@@ -11,7 +11,7 @@ namespace Wizard
 	/// <summary>
 	/// Zusammenfassung für FahrwegsuchePage7.
 	/// </summary>
-	public class FahrwegsuchePage7 : InteriorFahrstrWizardPage
+	public partial class FahrwegsuchePage7 : InteriorFahrstrWizardPage
 	{
 		/// <summary>
 		/// Lists the connection points through which a path can leave the element ps after entering
