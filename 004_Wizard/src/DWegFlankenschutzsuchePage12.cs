@@ -558,10 +558,10 @@ namespace Wizard
           {
             ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement dwh = (ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement)vwg;
             ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(dwh.Value);
-            if (wg.Type == ESTWRootWeichengruppeType.TypeA
-                     || wg.Type == ESTWRootWeichengruppeType.TypeB2
-                     || wg.Type == ESTWRootWeichengruppeType.TypeC
-                     || wg.Type == ESTWRootWeichengruppeType.TypeB1)
+            if (wg.Type == ESTWRootWeichengruppeType.Weiche
+                     || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche
+                     || wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche
+                     || wg.Type == ESTWRootWeichengruppeType.Kreuzung)
             {
               retValue.Add(vwg);
             }
@@ -591,58 +591,58 @@ namespace Wizard
         // Enum.Parse throws when the direction name is not a member of
         // ESTWRootPrellbockgruppeEinbaurichtung.
         ESTWRootPrellbockgruppeEinbaurichtung vwg = (ESTWRootPrellbockgruppeEinbaurichtung)Enum.Parse(typeof(ESTWRootPrellbockgruppeEinbaurichtung), verwendungsrichtung);
-        if (wg.Type == ESTWRootWeichengruppeType.TypeA)
+        if (wg.Type == ESTWRootWeichengruppeType.Weiche)
         {
-          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
+          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
           }
         }
-        else if (wg.Type == ESTWRootWeichengruppeType.TypeC)
+        else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
         {
-          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
+          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP4));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP4));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi3nachWi1  || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We3nachWe3)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach4  || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
           }
         }
-        else if (wg.Type == ESTWRootWeichengruppeType.TypeB1 || wg.Type == ESTWRootWeichengruppeType.TypeB2)
+        else if (wg.Type == ESTWRootWeichengruppeType.Kreuzung || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
         {
           // For TypeB1 and TypeB2 each pair is also queued the other way round, so both directions
           // through the crossing part are searched.
-          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi1nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2)
+          if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item4, ConnectionPoint.Item3));
-            retValue.Add(new CpStorage(ConnectionPoint.Item3, ConnectionPoint.Item4));
+            retValue.Add(new CpStorage(ConnectionPoint.CP4, ConnectionPoint.CP3));
+            retValue.Add(new CpStorage(ConnectionPoint.CP3, ConnectionPoint.CP4));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi2nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We2nachWe1)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item2, ConnectionPoint.Item4));
-            retValue.Add(new CpStorage(ConnectionPoint.Item4, ConnectionPoint.Item2));
+            retValue.Add(new CpStorage(ConnectionPoint.CP2, ConnectionPoint.CP4));
+            retValue.Add(new CpStorage(ConnectionPoint.CP4, ConnectionPoint.CP2));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi4nachWi1 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We4nachWe2)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach2)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item3));
-            retValue.Add(new CpStorage(ConnectionPoint.Item3, ConnectionPoint.Item1));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retValue.Add(new CpStorage(ConnectionPoint.CP3, ConnectionPoint.CP1));
           }
-          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Wi5nachWi2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.We5nachWe1)
+          else if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
           {
-            retValue.Add(new CpStorage(ConnectionPoint.Item1, ConnectionPoint.Item2));
-            retValue.Add(new CpStorage(ConnectionPoint.Item2, ConnectionPoint.Item1));
+            retValue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
+            retValue.Add(new CpStorage(ConnectionPoint.CP2, ConnectionPoint.CP1));
           }
         }
         if (retValue.Count == 0)
@@ -711,7 +711,7 @@ namespace Wizard
       if (currentUniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fsg = (ESTWRootFahrstrassengruppe)currentUniqueId;
-        if (fsg.Type == ESTWRootFahrstrassengruppeType.SonstigeStrasse && psArray == null)
+        if (fsg.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang && psArray == null)
         {
           bEndeFrankenschutzSuche = true;
         }
@@ -738,14 +738,14 @@ namespace Wizard
             SignalSign vBegriff = CalculateRequiredSignalbegriff(signalspur[i]);
             // erstelle DwElement für Signal
             IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(signalspur[i],
-              ESTWRootPrellbockgruppeEinbaurichtung.We1nachWe2,
-              ESTWRootWeichengruppeVorzugslage.Unbekannt, true,
-              ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, vBegriff,
-              Erlaubnistyp.Haltprüfung, false,
+              ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1,
+              ESTWRootWeichengruppeVorzugslage.undef, true,
+              ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, vBegriff,
+              Erlaubnistyp.inRichtung1, false,
               m_currentDWegWeichenId, true,
-              Weichenantriebtyp.Einzelantrieb,
-              Weichenantriebtyp.Einzelantrieb,
-              ESTWRootWeichengruppeVorzugslage.Unbekannt);
+              Weichenantriebtyp.Antrieb1,
+              Weichenantriebtyp.Antrieb1,
+              ESTWRootWeichengruppeVorzugslage.undef);
             // Each signal becomes its own result group, committed right away. A signal already
             // entered by an earlier branch is skipped.
             if (!m_EigenzwieschutzweichenErkennung.ContainsKey(signalspur[i].ID))
@@ -788,10 +788,10 @@ namespace Wizard
         ESTWRootWeichengruppeVorzugslage rwgVl = CalculateRequiredWeichenlage(retValue);
         // erstelle DwElement für Weiche
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-          ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, rwgVl, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-          m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
-          Weichenantriebtyp.Einzelantrieb, rwgVl);
+          ESTWRootPrellbockgruppeEinbaurichtung.Undefined, rwgVl, false,
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+          m_currentDWegWeichenId, true, Weichenantriebtyp.Antrieb1,
+          Weichenantriebtyp.Antrieb1, rwgVl);
         // The switch itself gives protection when held in the required position. The first visit
         // enters it and completes the group. A repeat visit with the same position ends the
         // branch. A repeat visit with a different position falls to the conflict case below.
@@ -824,12 +824,12 @@ namespace Wizard
           // position yet" too.
           bool hatteSchonWeichenlage = ((m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID] != null)
                    && (((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState 
-                      == ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString()));
+                      == ESTWRootWeichengruppeVorzugslage.undef.ToString()));
           // Conflicting demands: the entry drops its position and asks for an occupancy check
           // instead.
           if (m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID] != null)
           {
-            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
           }
           // The search is continued through all other legs only the first time a conflict is
@@ -845,10 +845,10 @@ namespace Wizard
       {
         // 2.1 im Flankenschutz dWeg eintragen (Einzelweichenantrieb)
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-          ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, true, 
-          m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
-          Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
+          ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.undef, false,
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, true, 
+          m_currentDWegWeichenId, true, Weichenantriebtyp.Antrieb1,
+          Weichenantriebtyp.Antrieb1, ESTWRootWeichengruppeVorzugslage.undef);
         // A switch entered at its tip leg is entered without position and the search goes on
         // through the output leg. The group is not completed here.
         if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
@@ -862,15 +862,15 @@ namespace Wizard
         // TypeB1: the entry leg sets the required position. Leg 1 gives links, leg 4 rechts, leg 2
         // plus and leg 3 minus. On a first visit psArray keeps the output-leg successors and the
         // search continues.
-        if (retValue.CpInput == ConnectionPoint.Item1)
+        if (retValue.CpInput == ConnectionPoint.CP1)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.links, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
-            Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.links);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
+            Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1);
           // A repeat visit does not compare positions. It always resets the entry to Unbekannt
           // with an occupancy check, and re-expands through all other legs only if it was not
           // Unbekannt already.
@@ -882,10 +882,10 @@ namespace Wizard
           else
           {
             bool hatteSchonWeichenlage = (((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState ==
-              ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString());
+              ESTWRootWeichengruppeVorzugslage.undef.ToString());
             // im EigenzwieschutzweichenErkennung auf Unbekant setzen, da ein neuer
             // Eigenzwieschutz verlangt wird
-            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
             if (!hatteSchonWeichenlage)
             {
@@ -894,15 +894,15 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == ConnectionPoint.Item4)
+        else if (retValue.CpInput == ConnectionPoint.CP4)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.rechts, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
-            Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.rechts);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
+            Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
           {
             m_EigenzwieschutzweichenErkennung.Add(retValue.UniqueId.ID, dwElement[0]);
@@ -911,10 +911,10 @@ namespace Wizard
           else
           {
             bool hatteSchonWeichenlage = (((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState ==
-              ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString());
+              ESTWRootWeichengruppeVorzugslage.undef.ToString());
             // im EigenzwieschutzweichenErkennung auf Unbekant setzen, da ein neuer
             // Eigenzwieschutz verlangt wird
-            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
             if (!hatteSchonWeichenlage)
             {
@@ -923,15 +923,15 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == ConnectionPoint.Item2)
+        else if (retValue.CpInput == ConnectionPoint.CP2)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.plus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
-            Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.plus);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungAB_A,
+            Weichenantriebtyp.KreuzungAB_A, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
           {
             m_EigenzwieschutzweichenErkennung.Add(retValue.UniqueId.ID, dwElement[0]);
@@ -940,10 +940,10 @@ namespace Wizard
           else
           {
             bool hatteSchonWeichenlage = (((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState ==
-              ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString());
+              ESTWRootWeichengruppeVorzugslage.undef.ToString());
             // im EigenzwieschutzweichenErkennung auf Unbekant setzen, da ein neuer
             // Eigenzwieschutz verlangt wird
-            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
             if (!hatteSchonWeichenlage)
             {
@@ -952,15 +952,15 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == ConnectionPoint.Item3)
+        else if (retValue.CpInput == ConnectionPoint.CP3)
         {
           // 3.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.minus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
-            Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.minus);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungAB_A,
+            Weichenantriebtyp.KreuzungAB_A, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3);
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
           {
             m_EigenzwieschutzweichenErkennung.Add(retValue.UniqueId.ID, dwElement[0]);
@@ -969,10 +969,10 @@ namespace Wizard
           else
           {
             bool hatteSchonWeichenlage = (((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState ==
-              ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString());
+              ESTWRootWeichengruppeVorzugslage.undef.ToString());
             // im EigenzwieschutzweichenErkennung auf Unbekant setzen, da ein neuer
             // Eigenzwieschutz verlangt wird
-            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+            ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
             if (!hatteSchonWeichenlage)
             {
@@ -986,15 +986,15 @@ namespace Wizard
       {
         // tricky - der Spurplan verhindert, dass ein Abzweig einen Ablauf zweimal
         // verarbeitet
-        if (retValue.CpInput == ConnectionPoint.Item1)
+        if (retValue.CpInput == ConnectionPoint.CP1)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.links, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
-            Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.links);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
+            Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1);
           // TypeB2 keeps separate entries per half. Legs 1 and 4 use the "CD_B" key, legs 2 and 3
           // use "AB_A", and "undef" marks a switch that has already had a conflict.
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
@@ -1036,18 +1036,18 @@ namespace Wizard
               // "undef" key.
               bool hatteSchonWeichenlage = (m_EigenzwieschutzweichenErkennung[vliCD_B] != null 
                 && ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState 
-                == ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString())
+                == ESTWRootWeichengruppeVorzugslage.undef.ToString())
                 || (m_EigenzwieschutzweichenErkennung[vliundef] != null);
               // zweiter Status einfügen
               if (m_EigenzwieschutzweichenErkennung[vliCD_B] != null)
               {
-                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).Belegtpruefung = true;
               }
               // falls im AB_A_Vector,dann unbekannt setzen
               if (m_EigenzwieschutzweichenErkennung.ContainsKey(vliAB_A))
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).Belegtpruefung = true;
               }
               // prüfen ob es AB_A in den Ergebnissen gibt
@@ -1064,7 +1064,7 @@ namespace Wizard
                 // The element created for this visit is not added to a result group; it is only
                 // stored as the conflict marker.
                 m_EigenzwieschutzweichenErkennung.Add(vliundef, dwElement[0]);
-                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 dwElement[0].Belegtpruefung = true;
               }
               if (!hatteSchonWeichenlage)
@@ -1076,15 +1076,15 @@ namespace Wizard
           }
 
         }
-        else if (retValue.CpInput == ConnectionPoint.Item4)
+        else if (retValue.CpInput == ConnectionPoint.CP4)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.rechts, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Doppelantrieb,
-            Weichenantriebtyp.Doppelantrieb, ESTWRootWeichengruppeVorzugslage.rechts);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
+            Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
           string vliAB_A = retValue.UniqueId.ID + "AB_A";
           string vliundef = retValue.UniqueId.ID + "undef";
@@ -1115,18 +1115,18 @@ namespace Wizard
             {
               bool hatteSchonWeichenlage = (m_EigenzwieschutzweichenErkennung[vliCD_B] != null
                 && ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState
-                == ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString())
+                == ESTWRootWeichengruppeVorzugslage.undef.ToString())
                 || (m_EigenzwieschutzweichenErkennung[vliundef] != null);
               // zweiter Status einfügen
               if (m_EigenzwieschutzweichenErkennung[vliCD_B] != null)
               {
-                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliCD_B]).Belegtpruefung = true;
               }
               // falls im AB_A_Vector,dann unbekannt setzen
               if (m_EigenzwieschutzweichenErkennung.ContainsKey(vliAB_A))
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliAB_A]).Belegtpruefung = true;
               }
               // prüfen ob es AB_A in den Ergebnissen gibt
@@ -1140,7 +1140,7 @@ namespace Wizard
               if (!m_EigenzwieschutzweichenErkennung.ContainsKey(vliundef))
               {
                 m_EigenzwieschutzweichenErkennung.Add(vliundef, dwElement[0]);
-                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 dwElement[0].Belegtpruefung = true;
               }
               if (!hatteSchonWeichenlage)
@@ -1151,15 +1151,15 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == ConnectionPoint.Item2)
+        else if (retValue.CpInput == ConnectionPoint.CP2)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.plus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
-            Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.plus);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungAB_A,
+            Weichenantriebtyp.KreuzungAB_A, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
           string vliAB_A = retValue.UniqueId.ID + "AB_A";
           string vliundef = retValue.UniqueId.ID + "undef";
@@ -1192,18 +1192,18 @@ namespace Wizard
             {
               bool hatteSchonWeichenlage = (m_EigenzwieschutzweichenErkennung[vliAB_A] != null
                 && ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState
-                == ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString())
+                == ESTWRootWeichengruppeVorzugslage.undef.ToString())
                 || (m_EigenzwieschutzweichenErkennung[vliundef] != null);
               // zweiter Status einfügen
               if (m_EigenzwieschutzweichenErkennung[vliAB_A] != null)
               {
-                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).Belegtpruefung = true;
               }
               // falls im CD_B_Vector,dann unbekannt setzen
               if (m_EigenzwieschutzweichenErkennung.ContainsKey(vliCD_B))
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).Belegtpruefung = true;
               }
               // prüfen ob es AB_A in den Ergebnissen gibt
@@ -1217,7 +1217,7 @@ namespace Wizard
               if (!m_EigenzwieschutzweichenErkennung.ContainsKey(vliundef))
               {
                 m_EigenzwieschutzweichenErkennung.Add(vliundef, dwElement[0]);
-                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 dwElement[0].Belegtpruefung = true;
               }
               if (!hatteSchonWeichenlage)
@@ -1228,15 +1228,15 @@ namespace Wizard
             }
           }
         }
-        else if (retValue.CpInput == ConnectionPoint.Item3)
+        else if (retValue.CpInput == ConnectionPoint.CP3)
         {
           // 4.1
           // erstelle DwElement für Weiche
           IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-            ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.minus, false,
-            ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
-            m_currentDWegWeichenId, true, Weichenantriebtyp.Mehrfachantrieb,
-            Weichenantriebtyp.Mehrfachantrieb, ESTWRootWeichengruppeVorzugslage.minus);
+            ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3, false,
+            ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
+            m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungAB_A,
+            Weichenantriebtyp.KreuzungAB_A, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3);
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
           string vliAB_A = retValue.UniqueId.ID + "AB_A";
           string vliundef = retValue.UniqueId.ID + "undef";
@@ -1267,18 +1267,18 @@ namespace Wizard
             {
               bool hatteSchonWeichenlage = (m_EigenzwieschutzweichenErkennung[vliAB_A] != null
                 && ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState
-                == ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString())
+                == ESTWRootWeichengruppeVorzugslage.undef.ToString())
                 || (m_EigenzwieschutzweichenErkennung[vliundef] != null);
               // zweiter Status einfügen
               if (m_EigenzwieschutzweichenErkennung[vliAB_A] != null)
               {
-                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[vliAB_A]).Belegtpruefung = true;
               }
               // falls im CD_B_Vector,dann unbekannt setzen
               if (m_EigenzwieschutzweichenErkennung.ContainsKey(vliCD_B))
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[vliCD_B]).Belegtpruefung = true;
               }
               // prüfen ob es AB_A in den Ergebnissen gibt
@@ -1292,7 +1292,7 @@ namespace Wizard
               if (!m_EigenzwieschutzweichenErkennung.ContainsKey(vliundef))
               {
                 m_EigenzwieschutzweichenErkennung.Add(vliundef, dwElement[0]);
-                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.Unbekannt.ToString();
+                dwElement[0].RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 dwElement[0].Belegtpruefung = true;
               }
               if (!hatteSchonWeichenlage)
@@ -1324,10 +1324,10 @@ namespace Wizard
         bFlankenschutzObjektGefunden = true;
         // 2.1 im Flankenschutz dWeg eintragen (Einzelweichenantrieb)
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-          ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false, 
-          m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
-          Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
+          ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.undef, false,
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
+          m_currentDWegWeichenId, true, Weichenantriebtyp.Antrieb1,
+          Weichenantriebtyp.Antrieb1, ESTWRootWeichengruppeVorzugslage.undef);
         // The group is marked complete, but this element is added to the current group without
         // checking for duplicates.
         m_currentSearchresultDWegFlankenschutz.Add(dwElement[0]);
@@ -1354,10 +1354,10 @@ namespace Wizard
       {
         // für die Tauschweiche im Tauschgleis wird das Flankenschutzelement in den DWeg eingestellt
         IDurchrutschwegelement[] dwElement = FahrstrWizard.CreateDWegelement(retValue.UniqueId,
-          ESTWRootPrellbockgruppeEinbaurichtung.Undefiniert, ESTWRootWeichengruppeVorzugslage.Unbekannt, false,
-          ESTWRootRangierstrasseBahnuebergangBUEZustand.Keine, SignalSign.Hp0, Erlaubnistyp.Haltprüfung, false,
-          m_currentDWegWeichenId, true, Weichenantriebtyp.Einzelantrieb,
-          Weichenantriebtyp.Einzelantrieb, ESTWRootWeichengruppeVorzugslage.Unbekannt);
+          ESTWRootPrellbockgruppeEinbaurichtung.Undefined, ESTWRootWeichengruppeVorzugslage.undef, false,
+          ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
+          m_currentDWegWeichenId, true, Weichenantriebtyp.Antrieb1,
+          Weichenantriebtyp.Antrieb1, ESTWRootWeichengruppeVorzugslage.undef);
         // Track groups are entered without a position and the search continues through them. The
         // group is not completed.
         m_currentSearchresultDWegFlankenschutz.Add(dwElement[0]);
@@ -1488,7 +1488,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe currentWg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpInput == ConnectionPoint.Item1)
+        if (ps.CpInput == ConnectionPoint.CP1)
         {
           INextGruppe ng = currentWg.NextGruppe2;
           if (ng != null)
@@ -1500,7 +1500,7 @@ namespace Wizard
           {
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
-          if (currentWg.Type == ESTWRootWeichengruppeType.TypeC)
+          if (currentWg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
           {
             ng = currentWg.NextGruppe4;
             if (ng != null)
@@ -1509,14 +1509,14 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.Item2)
+        else if (ps.CpInput == ConnectionPoint.CP2)
         {
           INextGruppe ng = currentWg.NextGruppe1;
           if (ng != null)
           {
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
-          if (currentWg.Type == ESTWRootWeichengruppeType.TypeB1 || currentWg.Type == ESTWRootWeichengruppeType.TypeB2)
+          if (currentWg.Type == ESTWRootWeichengruppeType.Kreuzung || currentWg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ng = currentWg.NextGruppe4;
             if (ng != null)
@@ -1525,14 +1525,14 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.Item3)
+        else if (ps.CpInput == ConnectionPoint.CP3)
         {
           INextGruppe ng = currentWg.NextGruppe1;
           if (ng != null)
           {
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
-          if (currentWg.Type == ESTWRootWeichengruppeType.TypeB1 || currentWg.Type == ESTWRootWeichengruppeType.TypeB2)
+          if (currentWg.Type == ESTWRootWeichengruppeType.Kreuzung || currentWg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ng = currentWg.NextGruppe4;
             if (ng != null)
@@ -1541,9 +1541,9 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.Item4)
+        else if (ps.CpInput == ConnectionPoint.CP4)
         {
-          if (currentWg.Type == ESTWRootWeichengruppeType.TypeC)
+          if (currentWg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
           {
             INextGruppe ng = currentWg.NextGruppe1;
             if (ng != null)
@@ -1559,7 +1559,7 @@ namespace Wizard
               NextGrp(ng, retValue, ng.VerbindungMit);
             }
           } 
-          if (currentWg.Type == ESTWRootWeichengruppeType.TypeB1 || currentWg.Type == ESTWRootWeichengruppeType.TypeB2)
+          if (currentWg.Type == ESTWRootWeichengruppeType.Kreuzung || currentWg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             INextGruppe ng = currentWg.NextGruppe3;
             if (ng != null)
@@ -1586,7 +1586,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fsgr = (ESTWRootFahrstrassengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = fsgr.NextGruppe1;
           if (ng != null)
@@ -1594,7 +1594,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = fsgr.NextGruppe2;
           if (ng != null)
@@ -1606,7 +1606,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1614,7 +1614,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1622,7 +1622,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item3)
+        else if (ps.CpOutput == ConnectionPoint.CP3)
         {
           INextGruppe ng = wg.NextGruppe3;
           if (ng != null)
@@ -1630,7 +1630,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item4)
+        else if (ps.CpOutput == ConnectionPoint.CP4)
         {
           INextGruppe ng = wg.NextGruppe4;
           if (ng != null)
@@ -1638,7 +1638,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item5)
+        else if (ps.CpOutput == ConnectionPoint.CP5)
         {
           INextGruppe ng = wg.NextGruppe5;
           if (ng != null)
@@ -1646,7 +1646,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item6)
+        else if (ps.CpOutput == ConnectionPoint.CP6)
         {
           INextGruppe ng = wg.NextGruppe6;
           if (ng != null)
@@ -1654,7 +1654,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item7)
+        else if (ps.CpOutput == ConnectionPoint.CP7)
         {
           INextGruppe ng = wg.NextGruppe7;
           if (ng != null)
@@ -1662,7 +1662,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item8)
+        else if (ps.CpOutput == ConnectionPoint.CP8)
         {
           INextGruppe ng = wg.NextGruppe8;
           if (ng != null)
@@ -1670,7 +1670,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item9)
+        else if (ps.CpOutput == ConnectionPoint.CP9)
         {
           INextGruppe ng = wg.NextGruppe9;
           if (ng != null)
@@ -1678,7 +1678,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item10)
+        else if (ps.CpOutput == ConnectionPoint.CP10)
         {
           INextGruppe ng = wg.NextGruppe10;
           if (ng != null)
@@ -1686,7 +1686,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item11)
+        else if (ps.CpOutput == ConnectionPoint.CP11)
         {
           INextGruppe ng = wg.NextGruppe11;
           if (ng != null)
@@ -1694,7 +1694,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item12)
+        else if (ps.CpOutput == ConnectionPoint.CP12)
         {
           INextGruppe ng = wg.NextGruppe12;
           if (ng != null)
@@ -1702,7 +1702,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item13)
+        else if (ps.CpOutput == ConnectionPoint.CP13)
         {
           INextGruppe ng = wg.NextGruppe13;
           if (ng != null)
@@ -1710,7 +1710,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item14)
+        else if (ps.CpOutput == ConnectionPoint.CP14)
         {
           INextGruppe ng = wg.NextGruppe14;
           if (ng != null)
@@ -1718,7 +1718,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item15)
+        else if (ps.CpOutput == ConnectionPoint.CP15)
         {
           INextGruppe ng = wg.NextGruppe15;
           if (ng != null)
@@ -1726,7 +1726,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item16)
+        else if (ps.CpOutput == ConnectionPoint.CP16)
         {
           INextGruppe ng = wg.NextGruppe16;
           if (ng != null)
@@ -1734,7 +1734,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item17)
+        else if (ps.CpOutput == ConnectionPoint.CP17)
         {
           INextGruppe ng = wg.NextGruppe17;
           if (ng != null)
@@ -1742,7 +1742,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item18)
+        else if (ps.CpOutput == ConnectionPoint.CP18)
         {
           INextGruppe ng = wg.NextGruppe18;
           if (ng != null)
@@ -1750,7 +1750,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item19)
+        else if (ps.CpOutput == ConnectionPoint.CP19)
         {
           INextGruppe ng = wg.NextGruppe19;
           if (ng != null)
@@ -1758,7 +1758,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item20)
+        else if (ps.CpOutput == ConnectionPoint.CP20)
         {
           INextGruppe ng = wg.NextGruppe20;
           if (ng != null)
@@ -1766,7 +1766,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item21)
+        else if (ps.CpOutput == ConnectionPoint.CP21)
         {
           INextGruppe ng = wg.NextGruppe21;
           if (ng != null)
@@ -1774,7 +1774,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item22)
+        else if (ps.CpOutput == ConnectionPoint.CP22)
         {
           INextGruppe ng = wg.NextGruppe22;
           if (ng != null)
@@ -1782,7 +1782,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item23)
+        else if (ps.CpOutput == ConnectionPoint.CP23)
         {
           INextGruppe ng = wg.NextGruppe23;
           if (ng != null)
@@ -1790,7 +1790,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item24)
+        else if (ps.CpOutput == ConnectionPoint.CP24)
         {
           INextGruppe ng = wg.NextGruppe24;
           if (ng != null)
@@ -1798,7 +1798,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item25)
+        else if (ps.CpOutput == ConnectionPoint.CP25)
         {
           INextGruppe ng = wg.NextGruppe25;
           if (ng != null)
@@ -1806,7 +1806,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item26)
+        else if (ps.CpOutput == ConnectionPoint.CP26)
         {
           INextGruppe ng = wg.NextGruppe26;
           if (ng != null)
@@ -1814,7 +1814,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item27)
+        else if (ps.CpOutput == ConnectionPoint.CP27)
         {
           INextGruppe ng = wg.NextGruppe27;
           if (ng != null)
@@ -1822,7 +1822,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item28)
+        else if (ps.CpOutput == ConnectionPoint.CP28)
         {
           INextGruppe ng = wg.NextGruppe28;
           if (ng != null)
@@ -1830,7 +1830,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item29)
+        else if (ps.CpOutput == ConnectionPoint.CP29)
         {
           INextGruppe ng = wg.NextGruppe29;
           if (ng != null)
@@ -1838,7 +1838,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item30)
+        else if (ps.CpOutput == ConnectionPoint.CP30)
         {
           INextGruppe ng = wg.NextGruppe30;
           if (ng != null)
@@ -1846,7 +1846,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item31)
+        else if (ps.CpOutput == ConnectionPoint.CP31)
         {
           INextGruppe ng = wg.NextGruppe31;
           if (ng != null)
@@ -1854,7 +1854,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item32)
+        else if (ps.CpOutput == ConnectionPoint.CP32)
         {
           INextGruppe ng = wg.NextGruppe32;
           if (ng != null)
@@ -1862,7 +1862,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item33)
+        else if (ps.CpOutput == ConnectionPoint.CP33)
         {
           INextGruppe ng = wg.NextGruppe33;
           if (ng != null)
@@ -1870,7 +1870,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item34)
+        else if (ps.CpOutput == ConnectionPoint.CP34)
         {
           INextGruppe ng = wg.NextGruppe34;
           if (ng != null)
@@ -1878,7 +1878,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item35)
+        else if (ps.CpOutput == ConnectionPoint.CP35)
         {
           INextGruppe ng = wg.NextGruppe35;
           if (ng != null)
@@ -1886,7 +1886,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item36)
+        else if (ps.CpOutput == ConnectionPoint.CP36)
         {
           INextGruppe ng = wg.NextGruppe36;
           if (ng != null)
@@ -1894,7 +1894,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item37)
+        else if (ps.CpOutput == ConnectionPoint.CP37)
         {
           INextGruppe ng = wg.NextGruppe37;
           if (ng != null)
@@ -1902,7 +1902,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item38)
+        else if (ps.CpOutput == ConnectionPoint.CP38)
         {
           INextGruppe ng = wg.NextGruppe38;
           if (ng != null)
@@ -1910,7 +1910,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item39)
+        else if (ps.CpOutput == ConnectionPoint.CP39)
         {
           INextGruppe ng = wg.NextGruppe39;
           if (ng != null)
@@ -1918,7 +1918,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item40)
+        else if (ps.CpOutput == ConnectionPoint.CP40)
         {
           INextGruppe ng = wg.NextGruppe40;
           if (ng != null)
@@ -1926,7 +1926,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item41)
+        else if (ps.CpOutput == ConnectionPoint.CP41)
         {
           INextGruppe ng = wg.NextGruppe41;
           if (ng != null)
@@ -1934,7 +1934,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item42)
+        else if (ps.CpOutput == ConnectionPoint.CP42)
         {
           INextGruppe ng = wg.NextGruppe42;
           if (ng != null)
@@ -1942,7 +1942,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item43)
+        else if (ps.CpOutput == ConnectionPoint.CP43)
         {
           INextGruppe ng = wg.NextGruppe43;
           if (ng != null)
@@ -1950,7 +1950,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item44)
+        else if (ps.CpOutput == ConnectionPoint.CP44)
         {
           INextGruppe ng = wg.NextGruppe44;
           if (ng != null)
@@ -1958,7 +1958,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item45)
+        else if (ps.CpOutput == ConnectionPoint.CP45)
         {
           INextGruppe ng = wg.NextGruppe45;
           if (ng != null)
@@ -1966,7 +1966,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item46)
+        else if (ps.CpOutput == ConnectionPoint.CP46)
         {
           INextGruppe ng = wg.NextGruppe46;
           if (ng != null)
@@ -1974,7 +1974,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item47)
+        else if (ps.CpOutput == ConnectionPoint.CP47)
         {
           INextGruppe ng = wg.NextGruppe47;
           if (ng != null)
@@ -1982,7 +1982,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item48)
+        else if (ps.CpOutput == ConnectionPoint.CP48)
         {
           INextGruppe ng = wg.NextGruppe48;
           if (ng != null)
@@ -1994,7 +1994,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleisgruppe)
       {
         ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = gg.NextGruppe1;
           if (ng != null)
@@ -2002,7 +2002,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = gg.NextGruppe2;
           if (ng != null)
@@ -2014,7 +2014,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
       {
         ESTWRootBahnuebergangsgruppe bu = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2022,7 +2022,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2030,7 +2030,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item3)
+        else if (ps.CpOutput == ConnectionPoint.CP3)
         {
           INextGruppe ng = bu.NextGruppe3;
           if (ng != null)
@@ -2038,7 +2038,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item4)
+        else if (ps.CpOutput == ConnectionPoint.CP4)
         {
           INextGruppe ng = bu.NextGruppe4;
           if (ng != null)
@@ -2050,7 +2050,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleiskontakt)
       {
         ESTWRootGleiskontakt bu = (ESTWRootGleiskontakt)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2058,7 +2058,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2070,7 +2070,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
       {
         ESTWRootRichtungswechselgruppe bu = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2078,7 +2078,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2090,7 +2090,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootSchaltmittel)
       {
         ESTWRootSchaltmittel bu = (ESTWRootSchaltmittel)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = bu.NextGruppe1;
           if (ng != null)
@@ -2098,7 +2098,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = bu.NextGruppe2;
           if (ng != null)
@@ -2110,7 +2110,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.Item1)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = sg.NextGruppe1;
           if (ng != null)
@@ -2118,7 +2118,7 @@ namespace Wizard
             NextGrp(ng, retValue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = sg.NextGruppe2;
           if (ng != null)
@@ -2138,7 +2138,7 @@ namespace Wizard
     /// </summary>
     private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
     {
-      if (!String.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.Grenzsignal)
+      if (!String.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.ESTWwechsel)
       {
         IUniqueID id_ = (IUniqueID)Form1.m_estwRoot.GetObjFRomId(ng.Item);
         ConnectionPoint[] nextCPs = FahrwegsuchePage7.GetNextCPs(id_, ng.VerbindungMit);
@@ -2147,7 +2147,7 @@ namespace Wizard
           for (int i = nextCPs.Length, j = 0; j < i; j++)
           {
             // Exits of the kind nichts are not queued.
-            if (nextCPs[j] != ConnectionPoint.nichts)
+            if (nextCPs[j] != ConnectionPoint.CP_Undefined)
             {
               retvalue.Add(new PendigSearch(id_, nextCPs[j], cpNextInput));
             }
@@ -2157,7 +2157,7 @@ namespace Wizard
         {
           // A buffer stop without exits still gets one pass, so IsCondition9 and the buffer-stop
           // rule in Flankenschutzsuche can see it.
-          retvalue.Add(new PendigSearch(id_, ConnectionPoint.Item1, ConnectionPoint.Item1));
+          retvalue.Add(new PendigSearch(id_, ConnectionPoint.CP1, ConnectionPoint.CP1));
         }
       }
     }
@@ -2170,56 +2170,56 @@ namespace Wizard
     /// </summary>
     private ESTWRootWeichengruppeVorzugslage CalculateRequiredWeichenlage(PendigSearch currentPs)
     {
-      ESTWRootWeichengruppeVorzugslage retValue = ESTWRootWeichengruppeVorzugslage.Unbekannt;
+      ESTWRootWeichengruppeVorzugslage retValue = ESTWRootWeichengruppeVorzugslage.undef;
       ESTWRootWeichengruppe weichengrupppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-      if (weichengrupppe.Type == ESTWRootWeichengruppeType.TypeA)
+      if (weichengrupppe.Type == ESTWRootWeichengruppeType.Weiche)
       {
         // Einbaurichtung
-        if (weichengrupppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Wi6nachWi1
-          || weichengrupppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.We6nachWe1)
+        if (weichengrupppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsoben
+          || weichengrupppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsunten)
         { 
           // Eingabe
-          if (currentPs.CpInput == ConnectionPoint.Item2)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
-            retValue = ESTWRootWeichengruppeVorzugslage.oben;
+            retValue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
           }
-          else if (currentPs.CpInput == ConnectionPoint.Item3)
+          else if (currentPs.CpInput == ConnectionPoint.CP3)
           {
-            retValue = ESTWRootWeichengruppeVorzugslage.unten;
+            retValue = ESTWRootWeichengruppeVorzugslage.Linkslage;
           }
         }
         else 
         {
           // Eingabe
-          if (currentPs.CpInput == ConnectionPoint.Item2)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
-            retValue = ESTWRootWeichengruppeVorzugslage.unten;
+            retValue = ESTWRootWeichengruppeVorzugslage.Linkslage;
           }
-          else if (currentPs.CpInput == ConnectionPoint.Item3)
+          else if (currentPs.CpInput == ConnectionPoint.CP3)
           {
-            retValue = ESTWRootWeichengruppeVorzugslage.oben;
+            retValue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
           }
         }
       }
-      else if (weichengrupppe.Type == ESTWRootWeichengruppeType.TypeC)
+      else if (weichengrupppe.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
       {
         // Eingabe
-        if (currentPs.CpInput == ConnectionPoint.Item2)
+        if (currentPs.CpInput == ConnectionPoint.CP2)
         {
-          retValue = ESTWRootWeichengruppeVorzugslage.oben;
+          retValue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
         }
-        else if (currentPs.CpInput == ConnectionPoint.Item3)
+        else if (currentPs.CpInput == ConnectionPoint.CP3)
         {
-          retValue = ESTWRootWeichengruppeVorzugslage.mitte;
+          retValue = ESTWRootWeichengruppeVorzugslage.Mittellage;
         }
-        else if (currentPs.CpInput == ConnectionPoint.Item4)
+        else if (currentPs.CpInput == ConnectionPoint.CP4)
         {
-          retValue = ESTWRootWeichengruppeVorzugslage.mitte;
+          retValue = ESTWRootWeichengruppeVorzugslage.Mittellage;
         }
       }
-      else if (weichengrupppe.Type == ESTWRootWeichengruppeType.Undefiniert)
+      else if (weichengrupppe.Type == ESTWRootWeichengruppeType.Gleissperre)
       {
-        retValue = ESTWRootWeichengruppeVorzugslage.weissnichtmehrweisich;
+        retValue = ESTWRootWeichengruppeVorzugslage.GS_aufgelegt;
       }
       return retValue;
     }
@@ -2231,7 +2231,7 @@ namespace Wizard
     /// </summary>
     private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
-      SignalSign retValue = SignalSign.Hp0;
+      SignalSign retValue = SignalSign.HP_0;
       if (uniqueId is ESTWRootSignalgruppe)
       {
         ESTWRootSignalgruppe ssgr = (ESTWRootSignalgruppe)uniqueId;
@@ -2252,17 +2252,17 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fstrgr = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Ausfahrt
-          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Durchfahrt
-          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Einfahrt
-          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
-          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
+        if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Zugstrasse
+          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse
+          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal
+          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz
+          || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
         {
-          if (currentPs.CpInput == ConnectionPoint.Item2)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             if (fstrgr.FirstSignalgruppe != null)
             {
-              if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.nicht_verwendeteGruppe && fstrgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(fstrgr.FirstSignalgruppe.Item)))
+              if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF && fstrgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(fstrgr.FirstSignalgruppe.Item)))
               {
                 // ersten Signalgruppe für den Signalquerverschub heranholen
                 // danach müssen ggf. zusätzliche Signalgruppe für den Signalquerverschub
@@ -2274,7 +2274,7 @@ namespace Wizard
                 {
                   if (nextSignalGr != null)
                   {
-                    if (nextSignalGr.ItemElementName == ItemChoiceType1.Gruppenverweis && nextSignalGr.Item != null && !String.IsNullOrEmpty((String)(nextSignalGr.Item)))
+                    if (nextSignalGr.ItemElementName == ItemChoiceType1.SignalGruppeREF && nextSignalGr.Item != null && !String.IsNullOrEmpty((String)(nextSignalGr.Item)))
                     {
                       currentSgr = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId((String)(nextSignalGr.Item));
                       if (currentSgr != null)
@@ -2301,13 +2301,13 @@ namespace Wizard
       else if (currentPs.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
-        if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
+        if (strgr.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe || strgr.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
         {
-          if (currentPs.CpInput == ConnectionPoint.Item2)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             if (strgr.FirstSignalgruppe != null)
             {
-              if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.nicht_verwendeteGruppe && strgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(strgr.FirstSignalgruppe.Item)))
+              if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF && strgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(strgr.FirstSignalgruppe.Item)))
               {
                 // ersten Signalgruppe für den Signalquerverschub heranholen
                 // danach müssen ggf. zusätzliche Signalgruppe für den Signalquerverschub
@@ -2319,7 +2319,7 @@ namespace Wizard
                 {
                   if (nextSignalGr != null)
                   {
-                    if (nextSignalGr.ItemElementName == ItemChoiceType1.Gruppenverweis && nextSignalGr.Item != null && !String.IsNullOrEmpty((String)(nextSignalGr.Item)))
+                    if (nextSignalGr.ItemElementName == ItemChoiceType1.SignalGruppeREF && nextSignalGr.Item != null && !String.IsNullOrEmpty((String)(nextSignalGr.Item)))
                     {
                       currentSgr = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId((String)(nextSignalGr.Item));
                       if (currentSgr != null)
@@ -2369,17 +2369,17 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
         {
           ESTWRootFahrstrassengruppe fstrgr = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-          if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Ausfahrt
-            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Durchfahrt
-            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Einfahrt
-            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
-            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
+          if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Zugstrasse
+            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse
+            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal
+            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz
+            || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
           {
-            if (currentPs.CpInput == ConnectionPoint.Item2)
+            if (currentPs.CpInput == ConnectionPoint.CP2)
             {
               if (fstrgr.FirstSignalgruppe != null)
               {
-                if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.nicht_verwendeteGruppe 
+                if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF 
                   && fstrgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(fstrgr.FirstSignalgruppe.Item)))
                 {
                   return true;
@@ -2391,13 +2391,13 @@ namespace Wizard
         else if (currentPs.UniqueId is ESTWRootStreckengruppe)
         {
           ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
-          if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
+          if (strgr.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe || strgr.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
           {
-            if (currentPs.CpInput == ConnectionPoint.Item2)
+            if (currentPs.CpInput == ConnectionPoint.CP2)
             {
               if (strgr.FirstSignalgruppe != null)
               {
-                if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.nicht_verwendeteGruppe 
+                if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF 
                   && strgr.FirstSignalgruppe.Item != null && !String.IsNullOrEmpty((String)(strgr.FirstSignalgruppe.Item)))
                 {
                   return true;
@@ -2425,17 +2425,17 @@ namespace Wizard
           if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
           {
             ESTWRootFahrstrassengruppe fstrgr = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-            if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Ausfahrt
-              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Durchfahrt
-              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Einfahrt
-              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
-              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
+            if (fstrgr.Type == ESTWRootFahrstrassengruppeType.Zugstrasse
+              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse
+              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal
+              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz
+              || fstrgr.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
             {
-              if (currentPs.CpInput == ConnectionPoint.Item2)
+              if (currentPs.CpInput == ConnectionPoint.CP2)
               {
                 if (fstrgr.FirstSignalgruppe != null)
                 {
-                  if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Gruppenverweis 
+                  if (fstrgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe 
                     || fstrgr.FirstSignalgruppe.Item == null || fstrgr.FirstSignalgruppe.Item != null 
                     && String.IsNullOrEmpty((String)(fstrgr.FirstSignalgruppe.Item)))
                   {
@@ -2453,13 +2453,13 @@ namespace Wizard
           else if (currentPs.UniqueId is ESTWRootStreckengruppe)
           {
             ESTWRootStreckengruppe strgr = (ESTWRootStreckengruppe)currentPs.UniqueId;
-            if (strgr.Type == ESTWRootStreckengruppeType.Regelgleis || strgr.Type == ESTWRootStreckengruppeType.Ausweichgleis)
+            if (strgr.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe || strgr.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
             {
-              if (currentPs.CpInput == ConnectionPoint.Item2)
+              if (currentPs.CpInput == ConnectionPoint.CP2)
               {
                 if (strgr.FirstSignalgruppe != null)
                 {
-                  if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.Gruppenverweis 
+                  if (strgr.FirstSignalgruppe.ItemElementName == ItemChoiceType2.KeineSignalGruppe 
                     || strgr.FirstSignalgruppe.Item == null || strgr.FirstSignalgruppe.Item != null 
                     && String.IsNullOrEmpty((String)(strgr.FirstSignalgruppe.Item)))
                   {
@@ -2493,10 +2493,10 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-          if (((weichengruppe.Type == ESTWRootWeichengruppeType.TypeA
-            || weichengruppe.Type == ESTWRootWeichengruppeType.TypeC)
-            && currentPs.CpInput != ConnectionPoint.Item1)
-            || weichengruppe.Type == ESTWRootWeichengruppeType.Undefiniert)
+          if (((weichengruppe.Type == ESTWRootWeichengruppeType.Weiche
+            || weichengruppe.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+            && currentPs.CpInput != ConnectionPoint.CP1)
+            || weichengruppe.Type == ESTWRootWeichengruppeType.Gleissperre)
           {
             return true;
           }
@@ -2519,9 +2519,9 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-          if ((weichengruppe.Type == ESTWRootWeichengruppeType.TypeA
-            || weichengruppe.Type == ESTWRootWeichengruppeType.TypeC)
-            && currentPs.CpInput == ConnectionPoint.Item1)
+          if ((weichengruppe.Type == ESTWRootWeichengruppeType.Weiche
+            || weichengruppe.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+            && currentPs.CpInput == ConnectionPoint.CP1)
           {
             return true;
           }
@@ -2541,7 +2541,7 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-          if (weichengruppe.Type == ESTWRootWeichengruppeType.TypeB1)
+          if (weichengruppe.Type == ESTWRootWeichengruppeType.Kreuzung)
           {
             return true;
           }
@@ -2561,7 +2561,7 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-          if (weichengruppe.Type == ESTWRootWeichengruppeType.TypeB2)
+          if (weichengruppe.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             return true;
           }
@@ -2581,8 +2581,8 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe weichengruppe = (ESTWRootWeichengruppe)currentPs.UniqueId;
-          if (weichengruppe.Type == ESTWRootWeichengruppeType.SchiebebuehneDrehscheibeRbt
-            || weichengruppe.Type == ESTWRootWeichengruppeType.SchiebebuehneDrehscheibeMichStatusanzeige)
+          if (weichengruppe.Type == ESTWRootWeichengruppeType.Drehscheibe
+            || weichengruppe.Type == ESTWRootWeichengruppeType.Schiebebuehne)
           {
             return true;
           }
@@ -2605,9 +2605,9 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
         {
           ESTWRootFahrstrassengruppe fsgr = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-          if (fsgr.Type == ESTWRootFahrstrassengruppeType.SonstigeStrasse)
+          if (fsgr.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
           {
-            if (currentPs.CpInput == ConnectionPoint.Item1)
+            if (currentPs.CpInput == ConnectionPoint.CP1)
             {
               return true;
             }
@@ -2631,13 +2631,13 @@ namespace Wizard
         if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
         {
           ESTWRootFahrstrassengruppe weichengruppe = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-          if (weichengruppe.Type == ESTWRootFahrstrassengruppeType.Ausfahrt
-            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Durchfahrt
-            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Einfahrt
-            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Ueberleitung
-            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Undefiniert)
+          if (weichengruppe.Type == ESTWRootFahrstrassengruppeType.Zugstrasse
+            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse
+            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal
+            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz
+            || weichengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
           {
-            if (currentPs.CpInput == ConnectionPoint.Item1)
+            if (currentPs.CpInput == ConnectionPoint.CP1)
             {
               return true;
             }
@@ -2645,7 +2645,7 @@ namespace Wizard
         }
         else if (currentPs.UniqueId is ESTWRootPrellbockgruppe)
         {
-          if (currentPs.CpInput == ConnectionPoint.Item1)
+          if (currentPs.CpInput == ConnectionPoint.CP1)
           {
            return true;
           }

@@ -157,7 +157,7 @@ namespace Wizard
             {
                 // Only points with a non-empty set command and either flank-protection type are
                 // offered.
-                if (!string.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl) && (Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.TYPE_FLANKENSCHUTZ || Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.TYPE_FLANKENSCHUTZ_RICHTIG))
+                if (!string.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl) && (Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg || Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang))
                   this.listBoxZielpunkt.Items.Add((object) ("[" + Form1.m_estwRoot.AllFahrstrassengruppen[index].ID + "] Stellbefehl: " + Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl));
             }
         }

@@ -38,13 +38,13 @@ namespace Wizard
         /// Direction, switch positions and drive types carry over from element to element, and
         /// AddCurrentDWegelement reads them.
         /// </summary>
-        private ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
-        private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.keine;
-        private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.keine;
+        private ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
+        private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage;
+        private ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage;
 		private SearchresultDWeg m_currentSearchresultDWeg = null;
-        private Weichenantriebtyp m_antrieb = Weichenantriebtyp.EinfachWeiche;
-        private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.EinfachWeiche;
-		const SignalSign CURRENT_SIGNALBEGRIFF = SignalSign.Hp0;
+        private Weichenantriebtyp m_antrieb = Weichenantriebtyp.Antrieb1;
+        private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.Antrieb1;
+		const SignalSign CURRENT_SIGNALBEGRIFF = SignalSign.HP_0;
 
 		private System.ComponentModel.BackgroundWorker backgroundWorker;
 		private System.Windows.Forms.CheckedListBox checkedListBoxDWege;
@@ -325,7 +325,7 @@ namespace Wizard
 
                 // The search starts at the destination, leaving through its Minus connection. The
                 // constructor takes the exit connection before the entry connection.
-                m_pendingSearches.Push(new PendigSearch(FahrstrWizard.ZielPunkt, ConnectionPoint.Minus, ConnectionPoint.Plus));
+                m_pendingSearches.Push(new PendigSearch(FahrstrWizard.ZielPunkt, ConnectionPoint.CP2, ConnectionPoint.CP1));
 
 				while (! backgroundWorker.CancellationPending && ! bExitCondition)
 				{
@@ -455,7 +455,7 @@ namespace Wizard
 						// branch a dead end.
 						if (nextkvKanten[i].UniqueId.ID == FahrstrWizard.DWegZielPunkt.ID)
 						{
-                            if (nextkvKanten[i].CpInput == ConnectionPoint.Plus)
+                            if (nextkvKanten[i].CpInput == ConnectionPoint.CP1)
 							{
 								bZielGefunden = true;
 							}
@@ -487,8 +487,8 @@ namespace Wizard
                             // path. They stay pushable while the visit list holds their ID fewer
                             // than two times. Example: visited once, count 1, pushed again;
                             // visited twice, count 2, treated like any visited element.
-                            if (weiche.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Außenbogen_mit_Umkehr
-                                || weiche.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Innenbogen_mit_Umkehr)
+                            if (weiche.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung
+                                || weiche.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 							{
 								int count = GetFW_Element_VerarbeitetCount(weiche.ID);
 								if (count < 2)
@@ -827,9 +827,9 @@ namespace Wizard
                         // with that switch's position and drive types.
                         ESTWSpurplanEditor.IDurchrutschwegelement[] newused = FahrstrWizard.CreateDWegelement(currentPs.UniqueId, m_currentSuchrichtung, m_currentWeichenstellung,
                                 false,
-                                ESTWSpurplanEditor.ESTWRootRangierstrasseBahnuebergangBUEZustand.Geräumt_oder_Gesperrt,
-                                SignalSign.Hp0,
-							ESTWSpurplanEditor.Erlaubnistyp.Zs1,
+                                ESTWSpurplanEditor.ESTWRootRangierstrasseBahnuebergangBUEZustand.GefahrRaumFrei,
+                                SignalSign.HP_0,
+							ESTWSpurplanEditor.Erlaubnistyp.inRichtung1,
 							true,
 							null,
 						false,
@@ -866,103 +866,103 @@ namespace Wizard
                 // Simple switch: passing between Plus and Minus gives minus for right-hand
                 // installation and plus otherwise. Passing between Plus and Comp gives the
                 // opposite.
-                if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Einfache_Weiche)
+                if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
                 {
-                    if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
-                    || (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus))
+                    if ((ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP2)
+                    || (ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP1))
                     {
-                        if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_normal
-                            || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_verschraenkt)
+                        if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsoben
+                            || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsunten)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.minus;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Linkslage;
                         }
                         else
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.plus;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Rechtslage;
                         }
                     }
-                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
-                         || (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP3)
+                         || (ps.CpInput == ConnectionPoint.CP3 && ps.CpOutput == ConnectionPoint.CP1))
                     {
-                        if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_normal
-                                || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_verschraenkt)
+                        if (weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsoben
+                                || weichengruppe.Einbaurichtung == ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsunten)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.plus;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Rechtslage;
                         }
                         else
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.minus;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Linkslage;
                         }
                     }
                 }
-                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Innenbogen_mit_Umkehr
-                    || weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Außenbogen_mit_Umkehr)
+                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche
+                    || weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung)
                 {
-                    if (ps.CpInput == ConnectionPoint.Plus)
+                    if (ps.CpInput == ConnectionPoint.CP1)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Plus;
-                        m_antrieb = Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1;
+                        m_antrieb = Weichenantriebtyp.KreuzungCD_B;
                     }
-                    else if (ps.CpInput == ConnectionPoint.Abzw2)
+                    else if (ps.CpInput == ConnectionPoint.CP4)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Minus;
-                        m_antrieb = Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4;
+                        m_antrieb = Weichenantriebtyp.KreuzungCD_B;
                     }
-                    else if (ps.CpInput == ConnectionPoint.Minus)
+                    else if (ps.CpInput == ConnectionPoint.CP2)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Plus;
-                        m_antrieb = Weichenantriebtyp.Doppelweiche;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2;
+                        m_antrieb = Weichenantriebtyp.KreuzungAB_A;
                     }
-                    else if (ps.CpInput == ConnectionPoint.Comp)
+                    else if (ps.CpInput == ConnectionPoint.CP3)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Minus;
-                        m_antrieb = Weichenantriebtyp.Doppelweiche;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3;
+                        m_antrieb = Weichenantriebtyp.KreuzungAB_A;
                     }
 
-                    if (ps.CpOutput == ConnectionPoint.Plus)
+                    if (ps.CpOutput == ConnectionPoint.CP1)
                     {
-                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Plus;
-                        m_antrieb2 = Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1;
+                        m_antrieb2 = Weichenantriebtyp.KreuzungCD_B;
                     }
-                    else if (ps.CpOutput == ConnectionPoint.Abzw2)
+                    else if (ps.CpOutput == ConnectionPoint.CP4)
                     {
-                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Dreifachweiche_Minus;
-                        m_antrieb2 = Weichenantriebtyp.EinfachWeicheMitMBS;
+                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4;
+                        m_antrieb2 = Weichenantriebtyp.KreuzungCD_B;
                     }
-                    else if (ps.CpOutput == ConnectionPoint.Minus)
+                    else if (ps.CpOutput == ConnectionPoint.CP2)
                     {
-                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Plus;
-                        m_antrieb2 = Weichenantriebtyp.Doppelweiche;
+                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2;
+                        m_antrieb2 = Weichenantriebtyp.KreuzungAB_A;
                     }
-                    else if (ps.CpOutput == ConnectionPoint.Comp)
+                    else if (ps.CpOutput == ConnectionPoint.CP3)
                     {
-                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zweifachweiche_Minus;
-                        m_antrieb2 = Weichenantriebtyp.Doppelweiche;
+                        m_currentWeichenstellung2 = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3;
+                        m_antrieb2 = Weichenantriebtyp.KreuzungAB_A;
                     }
                 }
-                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreifachweiche)
+                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
                 {
-                    if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
-                    || (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus))
+                    if ((ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP2)
+                    || (ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP1))
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.mitte;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Mittellage;
                     }
-                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Abzw2)
-                          || (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP4)
+                          || (ps.CpInput == ConnectionPoint.CP4 && ps.CpOutput == ConnectionPoint.CP1))
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.minus;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Linkslage;
                     }
-                    else if ((ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
-                          || (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus))
+                    else if ((ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP3)
+                          || (ps.CpInput == ConnectionPoint.CP3 && ps.CpOutput == ConnectionPoint.CP1))
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.plus;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Rechtslage;
                     }
                 }
-                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.dreiseitige_Gleissperre)
+                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Gleissperre)
                 {
-                    m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.DreiseitigeGleissperre;
+                    m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.GS_abgelegt;
                 }
-                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.DKW)
+                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
                 {
                     //Stellungen der Fahrwege liegen fortlaufend ab Zw1_plus
                     int iInput = (int)ps.CpInput;
@@ -971,53 +971,53 @@ namespace Wizard
                     // ConnectionPoint. Connection values up to Minus19 map one to one
                     // onto positions counted from Zw1_plus. Example: a connection with numeric
                     // value 3 gives Zw1_plus + 3.
-                    if (ps.CpInput <= ConnectionPoint.Minus19)
+                    if (ps.CpInput <= ConnectionPoint.CP48)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iInput;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iInput;
                     }
-                    else if (ps.CpInput == ConnectionPoint.Minus48)
+                    else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
                         // Entering through Minus48 takes the position from the exit, limited to
                         // exits up to Plus8. Minus49 below covers exits from Plus9 to Minus19.
-                        if (ps.CpOutput <= ConnectionPoint.Plus8)
+                        if (ps.CpOutput <= ConnectionPoint.CP24)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iOutput;
                         }
                     }
-                    else if (ps.CpInput == ConnectionPoint.Minus49)
+                    else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                     {
-                        if (ps.CpOutput >= ConnectionPoint.Plus9
-                            && ps.CpOutput <= ConnectionPoint.Minus19)
+                        if (ps.CpOutput >= ConnectionPoint.CP25
+                            && ps.CpOutput <= ConnectionPoint.CP48)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iOutput;
                         }
                     }
                 }
-                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche_doppelt)
+                else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
                 {
                     //je zwei Anschlüsse teilen sich eine Stellung ab Zw1_plus
                     int iInput = (int)ps.CpInput;
                     int iOutput = (int)ps.CpOutput;
                     // Two connections share one position. Example: connections with numeric values
                     // 4 and 5 both give Zw1_plus + 2.
-                    if (ps.CpInput <= ConnectionPoint.Plus8)
+                    if (ps.CpInput <= ConnectionPoint.CP24)
                     {
-                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iInput / 2;
+                        m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iInput / 2;
                     }
-                    else if (ps.CpInput == ConnectionPoint.Minus48)
+                    else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
                         // From Minus48 only even exits count, and from Minus49 only odd ones. The
                         // other parity leaves the position unchanged.
-                        if (ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 0)
+                        if (ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 0)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput / 2;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iOutput / 2;
                         }
                     }
-                    else if (ps.CpInput == ConnectionPoint.Minus49)
+                    else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                     {
-                        if (ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 1)
+                        if (ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 1)
                         {
-                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Zw1_plus + iOutput / 2;
+                            m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iOutput / 2;
                         }
                     }
                 }
@@ -1034,185 +1034,185 @@ namespace Wizard
 		{
 			if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootWeichengruppe)
 			{
                 ESTWSpurplanEditor.ESTWRootWeichengruppe weichengruppe = (ESTWSpurplanEditor.ESTWRootWeichengruppe)ps.UniqueId;
-                bool bDKW = weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.DKW;
-                bool bKreuzungsweiche = weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche_doppelt;
+                bool bDKW = weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe;
+                bool bKreuzungsweiche = weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne;
                 int iInput = (int)ps.CpInput;
                 int iOutput = (int)ps.CpOutput;
 
                 // These connection pairs are tested before the crossing ranges below, so they
                 // never reach the Kreuzung arithmetic.
-                if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Minus)
+                if (ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP2)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
                 }
-                else if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Comp)
+                else if (ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP3)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links_Abzweig;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3;
                 }
-                else if (ps.CpInput == ConnectionPoint.Plus && ps.CpOutput == ConnectionPoint.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP4)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links_Abzweig2;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach4;
                 }
-                else if (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Plus)
+                else if (ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP1)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
                 }
-                else if (ps.CpInput == ConnectionPoint.Minus && ps.CpOutput == ConnectionPoint.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP4)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts_Abzweig2;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4;
                 }
-                else if (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Plus)
+                else if (ps.CpInput == ConnectionPoint.CP3 && ps.CpOutput == ConnectionPoint.CP1)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig_Links;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1;
                 }
-                else if (ps.CpInput == ConnectionPoint.Comp && ps.CpOutput == ConnectionPoint.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.CP3 && ps.CpOutput == ConnectionPoint.CP4)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Links;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4;
                 }
-                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Plus)
+                else if (ps.CpInput == ConnectionPoint.CP4 && ps.CpOutput == ConnectionPoint.CP1)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig2_Links;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1;
                 }
-                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP4 && ps.CpOutput == ConnectionPoint.CP2)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Abzweig2_Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item4nach2;
                 }
-                else if (ps.CpInput == ConnectionPoint.Abzw2 && ps.CpOutput == ConnectionPoint.Comp)
+                else if (ps.CpInput == ConnectionPoint.CP4 && ps.CpOutput == ConnectionPoint.CP3)
                 {
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3;
                 }
-                else if (ps.CpInput <= ConnectionPoint.Minus19)
+                else if (ps.CpInput <= ConnectionPoint.CP48)
                 {
                     //Fahrwege der Kreuzungsweichen liegen fortlaufend ab Kreuzung1
-                    if (bDKW && ps.CpOutput == (ps.CpInput <= ConnectionPoint.Plus8
-                        ? ConnectionPoint.Minus48
-                        : ConnectionPoint.Minus49))
+                    if (bDKW && ps.CpOutput == (ps.CpInput <= ConnectionPoint.CP24
+                        ? ConnectionPoint.CPSchlitten1
+                        : ConnectionPoint.CPSchlitten2))
                     {
                         // On a DKW, entries up to Plus8 must leave by Minus48 and later ones by
                         // Minus49. Example: an entry with numeric value 3 gives Kreuzung1 + 3.
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iInput;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iInput;
                     }
-                    else if (bKreuzungsweiche && ps.CpInput <= ConnectionPoint.Plus8
+                    else if (bKreuzungsweiche && ps.CpInput <= ConnectionPoint.CP24
                         && ps.CpOutput == (iInput % 2 == 0
-                        ? ConnectionPoint.Minus48
-                        : ConnectionPoint.Minus49))
+                        ? ConnectionPoint.CPSchlitten1
+                        : ConnectionPoint.CPSchlitten2))
                     {
                         // On a Kreuzungsweiche_doppelt, even entries pair with Minus48 and odd
                         // entries with Minus49, and two entries share one direction. Example:
                         // entries 4 and 5 both give Kreuzung1 + 2.
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iInput / 2;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iInput / 2;
                     }
                 }
-                else if (ps.CpInput == ConnectionPoint.Minus48)
+                else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                 {
                     // Reverse passage: the same mapping, read from the exit connection.
-                    if (bDKW && ps.CpOutput <= ConnectionPoint.Plus8)
+                    if (bDKW && ps.CpOutput <= ConnectionPoint.CP24)
                     {
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iOutput;
                     }
-                    else if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 0)
+                    else if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 0)
                     {
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput / 2;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iOutput / 2;
                     }
                 }
-                else if (ps.CpInput == ConnectionPoint.Minus49)
+                else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                 {
                     // The parity rule and the Plus9 to Minus19 range mirror the entry cases above.
-                    if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.Plus8 && iOutput % 2 == 1)
+                    if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 1)
                     {
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput / 2;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iOutput / 2;
                     }
-                    else if (bDKW && ps.CpOutput >= ConnectionPoint.Plus9
-                        && ps.CpOutput <= ConnectionPoint.Minus19)
+                    else if (bDKW && ps.CpOutput >= ConnectionPoint.CP25
+                        && ps.CpOutput <= ConnectionPoint.CP48)
                     {
-                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Kreuzung1 + iOutput;
+                        m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iOutput;
                     }
                 }
 			}
 			else if (ps.UniqueId is ESTWRootGleisgruppe)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
-                else if (ps.CpInput == ConnectionPoint.Comp)
+                else if (ps.CpInput == ConnectionPoint.CP3)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Abzw2)
+                else if (ps.CpInput == ConnectionPoint.CP4)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Vor_Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootGleiskontakt)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootSchaltmittel)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootStreckengruppe)
 			{
-                if (ps.CpInput == ConnectionPoint.Plus)
+                if (ps.CpInput == ConnectionPoint.CP1)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Links; 
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2; 
 				}
-                else if (ps.CpInput == ConnectionPoint.Minus)
+                else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+                    m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 		}
@@ -1242,14 +1242,14 @@ namespace Wizard
             if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootFahrstrassengruppe fstrgr = (ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (fstrgr.NextGruppe1 != null)
                     {
                         NextGrp(fstrgr.NextGruppe1, retValue, fstrgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (fstrgr.NextGruppe2 != null)
                     {
@@ -1263,336 +1263,336 @@ namespace Wizard
                 // For switches the exits map onto NextGruppe1 to NextGruppe48 in the order listed
                 // here. This is not the order of the name suffixes: Plus1, Minus1, Plus2, Plus3,
                 // Minus2 and so on.
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (weichengr.NextGruppe1 != null)
                     {
                         NextGrp(weichengr.NextGruppe1, retValue, weichengr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (weichengr.NextGruppe2 != null)
                     {
                         NextGrp(weichengr.NextGruppe2, retValue, weichengr.NextGruppe2.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp)
+                else if (ps.CpOutput == ConnectionPoint.CP3)
                 {
                     if (weichengr.NextGruppe3 != null)
                     {
                         NextGrp(weichengr.NextGruppe3, retValue, weichengr.NextGruppe3.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Abzw2)
+                else if (ps.CpOutput == ConnectionPoint.CP4)
                 {
                     if (weichengr.NextGruppe4 != null)
                     {
                         NextGrp(weichengr.NextGruppe4, retValue, weichengr.NextGruppe4.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Abzw3)
+                else if (ps.CpOutput == ConnectionPoint.CP5)
                 {
                     if (weichengr.NextGruppe5 != null)
                     {
                         NextGrp(weichengr.NextGruppe5, retValue, weichengr.NextGruppe5.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus1)
+                else if (ps.CpOutput == ConnectionPoint.CP6)
                 {
                     if (weichengr.NextGruppe6 != null)
                     {
                         NextGrp(weichengr.NextGruppe6, retValue, weichengr.NextGruppe6.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus1)
+                else if (ps.CpOutput == ConnectionPoint.CP7)
                 {
                     if (weichengr.NextGruppe7 != null)
                     {
                         NextGrp(weichengr.NextGruppe7, retValue, weichengr.NextGruppe7.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus2)
+                else if (ps.CpOutput == ConnectionPoint.CP8)
                 {
                     if (weichengr.NextGruppe8 != null)
                     {
                         NextGrp(weichengr.NextGruppe8, retValue, weichengr.NextGruppe8.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus3)
+                else if (ps.CpOutput == ConnectionPoint.CP9)
                 {
                     if (weichengr.NextGruppe9 != null)
                     {
                         NextGrp(weichengr.NextGruppe9, retValue, weichengr.NextGruppe9.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus2)
+                else if (ps.CpOutput == ConnectionPoint.CP10)
                 {
                     if (weichengr.NextGruppe10 != null)
                     {
                         NextGrp(weichengr.NextGruppe10, retValue, weichengr.NextGruppe10.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus3)
+                else if (ps.CpOutput == ConnectionPoint.CP11)
                 {
                     if (weichengr.NextGruppe11 != null)
                     {
                         NextGrp(weichengr.NextGruppe11, retValue, weichengr.NextGruppe11.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp1)
+                else if (ps.CpOutput == ConnectionPoint.CP12)
                 {
                     if (weichengr.NextGruppe12 != null)
                     {
                         NextGrp(weichengr.NextGruppe12, retValue, weichengr.NextGruppe12.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp2)
+                else if (ps.CpOutput == ConnectionPoint.CP13)
                 {
                     if (weichengr.NextGruppe13 != null)
                     {
                         NextGrp(weichengr.NextGruppe13, retValue, weichengr.NextGruppe13.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus4)
+                else if (ps.CpOutput == ConnectionPoint.CP14)
                 {
                     if (weichengr.NextGruppe14 != null)
                     {
                         NextGrp(weichengr.NextGruppe14, retValue, weichengr.NextGruppe14.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus4)
+                else if (ps.CpOutput == ConnectionPoint.CP15)
                 {
                     if (weichengr.NextGruppe15 != null)
                     {
                         NextGrp(weichengr.NextGruppe15, retValue, weichengr.NextGruppe15.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Abzw2_2)
+                else if (ps.CpOutput == ConnectionPoint.CP16)
                 {
                     if (weichengr.NextGruppe16 != null)
                     {
                         NextGrp(weichengr.NextGruppe16, retValue, weichengr.NextGruppe16.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Abzw3_2)
+                else if (ps.CpOutput == ConnectionPoint.CP17)
                 {
                     if (weichengr.NextGruppe17 != null)
                     {
                         NextGrp(weichengr.NextGruppe17, retValue, weichengr.NextGruppe17.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus5)
+                else if (ps.CpOutput == ConnectionPoint.CP18)
                 {
                     if (weichengr.NextGruppe18 != null)
                     {
                         NextGrp(weichengr.NextGruppe18, retValue, weichengr.NextGruppe18.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus5)
+                else if (ps.CpOutput == ConnectionPoint.CP19)
                 {
                     if (weichengr.NextGruppe19 != null)
                     {
                         NextGrp(weichengr.NextGruppe19, retValue, weichengr.NextGruppe19.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus6)
+                else if (ps.CpOutput == ConnectionPoint.CP20)
                 {
                     if (weichengr.NextGruppe20 != null)
                     {
                         NextGrp(weichengr.NextGruppe20, retValue, weichengr.NextGruppe20.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus7)
+                else if (ps.CpOutput == ConnectionPoint.CP21)
                 {
                     if (weichengr.NextGruppe21 != null)
                     {
                         NextGrp(weichengr.NextGruppe21, retValue, weichengr.NextGruppe21.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus6)
+                else if (ps.CpOutput == ConnectionPoint.CP22)
                 {
                     if (weichengr.NextGruppe22 != null)
                     {
                         NextGrp(weichengr.NextGruppe22, retValue, weichengr.NextGruppe22.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus7)
+                else if (ps.CpOutput == ConnectionPoint.CP23)
                 {
                     if (weichengr.NextGruppe23 != null)
                     {
                         NextGrp(weichengr.NextGruppe23, retValue, weichengr.NextGruppe23.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus8)
+                else if (ps.CpOutput == ConnectionPoint.CP24)
                 {
                     if (weichengr.NextGruppe24 != null)
                     {
                         NextGrp(weichengr.NextGruppe24, retValue, weichengr.NextGruppe24.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus9)
+                else if (ps.CpOutput == ConnectionPoint.CP25)
                 {
                     if (weichengr.NextGruppe25 != null)
                     {
                         NextGrp(weichengr.NextGruppe25, retValue, weichengr.NextGruppe25.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus8)
+                else if (ps.CpOutput == ConnectionPoint.CP26)
                 {
                     if (weichengr.NextGruppe26 != null)
                     {
                         NextGrp(weichengr.NextGruppe26, retValue, weichengr.NextGruppe26.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus9)
+                else if (ps.CpOutput == ConnectionPoint.CP27)
                 {
                     if (weichengr.NextGruppe27 != null)
                     {
                         NextGrp(weichengr.NextGruppe27, retValue, weichengr.NextGruppe27.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp3)
+                else if (ps.CpOutput == ConnectionPoint.CP28)
                 {
                     if (weichengr.NextGruppe28 != null)
                     {
                         NextGrp(weichengr.NextGruppe28, retValue, weichengr.NextGruppe28.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp4)
+                else if (ps.CpOutput == ConnectionPoint.CP29)
                 {
                     if (weichengr.NextGruppe29 != null)
                     {
                         NextGrp(weichengr.NextGruppe29, retValue, weichengr.NextGruppe29.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus10)
+                else if (ps.CpOutput == ConnectionPoint.CP30)
                 {
                     if (weichengr.NextGruppe30 != null)
                     {
                         NextGrp(weichengr.NextGruppe30, retValue, weichengr.NextGruppe30.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus10)
+                else if (ps.CpOutput == ConnectionPoint.CP31)
                 {
                     if (weichengr.NextGruppe31 != null)
                     {
                         NextGrp(weichengr.NextGruppe31, retValue, weichengr.NextGruppe31.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus11)
+                else if (ps.CpOutput == ConnectionPoint.CP32)
                 {
                     if (weichengr.NextGruppe32 != null)
                     {
                         NextGrp(weichengr.NextGruppe32, retValue, weichengr.NextGruppe32.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus12)
+                else if (ps.CpOutput == ConnectionPoint.CP33)
                 {
                     if (weichengr.NextGruppe33 != null)
                     {
                         NextGrp(weichengr.NextGruppe33, retValue, weichengr.NextGruppe33.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus11)
+                else if (ps.CpOutput == ConnectionPoint.CP34)
                 {
                     if (weichengr.NextGruppe34 != null)
                     {
                         NextGrp(weichengr.NextGruppe34, retValue, weichengr.NextGruppe34.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus12)
+                else if (ps.CpOutput == ConnectionPoint.CP35)
                 {
                     if (weichengr.NextGruppe35 != null)
                     {
                         NextGrp(weichengr.NextGruppe35, retValue, weichengr.NextGruppe35.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus13)
+                else if (ps.CpOutput == ConnectionPoint.CP36)
                 {
                     if (weichengr.NextGruppe36 != null)
                     {
                         NextGrp(weichengr.NextGruppe36, retValue, weichengr.NextGruppe36.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus14)
+                else if (ps.CpOutput == ConnectionPoint.CP37)
                 {
                     if (weichengr.NextGruppe37 != null)
                     {
                         NextGrp(weichengr.NextGruppe37, retValue, weichengr.NextGruppe37.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus15)
+                else if (ps.CpOutput == ConnectionPoint.CP38)
                 {
                     if (weichengr.NextGruppe38 != null)
                     {
                         NextGrp(weichengr.NextGruppe38, retValue, weichengr.NextGruppe38.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus16)
+                else if (ps.CpOutput == ConnectionPoint.CP39)
                 {
                     if (weichengr.NextGruppe39 != null)
                     {
                         NextGrp(weichengr.NextGruppe39, retValue, weichengr.NextGruppe39.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus14)
+                else if (ps.CpOutput == ConnectionPoint.CP40)
                 {
                     if (weichengr.NextGruppe40 != null)
                     {
                         NextGrp(weichengr.NextGruppe40, retValue, weichengr.NextGruppe40.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus15)
+                else if (ps.CpOutput == ConnectionPoint.CP41)
                 {
                     if (weichengr.NextGruppe41 != null)
                     {
                         NextGrp(weichengr.NextGruppe41, retValue, weichengr.NextGruppe41.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus16)
+                else if (ps.CpOutput == ConnectionPoint.CP42)
                 {
                     if (weichengr.NextGruppe42 != null)
                     {
                         NextGrp(weichengr.NextGruppe42, retValue, weichengr.NextGruppe42.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus17)
+                else if (ps.CpOutput == ConnectionPoint.CP43)
                 {
                     if (weichengr.NextGruppe43 != null)
                     {
                         NextGrp(weichengr.NextGruppe43, retValue, weichengr.NextGruppe43.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus18)
+                else if (ps.CpOutput == ConnectionPoint.CP44)
                 {
                     if (weichengr.NextGruppe44 != null)
                     {
                         NextGrp(weichengr.NextGruppe44, retValue, weichengr.NextGruppe44.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus19)
+                else if (ps.CpOutput == ConnectionPoint.CP45)
                 {
                     if (weichengr.NextGruppe45 != null)
                     {
                         NextGrp(weichengr.NextGruppe45, retValue, weichengr.NextGruppe45.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Plus20)
+                else if (ps.CpOutput == ConnectionPoint.CP46)
                 {
                     if (weichengr.NextGruppe46 != null)
                     {
                         NextGrp(weichengr.NextGruppe46, retValue, weichengr.NextGruppe46.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus18)
+                else if (ps.CpOutput == ConnectionPoint.CP47)
                 {
                     if (weichengr.NextGruppe47 != null)
                     {
                         NextGrp(weichengr.NextGruppe47, retValue, weichengr.NextGruppe47.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus19)
+                else if (ps.CpOutput == ConnectionPoint.CP48)
                 {
                     if (weichengr.NextGruppe48 != null)
                     {
@@ -1603,14 +1603,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootGleisgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootGleisgruppe gleisgr = (ESTWSpurplanEditor.ESTWRootGleisgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (gleisgr.NextGruppe1 != null)
                     {
                         NextGrp(gleisgr.NextGruppe1, retValue, gleisgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (gleisgr.NextGruppe2 != null)
                     {
@@ -1621,28 +1621,28 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe bhugr = (ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (bhugr.NextGruppe1 != null)
                     {
                         NextGrp(bhugr.NextGruppe1, retValue, bhugr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (bhugr.NextGruppe2 != null)
                     {
                         NextGrp(bhugr.NextGruppe2, retValue, bhugr.NextGruppe2.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Comp)
+                else if (ps.CpOutput == ConnectionPoint.CP3)
                 {
                     if (bhugr.NextGruppe3 != null)
                     {
                         NextGrp(bhugr.NextGruppe3, retValue, bhugr.NextGruppe3.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Abzw2)
+                else if (ps.CpOutput == ConnectionPoint.CP4)
                 {
                     if (bhugr.NextGruppe4 != null)
                     {
@@ -1653,7 +1653,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootGleiskontakt)
             {
                 ESTWSpurplanEditor.ESTWRootGleiskontakt gskt = (ESTWSpurplanEditor.ESTWRootGleiskontakt)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
 
                     if (gskt.NextGruppe1 != null)
@@ -1661,7 +1661,7 @@ namespace Wizard
                         NextGrp(gskt.NextGruppe1, retValue, gskt.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (gskt.NextGruppe2 != null)
                     {
@@ -1672,14 +1672,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)
             {
                 ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe rwgr = (ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (rwgr.NextGruppe1 != null)
                     {
                         NextGrp(rwgr.NextGruppe1, retValue, rwgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (rwgr.NextGruppe2 != null)
                     {
@@ -1691,14 +1691,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootSchaltmittel)
             {
                 ESTWSpurplanEditor.ESTWRootSchaltmittel symt = (ESTWSpurplanEditor.ESTWRootSchaltmittel)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (symt.NextGruppe1 != null)
                     {
                         NextGrp(symt.NextGruppe1, retValue, symt.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (symt.NextGruppe2 != null)
                     {
@@ -1711,14 +1711,14 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootStreckengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootStreckengruppe stgr = (ESTWSpurplanEditor.ESTWRootStreckengruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Plus)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (stgr.NextGruppe1 != null)
                     {
                         NextGrp(stgr.NextGruppe1, retValue, stgr.NextGruppe1.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Minus)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     if (stgr.NextGruppe2 != null)
                     {
@@ -1745,7 +1745,7 @@ namespace Wizard
 		{
 			// An empty target, or a connection flagged gruppennichtalsziel, adds nothing, so the
 			// branch ends there.
-			if (ng.Item != null && ng.Item != "" && ng.ItemElementName != ESTWSpurplanEditor.ItemChoiceType.gruppennichtalsziel)
+			if (ng.Item != null && ng.Item != "" && ng.ItemElementName != ESTWSpurplanEditor.ItemChoiceType.ESTWwechsel)
 			{
                 ESTWSpurplanEditor.IUniqueID nkv = (ESTWSpurplanEditor.IUniqueID)ESTWSpurplanEditor.Form1.m_estwRoot.GetObjFRomId(ng.Item);
                 // A null exit list adds nothing.
@@ -1756,7 +1756,7 @@ namespace Wizard
 					for (int i = cpOutputs.Length, j=0; j< i ; j++)
 					{
                         // Exits of kind Minus12_2 are never followed.
-                        if (cpOutputs[j] != ConnectionPoint.Minus12_2)
+                        if (cpOutputs[j] != ConnectionPoint.CP_Undefined)
 						{
 							retvalue.Add(new PendigSearch(nkv, cpOutputs[j], cpNextInput));
 						}

@@ -178,12 +178,12 @@ namespace Wizard
 					// the first character of the enum member name. An empty ID throws in Substring
 					// and ends up in the catch below. Only the last matching ID is kept; that is
 					// enough because it is used only when the count is exactly one.
-					if (Form1.m_estwRoot.AllMonitorbilder[i].ID.Substring(0,1) == ESTWRoot.MonitorbildTyp.Wechsellupe.ToString().Substring(0,1))
+					if (Form1.m_estwRoot.AllMonitorbilder[i].ID.Substring(0,1) == ESTWRoot.MonitorbildTyp.Lupenbild.ToString().Substring(0,1))
 					{
 						iCountMonitorbilderWechsellupe++;
 						strMonitorbildWechsellupe = Form1.m_estwRoot.AllMonitorbilder[i].ID;
 					}
-					else if (Form1.m_estwRoot.AllMonitorbilder[i].ID.Substring(0, 1) == ESTWRoot.MonitorbildTyp.Bildbereich.ToString().Substring(0, 1))
+					else if (Form1.m_estwRoot.AllMonitorbilder[i].ID.Substring(0, 1) == ESTWRoot.MonitorbildTyp.Bereichsuebersicht.ToString().Substring(0, 1))
 					{
 						iCountMonitorbilderBereich++;
 						strMonitorbildBereich = Form1.m_estwRoot.AllMonitorbilder[i].ID;
@@ -308,23 +308,23 @@ namespace Wizard
 									// The first flag is false only when the start group's type is
 									// PW. Start elements of other kinds always pass true, and end
 									// elements always pass false.
-									oFahrweg[0] = new ESTWRootZugstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.PW), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootZugstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.Rangierstrasse), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.StartPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[0] = new ESTWRootZugstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootZugstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.StartPunkt is ESTWRootRelaisBlockgruppe)
 								{
 									ESTWRootRelaisBlockgruppe gr = (ESTWRootRelaisBlockgruppe)FahrstrWizard.StartPunkt;
 
-									if (gr.Type == ESTWRootRelaisBlockgruppeType.VorblockSpiegelung)
+									if (gr.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
 									{
-										oFahrweg[0] = new ESTWRootZugstrasseVorblockSpiegelung(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+										oFahrweg[0] = new ESTWRootZugstrasseVorblockSpiegelung(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 									}
-									else if (gr.Type == ESTWRootRelaisBlockgruppeType.RueckblockSpiegelung)
+									else if (gr.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld)
 									{
-										oFahrweg[0] = new ESTWRootZugstrasseRueckblockSpiegelung(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+										oFahrweg[0] = new ESTWRootZugstrasseRueckblockSpiegelung(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 									}
 								}
 
@@ -337,23 +337,23 @@ namespace Wizard
 
 								if (FahrstrWizard.ZielPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.ZielPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.ZielPunkt is ESTWRootRelaisBlockgruppe)
 								{
 									ESTWRootRelaisBlockgruppe gr = (ESTWRootRelaisBlockgruppe)FahrstrWizard.ZielPunkt;
 
-									if (gr.Type == ESTWRootRelaisBlockgruppeType.VorblockSpiegelung)
+									if (gr.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
 									{
-										oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseVorblockSpiegelung(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+										oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseVorblockSpiegelung(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 									}
-									else if (gr.Type == ESTWRootRelaisBlockgruppeType.RueckblockSpiegelung)
+									else if (gr.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld)
 									{
-										oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseRueckblockSpiegelung(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+										oFahrweg[oFahrweg.Length - 1] = new ESTWRootZugstrasseRueckblockSpiegelung(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 									}
 								}
 
@@ -408,7 +408,7 @@ namespace Wizard
 										// returned by CreateDWegelement is used.
 										object[] oDWeg = new object[FahrstrWizard.DWeg.Count + 1];
 
-										ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, SignalSign.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
+										ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2, ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.undef, Erlaubnistyp.PermissionDirection_Undefined, true, null, false, Weichenantriebtyp.Antrieb1, Weichenantriebtyp.Antrieb1, ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage);
 
 										oDWeg[0] = ele[0];
 
@@ -558,11 +558,11 @@ namespace Wizard
 
 								if (FahrstrWizard.StartPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[0] = new ESTWRootBlockabschnittFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.PW), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootBlockabschnittFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.Rangierstrasse), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.StartPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[0] = new ESTWRootBlockabschnittStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootBlockabschnittStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								int iCount1 = FahrstrWizard.Fahrweg.Count;
@@ -574,11 +574,11 @@ namespace Wizard
 
 								if (FahrstrWizard.ZielPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootBlockabschnittFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootBlockabschnittFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.ZielPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootBlockabschnittStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootBlockabschnittStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								ba.Fahrweg = oFahrweg;
@@ -672,11 +672,11 @@ namespace Wizard
 
 								if (FahrstrWizard.StartPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[0] = new ESTWRootMittelweichenTeilFahrstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.PW), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootMittelweichenTeilFahrstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.Rangierstrasse), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.StartPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[0] = new ESTWRootMittelweichenTeilFahrstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootMittelweichenTeilFahrstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								int iCount1 = FahrstrWizard.Fahrweg.Count;
@@ -688,11 +688,11 @@ namespace Wizard
 
 								if (FahrstrWizard.ZielPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootMittelweichenTeilFahrstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootMittelweichenTeilFahrstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.ZielPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootMittelweichenTeilFahrstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootMittelweichenTeilFahrstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								mwtfs.Fahrweg = oFahrweg;
@@ -786,11 +786,11 @@ namespace Wizard
 
 								if (FahrstrWizard.StartPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[0] = new ESTWRootRangierstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.PW), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootRangierstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.Rangierstrasse), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.StartPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[0] = new ESTWRootRangierstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[0] = new ESTWRootRangierstrasseStreckengruppenelement(true, id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								int iCount1 = FahrstrWizard.Fahrweg.Count;
@@ -802,11 +802,11 @@ namespace Wizard
 
 								if (FahrstrWizard.ZielPunkt is ESTWRootFahrstrassengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootRangierstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootRangierstrasseFahrstrassenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 								else if (FahrstrWizard.ZielPunkt is ESTWRootStreckengruppe)
 								{
-									oFahrweg[oFahrweg.Length - 1] = new ESTWRootRangierstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.LST);
+									oFahrweg[oFahrweg.Length - 1] = new ESTWRootRangierstrasseStreckengruppenelement(false, globStart, FahrstrWizard.ZielPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
 
 								rngstr.Fahrweg = oFahrweg;
@@ -898,7 +898,7 @@ namespace Wizard
 
 									object[] oFahrweg = new object[FahrstrWizard.DWeg.Count + 1];
 
-									ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.LST, ESTWRootWeichengruppeVorzugslage.keine, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.AufrechtLaeuft, SignalSign.keiner, Erlaubnistyp.keine, true, null, false, Weichenantriebtyp.keine, Weichenantriebtyp.keine, ESTWRootWeichengruppeVorzugslage.keine);
+									ESTWSpurplanEditor.IDurchrutschwegelement[] ele = FahrstrWizard.CreateDWegelement(FahrstrWizard.DWegZielPunkt, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2, ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.undef, Erlaubnistyp.PermissionDirection_Undefined, true, null, false, Weichenantriebtyp.Antrieb1, Weichenantriebtyp.Antrieb1, ESTWRootWeichengruppeVorzugslage.Keine_Vorzugslage);
 
 									oFahrweg[0] = ele[0];
 
@@ -1167,7 +1167,7 @@ namespace Wizard
 				string zielId = null;
 				// The search starts from the wizard's StartPunkt rather than from fahrstr.Start,
 				// in the Pos direction.
-				PendigSearch search = new PendigSearch(FahrstrWizard.StartPunkt, ConnectionPoint.Pos, ConnectionPoint.NotSet);
+				PendigSearch search = new PendigSearch(FahrstrWizard.StartPunkt, ConnectionPoint.CP2, ConnectionPoint.CP1);
 
 				// Walks forward from the start point one element at a time. It stops at a fork
 				// (more than one result), at a dead end, at the first track group carrying a train

@@ -472,8 +472,8 @@ namespace Wizard
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
           // Two-part point groups get one element for each position. The two elements share obj.ID
           // and differ only in position and drive, so the caller must add both elements.
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IFahrwegelement[] objects = new IFahrwegelement[2];
             objects[0] = new ESTWRootBlockabschnittWeichenelement(bBremsabschnitt,
@@ -629,8 +629,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IFahrwegelement[] objects = new IFahrwegelement[2];
             objects[0] = new ESTWRootRangierstrasseWeichenelement(bBremsabschnitt,
@@ -778,8 +778,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ESTWSpurplanEditor.IFahrwegelement[] objects = new ESTWSpurplanEditor.IFahrwegelement[2];
             objects[0] = new ESTWRootMittelweichenTeilFahrstrasseWeichenelement(bBremsabschnitt,
@@ -928,8 +928,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ESTWSpurplanEditor.IFahrwegelement[] objects = new ESTWSpurplanEditor.IFahrwegelement[2];
             objects[0] = new ESTWRootZugstrasseWeichenelement(bBremsabschnitt,
@@ -982,7 +982,7 @@ namespace Wizard
           ESTWRootRelaisBlockgruppe blockGrp = (obj as ESTWRootRelaisBlockgruppe);
           // Only Vorblock_0 produces a Vorblock mirror element. Every other relay block type,
           // including any type added later, produces a Rueckblock mirror element.
-          if (blockGrp.Type == ESTWRootRelaisBlockgruppeType.Vorblock_0)
+          if (blockGrp.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
           {
             return new IFahrwegelement[]{new ESTWRootZugstrasseVorblockSpiegelung(
                                         bHaltfallverhinderung,
@@ -1266,8 +1266,8 @@ namespace Wizard
             // An Allgemein_6 target with a Negativ_1 search direction gets only an overlap request
             // placeholder, unless a flank protection object is requested. Every other target gets
             // a regular target element with the occupancy check.
-            if (grp.Type == ESTWRootFahrstrassengruppeType.Allgemein_6 &&
-              enumSuchrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Negativ_1 && dWegFlankenschutzObjektErstellen == false)
+            if (grp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang &&
+              enumSuchrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 && dWegFlankenschutzObjektErstellen == false)
             {
               // Dummyobjekt
               return new IDurchrutschwegelement[] {new ESTWRootZugstrasseAllDWegeDurchrutschwegDWExt_DWegAnforderung(obj.ID, erlaubnisrichtung)};
@@ -1278,7 +1278,7 @@ namespace Wizard
             }
           }
           //Flankenschutzobjekt
-          else if (grp.Type == ESTWRootFahrstrassengruppeType.Allgemein_6 && dWegFlankenschutzObjektErstellen == true)
+          else if (grp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang && dWegFlankenschutzObjektErstellen == true)
           {
             return new IDurchrutschwegelement[] {new ESTWRootZugstrasseAllDWegeDurchrutschwegDWFSUmkehr(strFlankenSchutzFuerWeiche)};
           }
@@ -1320,8 +1320,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IDurchrutschwegelement[] objects = new IDurchrutschwegelement[2];
             objects[0] = new ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement(enumWeichenStellung,

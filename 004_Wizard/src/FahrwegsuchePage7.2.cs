@@ -49,7 +49,7 @@ namespace Wizard
 					if ((currentPs.UniqueId is ESTWRootFahrstrassengruppe))
 					{
 						ESTWRootFahrstrassengruppe grp = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.CP1)
 						{	
 							// If the path enters through a signal element, the signal chain is
 							// added with the proceed aspect and the block permission is also
@@ -64,7 +64,7 @@ namespace Wizard
 								AddSignalspur(grp, true);
 							}
 						}
-						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.CP1)
 						{
 							AddErlaubnisGrp(grp);
 						}
@@ -72,7 +72,7 @@ namespace Wizard
 					else if ((currentPs.UniqueId is ESTWRootStreckengruppe))
 					{
 						ESTWRootStreckengruppe grp = (ESTWRootStreckengruppe)currentPs.UniqueId;
-						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.CP1)
 						{
 							AddSignalspur(grp, false);
 						}
@@ -83,7 +83,7 @@ namespace Wizard
 								AddSignalspur(grp, true);
 							}
 						}
-						if (currentPs.CpInput == ConnectionPoint.SIGNALELEMENT)
+						if (currentPs.CpInput == ConnectionPoint.CP1)
 						{
 							AddErlaubnisGrp(grp);
 						}
@@ -96,7 +96,7 @@ namespace Wizard
 		{
 			if ((grp != null))
 			{
-				IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(grp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+				IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(grp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 				if ((result != null))
 				{	
 					// For shunting and intermediate-point part routes, relay block groups never
@@ -130,7 +130,7 @@ namespace Wizard
 				ESTWRootErlaubnisgruppe currentprgrp = (ESTWRootErlaubnisgruppe)Form1.m_estwRoot.GetObjFRomId(grp.BlockZustandsSpiegelung);
 				if ((currentprgrp != null))
 				{
-					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 					if ((result != null))
 					{
 						if (((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr)) && (!currentprgrp.Bahnhofsblock))
@@ -156,7 +156,7 @@ namespace Wizard
 				ESTWRootErlaubnisgruppe currentprgrp = (ESTWRootErlaubnisgruppe)Form1.m_estwRoot.GetObjFRomId(grp.BlockZustandsSpiegelung);
 				if (currentprgrp != null)
 				{
-					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+					IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(currentprgrp, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, false, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 					if (result != null)
 					{ 
 						// Shunting and intermediate-point part routes skip the permission unless
@@ -196,7 +196,7 @@ namespace Wizard
 			
 			if (curPath != null)
 			{
-				if ((curPath.ItemElementName == ItemChoiceType2.SignalgruppeID) && (curPath.Item != null) && (!string.IsNullOrEmpty((string)curPath.Item)))
+				if ((curPath.ItemElementName == ItemChoiceType2.SignalGruppeREF) && (curPath.Item != null) && (!string.IsNullOrEmpty((string)curPath.Item)))
 				{
 					string str = (string)curPath.Item;
 					while (str != null)
@@ -207,25 +207,25 @@ namespace Wizard
 						// previous signal's aspect.
 						ChangeSignalbegriff(signal, bHaltpruefung);
  
-						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
 						// In shunting and intermediate-point part routes, only the listed special
 						// signal types are kept, and a RANGIERSIGNAL is kept even if its type is
 						// listed. Every other signal is still walked through, but it adds no path
 						// element.
 						if (((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr))
-							&& (!((signal.Type != ESTWRootSignalgruppeType.SIGNAL_MIT_REDUZ_ENDABH_TASTENSPERRE)
-								&& (signal.Type != ESTWRootSignalgruppeType.KOMBIVORSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.UEBERSCHREIBESPERRWEGSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.GLEISABSCHLUSSSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.RUECKBLICKSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.SIGNAL_MIT_MODIFIZIERTEN_ZIELFAHRSTRASSEN)
-								&& (signal.Type != ESTWRootSignalgruppeType.SIGNALVERSCHIEBEVERBOTSSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.ZWANGSHALTSPERRSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.VORSIGNALWIEDERHOLER)
-								&& (signal.Type != ESTWRootSignalgruppeType.MERKSIGNAL)
-								&& (signal.Type != ESTWRootSignalgruppeType.ZASTIMMUNGSIGNAL))
-								|| (signal.Type == ESTWRootSignalgruppeType.RANGIERSIGNAL)))
+							&& (!((signal.Type != ESTWRootSignalgruppeType.Vorsichtsignal)
+								&& (signal.Type != ESTWRootSignalgruppeType.Vorsignal_am_Mast)
+								&& (signal.Type != ESTWRootSignalgruppeType.Ersatzsignal)
+								&& (signal.Type != ESTWRootSignalgruppeType.BUEUeberwachungssignal)
+								&& (signal.Type != ESTWRootSignalgruppeType.Abfahrauftragsanzeiger)
+								&& (signal.Type != ESTWRootSignalgruppeType.KSVorsignal)
+								&& (signal.Type != ESTWRootSignalgruppeType.Richtungsvoranzeiger)
+								&& (signal.Type != ESTWRootSignalgruppeType.Zugdeckungssignal)
+								&& (signal.Type != ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer)
+								&& (signal.Type != ESTWRootSignalgruppeType.Vorsignal_alleinstehend)
+								&& (signal.Type != ESTWRootSignalgruppeType.HLVorsignal))
+								|| (signal.Type == ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger)))
 						{ 
 						}
 						else
@@ -235,7 +235,7 @@ namespace Wizard
 								// Distant-signal repeaters and combined distant signals are added
 								// only on the stop check, when the signal is approached at its
 								// stop aspect. On a proceed pass they are skipped.
-								if (((signal.Type == ESTWRootSignalgruppeType.KOMBIVORSIGNAL) || (signal.Type == ESTWRootSignalgruppeType.VORSIGNALWIEDERHOLER)) && (!bHaltpruefung))
+								if (((signal.Type == ESTWRootSignalgruppeType.Vorsignal_am_Mast) || (signal.Type == ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer)) && (!bHaltpruefung))
 								{
 
 								}
@@ -243,8 +243,8 @@ namespace Wizard
 								{ 
 									// A signal with a distant signal on its mast, of these two
 									// types, is likewise left out on a proceed pass.
-									if  (((signal.Type == ESTWRootSignalgruppeType.SIGNAL_MIT_MODIFIZIERTEN_ZIELFAHRSTRASSEN) ||
-										 (signal.Type == ESTWRootSignalgruppeType.ZASTIMMUNGSIGNAL)) && 
+									if  (((signal.Type == ESTWRootSignalgruppeType.KSVorsignal) ||
+										 (signal.Type == ESTWRootSignalgruppeType.HLVorsignal)) && 
 										 ((signal.IsVorsignalAmMastSpecified && signal.IsVorsignalAmMast) && (!bHaltpruefung)))
 									{
 
@@ -267,7 +267,7 @@ namespace Wizard
 						NextSignalGruppeType nextPath = signal.NextSignalGruppe;
 						if (nextPath != null)
 						{
-							if ((nextPath.ItemElementName == ItemChoiceType1.GleisabschnittID) && (nextPath.Item != null) && (!string.IsNullOrEmpty((string)nextPath.Item)))
+							if ((nextPath.ItemElementName == ItemChoiceType1.SignalGruppeREF) && (nextPath.Item != null) && (!string.IsNullOrEmpty((string)nextPath.Item)))
 							{
 								str = (string)nextPath.Item;
 							}
@@ -287,7 +287,7 @@ namespace Wizard
 
 			if ((curPath != null))
 			{
-				if ((curPath.ItemElementName == ItemChoiceType2.SignalgruppeID) && (curPath.Item != null) && (!string.IsNullOrEmpty((string)curPath.Item)))
+				if ((curPath.ItemElementName == ItemChoiceType2.SignalGruppeREF) && (curPath.Item != null) && (!string.IsNullOrEmpty((string)curPath.Item)))
 				{
 					string str = (string)curPath.Item;
 					while (str != null)
@@ -295,11 +295,11 @@ namespace Wizard
 						ESTWRootSignalgruppe signal = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId(str);
 						ChangeSignalbegriff(signal, bHaltpruefung);
 
-						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.UNDEFINIERT, m_currentSignalbegriff, SwitchState.undefiniert, Erlaubnistyp.REGULAER, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
+						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
 						if (result != null)
 						{ 
-							if (((signal.Type == ESTWRootSignalgruppeType.KOMBIVORSIGNAL) || (signal.Type == ESTWRootSignalgruppeType.VORSIGNALWIEDERHOLER)) && (!bHaltpruefung))
+							if (((signal.Type == ESTWRootSignalgruppeType.Vorsignal_am_Mast) || (signal.Type == ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer)) && (!bHaltpruefung))
 							{
 
 							}
@@ -316,7 +316,7 @@ namespace Wizard
 						NextSignalGruppeType nextPath = signal.NextSignalGruppe;
 						if (nextPath != null)
 						{
-							if ((nextPath.ItemElementName == ItemChoiceType1.GleisabschnittID) && (nextPath.Item != null) && (!string.IsNullOrEmpty((string)nextPath.Item)))
+							if ((nextPath.ItemElementName == ItemChoiceType1.SignalGruppeREF) && (nextPath.Item != null) && (!string.IsNullOrEmpty((string)nextPath.Item)))
 							{
 								str = (string)nextPath.Item;
 							}
@@ -346,7 +346,7 @@ namespace Wizard
 					// falls back to HP0 instead of failing.
 					if (!signal.GetFahrtStates().Any())
 					{
-						m_currentSignalbegriff = SignalSign.HP0;
+						m_currentSignalbegriff = SignalSign.HP_0;
 					}
 					else
 					{ 

@@ -23,13 +23,13 @@ namespace Wizard
 			// counts and CpOutput is ignored. Start gives Links and Ende gives Rechts.
 			if (ps.UniqueId is ESTWRootFahrstrassengruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootWeichengruppe)
@@ -39,856 +39,856 @@ namespace Wizard
 				ESTWRootWeichengruppe g = (ESTWRootWeichengruppe)ps.UniqueId;
 				// The first three outputs are matched for every Weichengruppe type. The crossing
 				// output is matched only for the two listed types.
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					if (ps.CpOutput == ConnectionPoint.Ende)
+					if (ps.CpOutput == ConnectionPoint.CP2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 					}
-					else if (ps.CpOutput == ConnectionPoint.RechtsVon)
+					else if (ps.CpOutput == ConnectionPoint.CP3)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Rechtsvon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3;
 					}
-					else if (ps.CpOutput == ConnectionPoint.LinksVon)
+					else if (ps.CpOutput == ConnectionPoint.CP4)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Linksvon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					if (ps.CpOutput == ConnectionPoint.Start)
+					if (ps.CpOutput == ConnectionPoint.CP1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 					}
-					else if (ps.CpOutput == ConnectionPoint.LinksVon)
+					else if (ps.CpOutput == ConnectionPoint.CP4)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Gerade_Form_Von;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsVon)
+				else if (ps.CpInput == ConnectionPoint.CP3)
 				{
-					if (ps.CpOutput == ConnectionPoint.Start)
+					if (ps.CpOutput == ConnectionPoint.CP1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Gerade_Form_Vonvon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1;
 					}
-					else if (ps.CpOutput == ConnectionPoint.LinksVon)
+					else if (ps.CpOutput == ConnectionPoint.CP4)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Rechtsvon_Von;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksVon)
+				else if (ps.CpInput == ConnectionPoint.CP4)
 				{
-					if (ps.CpOutput == ConnectionPoint.Start)
+					if (ps.CpOutput == ConnectionPoint.CP1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Rechtsvon_Vonvon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1;
 					}
-					else if (ps.CpOutput == ConnectionPoint.Ende)
+					else if (ps.CpOutput == ConnectionPoint.CP2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Linksvon_Von;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item4nach2;
 					}
-					else if (ps.CpOutput == ConnectionPoint.RechtsVon)
+					else if (ps.CpOutput == ConnectionPoint.CP3)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Linksvon_Vonvon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.GerForm)
+				else if (ps.CpInput == ConnectionPoint.CP5)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.GerForm_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP6)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Links)
+				else if (ps.CpInput == ConnectionPoint.CP7)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Links_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP8)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Rechts)
+				else if (ps.CpInput == ConnectionPoint.CP9)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Rechts_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP10)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_GeradeForm)
+				else if (ps.CpInput == ConnectionPoint.CP11)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_GeradeForm_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP12)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_GeradeKK)
+				else if (ps.CpInput == ConnectionPoint.CP13)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos13;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_GeradeKK_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP14)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos14;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_LinksLinks)
+				else if (ps.CpInput == ConnectionPoint.CP15)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos15;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_LinksLinks_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP16)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos16;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_LinksRechts)
+				else if (ps.CpInput == ConnectionPoint.CP17)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos17;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksKreuzung_LinksRechts_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP18)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos18;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_GeradeForm)
+				else if (ps.CpInput == ConnectionPoint.CP19)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos19;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_GeradeForm_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP20)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos20;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_GeradeKK)
+				else if (ps.CpInput == ConnectionPoint.CP21)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos21;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_GeradeKK_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP22)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos22;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_LinksLinks)
+				else if (ps.CpInput == ConnectionPoint.CP23)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos23;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_LinksLinks_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP24)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_R_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos24;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_LinksRechts)
+				else if (ps.CpInput == ConnectionPoint.CP25)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos25;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsKreuzung_LinksRechts_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP26)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos26;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksLinks)
+				else if (ps.CpInput == ConnectionPoint.CP27)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos27;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksLinks_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP28)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos28;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksRechts)
+				else if (ps.CpInput == ConnectionPoint.CP29)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos29;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksRechts_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP30)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos30;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeForm)
+				else if (ps.CpInput == ConnectionPoint.CP31)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos31;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeForm_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP32)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos32;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeKK)
+				else if (ps.CpInput == ConnectionPoint.CP33)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos33;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeKK_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP34)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos34;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsLinks)
+				else if (ps.CpInput == ConnectionPoint.CP35)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos35;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsLinks_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP36)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos36;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsRechts)
+				else if (ps.CpInput == ConnectionPoint.CP37)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos37;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsRechts_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP38)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos38;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeForm)
+				else if (ps.CpInput == ConnectionPoint.CP39)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos39;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeForm_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP40)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos40;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeKK)
+				else if (ps.CpInput == ConnectionPoint.CP41)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos41;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeKK_Krumm)
+				else if (ps.CpInput == ConnectionPoint.CP42)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos42;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksLinksAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP43)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinksAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos43;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeFormAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP44)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeFormAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos44;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_LinksGeradeKKAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP45)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKKAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos45;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsRechtsAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP46)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechtsAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos46;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeFormAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP47)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeFormAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos47;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.Kreuzung_RechtsGeradeKKAbzweigend)
+				else if (ps.CpInput == ConnectionPoint.CP48)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.G_RR_Kreuzung)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CPSchlitten2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKKAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos48;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.G_R_Kreuzung)
+				else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Start)
+					if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Start)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP1)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Ende)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsVon)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP3)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsVon)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP3)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.GerForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP5)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksVon)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP4)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Links)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP7)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.GerForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP5)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Rechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP9)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.GerForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP6)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP11)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Links)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP7)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP13)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Links_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP8)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP15)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Rechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP9)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksRechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP17)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Rechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP10)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP19)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP11)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP21)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP12)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP23)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP13)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos13;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP14)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos14;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP15)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos15;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP16)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos16;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksRechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP17)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos17;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksRechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP18)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos18;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP19)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos19;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP20)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos20;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP21)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos21;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP22)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_GeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos22;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP23)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos23;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP24)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos24;
 					}
 				}
-				else if (ps.CpInput == ConnectionPoint.G_RR_Kreuzung)
+				else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
 				{
-					if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Ende)
+					if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP2)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Start;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos1;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksVon)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP4)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Ende;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos2;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.GerForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP6)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos3;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Links_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP8)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksVon;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos4;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.Rechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP10)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos5;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP12)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_GerForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos6;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_GeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP14)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos7;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP16)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Links_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos8;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.LinksKreuzung_LinksRechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP18)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos9;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP20)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Rechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos10;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_GeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP22)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos11;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Einfach_DW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Schiebebuehne && ps.CpOutput == ConnectionPoint.CP24)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_LinksKreuzung_GeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos12;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksRechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP25)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos25;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.RechtsKreuzung_LinksRechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP26)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_RechtsKreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos26;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP27)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos27;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP28)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos28;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksRechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP29)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos29;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksRechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP30)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos30;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP31)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos31;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP32)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos32;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP33)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos33;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP34)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos34;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsLinks)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP35)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsLinks;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos35;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsLinks_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP36)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsLinks_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos36;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsRechts)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP37)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechts;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos37;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsRechts_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP38)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechts_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos38;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeForm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP39)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeForm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos39;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeForm_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP40)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeForm_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos40;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeKK)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP41)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKK;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos41;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeKK_Krumm)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP42)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKK_Krumm;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos42;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksLinksAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP43)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksLinksAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos43;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeFormAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP44)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeFormAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos44;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_LinksGeradeKKAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP45)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_LinksGeradeKKAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos45;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsRechtsAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP46)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsRechtsAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos46;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeFormAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP47)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeFormAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos47;
 					}
-					else if (g.Type == ESTWRootWeichengruppeType.Gekruezt_DMWW && ps.CpOutput == ConnectionPoint.Kreuzung_RechtsGeradeKKAbzweigend)
+					else if (g.Type == ESTWRootWeichengruppeType.Drehscheibe && ps.CpOutput == ConnectionPoint.CP48)
 					{
-						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gruppe_Kreuzung_RechtsGeradeKKAbzweigend;
+						this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Pos48;
 					}
 				}
 			}
 			else if (ps.UniqueId is ESTWRootGleisgruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
-				else if (ps.CpInput == ConnectionPoint.RechtsVon)
+				else if (ps.CpInput == ConnectionPoint.CP3)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Rechtsvon_Von;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4;
 				}
-				else if (ps.CpInput == ConnectionPoint.LinksVon)
+				else if (ps.CpInput == ConnectionPoint.CP4)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Reversiert_Linksvon_Vonvon;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootGleiskontakt)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootSchaltmittel)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootStreckengruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 			else if (ps.UniqueId is ESTWRootRelaisBlockgruppe)
 			{
-				if (ps.CpInput == ConnectionPoint.Start)
+				if (ps.CpInput == ConnectionPoint.CP1)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 				}
-				else if (ps.CpInput == ConnectionPoint.Ende)
+				else if (ps.CpInput == ConnectionPoint.CP2)
 				{
-					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Rechts;
+					this.m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1;
 				}
 			}
 		}

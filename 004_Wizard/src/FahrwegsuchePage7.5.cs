@@ -74,7 +74,7 @@ namespace Wizard
 						if (pss[i].UniqueId is ESTWRootWeichengruppe)
 						{
 							ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)pss[i].UniqueId;
-							if ((wg.Type == ESTWRootWeichengruppeType.Bogenweiche || wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche))
+							if ((wg.Type == ESTWRootWeichengruppeType.Kreuzung || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							{
 								int iVerarbeitet	= this.GetFW_Element_VerarbeitetCount(wg.ID);
 								// Counts how often the ID was recorded: 0 or 1 lets the switch be
@@ -331,7 +331,7 @@ namespace Wizard
                 ESTWRootFahrstrassengruppe fsg = (ESTWRootFahrstrassengruppe)ps.UniqueId;
                 // Outputs are zero-based while the properties are one-based: Zero maps to
                 // NextGruppe1 and One to NextGruppe2.
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe1;
                     if (nextGruppe != null)
@@ -339,7 +339,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe2;
                     if (nextGruppe != null)
@@ -351,7 +351,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootWeichengruppe)
 			{
 				ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-				if (ps.CpOutput == ConnectionPoint.Zero)
+				if (ps.CpOutput == ConnectionPoint.CP1)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe1;
 					if (nextGruppe != null)
@@ -359,7 +359,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.One)
+				else if (ps.CpOutput == ConnectionPoint.CP2)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe2;
 					if (nextGruppe != null)
@@ -367,7 +367,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Two)
+				else if (ps.CpOutput == ConnectionPoint.CP3)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe3;
 					if (nextGruppe != null)
@@ -375,7 +375,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}		
-				else if (ps.CpOutput == ConnectionPoint.Three)
+				else if (ps.CpOutput == ConnectionPoint.CP4)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe4;
 					if (nextGruppe != null)
@@ -383,7 +383,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Four)
+				else if (ps.CpOutput == ConnectionPoint.CP5)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe5;
 					if (nextGruppe != null)
@@ -391,7 +391,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Five)
+				else if (ps.CpOutput == ConnectionPoint.CP6)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe6;
 					if (nextGruppe != null)
@@ -399,7 +399,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Six)
+				else if (ps.CpOutput == ConnectionPoint.CP7)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe7;
 					if (nextGruppe != null)
@@ -407,7 +407,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Seven)
+				else if (ps.CpOutput == ConnectionPoint.CP8)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe8;
 					if (nextGruppe != null)
@@ -415,7 +415,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eight)
+				else if (ps.CpOutput == ConnectionPoint.CP9)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe9;
 					if (nextGruppe != null)
@@ -423,7 +423,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Nine)
+				else if (ps.CpOutput == ConnectionPoint.CP10)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe10;
 					if (nextGruppe != null)
@@ -431,7 +431,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Ten)
+				else if (ps.CpOutput == ConnectionPoint.CP11)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe11;
 					if (nextGruppe != null)
@@ -439,7 +439,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eleven)
+				else if (ps.CpOutput == ConnectionPoint.CP12)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe12;
 					if (nextGruppe != null)
@@ -447,7 +447,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Twelve)
+				else if (ps.CpOutput == ConnectionPoint.CP13)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe13;
 					if (nextGruppe != null)
@@ -455,7 +455,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirteen)
+				else if (ps.CpOutput == ConnectionPoint.CP14)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe14;
 					if (nextGruppe != null)
@@ -463,7 +463,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourteen)
+				else if (ps.CpOutput == ConnectionPoint.CP15)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe15;
 					if (nextGruppe != null)
@@ -471,7 +471,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fifteen)
+				else if (ps.CpOutput == ConnectionPoint.CP16)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe16;
 					if (nextGruppe != null)
@@ -479,7 +479,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Sixteen)
+				else if (ps.CpOutput == ConnectionPoint.CP17)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe17;
 					if (nextGruppe != null)
@@ -487,7 +487,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Seventeen)
+				else if (ps.CpOutput == ConnectionPoint.CP18)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe18;
 					if (nextGruppe != null)
@@ -495,7 +495,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eighteen)
+				else if (ps.CpOutput == ConnectionPoint.CP19)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe19;
 					if (nextGruppe != null)
@@ -503,7 +503,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Nineteen)
+				else if (ps.CpOutput == ConnectionPoint.CP20)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe20;
 					if (nextGruppe != null)
@@ -511,7 +511,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Twenty)
+				else if (ps.CpOutput == ConnectionPoint.CP21)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe21;
 					if (nextGruppe != null)
@@ -519,7 +519,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyOne)
+				else if (ps.CpOutput == ConnectionPoint.CP22)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe22;
 					if (nextGruppe != null)
@@ -527,7 +527,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyTwo)
+				else if (ps.CpOutput == ConnectionPoint.CP23)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe23;
 					if (nextGruppe != null)
@@ -535,7 +535,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyThree)
+				else if (ps.CpOutput == ConnectionPoint.CP24)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe24;
 					if (nextGruppe != null)
@@ -543,7 +543,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyFour)
+				else if (ps.CpOutput == ConnectionPoint.CP25)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe25;
 					if (nextGruppe != null)
@@ -551,7 +551,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyFive)
+				else if (ps.CpOutput == ConnectionPoint.CP26)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe26;
 					if (nextGruppe != null)
@@ -559,7 +559,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentySix)
+				else if (ps.CpOutput == ConnectionPoint.CP27)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe27;
 					if (nextGruppe != null)
@@ -567,7 +567,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentySeven)
+				else if (ps.CpOutput == ConnectionPoint.CP28)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe28;
 					if (nextGruppe != null)
@@ -575,7 +575,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyEight)
+				else if (ps.CpOutput == ConnectionPoint.CP29)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe29;
 					if (nextGruppe != null)
@@ -583,7 +583,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyNine)
+				else if (ps.CpOutput == ConnectionPoint.CP30)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe30;
 					if (nextGruppe != null)
@@ -591,7 +591,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirty)
+				else if (ps.CpOutput == ConnectionPoint.CP31)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe31;
 					if (nextGruppe != null)
@@ -599,7 +599,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyone)
+				else if (ps.CpOutput == ConnectionPoint.CP32)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe32;
 					if (nextGruppe != null)
@@ -607,7 +607,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtytwo)
+				else if (ps.CpOutput == ConnectionPoint.CP33)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe33;
 					if (nextGruppe != null)
@@ -615,7 +615,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtythree)
+				else if (ps.CpOutput == ConnectionPoint.CP34)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe34;
 					if (nextGruppe != null)
@@ -623,7 +623,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}					
-				else if (ps.CpOutput == ConnectionPoint.Thirtyfour)
+				else if (ps.CpOutput == ConnectionPoint.CP35)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe35;
 					if (nextGruppe != null)
@@ -631,7 +631,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyfive)
+				else if (ps.CpOutput == ConnectionPoint.CP36)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe36;
 					if (nextGruppe != null)
@@ -639,7 +639,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtysix)
+				else if (ps.CpOutput == ConnectionPoint.CP37)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe37;
 					if (nextGruppe != null)
@@ -647,7 +647,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyseven)
+				else if (ps.CpOutput == ConnectionPoint.CP38)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe38;
 					if (nextGruppe != null)
@@ -655,7 +655,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyeight)
+				else if (ps.CpOutput == ConnectionPoint.CP39)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe39;
 					if (nextGruppe != null)
@@ -663,7 +663,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtynine)
+				else if (ps.CpOutput == ConnectionPoint.CP40)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe40;
 					if (nextGruppe != null)
@@ -671,7 +671,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourty)
+				else if (ps.CpOutput == ConnectionPoint.CP41)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe41;
 					if (nextGruppe != null)
@@ -679,7 +679,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyone)
+				else if (ps.CpOutput == ConnectionPoint.CP42)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe42;
 					if (nextGruppe != null)
@@ -687,7 +687,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtytwo)
+				else if (ps.CpOutput == ConnectionPoint.CP43)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe43;
 					if (nextGruppe != null)
@@ -695,7 +695,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtythree)
+				else if (ps.CpOutput == ConnectionPoint.CP44)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe44;
 					if (nextGruppe != null)
@@ -703,7 +703,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyfour)
+				else if (ps.CpOutput == ConnectionPoint.CP45)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe45;
 					if (nextGruppe != null)
@@ -711,7 +711,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyfive)
+				else if (ps.CpOutput == ConnectionPoint.CP46)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe46;
 					if (nextGruppe != null)
@@ -719,7 +719,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtysix)
+				else if (ps.CpOutput == ConnectionPoint.CP47)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe47;
 					if (nextGruppe != null)
@@ -727,7 +727,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyseven)
+				else if (ps.CpOutput == ConnectionPoint.CP48)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe48;
 					if (nextGruppe != null)
@@ -735,7 +735,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyeight)
+				else if (ps.CpOutput == ConnectionPoint.CPSchlitten1)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten1;
 					if (nextGruppe != null)
@@ -743,7 +743,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtynine)
+				else if (ps.CpOutput == ConnectionPoint.CPSchlitten2)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten2;
 					if (nextGruppe != null)
@@ -756,7 +756,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleisgruppe)
             {
                 ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe1;
                     if (nextGruppe != null)
@@ -764,7 +764,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe2;
                     if (nextGruppe != null)
@@ -776,7 +776,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
             {
                 ESTWRootBahnuebergangsgruppe bu = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe1;
                     if (nextGruppe != null)
@@ -784,7 +784,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe2;
                     if (nextGruppe != null)
@@ -792,7 +792,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Two)
+                else if (ps.CpOutput == ConnectionPoint.CP3)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe3;
                     if (nextGruppe != null)
@@ -800,7 +800,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Three)
+                else if (ps.CpOutput == ConnectionPoint.CP4)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe4;
                     if (nextGruppe != null)
@@ -812,7 +812,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleiskontakt)
             {
                 ESTWRootGleiskontakt gk = (ESTWRootGleiskontakt)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe1;
                     if (nextGruppe != null)
@@ -820,7 +820,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe2;
                     if (nextGruppe != null)
@@ -832,7 +832,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
             {
                 ESTWRootRichtungswechselgruppe rg = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe1;
                     if (nextGruppe != null)
@@ -840,7 +840,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe2;
                     if (nextGruppe != null)
@@ -852,7 +852,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootSchaltmittel)
             {
                 ESTWRootSchaltmittel sg = (ESTWRootSchaltmittel)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -860,7 +860,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -872,7 +872,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootStreckengruppe)
             {
                 ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -880,7 +880,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -892,7 +892,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRelaisBlockgruppe)
             {
                 ESTWRootRelaisBlockgruppe rbg = (ESTWRootRelaisBlockgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe1;
                     if (nextGruppe != null)
@@ -900,7 +900,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe2;
                     if (nextGruppe != null)
@@ -922,7 +922,7 @@ namespace Wizard
 		/// </summary>
 		private static void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
 		{
-			if (!string.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.pfxorganisatorisch)
+			if (!string.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.ESTWwechsel)
 			{
 				IUniqueID unid = (IUniqueID)Form1.m_estwRoot.GetObjFRomId(ng.Item);
 				ConnectionPoint[] cps = GetNextCPs(unid, ng.VerbindungMit);
@@ -932,7 +932,7 @@ namespace Wizard
 					{
 						// NULLNextGruppeTypeVerbindungMit entries are placeholders for an absent
 						// exit and are skipped, so they never reach the stack.
-						if (cps[i] != ConnectionPoint.NULLNextGruppeTypeVerbindungMit)
+						if (cps[i] != ConnectionPoint.CP_Undefined)
 							retvalue.Add(new PendigSearch(unid, cps[i], cpNextInput));
 					}
 				}

@@ -30,13 +30,13 @@ namespace Wizard
 			// Any other entry point adds nothing, so the result is null.
 			if (ps is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
 			{
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootWeichengruppe)
@@ -44,60 +44,60 @@ namespace Wizard
 				// This cast cannot fail because of the is test just above.
 				ESTWSpurplanEditor.ESTWRootWeichengruppe w = (ESTWSpurplanEditor.ESTWRootWeichengruppe)ps;
 
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
 					// Inside each entry point, the switch type decides the exits. The
 					// crossing-switch strings are read only for Querweiche and PlWeiche.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.CP2);
 
 						// The extra exit CP2 is always added for a DW crossing switch. For a PW
 						// crossing switch it is added only when EKWType is Rechts. Both sides of
 						// each comparison are strings matched against enum member names, so the
 						// stored text must match exactly, case included. Null or any other value
 						// leaves CP1 as the only exit.
-						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
-							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Rechts.ToString()))
-							arl.Add(ConnectionPoint.ConnectionPoint2);
+						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
+							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigA.ToString()))
+							arl.Add(ConnectionPoint.CP3);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
 						// A PlWeiche entered at CP0 always offers both CP1 and CP2. The
 						// crossing-switch test applies only to entries at CP1, CP2 and CP3.
-						arl.Add(ConnectionPoint.ConnectionPoint1);
-						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.CP2);
+						arl.Add(ConnectionPoint.CP3);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.CP2);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
 					{
 						// A Dkw entered at CP0 may leave at any of the other three points. Entry
 						// at CP1, CP2 or CP3 leads only back to CP0.
-						arl.Add(ConnectionPoint.ConnectionPoint1);
-						arl.Add(ConnectionPoint.ConnectionPoint2);
-						arl.Add(ConnectionPoint.ConnectionPoint3);
+						arl.Add(ConnectionPoint.CP2);
+						arl.Add(ConnectionPoint.CP3);
+						arl.Add(ConnectionPoint.CP4);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDWWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Gleissperre)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint1);
+						arl.Add(ConnectionPoint.CP2);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
 						// On a Strecke, every point from CP0 to CP23 leads to CP48, and every
 						// point from CP24 to CP47 leads to CP49. The CP48 and CP49 branches
 						// further down return exactly these two groups. A change on one side needs
 						// the matching change on the other.
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
 						// On a Gleis, even points lead to CP48 and odd points lead to CP49, but
 						// only for CP0 to CP23. For example, entry at CP7 leaves at CP49, and
 						// entry at CP49 yields the twelve odd points CP1, CP3 … CP23.
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
@@ -107,792 +107,792 @@ namespace Wizard
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
 					// Entry at CP1 of a Querweiche, EinfacheWeiche, Dkw or DWWeiche always leads
 					// only to CP0. Only PlWeiche adds a second exit.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 	
 						// This is the same test as for entry at CP0, but it uses Links. The
 						// CP1/CP3 side of a PW crossing switch opens only for Links, while a DW
 						// crossing switch opens on both sides.
-						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
-							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Links.ToString()))
-							arl.Add(ConnectionPoint.ConnectionPoint3);
+						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
+							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigB.ToString()))
+							arl.Add(ConnectionPoint.CP4);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDWWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Gleissperre)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
 						// Unlike a Strecke, a Gleis sends odd entry points to CP49, so CP1 leaves
 						// at CP49 here.
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint2)
+				else if (inputCp==ConnectionPoint.CP3)
 				{
 					// The types with a rule for entry at CP2 are Querweiche, PlWeiche,
 					// EinfacheWeiche, Dkw, Strecke and Gleis. Any other type throws.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweQuerweiche)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint3);
+						arl.Add(ConnectionPoint.CP4);
 						// This mirrors the CP0 case. The exit to CP3 is always present and listed
 						// first. The exit to CP0 is added under the same Rechts condition.
-						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
-							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Rechts.ToString()))
-							arl.Add(ConnectionPoint.ConnectionPoint0);
+						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
+							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigA.ToString()))
+							arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint3);
+						arl.Add(ConnectionPoint.CP4);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint3)
+				else if (inputCp==ConnectionPoint.CP4)
 				{
 					// Only PlWeiche, EinfacheWeiche, Dkw, Strecke and Gleis have a rule for entry
 					// at CP3. Every other switch type reaching this point throws.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.rowePlWeiche)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.CP3);
 						// This mirrors the CP1 case. CP2 is always present, and CP1 is added under
 						// the Links condition.
-						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeicheDW.ToString() ||
-							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.eKWWeichePW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.Links.ToString()))
-							arl.Add(ConnectionPoint.ConnectionPoint1);
+						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
+							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigB.ToString()))
+							arl.Add(ConnectionPoint.CP2);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweEinfacheWeiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzung)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint2);
+						arl.Add(ConnectionPoint.CP3);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweDkw)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
+						arl.Add(ConnectionPoint.CP1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}	
-				else if (inputCp==ConnectionPoint.ConnectionPoint4)
+				else if (inputCp==ConnectionPoint.CP5)
 				{
 					// From CP4 to CP23, only a Strecke or a Gleis has rules. Every other switch
 					// type throws InvalidDataException.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
-					}
-					else
-					{
-						throw new InvalidDataException();
-					}
-				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint5)
-				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
-					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
-					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
-					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint6)
+				else if (inputCp==ConnectionPoint.CP6)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint7)
+				else if (inputCp==ConnectionPoint.CP7)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint8)
+				else if (inputCp==ConnectionPoint.CP8)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint9)
+				else if (inputCp==ConnectionPoint.CP9)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint10)
+				else if (inputCp==ConnectionPoint.CP10)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint11)
+				else if (inputCp==ConnectionPoint.CP11)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint12)
+				else if (inputCp==ConnectionPoint.CP12)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint13)
+				else if (inputCp==ConnectionPoint.CP13)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint14)
+				else if (inputCp==ConnectionPoint.CP14)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint15)
+				else if (inputCp==ConnectionPoint.CP15)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint16)
+				else if (inputCp==ConnectionPoint.CP16)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint17)
+				else if (inputCp==ConnectionPoint.CP17)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten1);
+					}
+					else
+					{
+						throw new InvalidDataException();
+					}
+				}
+				else if (inputCp==ConnectionPoint.CP18)
+				{
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
+					{
+						arl.Add(ConnectionPoint.CPSchlitten1);
+					}
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
+					{
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}				
-				else if (inputCp==ConnectionPoint.ConnectionPoint18)
+				else if (inputCp==ConnectionPoint.CP19)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint19)
+				else if (inputCp==ConnectionPoint.CP20)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint20)
+				else if (inputCp==ConnectionPoint.CP21)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint21)
+				else if (inputCp==ConnectionPoint.CP22)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint22)
+				else if (inputCp==ConnectionPoint.CP23)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint23)
+				else if (inputCp==ConnectionPoint.CP24)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint48);
+						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint24)
+				else if (inputCp==ConnectionPoint.CP25)
 				{
 					// From CP24 on, only a Strecke has rules, and each of these points leads to
 					// CP49. A Gleis entered here throws.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint25)
+				else if (inputCp==ConnectionPoint.CP26)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint26)
+				else if (inputCp==ConnectionPoint.CP27)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint27)
+				else if (inputCp==ConnectionPoint.CP28)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint28)
+				else if (inputCp==ConnectionPoint.CP29)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint29)
+				else if (inputCp==ConnectionPoint.CP30)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint30)
+				else if (inputCp==ConnectionPoint.CP31)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint31)
+				else if (inputCp==ConnectionPoint.CP32)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint32)
+				else if (inputCp==ConnectionPoint.CP33)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint33)
+				else if (inputCp==ConnectionPoint.CP34)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint34)
+				else if (inputCp==ConnectionPoint.CP35)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint35)
+				else if (inputCp==ConnectionPoint.CP36)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint36)
+				else if (inputCp==ConnectionPoint.CP37)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint37)
+				else if (inputCp==ConnectionPoint.CP38)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint38)
+				else if (inputCp==ConnectionPoint.CP39)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint39)
+				else if (inputCp==ConnectionPoint.CP40)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint40)
+				else if (inputCp==ConnectionPoint.CP41)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint41)
+				else if (inputCp==ConnectionPoint.CP42)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint42)
+				else if (inputCp==ConnectionPoint.CP43)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint43)
+				else if (inputCp==ConnectionPoint.CP44)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint44)
+				else if (inputCp==ConnectionPoint.CP45)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint45)
+				else if (inputCp==ConnectionPoint.CP46)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint46)
+				else if (inputCp==ConnectionPoint.CP47)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint47)
+				else if (inputCp==ConnectionPoint.CP48)
 				{
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint49);
+						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint48)
+				else if (inputCp==ConnectionPoint.CPSchlitten1)
 				{
 					// This is the reverse of the Strecke rule above. Entry at CP48 yields 24
 					// exits, CP0 to CP23, in ascending order.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint0);
-						arl.Add(ConnectionPoint.ConnectionPoint1);
-						arl.Add(ConnectionPoint.ConnectionPoint2);
-						arl.Add(ConnectionPoint.ConnectionPoint3);
-						arl.Add(ConnectionPoint.ConnectionPoint4);
-						arl.Add(ConnectionPoint.ConnectionPoint5);
-						arl.Add(ConnectionPoint.ConnectionPoint6);
-						arl.Add(ConnectionPoint.ConnectionPoint7);
-						arl.Add(ConnectionPoint.ConnectionPoint8);
-						arl.Add(ConnectionPoint.ConnectionPoint9);
-						arl.Add(ConnectionPoint.ConnectionPoint10);
-						arl.Add(ConnectionPoint.ConnectionPoint11);
-						arl.Add(ConnectionPoint.ConnectionPoint12);
-						arl.Add(ConnectionPoint.ConnectionPoint13);
-						arl.Add(ConnectionPoint.ConnectionPoint14);
-						arl.Add(ConnectionPoint.ConnectionPoint15);
-						arl.Add(ConnectionPoint.ConnectionPoint16);
-						arl.Add(ConnectionPoint.ConnectionPoint17);
-						arl.Add(ConnectionPoint.ConnectionPoint18);
-						arl.Add(ConnectionPoint.ConnectionPoint19);
-						arl.Add(ConnectionPoint.ConnectionPoint20);
-						arl.Add(ConnectionPoint.ConnectionPoint21);
-						arl.Add(ConnectionPoint.ConnectionPoint22);
-						arl.Add(ConnectionPoint.ConnectionPoint23);
+						arl.Add(ConnectionPoint.CP1);
+						arl.Add(ConnectionPoint.CP2);
+						arl.Add(ConnectionPoint.CP3);
+						arl.Add(ConnectionPoint.CP4);
+						arl.Add(ConnectionPoint.CP5);
+						arl.Add(ConnectionPoint.CP6);
+						arl.Add(ConnectionPoint.CP7);
+						arl.Add(ConnectionPoint.CP8);
+						arl.Add(ConnectionPoint.CP9);
+						arl.Add(ConnectionPoint.CP10);
+						arl.Add(ConnectionPoint.CP11);
+						arl.Add(ConnectionPoint.CP12);
+						arl.Add(ConnectionPoint.CP13);
+						arl.Add(ConnectionPoint.CP14);
+						arl.Add(ConnectionPoint.CP15);
+						arl.Add(ConnectionPoint.CP16);
+						arl.Add(ConnectionPoint.CP17);
+						arl.Add(ConnectionPoint.CP18);
+						arl.Add(ConnectionPoint.CP19);
+						arl.Add(ConnectionPoint.CP20);
+						arl.Add(ConnectionPoint.CP21);
+						arl.Add(ConnectionPoint.CP22);
+						arl.Add(ConnectionPoint.CP23);
+						arl.Add(ConnectionPoint.CP24);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
 						// This is the reverse of the Gleis rule. Entry at CP48 yields the 12 even
 						// points CP0 to CP22.
-						arl.Add(ConnectionPoint.ConnectionPoint0);
-						arl.Add(ConnectionPoint.ConnectionPoint2);
-						arl.Add(ConnectionPoint.ConnectionPoint4);
-						arl.Add(ConnectionPoint.ConnectionPoint6);
-						arl.Add(ConnectionPoint.ConnectionPoint8);
-						arl.Add(ConnectionPoint.ConnectionPoint10);
-						arl.Add(ConnectionPoint.ConnectionPoint12);
-						arl.Add(ConnectionPoint.ConnectionPoint14);
-						arl.Add(ConnectionPoint.ConnectionPoint16);
-						arl.Add(ConnectionPoint.ConnectionPoint18);
-						arl.Add(ConnectionPoint.ConnectionPoint20);
-						arl.Add(ConnectionPoint.ConnectionPoint22);
+						arl.Add(ConnectionPoint.CP1);
+						arl.Add(ConnectionPoint.CP3);
+						arl.Add(ConnectionPoint.CP5);
+						arl.Add(ConnectionPoint.CP7);
+						arl.Add(ConnectionPoint.CP9);
+						arl.Add(ConnectionPoint.CP11);
+						arl.Add(ConnectionPoint.CP13);
+						arl.Add(ConnectionPoint.CP15);
+						arl.Add(ConnectionPoint.CP17);
+						arl.Add(ConnectionPoint.CP19);
+						arl.Add(ConnectionPoint.CP21);
+						arl.Add(ConnectionPoint.CP23);
 					}
 					else
 					{
 						throw new InvalidDataException();
 					}
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint49)
+				else if (inputCp==ConnectionPoint.CPSchlitten2)
 				{
 					// Entry at CP49 of a Strecke yields 24 exits, CP24 to CP47. Together with the
 					// CP48 case, every point from CP0 to CP47 is reached exactly once.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweStrecke)
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						arl.Add(ConnectionPoint.ConnectionPoint24);
-						arl.Add(ConnectionPoint.ConnectionPoint25);
-						arl.Add(ConnectionPoint.ConnectionPoint26);
-						arl.Add(ConnectionPoint.ConnectionPoint27);
-						arl.Add(ConnectionPoint.ConnectionPoint28);
-						arl.Add(ConnectionPoint.ConnectionPoint29);
-						arl.Add(ConnectionPoint.ConnectionPoint30);
-						arl.Add(ConnectionPoint.ConnectionPoint31);
-						arl.Add(ConnectionPoint.ConnectionPoint32);
-						arl.Add(ConnectionPoint.ConnectionPoint33);
-						arl.Add(ConnectionPoint.ConnectionPoint34);
-						arl.Add(ConnectionPoint.ConnectionPoint35);
-						arl.Add(ConnectionPoint.ConnectionPoint36);
-						arl.Add(ConnectionPoint.ConnectionPoint37);
-						arl.Add(ConnectionPoint.ConnectionPoint38);
-						arl.Add(ConnectionPoint.ConnectionPoint39);
-						arl.Add(ConnectionPoint.ConnectionPoint40);
-						arl.Add(ConnectionPoint.ConnectionPoint41);
-						arl.Add(ConnectionPoint.ConnectionPoint42);
-						arl.Add(ConnectionPoint.ConnectionPoint43);
-						arl.Add(ConnectionPoint.ConnectionPoint44);
-						arl.Add(ConnectionPoint.ConnectionPoint45);
-						arl.Add(ConnectionPoint.ConnectionPoint46);
-						arl.Add(ConnectionPoint.ConnectionPoint47);
+						arl.Add(ConnectionPoint.CP25);
+						arl.Add(ConnectionPoint.CP26);
+						arl.Add(ConnectionPoint.CP27);
+						arl.Add(ConnectionPoint.CP28);
+						arl.Add(ConnectionPoint.CP29);
+						arl.Add(ConnectionPoint.CP30);
+						arl.Add(ConnectionPoint.CP31);
+						arl.Add(ConnectionPoint.CP32);
+						arl.Add(ConnectionPoint.CP33);
+						arl.Add(ConnectionPoint.CP34);
+						arl.Add(ConnectionPoint.CP35);
+						arl.Add(ConnectionPoint.CP36);
+						arl.Add(ConnectionPoint.CP37);
+						arl.Add(ConnectionPoint.CP38);
+						arl.Add(ConnectionPoint.CP39);
+						arl.Add(ConnectionPoint.CP40);
+						arl.Add(ConnectionPoint.CP41);
+						arl.Add(ConnectionPoint.CP42);
+						arl.Add(ConnectionPoint.CP43);
+						arl.Add(ConnectionPoint.CP44);
+						arl.Add(ConnectionPoint.CP45);
+						arl.Add(ConnectionPoint.CP46);
+						arl.Add(ConnectionPoint.CP47);
+						arl.Add(ConnectionPoint.CP48);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.roweGleis)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
 						// Entry at CP49 of a Gleis yields the 12 odd points CP1 to CP23, the
 						// counterpart of the even list at CP48.
-						arl.Add(ConnectionPoint.ConnectionPoint1);
-						arl.Add(ConnectionPoint.ConnectionPoint3);
-						arl.Add(ConnectionPoint.ConnectionPoint5);
-						arl.Add(ConnectionPoint.ConnectionPoint7);
-						arl.Add(ConnectionPoint.ConnectionPoint9);
-						arl.Add(ConnectionPoint.ConnectionPoint11);
-						arl.Add(ConnectionPoint.ConnectionPoint13);
-						arl.Add(ConnectionPoint.ConnectionPoint15);
-						arl.Add(ConnectionPoint.ConnectionPoint17);
-						arl.Add(ConnectionPoint.ConnectionPoint19);
-						arl.Add(ConnectionPoint.ConnectionPoint21);
-						arl.Add(ConnectionPoint.ConnectionPoint23);
+						arl.Add(ConnectionPoint.CP2);
+						arl.Add(ConnectionPoint.CP4);
+						arl.Add(ConnectionPoint.CP6);
+						arl.Add(ConnectionPoint.CP8);
+						arl.Add(ConnectionPoint.CP10);
+						arl.Add(ConnectionPoint.CP12);
+						arl.Add(ConnectionPoint.CP14);
+						arl.Add(ConnectionPoint.CP16);
+						arl.Add(ConnectionPoint.CP18);
+						arl.Add(ConnectionPoint.CP20);
+						arl.Add(ConnectionPoint.CP22);
+						arl.Add(ConnectionPoint.CP24);
 					}
 					else
 					{
@@ -904,13 +904,13 @@ namespace Wizard
 			{
 				// This follows the same end-to-end rule as a two-ended element. Entry at CP2 or
 				// above gives null.
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-					else if (inputCp==ConnectionPoint.ConnectionPoint1)
+					else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)
@@ -918,78 +918,78 @@ namespace Wizard
 				// The four points form two independent pairs, CP0 with CP1 and CP2 with CP3. A
 				// path never passes from one pair to the other here. Any point above CP3 gives
 				// null.
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint2)
+				else if (inputCp==ConnectionPoint.CP3)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint3);
+					arl.Add(ConnectionPoint.CP4);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint3)
+				else if (inputCp==ConnectionPoint.CP4)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint2);
+					arl.Add(ConnectionPoint.CP3);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootGleiskontakt)
 			{
 				// This element and the ones after it pass straight through, from CP0 to CP1 and
 				// back. Any other point gives null.
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootRichtungswechselgruppe)
 			{
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootSchaltmittel)
 			{
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootStreckengruppe)
 			{
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootRelaisBlockgruppe)
 			{
-				if (inputCp==ConnectionPoint.ConnectionPoint0)
+				if (inputCp==ConnectionPoint.CP1)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint1);
+					arl.Add(ConnectionPoint.CP2);
 				}
-				else if (inputCp==ConnectionPoint.ConnectionPoint1)
+				else if (inputCp==ConnectionPoint.CP2)
 				{
-					arl.Add(ConnectionPoint.ConnectionPoint0);
+					arl.Add(ConnectionPoint.CP1);
 				}
 			}
 				

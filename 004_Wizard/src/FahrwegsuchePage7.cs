@@ -26,17 +26,17 @@ namespace Wizard
         private readonly Stack m_pendingSearches = new Stack();
         
         private ESTWRootPrellbockgruppeEinbaurichtung m_currentSuchrichtung
-            = ESTWRootPrellbockgruppeEinbaurichtung.Gerade;
+            = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
         private ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung
-            = ESTWRootWeichengruppeVorzugslage.Spitze;
+            = ESTWRootWeichengruppeVorzugslage.undef;
         private ESTWRootWeichengruppeVorzugslage m_currentWeichenstellung2
-            = ESTWRootWeichengruppeVorzugslage.Spitze;
+            = ESTWRootWeichengruppeVorzugslage.undef;
 
         private string m_strGfm;
         private string m_strGfm2;
-        private Weichenantriebtyp m_antrieb = Weichenantriebtyp.None;
-        private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.None;
-        private SignalSign m_currentSignalbegriff = SignalSign.Hp0;
+        private Weichenantriebtyp m_antrieb = Weichenantriebtyp.Antrieb1;
+        private Weichenantriebtyp m_antrieb2 = Weichenantriebtyp.Antrieb1;
+        private SignalSign m_currentSignalbegriff = SignalSign.HP_0;
         private bool m_bHaltfallverhinderung = true;
         private const bool SIGNAL_UNABHAENGIG_LOK_GESCHWINDIGKEIT_SENDEN = false;
         private const string SIGNAL_ABHAENGIG_LOK_GESCHWINDIGKEIT_SENDEN = null;
@@ -288,7 +288,7 @@ namespace Wizard
                             int signalFound = Form1.m_estwRoot.FindSignal(strSignal);
                             if (signalFound >= 0)
                             {
-                                if ((Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.LZB)
+                                if ((Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger)
                                     && (fwsig.Haltpruefung == false)
                                     )
                                 {
@@ -308,7 +308,7 @@ namespace Wizard
                             int signalFound = Form1.m_estwRoot.FindSignal(strSignal);
                             if (signalFound >= 0)
                             {
-                                if ((Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.LZB)
+                                if ((Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger)
                                     && (fwbl.Haltpruefung == false)
                                     )
                                 {
@@ -328,7 +328,7 @@ namespace Wizard
                             int signalFound = Form1.m_estwRoot.FindSignal(strSignal);
                             if (signalFound >= 0)
                             {
-                                if (Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.LZB
+                                if (Form1.m_estwRoot.AllSignalgruppen[signalFound].Type == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger
                                     && (fwblmwt.Haltpruefung == false)
                                 )
                                 {
@@ -358,12 +358,12 @@ namespace Wizard
                         var weiche = Form1.m_estwRoot.AllWeichengruppen[weicheFound];
                         // For these types only Gerade and DweGegenGerade use the straight-route
                         // speed. Every other direction uses the diverging speed.
-                        if ((weiche.Type == ESTWRootWeichengruppeType.W1_1)
-                         || (weiche.Type == ESTWRootWeichengruppeType.WK2_1)
+                        if ((weiche.Type == ESTWRootWeichengruppeType.Weiche)
+                         || (weiche.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
                         )
                         {
-                            if ((fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Gerade)
-                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweGegenGerade)
+                            if ((fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
+                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                             )
                             {
                                 strKmh = weiche.KmhMaxGerade;
@@ -373,14 +373,14 @@ namespace Wizard
                                 strKmh = weiche.KmhMaxAbzweig;
                             }
                         }
-                        else if ((weiche.Type == ESTWRootWeichengruppeType.W1_2)
-                              || (weiche.Type == ESTWRootWeichengruppeType.W1_3)
+                        else if ((weiche.Type == ESTWRootWeichengruppeType.Kreuzung)
+                              || (weiche.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                         )
                         {
-                            if ((fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Gerade)
-                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweGegenGerade)
-                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.GleisisolierungOben)
-                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweOben)
+                            if ((fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
+                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
+                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4)
+                             || (fwwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
                             )
                             {
                                 strKmh = weiche.KmhMaxGerade;
@@ -433,12 +433,12 @@ namespace Wizard
                     {
                         string strKmh = null;
                         var weiche = Form1.m_estwRoot.AllWeichengruppen[weicheFound];
-                        if ((weiche.Type == ESTWRootWeichengruppeType.W1_1)
-                         || (weiche.Type == ESTWRootWeichengruppeType.WK2_1)
+                        if ((weiche.Type == ESTWRootWeichengruppeType.Weiche)
+                         || (weiche.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
                         )
                         {
-                            if ((fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Gerade)
-                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweGegenGerade)
+                            if ((fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
+                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                             )
                             {
                                 strKmh = weiche.KmhMaxGerade;
@@ -448,13 +448,13 @@ namespace Wizard
                                 strKmh = weiche.KmhMaxAbzweig;
                             }
                         }
-                        else if ((weiche.Type == ESTWRootWeichengruppeType.W1_2)
-                              || (weiche.Type == ESTWRootWeichengruppeType.W1_3))
+                        else if ((weiche.Type == ESTWRootWeichengruppeType.Kreuzung)
+                              || (weiche.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
                         {
-                            if ((fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Gerade)
-                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweGegenGerade)
-                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.GleisisolierungOben)
-                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.DweOben)
+                            if ((fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
+                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
+                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4)
+                             || (fwbwe.Verwendungsrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
                             )
                             {
                                 strKmh = weiche.KmhMaxGerade;
@@ -639,7 +639,7 @@ namespace Wizard
                 if (this.FahrstrWizard.StartPunkt is ESTWRootFahrstrassengruppe)
                 {
                     ESTWRootFahrstrassengruppe frsg = (ESTWRootFahrstrassengruppe)(this.FahrstrWizard.StartPunkt);
-                    if (((ESTWRootFahrstrassengruppe)(this.FahrstrWizard.StartPunkt)).Type == ESTWRootFahrstrassengruppeType.RAmitHaltfall)
+                    if (((ESTWRootFahrstrassengruppe)(this.FahrstrWizard.StartPunkt)).Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
                     {
                         m_bHaltfallverhinderung = false;
                     }
@@ -662,8 +662,8 @@ namespace Wizard
                 }
 
                 m_pendingSearches.Push(new PendigSearch(this.FahrstrWizard.StartPunkt,
-                    ConnectionPoint.DelegateAllGruppen,
-                    ConnectionPoint.DelegateNone));
+                    ConnectionPoint.CP2,
+                    ConnectionPoint.CP1));
 
                 // Depth-first search driven by m_pendingSearches. Each Fahrwegsuche call hands
                 // back one element. bFound marks a reached goal and bWeicheProcessed marks a
@@ -684,7 +684,7 @@ namespace Wizard
                         AddCurrentFahrwegelement(psCurrent);
                         AddAdditionalFahrwegelements(psCurrent);
 
-                        m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Gerade;
+                        m_currentSuchrichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
 
                         AddAdditionalZielsignalSignalspur();
                         AddAdditionalZielpunktErlaubnis();
@@ -873,10 +873,10 @@ namespace Wizard
                                                              m_bHaltfallverhinderung,
                                                              false, false,
                                                              false,
-                                                             ESTWRootRangierstrasseBahnuebergangBUEZustand.WurdeNichtUeberfahren,
+                                                             ESTWRootRangierstrasseBahnuebergangBUEZustand.undef,
                                                              m_currentSignalbegriff,
-                                                             SwitchState.zugt,
-                                                             Erlaubnistyp.ZugDurchFahrt, null, null, null, false, null,
+                                                             SwitchState.Undefined,
+                                                             Erlaubnistyp.inRichtung1, null, null, null, false, null,
                                                              m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff,
                                                              m_antrieb, m_antrieb2, m_currentWeichenstellung2);
 

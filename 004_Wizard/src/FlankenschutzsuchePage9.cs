@@ -616,7 +616,7 @@ namespace Wizard
         if (retvalue.UniqueId is ESTWRootFahrstrassengruppe)  // Unterscheidung Start/Ziel um veränderte Vorzugslage bei Schutzweiche am Zielpunkt zu verhindern
         {
           ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)retvalue.UniqueId;
-          if (fs.Type == ESTWRootFahrstrassengruppeType.Zielfahrstrasse)
+          if (fs.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
           {
             if (arrNextSchritt == null)
             {
@@ -655,8 +655,8 @@ namespace Wizard
               // The required aspect is the signal's first halt state.
               SignalSign requiredSignalbegriff = CalculateRequiredSignalbegriff(signalspur[i]);
               IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(signalspur[i], null, m_currentFahrwegWeichenId,
-                requiredSignalbegriff, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, false,
-                 FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
+                requiredSignalbegriff, ESTWRootWeichengruppeVorzugslage.undef, false,
+                 FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.Antrieb1);
               if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(signalspur[i].ID))
               {
                 this.m_EigenzwieschutzweichenErkennung.Add(signalspur[i].ID, fs);
@@ -699,8 +699,8 @@ namespace Wizard
           ESTWRootWeichengruppeVorzugslage requiredPosition = CalculateRequiredWeichenlage(retvalue);
           // The entry is built before the duplicate check but is stored only on the first visit.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            SignalSign.Hp0, requiredPosition, false,
-            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
+            SignalSign.HP_0, requiredPosition, false,
+            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.Antrieb1);
 
           // The key is the bare element ID. Example: a switch first reached with required position
           // Plus records Plus and closes the branch. Reached later with Minus, the positions
@@ -742,10 +742,10 @@ namespace Wizard
           {
             // On conflicting positions, bPlus records whether the entry had already been widened
             // to NichtFestgelegt before this step.
-            bool bPlus = (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString());
+            bool bPlus = (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString());
             if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
             {
-              ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+              ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
               ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).Belegtpruefung = true;
             }
             // Only the first conflict forces a re-search past the switch. bZeitabweichendeSuche
@@ -764,8 +764,8 @@ namespace Wizard
           // search goes on past it with the successors from the start of the step. It does not
           // count as found, so DoWork closes the group afterwards.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-                SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
-                FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
+                SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.undef, true,
+                FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.Antrieb1);
           if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
           {
             this.m_EigenzwieschutzweichenErkennung.Add(retvalue.UniqueId.ID, fs);
@@ -781,11 +781,11 @@ namespace Wizard
           // einfachantrieb; P and L use dreifachantrieb. The first visit records the entry and
           // continues with the successors from the start of the step. A later visit widens the
           // stored entry and searches on once more if it was not yet NichtFestgelegt.
-          if (retvalue.CpInput == ConnectionPoint.NachfolgerN)
+          if (retvalue.CpInput == ConnectionPoint.CP1)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungCD_B);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
             {
@@ -796,10 +796,10 @@ namespace Wizard
             }
             else
             {
-              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString();
               if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).Belegtpruefung = true;
               }
               if (bPlus == false)
@@ -809,11 +809,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerR)
+          else if (retvalue.CpInput == ConnectionPoint.CP4)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungCD_B);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
             {
@@ -824,10 +824,10 @@ namespace Wizard
             }
             else
             {
-              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString();
               if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).Belegtpruefung = true;
               }
               if (bPlus == false)
@@ -837,11 +837,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerP)
+          else if (retvalue.CpInput == ConnectionPoint.CP2)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungAB_A);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
             {
@@ -852,10 +852,10 @@ namespace Wizard
             }
             else
             {
-              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString();
               if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).Belegtpruefung = true;
               }
               if (bPlus == false)
@@ -865,11 +865,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerL)
+          else if (retvalue.CpInput == ConnectionPoint.CP3)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungAB_A);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID))
             {
@@ -880,10 +880,10 @@ namespace Wizard
             }
             else
             {
-              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+              bool bPlus = ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString();
               if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
               {
-                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                 ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).Belegtpruefung = true;
               }
               if (bPlus == false)
@@ -900,11 +900,11 @@ namespace Wizard
           // ID + "CD_B", and those at P or L go under ID + "AB_A". After either half gets a
           // conflicting position, ID + "undef" exists, and from then on neither half takes the
           // first-visit path again. The position mapping is the same as for Kreuzungsweiche.
-          if (retvalue.CpInput == ConnectionPoint.NachfolgerN)
+          if (retvalue.CpInput == ConnectionPoint.CP1)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerN, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungCD_B);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
             {
@@ -939,17 +939,17 @@ namespace Wizard
               {
                 // On conflict, bPlus is true when this half was already NichtFestgelegt or the
                 // undef marker exists. In both cases no forced re-search follows.
-                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
+                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
                 if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null)
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).Belegtpruefung = true;
                 }
                 // The other half is widened as well, so both halves end up NichtFestgelegt with
                 // Belegtpruefung.
                 if (m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A"))
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).Belegtpruefung = true;
                 }
 
@@ -966,7 +966,7 @@ namespace Wizard
                 if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
                 {
                   this.m_EigenzwieschutzweichenErkennung.Add(retvalue.UniqueId.ID + "undef", fs);
-                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   fs.Belegtpruefung = true;
 
                 }
@@ -979,12 +979,12 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerR)
+          else if (retvalue.CpInput == ConnectionPoint.CP4)
           {
             // Same handling as the NachfolgerN case, with Spitze as the required position.
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.Spitze, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.einfachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung4, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungCD_B);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
             {
@@ -1012,15 +1012,15 @@ namespace Wizard
               }
               else
               {
-                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
+                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
                 if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null)
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).Belegtpruefung = true;
                 }
                 if (m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A"))
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).Belegtpruefung = true;
                 }
 
@@ -1035,7 +1035,7 @@ namespace Wizard
                 if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
                 {
                   this.m_EigenzwieschutzweichenErkennung.Add(retvalue.UniqueId.ID + "undef", fs);
-                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   fs.Belegtpruefung = true;
 
                 }
@@ -1048,12 +1048,12 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerP)
+          else if (retvalue.CpInput == ConnectionPoint.CP2)
           {
             // P and L entries use the AB_A half. On conflict the CD_B half is widened as well.
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerL, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung2, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungAB_A);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
             {
@@ -1081,15 +1081,15 @@ namespace Wizard
               }
               else
               {
-                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
+                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
                 if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null)
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).Belegtpruefung = true;
                 }
                 if (m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B"))
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).Belegtpruefung = true;
                 }
 
@@ -1104,7 +1104,7 @@ namespace Wizard
                 if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
                 {
                   this.m_EigenzwieschutzweichenErkennung.Add(retvalue.UniqueId.ID + "undef", fs);
-                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   fs.Belegtpruefung = true;
 
                 }
@@ -1117,11 +1117,11 @@ namespace Wizard
               }
             }
           }
-          else if (retvalue.CpInput == ConnectionPoint.NachfolgerL)
+          else if (retvalue.CpInput == ConnectionPoint.CP3)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-              SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NachfolgerR, false,
-              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.dreifachantrieb);
+              SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3, false,
+              FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.KreuzungAB_A);
 
             if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A") && !this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
             {
@@ -1149,15 +1149,15 @@ namespace Wizard
               }
               else
               {
-                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState == ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
+                bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
                 if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"] != null)
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "AB_A"]).Belegtpruefung = true;
                 }
                 if (m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "CD_B"))
                 {
-                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).Belegtpruefung = true;
                 }
 
@@ -1172,7 +1172,7 @@ namespace Wizard
                 if (!this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "undef"))
                 {
                   this.m_EigenzwieschutzweichenErkennung.Add(retvalue.UniqueId.ID + "undef", fs);
-                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt.ToString();
+                  fs.RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   fs.Belegtpruefung = true;
 
                 }
@@ -1206,8 +1206,8 @@ namespace Wizard
           // There is no duplicate check here, so a target route group reached on two branches
           // gives two entries.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, false,
-            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
+            SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.undef, false,
+            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.Antrieb1);
           this.m_taWeichengruppenIDs.Add(m_currentFahrwegWeichenId);
           this.m_tsIFlankenschutz.Add(fs);
           m_currentSearchresultFlankenschutz.Add(fs);
@@ -1231,8 +1231,8 @@ namespace Wizard
           // Track groups are recorded every time they are reached, with the sixth argument true,
           // and the search goes on past them.
           IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
-            SignalSign.Hp0, ESTWRootWeichengruppeVorzugslage.NichtFestgelegt, true,
-            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.normal, Weichenantriebtyp.undefiniert);
+            SignalSign.HP_0, ESTWRootWeichengruppeVorzugslage.undef, true,
+            FahrstrWizard.GetGesamtfunktion(), Erlaubnistyp.inRichtung1, Weichenantriebtyp.Antrieb1);
           this.m_taWeichengruppenIDs.Add(m_currentFahrwegWeichenId);
           this.m_tsIFlankenschutz.Add(fs);
           m_currentSearchresultFlankenschutz.Add(fs);
@@ -1364,7 +1364,7 @@ namespace Wizard
     private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
       // Hp0 unless the element is a signal group.
-      SignalSign requiredSignalbegriff = SignalSign.Hp0;
+      SignalSign requiredSignalbegriff = SignalSign.HP_0;
       if (uniqueId is ESTWRootSignalgruppe)
       {
         // ermittle den geforderter Haltbegriff am Signal
@@ -1390,18 +1390,18 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse) ||
+        if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Schutzbereichfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (fs.FirstSignalgruppe != null)
             {
-              if(fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.StrName &&
+              if(fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF &&
                 fs.FirstSignalgruppe.Item != null && !string.IsNullOrEmpty((string)fs.FirstSignalgruppe.Item))
               {
                 ESTWRootSignalgruppe signal = 
@@ -1415,7 +1415,7 @@ namespace Wizard
                 {
                   if (actualNext != null)
                   {
-                    if (actualNext.ItemElementName == ItemChoiceType1.StrName
+                    if (actualNext.ItemElementName == ItemChoiceType1.SignalGruppeREF
                       && actualNext.Item != null && !string.IsNullOrEmpty((string)actualNext.Item))
                     {
                       signal = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId(
@@ -1439,14 +1439,14 @@ namespace Wizard
       else if (currentPs.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
-        if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
+        if ((sg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe) || (sg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (sg.FirstSignalgruppe != null)
             {
-              if (sg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.StrName &&
+              if (sg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF &&
                 sg.FirstSignalgruppe.Item != null && !string.IsNullOrEmpty((string)sg.FirstSignalgruppe.Item))
               {
                  ESTWRootSignalgruppe signal = (ESTWRootSignalgruppe)Form1.m_estwRoot.GetObjFRomId(
@@ -1459,7 +1459,7 @@ namespace Wizard
                 {
                   if (actualNext != null)
                   {
-                    if (actualNext.ItemElementName == ItemChoiceType1.StrName
+                    if (actualNext.ItemElementName == ItemChoiceType1.SignalGruppeREF
                       && actualNext.Item != null && !string.IsNullOrEmpty((string)actualNext.Item))
                     {
                       signal = (ESTWRootSignalgruppe) Form1.m_estwRoot.GetObjFRomId(
@@ -1501,53 +1501,53 @@ namespace Wizard
     /// </summary>
     private ESTWRootWeichengruppeVorzugslage CalculateRequiredWeichenlage(PendigSearch currentPs)
     {
-      ESTWRootWeichengruppeVorzugslage retvalue = ESTWRootWeichengruppeVorzugslage.NichtFestgelegt;
+      ESTWRootWeichengruppeVorzugslage retvalue = ESTWRootWeichengruppeVorzugslage.undef;
       ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
       if (wg.Type == ESTWRootWeichengruppeType.Weiche)
       {
-        if (wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Linksweiche ||
-          wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Rechtsweiche)
+        if (wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsoben ||
+          wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsunten)
         {
-          if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
+          if ((currentPs.CpInput == ConnectionPoint.CP2))
           {
-            retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
+            retvalue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
           }
-          else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
+          else if ((currentPs.CpInput == ConnectionPoint.CP3))
           {
-            retvalue = ESTWRootWeichengruppeVorzugslage.Minus;
+            retvalue = ESTWRootWeichengruppeVorzugslage.Linkslage;
           }
         }
         else
         {
-          if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
+          if ((currentPs.CpInput == ConnectionPoint.CP2))
           {
-            retvalue = ESTWRootWeichengruppeVorzugslage.Minus;
+            retvalue = ESTWRootWeichengruppeVorzugslage.Linkslage;
           }
-          else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
+          else if ((currentPs.CpInput == ConnectionPoint.CP3))
           {
-            retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
+            retvalue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
           }
         }
       }
-      else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
+      else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
       {
-        if ((currentPs.CpInput == ConnectionPoint.NachfolgerP))
+        if ((currentPs.CpInput == ConnectionPoint.CP2))
         {
-          retvalue = ESTWRootWeichengruppeVorzugslage.Plus;
+          retvalue = ESTWRootWeichengruppeVorzugslage.Rechtslage;
         }
-        else if ((currentPs.CpInput == ConnectionPoint.NachfolgerL))
+        else if ((currentPs.CpInput == ConnectionPoint.CP3))
         {
-          retvalue = ESTWRootWeichengruppeVorzugslage.Links;
+          retvalue = ESTWRootWeichengruppeVorzugslage.Mittellage;
         }
-        else if ((currentPs.CpInput == ConnectionPoint.NachfolgerR))
+        else if ((currentPs.CpInput == ConnectionPoint.CP4))
         {
-          retvalue = ESTWRootWeichengruppeVorzugslage.Links;
+          retvalue = ESTWRootWeichengruppeVorzugslage.Mittellage;
         }
       }
-      else if (wg.Type == ESTWRootWeichengruppeType.Sonderweiche)
+      else if (wg.Type == ESTWRootWeichengruppeType.Gleissperre)
       {
         // Plus-oder Minuslage bei Sonderweichen
-        retvalue = ESTWRootWeichengruppeVorzugslage.PlusMinus;
+        retvalue = ESTWRootWeichengruppeVorzugslage.GS_aufgelegt;
       }
 
       return retvalue;
@@ -1580,18 +1580,18 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse) ||
+        if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Schutzbereichfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (fs.FirstSignalgruppe != null)
             {
-              if(fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.StrName &&
+              if(fs.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF &&
                 fs.FirstSignalgruppe.Item != null && !string.IsNullOrEmpty((string)fs.FirstSignalgruppe.Item))
               {
                 return true;
@@ -1603,14 +1603,14 @@ namespace Wizard
       else if (currentPs.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
-        if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
+        if ((sg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe) || (sg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             // Die erste Signalgruppe ist automatisch die natürliche Schutzbereichsgrenze
             if (sg.FirstSignalgruppe != null)
             {
-              if (sg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.StrName &&
+              if (sg.FirstSignalgruppe.ItemElementName == ItemChoiceType2.SignalGruppeREF &&
                 sg.FirstSignalgruppe.Item != null && !string.IsNullOrEmpty((string)sg.FirstSignalgruppe.Item))
               {
                 return true;
@@ -1637,13 +1637,13 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse) ||
+        if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Schutzbereichfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             return true;
           }
@@ -1652,9 +1652,9 @@ namespace Wizard
       else if (currentPs.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)currentPs.UniqueId;
-        if ((sg.Type == ESTWRootStreckengruppeType.Einschaltgruppe) || (sg.Type == ESTWRootStreckengruppeType.Ausschaltgruppe))
+        if ((sg.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe) || (sg.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe))
         {
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerP)
+          if (currentPs.CpInput == ConnectionPoint.CP2)
           {
             return true;
           }
@@ -1678,9 +1678,9 @@ namespace Wizard
         // A Weiche or Dreiwegweiche entered at any leg but N, or a Sonderweiche entered at any
         // leg.
         if (((wg.Type == ESTWRootWeichengruppeType.Weiche ||
-          wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche) &&
-          currentPs.CpInput != ConnectionPoint.NachfolgerN) ||
-          (wg.Type == ESTWRootWeichengruppeType.Sonderweiche))
+          wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) &&
+          currentPs.CpInput != ConnectionPoint.CP1) ||
+          (wg.Type == ESTWRootWeichengruppeType.Gleissperre))
         {
           return true;
         }
@@ -1703,8 +1703,8 @@ namespace Wizard
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
         // The N counterpart of IsCondition3; a Sonderweiche never gets here.
         if ((wg.Type == ESTWRootWeichengruppeType.Weiche ||
-          wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche) &&
-          currentPs.CpInput == ConnectionPoint.NachfolgerN)
+          wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) &&
+          currentPs.CpInput == ConnectionPoint.CP1)
         {
           return true;
         }
@@ -1724,7 +1724,7 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
-        if (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
+        if (wg.Type == ESTWRootWeichengruppeType.Kreuzung)
         {
           return true;
         }
@@ -1744,7 +1744,7 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
-        if (wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche)
+        if (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
         {
           return true;
         }
@@ -1784,9 +1784,9 @@ namespace Wizard
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
         // Only a Zielfahrstrasse entered at N counts as genuine flank protection.
-        if (fs.Type == ESTWRootFahrstrassengruppeType.Zielfahrstrasse)
+        if (fs.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
-          if(currentPs.CpInput == ConnectionPoint.NachfolgerN)
+          if(currentPs.CpInput == ConnectionPoint.CP1)
           {
             return true;
           }
@@ -1807,14 +1807,14 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        if ((fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse) ||
+        if ((fs.Type == ESTWRootFahrstrassengruppeType.Zugstrasse) ||
           (fs.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Schutzbereichfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Ersatzfahrstrasse) ||
-          (fs.Type == ESTWRootFahrstrassengruppeType.Startfahrstrasse))
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz) ||
+          (fs.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart))
         {
           // Other route types, and buffer stops, entered at N end the branch.
-          if (currentPs.CpInput == ConnectionPoint.NachfolgerN)
+          if (currentPs.CpInput == ConnectionPoint.CP1)
           {
             return true;
           }
@@ -1822,7 +1822,7 @@ namespace Wizard
       }
       else if(currentPs.UniqueId is ESTWRootPrellbockgruppe)
       {
-        if(currentPs.CpInput == ConnectionPoint.NachfolgerN)
+        if(currentPs.CpInput == ConnectionPoint.CP1)
         {
           return true;
         }
@@ -1860,7 +1860,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpInput == ConnectionPoint.NachfolgerN)
+        if (ps.CpInput == ConnectionPoint.CP1)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1872,7 +1872,7 @@ namespace Wizard
           {
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
-          if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
+          if (wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
           {
             ng = wg.NextGruppe4;
             if (ng != null)
@@ -1881,15 +1881,15 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpInput == ConnectionPoint.CP2)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
           {
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
-          if ((wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-          (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
+          if ((wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+          (wg.Type == ESTWRootWeichengruppeType.Kreuzung))
           {
             ng = wg.NextGruppe4;
             if (ng != null)
@@ -1898,15 +1898,15 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.NachfolgerL)
+        else if (ps.CpInput == ConnectionPoint.CP3)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
           {
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
-          if ((wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-          (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
+          if ((wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+          (wg.Type == ESTWRootWeichengruppeType.Kreuzung))
           {
             ng = wg.NextGruppe4;
             if (ng != null)
@@ -1915,9 +1915,9 @@ namespace Wizard
             }
           }
         }
-        else if (ps.CpInput == ConnectionPoint.NachfolgerR)
+        else if (ps.CpInput == ConnectionPoint.CP4)
         {
-          if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
+          if (wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
           {
             INextGruppe ng = wg.NextGruppe1;
             if (ng != null)
@@ -1933,8 +1933,8 @@ namespace Wizard
               NextGrp(ng, retvalue, ng.VerbindungMit);
             }
           }
-          if ((wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-          (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
+          if ((wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+          (wg.Type == ESTWRootWeichengruppeType.Kreuzung))
           {
             INextGruppe ng = wg.NextGruppe3;
             if (ng != null)
@@ -1962,7 +1962,7 @@ namespace Wizard
       if (ps.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = fs.NextGruppe1;
           if (ng != null)
@@ -1970,7 +1970,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = fs.NextGruppe2;
           if (ng != null)
@@ -1982,7 +1982,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = wg.NextGruppe1;
           if (ng != null)
@@ -1990,7 +1990,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = wg.NextGruppe2;
           if (ng != null)
@@ -1998,7 +1998,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerL)
+        else if (ps.CpOutput == ConnectionPoint.CP3)
         {
           INextGruppe ng = wg.NextGruppe3;
           if (ng != null)
@@ -2006,7 +2006,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerR)
+        else if (ps.CpOutput == ConnectionPoint.CP4)
         {
           INextGruppe ng = wg.NextGruppe4;
           if (ng != null)
@@ -2014,7 +2014,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item1nach2)
+        else if (ps.CpOutput == ConnectionPoint.CP5)
         {
           INextGruppe ng = wg.NextGruppe5;
           if (ng != null)
@@ -2022,7 +2022,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item1nach3)
+        else if (ps.CpOutput == ConnectionPoint.CP6)
         {
           INextGruppe ng = wg.NextGruppe6;
           if (ng != null)
@@ -2030,7 +2030,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item1nach4)
+        else if (ps.CpOutput == ConnectionPoint.CP7)
         {
           INextGruppe ng = wg.NextGruppe7;
           if (ng != null)
@@ -2038,7 +2038,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2nach1)
+        else if (ps.CpOutput == ConnectionPoint.CP8)
         {
           INextGruppe ng = wg.NextGruppe8;
           if (ng != null)
@@ -2046,7 +2046,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item2nach4)
+        else if (ps.CpOutput == ConnectionPoint.CP9)
         {
           INextGruppe ng = wg.NextGruppe9;
           if (ng != null)
@@ -2054,7 +2054,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item3nach1)
+        else if (ps.CpOutput == ConnectionPoint.CP10)
         {
           INextGruppe ng = wg.NextGruppe10;
           if (ng != null)
@@ -2062,7 +2062,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item3nach4)
+        else if (ps.CpOutput == ConnectionPoint.CP11)
         {
           INextGruppe ng = wg.NextGruppe11;
           if (ng != null)
@@ -2070,7 +2070,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item4nach1)
+        else if (ps.CpOutput == ConnectionPoint.CP12)
         {
           INextGruppe ng = wg.NextGruppe12;
           if (ng != null)
@@ -2078,7 +2078,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item4nach2)
+        else if (ps.CpOutput == ConnectionPoint.CP13)
         {
           INextGruppe ng = wg.NextGruppe13;
           if (ng != null)
@@ -2086,7 +2086,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item4nach3)
+        else if (ps.CpOutput == ConnectionPoint.CP14)
         {
           INextGruppe ng = wg.NextGruppe14;
           if (ng != null)
@@ -2094,7 +2094,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item5nach6)
+        else if (ps.CpOutput == ConnectionPoint.CP15)
         {
           INextGruppe ng = wg.NextGruppe15;
           if (ng != null)
@@ -2102,7 +2102,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item5nach7)
+        else if (ps.CpOutput == ConnectionPoint.CP16)
         {
           INextGruppe ng = wg.NextGruppe16;
           if (ng != null)
@@ -2110,7 +2110,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item5nach8)
+        else if (ps.CpOutput == ConnectionPoint.CP17)
         {
           INextGruppe ng = wg.NextGruppe17;
           if (ng != null)
@@ -2118,7 +2118,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item6nach5)
+        else if (ps.CpOutput == ConnectionPoint.CP18)
         {
           INextGruppe ng = wg.NextGruppe18;
           if (ng != null)
@@ -2126,7 +2126,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item6nach7)
+        else if (ps.CpOutput == ConnectionPoint.CP19)
         {
           INextGruppe ng = wg.NextGruppe19;
           if (ng != null)
@@ -2134,7 +2134,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item6nach8)
+        else if (ps.CpOutput == ConnectionPoint.CP20)
         {
           INextGruppe ng = wg.NextGruppe20;
           if (ng != null)
@@ -2142,7 +2142,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item7nach5)
+        else if (ps.CpOutput == ConnectionPoint.CP21)
         {
           INextGruppe ng = wg.NextGruppe21;
           if (ng != null)
@@ -2150,7 +2150,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item7nach6)
+        else if (ps.CpOutput == ConnectionPoint.CP22)
         {
           INextGruppe ng = wg.NextGruppe22;
           if (ng != null)
@@ -2158,7 +2158,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item7nach8)
+        else if (ps.CpOutput == ConnectionPoint.CP23)
         {
           INextGruppe ng = wg.NextGruppe23;
           if (ng != null)
@@ -2166,7 +2166,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item8nach5)
+        else if (ps.CpOutput == ConnectionPoint.CP24)
         {
           INextGruppe ng = wg.NextGruppe24;
           if (ng != null)
@@ -2174,7 +2174,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item8nach6)
+        else if (ps.CpOutput == ConnectionPoint.CP25)
         {
           INextGruppe ng = wg.NextGruppe25;
           if (ng != null)
@@ -2182,7 +2182,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item8nach7)
+        else if (ps.CpOutput == ConnectionPoint.CP26)
         {
           INextGruppe ng = wg.NextGruppe26;
           if (ng != null)
@@ -2190,7 +2190,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item9nach10)
+        else if (ps.CpOutput == ConnectionPoint.CP27)
         {
           INextGruppe ng = wg.NextGruppe27;
           if (ng != null)
@@ -2198,7 +2198,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item9nach11)
+        else if (ps.CpOutput == ConnectionPoint.CP28)
         {
           INextGruppe ng = wg.NextGruppe28;
           if (ng != null)
@@ -2206,7 +2206,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item9nach12)
+        else if (ps.CpOutput == ConnectionPoint.CP29)
         {
           INextGruppe ng = wg.NextGruppe29;
           if (ng != null)
@@ -2214,7 +2214,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item10nach9)
+        else if (ps.CpOutput == ConnectionPoint.CP30)
         {
           INextGruppe ng = wg.NextGruppe30;
           if (ng != null)
@@ -2222,7 +2222,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item10nach11)
+        else if (ps.CpOutput == ConnectionPoint.CP31)
         {
           INextGruppe ng = wg.NextGruppe31;
           if (ng != null)
@@ -2230,7 +2230,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item10nach12)
+        else if (ps.CpOutput == ConnectionPoint.CP32)
         {
           INextGruppe ng = wg.NextGruppe32;
           if (ng != null)
@@ -2238,7 +2238,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item11nach9)
+        else if (ps.CpOutput == ConnectionPoint.CP33)
         {
           INextGruppe ng = wg.NextGruppe33;
           if (ng != null)
@@ -2246,7 +2246,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item11nach10)
+        else if (ps.CpOutput == ConnectionPoint.CP34)
         {
           INextGruppe ng = wg.NextGruppe34;
           if (ng != null)
@@ -2254,7 +2254,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item11nach12)
+        else if (ps.CpOutput == ConnectionPoint.CP35)
         {
           INextGruppe ng = wg.NextGruppe35;
           if (ng != null)
@@ -2262,7 +2262,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item12nach9)
+        else if (ps.CpOutput == ConnectionPoint.CP36)
         {
           INextGruppe ng = wg.NextGruppe36;
           if (ng != null)
@@ -2270,7 +2270,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item12nach10)
+        else if (ps.CpOutput == ConnectionPoint.CP37)
         {
           INextGruppe ng = wg.NextGruppe37;
           if (ng != null)
@@ -2278,7 +2278,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item12nach11)
+        else if (ps.CpOutput == ConnectionPoint.CP38)
         {
           INextGruppe ng = wg.NextGruppe38;
           if (ng != null)
@@ -2286,7 +2286,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item13nach14)
+        else if (ps.CpOutput == ConnectionPoint.CP39)
         {
           INextGruppe ng = wg.NextGruppe39;
           if (ng != null)
@@ -2294,7 +2294,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item13nach15)
+        else if (ps.CpOutput == ConnectionPoint.CP40)
         {
           INextGruppe ng = wg.NextGruppe40;
           if (ng != null)
@@ -2302,7 +2302,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item13nach16)
+        else if (ps.CpOutput == ConnectionPoint.CP41)
         {
           INextGruppe ng = wg.NextGruppe41;
           if (ng != null)
@@ -2310,7 +2310,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item14nach13)
+        else if (ps.CpOutput == ConnectionPoint.CP42)
         {
           INextGruppe ng = wg.NextGruppe42;
           if (ng != null)
@@ -2318,7 +2318,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item14nach15)
+        else if (ps.CpOutput == ConnectionPoint.CP43)
         {
           INextGruppe ng = wg.NextGruppe43;
           if (ng != null)
@@ -2326,7 +2326,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item14nach16)
+        else if (ps.CpOutput == ConnectionPoint.CP44)
         {
           INextGruppe ng = wg.NextGruppe44;
           if (ng != null)
@@ -2334,7 +2334,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item15nach13)
+        else if (ps.CpOutput == ConnectionPoint.CP45)
         {
           INextGruppe ng = wg.NextGruppe45;
           if (ng != null)
@@ -2342,7 +2342,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item15nach14)
+        else if (ps.CpOutput == ConnectionPoint.CP46)
         {
           INextGruppe ng = wg.NextGruppe46;
           if (ng != null)
@@ -2350,7 +2350,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item15nach16)
+        else if (ps.CpOutput == ConnectionPoint.CP47)
         {
           INextGruppe ng = wg.NextGruppe47;
           if (ng != null)
@@ -2358,7 +2358,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.Item16nach13)
+        else if (ps.CpOutput == ConnectionPoint.CP48)
         {
           INextGruppe ng = wg.NextGruppe48;
           if (ng != null)
@@ -2370,7 +2370,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleisgruppe)
       {
         ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = gg.NextGruppe1;
           if (ng != null)
@@ -2378,7 +2378,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = gg.NextGruppe2;
           if (ng != null)
@@ -2390,7 +2390,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
       {
         ESTWRootBahnuebergangsgruppe bue = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = bue.NextGruppe1;
           if (ng != null)
@@ -2398,7 +2398,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = bue.NextGruppe2;
           if (ng != null)
@@ -2406,7 +2406,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerL)
+        else if (ps.CpOutput == ConnectionPoint.CP3)
         {
           INextGruppe ng = bue.NextGruppe3;
           if (ng != null)
@@ -2414,7 +2414,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerR)
+        else if (ps.CpOutput == ConnectionPoint.CP4)
         {
           INextGruppe ng = bue.NextGruppe4;
           if (ng != null)
@@ -2426,7 +2426,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootGleiskontakt)
       {
         ESTWRootGleiskontakt gk = (ESTWRootGleiskontakt)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = gk.NextGruppe1;
           if (ng != null)
@@ -2434,7 +2434,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = gk.NextGruppe2;
           if (ng != null)
@@ -2446,7 +2446,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
       {
         ESTWRootRichtungswechselgruppe rwg = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = rwg.NextGruppe1;
           if (ng != null)
@@ -2454,7 +2454,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = rwg.NextGruppe2;
           if (ng != null)
@@ -2466,7 +2466,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootSchaltmittel)
       {
         ESTWRootSchaltmittel swm = (ESTWRootSchaltmittel)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = swm.NextGruppe1;
           if (ng != null)
@@ -2474,7 +2474,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = swm.NextGruppe2;
           if (ng != null)
@@ -2486,7 +2486,7 @@ namespace Wizard
       else if (ps.UniqueId is ESTWRootStreckengruppe)
       {
         ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-        if (ps.CpOutput == ConnectionPoint.NachfolgerN)
+        if (ps.CpOutput == ConnectionPoint.CP1)
         {
           INextGruppe ng = sg.NextGruppe1;
           if (ng != null)
@@ -2494,7 +2494,7 @@ namespace Wizard
             NextGrp(ng, retvalue, ng.VerbindungMit);
           }
         }
-        else if (ps.CpOutput == ConnectionPoint.NachfolgerP)
+        else if (ps.CpOutput == ConnectionPoint.CP2)
         {
           INextGruppe ng = sg.NextGruppe2;
           if (ng != null)
@@ -2517,7 +2517,7 @@ namespace Wizard
     /// </summary>
     private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
     {
-      if (string.IsNullOrEmpty(ng.Item) == false && ng.ItemElementName != ItemChoiceType.NULL)
+      if (string.IsNullOrEmpty(ng.Item) == false && ng.ItemElementName != ItemChoiceType.ESTWwechsel)
       {
         IUniqueID nextUniqueID = (IUniqueID) Form1.m_estwRoot.GetObjFRomId(ng.Item);
 
@@ -2527,7 +2527,7 @@ namespace Wizard
           int len = actualCps.Length;
           for (int i = 0; i < len; i++)
           {
-            if (actualCps[i] != ConnectionPoint.Anfrage)
+            if (actualCps[i] != ConnectionPoint.CP_Undefined)
             {
               retvalue.Add(new PendigSearch(nextUniqueID, actualCps[i], cpNextInput));
             }
@@ -2535,7 +2535,7 @@ namespace Wizard
         }
         else if (nextUniqueID is ESTWRootPrellbockgruppe)
         {
-          retvalue.Add(new PendigSearch(nextUniqueID, ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerN));
+          retvalue.Add(new PendigSearch(nextUniqueID, ConnectionPoint.CP1, ConnectionPoint.CP1));
         }
       }
     }
@@ -2561,59 +2561,59 @@ namespace Wizard
 
         if (wg.Type == ESTWRootWeichengruppeType.Weiche)
         {
-          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || 
-            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
+          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || 
+            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
           }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 ||
-            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 ||
+            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
-          }
-        }
-        else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche)
-        {
-          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || 
-            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
-          {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerR));
-          }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || 
-            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
-          {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerR));
-          }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4 || 
-            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item8nach2)
-          {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
           }
         }
-        else if (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche || wg.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche)
+        else if (wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
         {
-          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach3 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
+          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || 
+            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerR, ConnectionPoint.NachfolgerL));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerL, ConnectionPoint.NachfolgerR));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP4));
           }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 || 
+            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerP, ConnectionPoint.NachfolgerR));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerR, ConnectionPoint.NachfolgerP));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP4));
           }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item5nach7 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item9nach11)
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach4 || 
+            einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerL));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerL, ConnectionPoint.NachfolgerN));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
           }
-          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item7nach8 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item10nach12)
+        }
+        else if (wg.Type == ESTWRootWeichengruppeType.Kreuzung || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
+        {
+          if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerN, ConnectionPoint.NachfolgerP));
-            retvalue.Add(new CpStorage(ConnectionPoint.NachfolgerP, ConnectionPoint.NachfolgerN));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP4, ConnectionPoint.CP3));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP3, ConnectionPoint.CP4));
+          }
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach3 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach1)
+          {
+            retvalue.Add(new CpStorage(ConnectionPoint.CP2, ConnectionPoint.CP4));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP4, ConnectionPoint.CP2));
+          }
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach4 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach2)
+          {
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP3));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP3, ConnectionPoint.CP1));
+          }
+          else if (einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item3nach4 || einbau == ESTWRootPrellbockgruppeEinbaurichtung.Item4nach3)
+          {
+            retvalue.Add(new CpStorage(ConnectionPoint.CP1, ConnectionPoint.CP2));
+            retvalue.Add(new CpStorage(ConnectionPoint.CP2, ConnectionPoint.CP1));
           }
         }
         if (retvalue.Count == 0)
@@ -2797,9 +2797,9 @@ namespace Wizard
           {
             ESTWRootBlockabschnittWeichenelement bwfw = (ESTWRootBlockabschnittWeichenelement)fw;
             ESTWRootWeichengruppe wgfw = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(bwfw.Value);
-            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegweiche) ||
+            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzung) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) ||
                 (wgfw.Type == ESTWRootWeichengruppeType.Weiche))
             {
               result.Add(fw);
@@ -2809,9 +2809,9 @@ namespace Wizard
           {
             ESTWRootMittelweichenTeilFahrstrasseWeichenelement bwfw = (ESTWRootMittelweichenTeilFahrstrasseWeichenelement)fw;
             ESTWRootWeichengruppe wgfw = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(bwfw.Value);
-            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegweiche) ||
+            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzung) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) ||
                 (wgfw.Type == ESTWRootWeichengruppeType.Weiche))
             {
               result.Add(fw);
@@ -2821,9 +2821,9 @@ namespace Wizard
           {
             ESTWRootRangierstrasseWeichenelement bwfw = (ESTWRootRangierstrasseWeichenelement)fw;
             ESTWRootWeichengruppe wgfw = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(bwfw.Value);
-            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegweiche) ||
+            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzung) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) ||
                 (wgfw.Type == ESTWRootWeichengruppeType.Weiche))
             {
               result.Add(fw);
@@ -2833,9 +2833,9 @@ namespace Wizard
           {
             ESTWRootZugstrasseWeichenelement bwfw = (ESTWRootZugstrasseWeichenelement)fw;
             ESTWRootWeichengruppe wgfw = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(bwfw.Value);
-            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Doppelkreuzungsweiche) ||
-                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegweiche) ||
+            if ((wgfw.Type == ESTWRootWeichengruppeType.Kreuzung) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Kreuzungsweiche) ||
+                (wgfw.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) ||
                 (wgfw.Type == ESTWRootWeichengruppeType.Weiche))
             {
               result.Add(fw);

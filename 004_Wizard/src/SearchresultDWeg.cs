@@ -195,7 +195,7 @@ namespace Wizard
             {
                 // Start and target groups are always shown in running direction, because
                 // FAHRTRICHTUNG is passed regardless of how they were installed.
-                rval += CreateFahrstrGrpString( (ESTWRootFahrstrassengruppe)fahrstrGrp, ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() );
+                rval += CreateFahrstrGrpString( (ESTWRootFahrstrassengruppe)fahrstrGrp, ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() );
             }
             return rval;
         }
@@ -221,17 +221,17 @@ namespace Wizard
 
             // Any value other than the exact FAHRTRICHTUNG enum name, including null or empty, is
             // shown as "Gegenrichtung".
-            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() ? "Fahrrichtung" : "Gegenrichtung";
+            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() ? "Fahrrichtung" : "Gegenrichtung";
 
-            if (fsGrp.Type == ESTWRootFahrstrassengruppeType.FAHRSTRASSE)
+            if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Zugstrasse)
             {
                 rval += "<ZugGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.RANGIERSTRASSE)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
             {
                 rval += "<RgGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.DURCHRUTSCHWEG_TEILFAHRWEG)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
             {
                 // The overlap group that is this result's own target is tagged "DWeg-Ziel" rather
                 // than "DWeg". The comparison is by reference against m_zielpunkt.
@@ -240,19 +240,19 @@ namespace Wizard
                 else
                     rval += "<DWeg-Ziel:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.STUMPFGLEIS_UEBERSCHUSS)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
             {
                 rval += "<StwUeb:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.DECKUNG)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
             {
                 rval += "<DeckGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.LOKFAHRSTRASSE)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz)
             {
                 rval += "<LOKGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.MW_START)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
             {
                 rval += "<MWStart:" + verwendungsrichtung + ">";
             }

@@ -186,11 +186,11 @@ namespace Wizard
             // neither a Fahrstrassengruppe nor a Streckengruppe adds no tag.
             if (fahrstrGrp is ESTWRootFahrstrassengruppe )
             {
-                rval += CreateFahrstrGrpString( (ESTWRootFahrstrassengruppe)fahrstrGrp, ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() );
+                rval += CreateFahrstrGrpString( (ESTWRootFahrstrassengruppe)fahrstrGrp, ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() );
             }
             else if (fahrstrGrp is ESTWRootStreckengruppe)
             {
-                rval += CreateStreckenGrpString( ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() );
+                rval += CreateStreckenGrpString( ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() );
             }
             return rval;
         }
@@ -233,57 +233,57 @@ namespace Wizard
         {
             string rval = "";
 
-            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() ? "Fahrrichtung" : "Gegenrichtung";
+            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() ? "Fahrrichtung" : "Gegenrichtung";
 
-            if ( signal.Type == ESTWRootSignalgruppeType.HP_SIGNAL )
+            if ( signal.Type == ESTWRootSignalgruppeType.Hauptsignal )
             {
                 rval += "<HpSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.HP_SPERRSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Hauptsperrsignal )
             {
                 rval += "<HpSperr:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.HELL_SIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.HLSignal )
             {
                 rval += "<HLSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.HELL_VORSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.HLVorsignal )
             {
                 rval += "<HLVorsig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.ABDRUECKSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Abdruecksignal )
             {
                 rval += "<AbdSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.ABFAHRSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Abfahrauftragsanzeiger )
             {
                 rval += "<Abfahrt:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.ERSATZSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Ersatzsignal )
             {
                 rval += "<ErsSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.GESCHWINDIGKEITSHP )
+            else if ( signal.Type == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger )
             {
                 rval += "<GeschwHpt:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.GESCHWINDIGKEITSVORSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.GeschwindigkeitsVoranzeiger )
             {
                 rval += "<GeschwVor:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.GESCHWINDIGKEITSWECHSEL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Gleiswechselanzeiger )
             {               
                 rval += "<GlWechsel:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.KS_SIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.KSsignal )
             {
                 rval += "<KsSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.KS_VORSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.KSVorsignal )
             {
                 rval += "<KsVorSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.LS_SIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Lichtsperrsignal )
             {
                 rval += "<LsSig:" + verwendungsrichtung + ">";
             }
@@ -291,19 +291,19 @@ namespace Wizard
             {
                 rval += "<SbkSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.VORSICHT_SIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Vorsichtsignal )
             {
                 rval += "<Vorsicht:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.VORSIGNAL_ALLEIN )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Vorsignal_alleinstehend )
             {
                 rval += "<VorAllein:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.VORSIGNALMASTOFGRUPPE )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Vorsignal_am_Mast )
             {
                 rval += "<VorMast:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.WARTEZEITGRUPPE )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Wartezeichen )
             {
                 rval += "<WarteZ:" + verwendungsrichtung + ">";
             }
@@ -311,11 +311,11 @@ namespace Wizard
             {
                 rval += "<ZbkSig:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.Z_DECKUNGSSIGNAL )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Zugdeckungssignal )
             {
                 rval += "<ZDeckung:" + verwendungsrichtung + ">";
             }
-            else if ( signal.Type == ESTWRootSignalgruppeType.ZUSATZGRUPPE )
+            else if ( signal.Type == ESTWRootSignalgruppeType.Zusatzlicht_VS_Wiederholer )
             {
                 rval += "<ZusatzL:" + verwendungsrichtung + ">";
             }
@@ -332,7 +332,7 @@ namespace Wizard
         {
             string rval = "";
 
-            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() ? "Fahrrichtung" : "Gegenrichtung";
+            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() ? "Fahrrichtung" : "Gegenrichtung";
 
             // Track groups carry only the direction; no type distinction is made.
             rval += "<StrGrp:" + verwendungsrichtung + ">";
@@ -347,35 +347,35 @@ namespace Wizard
         {
             string rval = "";
 
-            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.FAHRTRICHTUNG.ToString() ? "Fahrrichtung" : "Gegenrichtung";
+            string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() ? "Fahrrichtung" : "Gegenrichtung";
 
-            if (fsGrp.Type == ESTWRootFahrstrassengruppeType.FAHRSTRASSE)
+            if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Zugstrasse)
             {
                 rval += "<ZugGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.RANGIERSTRASSE)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
             {
                 rval += "<RgGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.DURCHRUTSCHWEG_TEILFAHRWEG)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
             {
                 // In route results, overlap groups are always tagged "DWeg", with no special tag
                 // for the target.
                 rval += "<DWeg:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.STUMPFGLEIS_UEBERSCHUSS)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
             {
                 rval += "<StwUeb:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.DECKUNG)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
             {
                 rval += "<DeckGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.LOKFAHRSTRASSE)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz)
             {
                 rval += "<LOKGrp:" + verwendungsrichtung + ">";
             }
-            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.MW_START)
+            else if (fsGrp.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
             {
                 rval += "<MWStart:" + verwendungsrichtung + ">";
             }

@@ -246,7 +246,7 @@ namespace Wizard
             (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgStart))
           {
             // FMB groups never appear as start points, whatever AllowAddOfFahrstrStartGrp returns.
-            if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.FMB)
+            if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
             {
               if (AllowAddOfFahrstrStartGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
               {
@@ -282,7 +282,7 @@ namespace Wizard
       // Im Falle des NeuerBlockabschnitt-Wizardes muessen gerne die FMBs im ZielPunkt landen duerfen (wird in BKA-Aufl?sung entsprechend behandelt)
       if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BKFMB || fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK)
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Zugstrasse || fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
           return true;
         }
@@ -293,7 +293,7 @@ namespace Wizard
       }
       else
       {
-			  if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+			  if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
 			  {
 				  return true;
         }
@@ -312,12 +312,12 @@ namespace Wizard
     {
       if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueZugstr)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BKFMB || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK  || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Z   || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.RB  || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.A   ||
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.ZA  )
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Zugstrasse || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang  || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal   || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse  || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz   ||
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart  )
         {
           return true;
         }
@@ -328,7 +328,7 @@ namespace Wizard
       }
       else if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK)
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
           return true;
         }
@@ -339,7 +339,7 @@ namespace Wizard
       }
       else if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr)
       {
-        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
         {
           return true;
         }
@@ -350,7 +350,7 @@ namespace Wizard
       }
       else
       {
-        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
         {
           return true;
         }
@@ -376,7 +376,7 @@ namespace Wizard
           (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgZiel))
         {
           // FMB groups are filtered here before AllowAddOfFahrstrZielGrp is asked.
-          if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.FMB)
+          if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
           {
             if (AllowAddOfFahrstrZielGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
             {
@@ -410,7 +410,7 @@ namespace Wizard
         {
           if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllRelaisBlockgruppen[i].Stellbefehl))
           {
-            if (Form1.m_estwRoot.AllRelaisBlockgruppen[i].ShowErlaubnisfeld || Form1.m_estwRoot.AllRelaisBlockgruppen[i].Type == ESTWRootRelaisBlockgruppeType.FSSP)
+            if (Form1.m_estwRoot.AllRelaisBlockgruppen[i].ShowErlaubnisfeld || Form1.m_estwRoot.AllRelaisBlockgruppen[i].Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
             {
               listBoxZielpunkt.Items.Add("[" + Form1.m_estwRoot.AllRelaisBlockgruppen[i].ID + "] Stellbefehl: " + Form1.m_estwRoot.AllRelaisBlockgruppen[i].Stellbefehl);
             }

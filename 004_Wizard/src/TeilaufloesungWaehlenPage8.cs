@@ -292,7 +292,7 @@ namespace Wizard
 				if (this.FahrstrWizard.GetGesamtfunktion() == Wizard.GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
 				{
 					ESTWRootFahrstrassengruppe fsgZiel = this.FahrstrWizard.Fahrweg.Zielpunkt as ESTWRootFahrstrassengruppe;
-					if (fsgZiel != null && fsgZiel.Type == ESTWRootFahrstrassengruppeType.BalkenSignalmast)
+					if (fsgZiel != null && fsgZiel.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
 					{
 						bForceBlock = true;
 						bUseStSlAbschnitt = false;
@@ -626,40 +626,40 @@ namespace Wizard
 					{
 						ESTWRootBlockabschnittWeichenelement wsel = (ESTWRootBlockabschnittWeichenelement)element;
 						ESTWRootWeichengruppe weichengrp = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(wsel.Value);
-						if ((weichengrp.Type == ESTWRootWeichengruppeType.DreiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.ZweiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.EinBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.BessererAnschalter))
+						if ((weichengrp.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Weiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzung)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							weichenElemente.Add(element);
 					}
 					else if (element is ESTWRootMittelweichenTeilFahrstrasseWeichenelement)
 					{
 						ESTWRootMittelweichenTeilFahrstrasseWeichenelement wsel = (ESTWRootMittelweichenTeilFahrstrasseWeichenelement)element;
 						ESTWRootWeichengruppe weichengrp = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(wsel.Value);
-						if ((weichengrp.Type == ESTWRootWeichengruppeType.DreiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.ZweiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.EinBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.BessererAnschalter))
+						if ((weichengrp.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Weiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzung)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							weichenElemente.Add(element);
 					}
 					else if (element is ESTWRootRangierstrasseWeichenelement)
 					{
 						ESTWRootRangierstrasseWeichenelement wsel = (ESTWRootRangierstrasseWeichenelement)element;
 						ESTWRootWeichengruppe weichengrp = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(wsel.Value);
-						if ((weichengrp.Type == ESTWRootWeichengruppeType.DreiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.ZweiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.EinBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.BessererAnschalter))
+						if ((weichengrp.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Weiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzung)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							weichenElemente.Add(element);
 					}
 					else if (element is ESTWRootZugstrasseWeichenelement)
 					{
 						ESTWRootZugstrasseWeichenelement wsel = (ESTWRootZugstrasseWeichenelement)element;
 						ESTWRootWeichengruppe weichengrp = (ESTWRootWeichengruppe)Form1.m_estwRoot.GetObjFRomId(wsel.Value);
-						if ((weichengrp.Type == ESTWRootWeichengruppeType.DreiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.ZweiBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.EinBegriffig)
-							|| (weichengrp.Type == ESTWRootWeichengruppeType.BessererAnschalter))
+						if ((weichengrp.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Weiche)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzung)
+							|| (weichengrp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							weichenElemente.Add(element);
 					}
 				}

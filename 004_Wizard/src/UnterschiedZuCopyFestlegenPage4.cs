@@ -452,13 +452,13 @@ namespace Wizard
                             // These defaults apply when the stored text is empty or is not a
                             // member name. Enum.IsDefined with a string matches names exactly,
                             // case included, so Enum.Parse below cannot throw.
-                            ESTWRootPrellbockgruppeEinbaurichtung einbaurichtung = ESTWRootPrellbockgruppeEinbaurichtung.Links;
-                            ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Links;
-                            ESTWRootRangierstrasseBahnuebergangBUEZustand bueZustand = ESTWRootRangierstrasseBahnuebergangBUEZustand.Geschlossen;
-                            SignalSign lsBegriff = SignalSign.HP0;
-                            SwitchState schaltmittelZustand = SwitchState.Aus;
-                            Erlaubnistyp erlaubnis = Erlaubnistyp.ZS1;
-                            Weichenantriebtyp weichenantrieb = Weichenantriebtyp.eingruppigohnepsoohne;
+                            ESTWRootPrellbockgruppeEinbaurichtung einbaurichtung = ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2;
+                            ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Linkslage;
+                            ESTWRootRangierstrasseBahnuebergangBUEZustand bueZustand = ESTWRootRangierstrasseBahnuebergangBUEZustand.EinfahrtSchrankenGeschlossen;
+                            SignalSign lsBegriff = SignalSign.HP_0;
+                            SwitchState schaltmittelZustand = SwitchState.AUS;
+                            Erlaubnistyp erlaubnis = Erlaubnistyp.inRichtung1;
+                            Weichenantriebtyp weichenantrieb = Weichenantriebtyp.Antrieb1;
 
                             //Weichenantriebtyp als Enum parsen
                             if (!String.IsNullOrEmpty(zwischenElement.WeichenantriebProperty))
@@ -587,10 +587,10 @@ namespace Wizard
                             IFlankenschutz flankenschutz = (IFlankenschutz)(FahrstrWizard.CopyObject.Flankenschutz[i]) as IFlankenschutz;
                             string requiredState = flankenschutz.RequiredState;
 
-                            SignalSign lsBegriff = SignalSign.HP0;
-                            ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Links;
-                            Erlaubnistyp erlaubnis = Erlaubnistyp.ZS1;
-                            Weichenantriebtyp weichenantrieb = Weichenantriebtyp.eingruppigohnepsoohne;
+                            SignalSign lsBegriff = SignalSign.HP_0;
+                            ESTWRootWeichengruppeVorzugslage weichenVorzugslage = ESTWRootWeichengruppeVorzugslage.Linkslage;
+                            Erlaubnistyp erlaubnis = Erlaubnistyp.inRichtung1;
+                            Weichenantriebtyp weichenantrieb = Weichenantriebtyp.Antrieb1;
 
                             //Weichenantriebtyp als Enum parsen
                             if (!String.IsNullOrEmpty(flankenschutz.WeichenantriebProperty))
