@@ -319,9 +319,9 @@ namespace ESTW
                 // which covers the text area and the symbol in symbol units.
                 Rectangle rect = new Rectangle(-15, 9, 88, 20);
 
-                // FillContrast draws a 50% hatch of SelectStateColor over BackColor. Every other
+                // Hatch draws a 50% hatch of SelectStateColor over BackColor. Every other
                 // brush type fills solid.
-                if (SelectStateBrush == SelectStateBrushType.FillContrast && ShowSelectState)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
                     using (HatchBrush selectStateBrush = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
@@ -408,7 +408,7 @@ namespace ESTW
 
             // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
             if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
-            if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
+            if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
 
             EstwColor textColor = GetTextColor();
 
@@ -598,7 +598,7 @@ namespace ESTW
 
                 // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
                 if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
-                if (TextHitSize == ESTW.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
+                if (TextHitSize == System.Drawing.Size.Empty) m_textHitSize = new Size(textRect.Width, textRect.Height + 3);
 
                 EstwColor textColor = GetTextColor();
 
@@ -672,9 +672,9 @@ namespace ESTW
 
         private EstwColor GetColor()
         {
-            // While the selection is shown as a solid Fill, the symbol is drawn black so it stays
+            // While the selection is shown as a solid fill, the symbol is drawn black so it stays
             // visible on the highlight. Otherwise it is white.
-            if (SelectStateBrush == SelectStateBrushType.Fill && ShowSelectState)
+            if (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState)
             {
                 // Fläche wird gefüllt (Hardcoding)
                 return EstwColor.BlackColor;
@@ -841,10 +841,10 @@ namespace ESTW
 
                 // FPÜ (if allowed)
                 // Contextmenu-Mask gesetzt (Flags) und / oder Contextmenu-Type 0 UND InputLine bereits gefüllt ?
-                bool menuAllowed = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FBASEND) == 0
-                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FGS_AS) == ContextMenuTypes.FGS_AS)
-                                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FBAS) == 0
-                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.FS_AS) == ContextMenuTypes.FS_AS)
+                bool menuAllowed = (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
+                                    || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+                                       && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)
                                     || StateProvider.GetCurrentContextMenuType() == 0);
 
                 // FPÜ and the Andere commands are offered only while the input line is empty,

@@ -42,7 +42,7 @@ namespace ESTW
             this.m_symbolHitSize = new Size(28, 18);
             this.m_selectStateSize = new Size(88, 20);
 
-            this.m_Vorsignal = SignalSign.DrVr0;
+            this.m_Vorsignal = SignalSign.VR_0;
             this.m_menu = new ContextMenuStrip();
         }
         #endregion
@@ -212,7 +212,7 @@ namespace ESTW
                 // The highlight spans x -15 to 73 and y 8 to 27 in symbol coordinates, covering
                 // both the label and the signal symbol.
                 Rectangle rect = new Rectangle((15 - 30), 8, (3 * 30 - 2), 19);
-                if (this.SelectStateBrush == SelectStateBrushType.HatchBrush50Percent && this.ShowSelectState)
+                if (this.SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState)
                 {
                     using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, (Color)this.BackColor))
                     {
@@ -553,20 +553,20 @@ namespace ESTW
             // With no fault the colour comes from the signal aspect; with a fault the same colours
             // are shown only in the on phase and transparency in the off phase, which produces the
             // flashing.
-            if (this.VorsignalStoerung == SignalstoerungState.Off)
+            if (this.VorsignalStoerung == SignalstoerungState.OFF)
             {
                 switch (vorsignalAmMast)
                 {
-                    case SignalSign.DrVr0:
+                    case SignalSign.VR_0:
                         return EstwColor.YellowColor;
-                    case SignalSign.CTCvr0:
+                    case SignalSign.VR_1:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.Vvor0:
+                    case SignalSign.VR_2:
                         return EstwColor.CompleteRailway;
                     default:
                         // For other aspects, black is used under a solid selection fill so the
                         // symbol stays visible against the highlight; otherwise white.
-                        if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                        if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                         {
                             return EstwColor.BlackColor;
                         }
@@ -577,14 +577,14 @@ namespace ESTW
             {
                 switch (vorsignalAmMast)
                 {
-                    case SignalSign.DrVr0:
+                    case SignalSign.VR_0:
                         return EstwColor.YellowColor;
-                    case SignalSign.CTCvr0:
+                    case SignalSign.VR_1:
                         return EstwColor.CompleteRailway;
-                    case SignalSign.Vvor0:
+                    case SignalSign.VR_2:
                         return EstwColor.CompleteRailway;
                     default:
-                        if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                        if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                         {
                             return EstwColor.BlackColor;
                         }
@@ -607,14 +607,14 @@ namespace ESTW
         {
             switch (signalsign)
             {
-                case SignalSign.DrVr0:
+                case SignalSign.VR_0:
                     return EstwColor.YellowColor;
-                case SignalSign.CTCvr0:
+                case SignalSign.VR_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.Vvor0:
+                case SignalSign.VR_2:
                     return EstwColor.CompleteRailway;
                 default:
-                    if (this.SelectStateBrush == SelectStateBrushType.SolidBrush && this.ShowSelectState)
+                    if (this.SelectStateBrush == SelectStateBrushType.Solid && this.ShowSelectState)
                     {
                         return EstwColor.BlackColor;
                     }
@@ -653,7 +653,7 @@ namespace ESTW
         #region ESTW designer -------------------------------------------------------
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalSign.Error)]
+        [DefaultValue(SignalSign.VR_0)]
         [Category("ESTWDesigner")]
         [Description("Vorsignal Signalbegriff (default = VR_0)")]
         [DisplayName("Signalbegriff Vorsigignal")]
@@ -698,7 +698,7 @@ namespace ESTW
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SignalstoerungState.Off)]
+        [DefaultValue(SignalstoerungState.OFF)]
         [Category("ESTWDesigner")]
         [Description("Vorsignal Störung/Fehler (default = OFF)")]
         [DisplayName("Vorsig. Störung/Fehler einschalten")]
@@ -719,10 +719,10 @@ namespace ESTW
                     // Every fault state that blinks subscribes to the shared static blink event
                     // once; the null check stops a second subscription when switching between
                     // blinking states.
-                    if (this.m_bVorsignalStoerung == SignalstoerungState.On ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord35Hz ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord110Hz ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.OnWithLleMirrord170Hz
+                    if (this.m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED
                         )
                     {
                         // Because the event is static, a handler left attached would keep this
@@ -737,7 +737,7 @@ namespace ESTW
                     {
                         // Only Off unsubscribes, and only Off forces the blink phase back to
                         // visible so the symbol does not stay transparent.
-                        if (this.m_bVorsignalStoerung == SignalstoerungState.Off)
+                        if (this.m_bVorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -856,7 +856,7 @@ namespace ESTW
                 // and none is active, or when a Trenn/condition fault is clearable and none is
                 // active, or when no context menu flags are set at all; && binds tighter than ||,
                 // so each pair is evaluated as a unit.
-                bool allowFPÜ = (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GegenfahrStoerungAktiv) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.GegenfahrStoerungAufhebbar) == ContextMenuTypes.GegenfahrStoerungAufhebbar || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrennStoerungOderBedingungsfehlerAktiv) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.TrennStoerungOderBedingungsfehlerAufhebung) == ContextMenuTypes.TrennStoerungOderBedingungsfehlerAufhebung || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
+                bool allowFPÜ = (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint || (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0 && (this.StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint || this.StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
                 // The special commands are offered only while the input line is empty, because
                 // they replace the whole input line rather than append to it.
                 if (allowFPÜ && string.IsNullOrEmpty(this.StateProvider.InputLine))

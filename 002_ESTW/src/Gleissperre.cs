@@ -68,7 +68,7 @@ namespace ESTW
         private bool m_bBlinkState = true;
         private Weichenlage m_Weichenlage = Weichenlage.GS_aufgelegt;
         private bool m_bWeichenueberwachung = true;
-        private MountDirection m_Mountdirection = MountDirection.Abzweig_links_oben;
+        private MountDirection m_Mountdirection = MountDirection.Mount_3linksoben;
         private bool m_bOccupyStatus = false;
         private bool m_bUsedByCompleteRailway = false;
         private bool m_bUsedByArrangeRailway = false;
@@ -108,7 +108,7 @@ namespace ESTW
             PointF pt7 = new PointF(0, 0);
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         pt2 = new PointF(-30f, -7f);
                         pt3 = new PointF(-30f, 7.5f);
@@ -116,7 +116,7 @@ namespace ESTW
                         pt7 = new PointF(30f, 7.5f);
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         pt2 = new PointF(30f, 7.5f);
                         pt3 = new PointF(30f, -7f);
@@ -124,7 +124,7 @@ namespace ESTW
                         pt7 = new PointF(-30f, -7f);
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         pt2 = new PointF(-30f, 7.5f);
                         pt3 = new PointF(-30f, -7f);
@@ -132,7 +132,7 @@ namespace ESTW
                         pt7 = new PointF(30f, -7f);
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         pt2 = new PointF(30f, -7f);
                         pt3 = new PointF(30f, 7.5f);
@@ -194,7 +194,7 @@ namespace ESTW
 
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
+                    case MountDirection.Mount_3linksoben:
                         {
                             pt0 = new PointF(-29f, -8.5f);
                             pt1 = new PointF(-29f, 8.5f);
@@ -208,7 +208,7 @@ namespace ESTW
                             pt11 = new PointF(5f, -8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_links_unten:
+                    case MountDirection.Mount_3linksunten:
                         {
                             pt0 = new PointF(29f, 8.5f);
                             pt1 = new PointF(29f, -8.5f);
@@ -222,7 +222,7 @@ namespace ESTW
                             pt11 = new PointF(-5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             pt0 = new PointF(-29f, 8.5f);
                             pt1 = new PointF(-29f, -8.5f);
@@ -236,7 +236,7 @@ namespace ESTW
                             pt11 = new PointF(5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_oben:
+                    case MountDirection.Mount_3rechtsoben:
                         {
                             pt0 = new PointF(29f, -8.5f);
                             pt1 = new PointF(29f, 8.5f);
@@ -273,7 +273,7 @@ namespace ESTW
 
                     // Hatching is only used while a real selection is shown. A Merker containing
                     // OB without a selection falls through to the gray solid fill below.
-                    if ((SelectStateBrush == SelectStateBrushType.SCHRAFFUR) && (this.ShowSelectState))
+                    if ((SelectStateBrush == SelectStateBrushType.Hatch) && (this.ShowSelectState))
                     {
                         using (HatchBrush ha = new HatchBrush(HatchStyle.Percent50,
                             this.SelectStateColor, this.BackColor))
@@ -507,7 +507,7 @@ namespace ESTW
 
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
+                    case MountDirection.Mount_3linksoben:
                         {
                             pt12 = new PointF(-30f, -8.5f);
                             pt13 = new PointF(-30f, 8.5f);
@@ -521,7 +521,7 @@ namespace ESTW
                             pt21 = new PointF(5f, -8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_links_unten:
+                    case MountDirection.Mount_3linksunten:
                         {
                             pt12 = new PointF(30f, 8.5f);
                             pt13 = new PointF(30f, -8.5f);
@@ -535,7 +535,7 @@ namespace ESTW
                             pt21 = new PointF(-5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             pt12 = new PointF(-30f, 8.5f);
                             pt13 = new PointF(-30f, -8.5f);
@@ -549,7 +549,7 @@ namespace ESTW
                             pt21 = new PointF(5f, 8.5f);
                         }
                         break;
-                    case MountDirection.Abzweig_rechts_oben:
+                    case MountDirection.Mount_3rechtsoben:
                         {
                             pt12 = new PointF(30f, -8.5f);
                             pt13 = new PointF(30f, 8.5f);
@@ -579,7 +579,7 @@ namespace ESTW
                 using (GraphicsPath p1 = new GraphicsPath())
                 {
                     p1.AddPolygon(points);
-                    if ((SelectStateBrush == SelectStateBrushType.SCHRAFFUR) && (this.ShowSelectState))
+                    if ((SelectStateBrush == SelectStateBrushType.Hatch) && (this.ShowSelectState))
                     {
                         using (HatchBrush ha = new HatchBrush(HatchStyle.Percent50,
                             this.SelectStateColor, this.BackColor))
@@ -685,27 +685,27 @@ namespace ESTW
             // the label on the other side of the track.
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y + 6;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y + 6;
@@ -822,7 +822,7 @@ namespace ESTW
                 m_PaintObjectGsVorSchenkelGerade.BackColor = this.BackColor;
                 m_PaintObjectGsVorSchenkelGerade.SelectStateColor = this.SelectStateColor;
 
-                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                 {
                     m_PaintObjectGsVorSchenkelGerade.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -859,7 +859,7 @@ namespace ESTW
                 m_PaintObjectGsVorspitze.BackColor = this.BackColor;
                 m_PaintObjectGsVorspitze.SelectStateColor = this.SelectStateColor;
 
-                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByCompleteRailway && !this.UsedByArrangeRailway)
                 {
                     m_PaintObjectGsVorspitze.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -930,7 +930,7 @@ namespace ESTW
 
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         hp1 = new PointF(-17f, -26f);
                         hp2 = new PointF(-10f, -16f);
@@ -948,7 +948,7 @@ namespace ESTW
                         cr1 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         hp1 = new PointF(17f, 26f);
                         hp2 = new PointF(10f, 16f);
@@ -967,7 +967,7 @@ namespace ESTW
                         cr3 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         hp1 = new PointF(-17f, 26f);
                         hp2 = new PointF(-10f, 16f);
@@ -985,7 +985,7 @@ namespace ESTW
                         temp2 = 1;
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         hp1 = new PointF(17f, -26f);
                         hp2 = new PointF(10f, -16f);
@@ -1026,8 +1026,8 @@ namespace ESTW
 
                 using (Pen pg = new Pen(ger_farbe))
                 {
-                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                        (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)) &&
+                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt) ||
+                        (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)) &&
                         !RoadProtection)
                         pg.Width = 5f;
                     else
@@ -1061,8 +1061,8 @@ namespace ESTW
 
                                 using (Pen ps2 = new Pen(ger_s_Farbe))
                                 {
-                                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                                    (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)) &&
+                                    if (((UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt) ||
+                                    (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)) &&
                                     !RoadProtection)
                                         ps2.Width = 5f;
                                     else
@@ -1072,18 +1072,18 @@ namespace ESTW
                                     // The derail-side indicator is drawn in position GS_aufgelegt.
                                     // A full-area selection draws it as well, so the whole symbol
                                     // shows in black.
-                                    if ((Switchposition == Weichenlage.GS_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.GS_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (Weichenueberwachung)
                                         {
                                             //überwacht (nur bei Besetzung blinken)
-                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 g.DrawLine(pa, hp3, hp2);
                                             }
                                             else
                                             {
-                                                if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                                                if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                                                 {
                                                     g.DrawLine(pa, new PointF(hp3.X - 2, hp3.Y + 4), new PointF(hp2.X - 4, hp2.Y));
                                                     g.DrawLine(pa, new PointF(hp3.X + 2, hp3.Y - 4), new PointF(hp2.X + 4, hp2.Y));
@@ -1100,13 +1100,13 @@ namespace ESTW
                                             //nicht überwacht, Ausleuchtung blinkend
                                             if (m_bBlinkState)
                                             {
-                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                                 {
                                                     g.DrawLine(pa, hp3, hp2);
                                                 }
                                                 else
                                                 {
-                                                    if (Mountdirection == MountDirection.Abzweig_links_oben || Mountdirection == MountDirection.Abzweig_links_unten)
+                                                    if (Mountdirection == MountDirection.Mount_3linksoben || Mountdirection == MountDirection.Mount_3linksunten)
                                                     {
                                                         g.DrawLine(pa, new PointF(hp3.X - 2, hp3.Y + 4), new PointF(hp2.X - 4, hp2.Y));
                                                         g.DrawLine(pa, new PointF(hp3.X + 2, hp3.Y - 4), new PointF(hp2.X + 4, hp2.Y));
@@ -1122,14 +1122,14 @@ namespace ESTW
                                     }
 
                                     // This is the straight-leg indicator for
-                                    // GS_aufgelegt_aufgelegt. It follows the same monitoring and
+                                    // GS_abgelegt. It follows the same monitoring and
                                     // blinking rules as above.
-                                    if ((Switchposition == Weichenlage.GS_aufgelegt_aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.GS_abgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (Weichenueberwachung)
                                         {
                                             //überwacht (nur bei Besetzung blinken)
-                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                            if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                             {
                                                 g.DrawLine(ps2, hp8, hp6);
                                             }
@@ -1144,7 +1144,7 @@ namespace ESTW
                                             //nicht überwacht, Ausleuchtung blinkend
                                             if (m_bBlinkState)
                                             {
-                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                                if (!RoadProtection || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                                 {
                                                     g.DrawLine(ps2, hp8, hp6);
                                                 }
@@ -1157,10 +1157,10 @@ namespace ESTW
                                         }
                                     }
 
-                                    // In position aufgelegt both indicators blink together,
+                                    // In position undef both indicators blink together,
                                     // whatever the monitoring state, because neither end position
                                     // applies.
-                                    if ((Switchposition == Weichenlage.aufgelegt) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE))
+                                    if ((Switchposition == Weichenlage.undef) || (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid))
                                     {
                                         if (m_bBlinkState)
                                         {
@@ -1252,7 +1252,7 @@ namespace ESTW
                                         using (GraphicsPath p1 = new GraphicsPath())
                                         {
                                             EstwColor tc = EstwColor.WhiteColor;
-                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                             {
                                                 tc = EstwColor.BlackColor;
                                             }
@@ -1299,7 +1299,7 @@ namespace ESTW
                                         using (GraphicsPath p1 = new GraphicsPath())
                                         {
                                             EstwColor tc = EstwColor.WhiteColor;
-                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+                                            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
                                             {
                                                 tc = EstwColor.BlackColor;
                                             }
@@ -1427,27 +1427,27 @@ namespace ESTW
 
             switch (Mountdirection)
             {
-                case MountDirection.Abzweig_links_oben:
+                case MountDirection.Mount_3linksoben:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y + 6;
                     }
                     break;
-                case MountDirection.Abzweig_links_unten:
+                case MountDirection.Mount_3linksunten:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_unten:
+                case MountDirection.Mount_3rechtsunten:
                     {
                         r.X = r.X - 18;
                         r.Y = r.Y - 34;
 
                     }
                     break;
-                case MountDirection.Abzweig_rechts_oben:
+                case MountDirection.Mount_3rechtsoben:
                     {
                         r.X = r.X - 16;
                         r.Y = r.Y + 6;
@@ -1576,24 +1576,24 @@ namespace ESTW
         }
 
         /// <summary>
-        /// The straight leg is coloured only in position GS_aufgelegt_aufgelegt, with the same
+        /// The straight leg is coloured only in position GS_abgelegt, with the same
         /// priority as the point. In any other position it is white.
         /// </summary>
         private EstwColor GetGeraderStrangFarbe()
         {
-            if (OccupyStatus && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            if (OccupyStatus && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.RedColor;
             }
-            else if (UsedByCompleteRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (UsedByCompleteRailway && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.CompleteRailway;
             }
-            else if (UsedByArrangeRailway && Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (UsedByArrangeRailway && Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.ArrangeRailway;
             }
-            else if (Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+            else if (Switchposition == Weichenlage.GS_abgelegt)
             {
                 return EstwColor.YellowColor;
             }
@@ -1642,7 +1642,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetVerschlussmelderFarbe()
         {
-                if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE && !this.UsedByArrangeRailway && !this.UsedByCompleteRailway)
+                if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid && !this.UsedByArrangeRailway && !this.UsedByCompleteRailway)
                 {
                     return EstwColor.BlackColor;
                 }
@@ -1680,11 +1680,11 @@ namespace ESTW
 
         /// <summary>
         /// This is the straight-side indicator colour. Selection beats everything, including the
-        /// case of no detection. Position aufgelegt shows yellow even while a route uses the lock.
+        /// case of no detection. Position undef shows yellow even while a route uses the lock.
         /// </summary>
         private EstwColor GetGeraderStellungsmelderFarbe()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -1697,7 +1697,7 @@ namespace ESTW
                 return EstwColor.RedColor;
             else
             {
-                if (Switchposition == Weichenlage.GS_aufgelegt_aufgelegt)
+                if (Switchposition == Weichenlage.GS_abgelegt)
                 {
                     if (UsedByCompleteRailway)
                     {
@@ -1712,7 +1712,7 @@ namespace ESTW
                         return EstwColor.YellowColor;
                     }
                 } //Ende if (Switchposition...)
-                else if (Switchposition == Weichenlage.aufgelegt)
+                else if (Switchposition == Weichenlage.undef)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1729,7 +1729,7 @@ namespace ESTW
         /// </summary>
         private EstwColor GetAuswurfStellungsmelderFarbe()
         {
-            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.VOLLFLAECHE)
+            if (this.ShowSelectState && this.SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -1756,7 +1756,7 @@ namespace ESTW
                         return EstwColor.YellowColor;
                     }
                 } //Ende if (Switchposition...)
-                else if (Switchposition == Weichenlage.aufgelegt)
+                else if (Switchposition == Weichenlage.undef)
                 {
                     return EstwColor.YellowColor;
                 }
@@ -1916,8 +1916,8 @@ namespace ESTW
             {
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3linksoben:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             return new PointF(30f, 0);
                         }
@@ -1952,8 +1952,8 @@ namespace ESTW
             {
                 switch (Mountdirection)
                 {
-                    case MountDirection.Abzweig_links_oben:
-                    case MountDirection.Abzweig_rechts_unten:
+                    case MountDirection.Mount_3linksoben:
+                    case MountDirection.Mount_3rechtsunten:
                         {
                             return new PointF(-29f, 0);
                         }
@@ -1975,7 +1975,7 @@ namespace ESTW
             // lower.
             get
             {
-                if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+                if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
                 {
                     return new Point(-27, -30);
                 }
@@ -1995,7 +1995,7 @@ namespace ESTW
 
         public override void ResetSelectStateOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 SelectStateOffsetPoint = new Point(-27, -30);
             }
@@ -2010,7 +2010,7 @@ namespace ESTW
         /// </summary>
         public override bool ShouldSerializeSelectStateOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 return (!SelectStateOffsetPoint.Equals(new Point(-27, -30)));
             }
@@ -2027,7 +2027,7 @@ namespace ESTW
         {
             get
             {
-                if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+                if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
                 {
                     return new Point(-27, -28);
                 }
@@ -2044,7 +2044,7 @@ namespace ESTW
 
         public override void ResetOverlayOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 OverlayOffsetPoint = new Point(-27, -28);
             }
@@ -2056,7 +2056,7 @@ namespace ESTW
 
         public override bool ShouldSerializeOverlayOffsetPoint()
         {
-            if ((Mountdirection == MountDirection.Abzweig_rechts_unten) || (Mountdirection == MountDirection.Abzweig_links_unten))
+            if ((Mountdirection == MountDirection.Mount_3rechtsunten) || (Mountdirection == MountDirection.Mount_3linksunten))
             {
                 return (!OverlayOffsetPoint.Equals(new Point(-27, -28)));
             }
@@ -2177,7 +2177,7 @@ namespace ESTW
         [Category("ESTWDesigner"), DisplayName("Selektion Füllmuster")]
         [Description("SelectState Brush (default = Hatch) für den ESTW SelectState")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(SelectStateBrushType.SCHRAFFUR)]
+        [DefaultValue(SelectStateBrushType.Hatch)]
         [ESTWBrowsableAttribute(true)]
         [Browsable(true)]
         public override SelectStateBrushType SelectStateBrush
@@ -2501,7 +2501,7 @@ namespace ESTW
                 // The blink flags are recomputed before the change check, so assigning the same
                 // value still refreshes them. The Weichenueberwachung setter applies the mirrored
                 // rule.
-                if ((value == Weichenlage.aufgelegt) || (!m_bWeichenueberwachung))
+                if ((value == Weichenlage.undef) || (!m_bWeichenueberwachung))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -2517,8 +2517,8 @@ namespace ESTW
                 if (m_Weichenlage != value)
                 {
                     if (((value == Weichenlage.GS_aufgelegt) ||
-                        (value == Weichenlage.GS_aufgelegt_aufgelegt) ||
-                        (value == Weichenlage.aufgelegt)))
+                        (value == Weichenlage.GS_abgelegt) ||
+                        (value == Weichenlage.undef)))
                     {
                         m_Weichenlage = value;
                     }
@@ -2705,7 +2705,7 @@ namespace ESTW
                 // This uses the current Switchposition. Setting this property before
                 // Switchposition can leave the blink flags based on the old position until
                 // Switchposition is assigned.
-                if ((Switchposition == Weichenlage.aufgelegt) || (!value))
+                if ((Switchposition == Weichenlage.undef) || (!value))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
@@ -2726,7 +2726,7 @@ namespace ESTW
         [Category("ESTWDesigner"), DisplayName("Weicheneinbaulage")]
         [Description("Weicheneinbaulage ändern (default = Abzweig(3) links oben)")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(MountDirection.Abzweig_links_oben)]
+        [DefaultValue(MountDirection.Mount_3linksoben)]
         [ESTWBrowsableAttribute(true)]
         [Browsable(true)]
         public MountDirection Mountdirection
@@ -2741,16 +2741,16 @@ namespace ESTW
                 {
                     // Only the four Abzweig values are stored. The text hit area is still cleared,
                     // so the next label paint records it again for the current mount direction.
-                    if ((value == MountDirection.Abzweig_rechts_oben) ||
-                    (value == MountDirection.Abzweig_links_unten) ||
-                    (value == MountDirection.Abzweig_rechts_unten) ||
-                    (value == MountDirection.Abzweig_links_oben))
+                    if ((value == MountDirection.Mount_3rechtsoben) ||
+                    (value == MountDirection.Mount_3linksunten) ||
+                    (value == MountDirection.Mount_3rechtsunten) ||
+                    (value == MountDirection.Mount_3linksoben))
                     {
                         m_Mountdirection = value;
                     }
 
                     m_textHitOffsetPoint = Point.Empty;
-                    m_textHitSize = ESTW.Size.Empty;
+                    m_textHitSize = System.Drawing.Size.Empty;
 
                     this.Invalidate();
                 }
@@ -2799,7 +2799,7 @@ namespace ESTW
                                 // A right click forces hatched selection, so that the symbol stays
                                 // visible under the menu. Closing the menu or choosing an item
                                 // clears the selection again.
-                                this.SelectStateBrush = SelectStateBrushType.SCHRAFFUR;
+                                this.SelectStateBrush = SelectStateBrushType.Hatch;
                                 this.ShowSelectState = true;
                                 this.ShowContextMenue(e.Location);
                             }
@@ -2815,7 +2815,7 @@ namespace ESTW
                         {
                             if (button == MouseButtons.Right)
                             {
-                                this.SelectStateBrush = SelectStateBrushType.SCHRAFFUR;
+                                this.SelectStateBrush = SelectStateBrushType.Hatch;
                                 this.ShowSelectState = true;
                                 this.ShowContextMenue(e.Location);
                             }
@@ -2854,12 +2854,12 @@ namespace ESTW
                 ToolStripItem tsi;
 
                 // The && operators bind tighter than ||. The context counts as standard when it is
-                // shunting without Fahrstrasse, when it is a train route start without Zugstrasse,
+                // shunting without ArrangeRailwayEndpoint, when it is a train route start without CompleteRailwayEndpoint,
                 // or when it is exactly None.
-                bool standardcontext = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Fahrstrasse) != ContextMenuTypes.Fahrstrasse
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Rangierstrasse) == ContextMenuTypes.Rangierstrasse
-                    || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrasse) != ContextMenuTypes.Zugstrasse
-                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.Zugstrassenstart) == ContextMenuTypes.Zugstrassenstart)
+                bool standardcontext = ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) != ContextMenuTypes.ArrangeRailwayEndpoint
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint
+                    || (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) != ContextMenuTypes.CompleteRailwayEndpoint
+                    && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     || (StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None);
 
 

@@ -51,8 +51,8 @@ namespace ESTW
             m_symbolHitOffsetPoint = new Point(66, 9);
             m_symbolHitSize = new Size(16, 18);
             m_selectStateSize = new Size(99, 21);
-            // The start aspect is HP1 even though the property's DefaultValue attribute names AUS.
-            m_Signalsign = ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1;
+            // The start aspect is HP_0 even though the property's DefaultValue attribute names undef.
+            m_Signalsign = ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0;
             m_menu = new ContextMenuStrip();
         }
         #region General properties
@@ -290,7 +290,7 @@ namespace ESTW
                 // This fixed rectangle equals m_selectStateSize (99 × 21) from the constructor.
                 // The two must be changed together.
                 Rectangle rect = new Rectangle(-15, 8, 99, 21);
-                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.SolidHatchBrush &&
+                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Hatch &&
                     this.ShowSelectState)
                 {
                     using (HatchBrush bgroundHaBrush = new HatchBrush(HatchStyle.Percent50, this.SelectStateColor, this.BackColor))
@@ -353,15 +353,15 @@ namespace ESTW
             {
 
                 graphics.FillRectangle(blendeBrush, blende);
-                // A distant signal on the mast (VR_0, VR_1, VR_2, or VR_GLEIS together with
-                // HP8/HP9) uses the short main box and shifted light circle. The same test returns
+                // A distant signal on the mast (VR_0, VR_1, VR_2, or VR_Kennlicht together with
+                // HP_1/HP_2) uses the short main box and shifted light circle. The same test returns
                 // at several points below, and all of them must stay in step.
                 if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                 {
                     graphics.FillRectangle(blendeBrush, hpSignalop);
                 }
@@ -374,26 +374,26 @@ namespace ESTW
                 // the shunting box is drawn only while a substitute or caution aspect is shown.
                 // Otherwise it disappears, which makes it blink.
                 if (this.m_bBlinkState == false &&
-                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON ||
+                    (this.SelfPositioningService != ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION ||
                     (this.VorsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.HauptsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF ||
                      this.SperrsignalStoerung != ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)))
                 {
                     bRangierKasten = (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Vorsichtsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7) ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal;
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7;
                 }
                 if (bRangierKasten)
                 {
                     if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                     {
                     }
                     else
@@ -407,9 +407,9 @@ namespace ESTW
                     if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                         this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                        (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                            (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                             this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                     {
                         graphics.FillEllipse(signalBrush, textLd);
                     }
@@ -433,20 +433,20 @@ namespace ESTW
                 }
                 // The stop bar is drawn only for a main/blocking signal showing one of these three
                 // aspects.
-                if (this.IsHauptsperrsignal && (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger ||
-                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12 ||
-                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16))
+                if (this.IsHauptsperrsignal && (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00 ||
+                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1 ||
+                                                this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1))
                 {
                     using (SolidBrush signalSperrBrush = new SolidBrush(signalSperrColor))
                     {
                         // A substitute or caution triangle covers the signal view, so the red
                         // field is left out while either is active. Only the bar is drawn then.
                         if (this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss &&
-                                this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 &&
+                                this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                                 this.Vorsichtsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7 &&
-                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal)
+                                this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7)
                         {
                             graphics.FillRectangle(signalSperrBrush, signalView);
                         }
@@ -456,9 +456,9 @@ namespace ESTW
                 if(this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_0 ||
                    this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_1 ||
                     this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2 ||
-                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS &&
-                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8 ||
-                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9)))
+                    (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht &&
+                        (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1 ||
+                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2)))
                 {
                     // Vorsignalsymbol im Eck des Schirms
                     using (GraphicsPath eckGArrowPath = new GraphicsPath())
@@ -481,19 +481,19 @@ namespace ESTW
                         }
                     }
                 }
-                // Under a hatched selection brush the background is light, so the substitute
+                // Under a solid selection brush the background is the selection colour, so the substitute
                 // triangle is drawn black instead of white.
                 ClientServerInterfaces.ESTWStellwerk.EstwColor signalSignColor2 = ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                     this.ShowSelectState)
                 {
                     signalSignColor2 = ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                 }
                 // Ersatzsignal weiß blinkend für erweitertes HP mit Fahrtbegriff
                 if (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1 ||
-                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                    (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis) && this.m_bBlinkState == true ||
-                    (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis) && this.m_bBlinkState == true)
+                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                    (this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend) && this.m_bBlinkState == true ||
+                    (this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend) && this.m_bBlinkState == true)
                 {
                     using (GraphicsPath eckPath = new GraphicsPath())
                     {
@@ -513,7 +513,7 @@ namespace ESTW
                     }
                 }
                 else if (this.Vorsichtsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_7 ||
-                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal)
+                    this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7)
                 {
                     using (GraphicsPath vorsigPath = new GraphicsPath())
                     {
@@ -750,8 +750,8 @@ namespace ESTW
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -771,8 +771,8 @@ namespace ESTW
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                    this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -794,17 +794,17 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -818,17 +818,17 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Sonderzeichen16:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.SH_1:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -872,14 +872,14 @@ namespace ESTW
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                         this.m_bTextBlinking = true;
                         if (this.m_bBlinkState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                    case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                         this.m_bTextBlinking = false;
                         this.m_bBlinkState = true;
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -904,14 +904,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -921,10 +921,10 @@ namespace ESTW
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                     }
                 }
-                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN)
+                else if (this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                         this.SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED)
                 {
                     switch (this.SelfPositioningService)
                     {
@@ -935,14 +935,14 @@ namespace ESTW
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
@@ -967,14 +967,14 @@ namespace ESTW
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.BLOCKED_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.INITIOATION:
                             this.m_bTextBlinking = true;
                             if (this.m_bBlinkState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             }
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.TransparentColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.EMERGENCY_ON:
+                        case ClientServerInterfaces.ESTWStellwerk.SelfPositioningServiceState.DISPOHALT:
                             this.m_bTextBlinking = false;
                             this.m_bBlinkState = true;
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.YellowColor;
@@ -991,8 +991,8 @@ namespace ESTW
         /// </summary>
         private ClientServerInterfaces.ESTWStellwerk.EstwColor GetMastColorFromSignalsign(ClientServerInterfaces.ESTWStellwerk.SignalSign signalsign)
         {
-            // Zs1Wdh decides the mast colour before the distant signal state is checked.
-            if (signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh)
+            // HP_Kennlicht decides the mast colour before the distant signal state is checked.
+            if (signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht)
             {
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
             }
@@ -1000,29 +1000,29 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     default:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
                 }
             }
-            else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_GLEIS)
+            else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_Kennlicht)
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     default:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
@@ -1034,7 +1034,7 @@ namespace ESTW
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
             else if (this.VorsignalAmMast == ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_2)
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-            else if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+            else if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                 this.ShowSelectState)
             {
                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1055,14 +1055,14 @@ namespace ESTW
             {
                 switch (signalsign)
                 {
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                         return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
-                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                    case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
+                        if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                             this.ShowSelectState)
                         {
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1078,14 +1078,14 @@ namespace ESTW
                 {
                     switch (signalsign)
                     {
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.RedColor;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP8:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_1:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP9:
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_2:
                             return ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
-                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.Zs1Wdh:
-                            if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.HatchBrush &&
+                        case ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_Kennlicht:
+                            if (this.SelectStateBrush == ClientServerInterfaces.ESTWStellwerk.SelectStateBrushType.Solid &&
                                 this.ShowSelectState)
                             {
                                 return ClientServerInterfaces.ESTWStellwerk.EstwColor.BlackColor;
@@ -1111,7 +1111,7 @@ namespace ESTW
         /// Signalbegriff (default = Signal_AUS).
         /// </value>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.SignalSign.AUS)]
+        [DefaultValue(ClientServerInterfaces.ESTWStellwerk.SignalSign.undef)]
         [Category("ESTWDesigner")]
         [System.ComponentModel.Description("Signalbegriff (default = SignalSign.undef)")]
         [DisplayName("Signalbegriff Hauptsignal")]
@@ -1125,19 +1125,19 @@ namespace ESTW
                 if (this.m_Signalsign != value)
                 {
                     this.m_Signalsign = value;
-                    // Setting HP12 also marks the signal as a main/blocking signal. Clearing HP12
+                    // Setting HP_0_SH1 also marks the signal as a main/blocking signal. Clearing HP_0_SH1
                     // does not reset that mark.
-                    if (m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12)
+                    if (m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1)
                     {
                         this.IsHauptsperrsignal = true;
                     }
                     // Aspects that show stop or substitute/caution switch off the distant signal
                     // on the mast.
-                    if (this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP12 ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_weiss ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Vorsichtsignal ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Rangfahrstrassenanzeiger ||
-                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP1)
+                    if (this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_SH1 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_1 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0_ZS_7 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_00 ||
+                        this.m_Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.HP_0)
                     {
                         this.VorsignalAmMast = ClientServerInterfaces.ESTWStellwerk.SignalSign.VR_AUS;
                     }
@@ -1145,12 +1145,12 @@ namespace ESTW
                     // or a turquoise substitute is shown. It is released only when all three
                     // faults are OFF and no turquoise aspect remains, and the blink phase then
                     // goes back to lit.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1163,8 +1163,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1415,12 +1415,12 @@ namespace ESTW
                     this.m_Ersatzsignal = value;
                     // Same blink subscription rule as in the Signalsign setter, checked again
                     // because the turquoise substitute may come from either property.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis || 
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend || 
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1433,8 +1433,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1549,10 +1549,10 @@ namespace ESTW
                     // These fault states need the blink tick. The handler is removed only when all
                     // three faults are OFF. Unlike the distant signal setter, a turquoise aspect
                     // is not checked here.
-                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1598,12 +1598,12 @@ namespace ESTW
                 if (this.m_bVorsignalStoerung != value)
                 {
                     this.m_bVorsignalStoerung = value;
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED ||
-                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis ||
-                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                        this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
+                        this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1616,8 +1616,8 @@ namespace ESTW
                         if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis &&
-                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.Ersatzsignal_tuerkis)
+                            this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
+                            this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1652,10 +1652,10 @@ namespace ESTW
                 {
                     this.m_bSperrsignalStoerung = value;
                     // Same rule as for the main signal fault.
-                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.TIMEOUT ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.UNKNOWN ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.LOCKED)
+                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1790,30 +1790,30 @@ namespace ESTW
                 // in overlapping areas is handled by the first match only.
                 if (hitAreaText.Contains(pt[0]))
                 {
-                    // The first left click sets HAUPTGLEISART as the route start. A click while
-                    // the mode is already set adds RANGFAHRSTRASSE (or UMFAHRGLEISART for
+                    // The first left click sets CompleteRailwayStartpoint as the route start. A click while
+                    // the mode is already set adds CompleteRailwayEndpoint (or ArrangeRailwayEndpoint for
                     // shunting), which marks a following point.
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == MouseButtons.Right)
@@ -1825,8 +1825,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // Before the next point a separator is added: "." for train routes,
                             // "-" for shunting routes. It is skipped when the line is empty or
@@ -1842,8 +1842,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1866,27 +1866,27 @@ namespace ESTW
                 }
                 else if (hitAreaSymbol.Contains(pt[0]) || (!this.IsHauptsperrsignal && hitAreaArrangeRailway.Contains(pt[0])))
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == System.Windows.Forms.MouseButtons.Right)
@@ -1898,8 +1898,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1912,8 +1912,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) ==
-                                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) ==
+                                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1936,27 +1936,27 @@ namespace ESTW
                 }
                 else if (hitAreaArrangeRailway.Contains(pt[0]))
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                                ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     else
                     {
                         if (Button == MouseButtons.Left)
                         {
-                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                            this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                         }
                     }
                     if (Button == System.Windows.Forms.MouseButtons.Right)
@@ -1968,8 +1968,8 @@ namespace ESTW
                     {
                         this.ShowOverlay = true;
                         this.StateProvider.StoreActivatedOverlay(this);
-                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                        if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -1982,8 +1982,8 @@ namespace ESTW
                             this.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                             this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                         }
-                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                        else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                             {
@@ -2027,17 +2027,17 @@ namespace ESTW
                 item.BackColor = Color.DarkGray;
                 item.ToolTipText = "Stellbefehl";
                 ToolStripItem SubItem;
-                // The base menu is shown when there is no selection state yet (UNDEF), or when no
+                // The base menu is shown when there is no selection state yet (None), or when no
                 // route type is active in either mode. Its holding, bypass, train-control,
                 // marker-light, substitute-signal and release commands are offered only while the
                 // input line is still empty.
-                bool bGrundmenue = !(((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) !=
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) &&
-                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) !=
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART)) ||
-                    (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF);
+                bool bGrundmenue = !(((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) !=
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) &&
+                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) !=
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)) ||
+                    (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None);
                 if (bGrundmenue && string.IsNullOrEmpty(this.StateProvider.InputLine))
                 {
                     item = this.m_menu.Items.Add("HaGT", null, new EventHandler(this.OnContextmenueClick));
@@ -2046,20 +2046,20 @@ namespace ESTW
                     item.ToolTipText = "Signal auf Halt stellen";
                     item = this.m_menu.Items.Add("-", null, null);
                 }
-                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE || 
-                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART))
+                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint || 
+                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     item = this.m_menu.Items.Add("R", null, new EventHandler(this.OnContextmenueClick));
                     item.DisplayStyle = ToolStripItemDisplayStyle.Text;
                     item.BackColor = Color.LightGray;
                     item.ToolTipText = "Umschalten auf Rangierstraße";
                 }
-                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART ||
-                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                                                                                   ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                if (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint ||
+                (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                                                                                   ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     item = this.m_menu.Items.Add("Z", null, new EventHandler(this.OnContextmenueClick));
                     item.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2097,13 +2097,13 @@ namespace ESTW
                     }
                 }
                 // Overlap choices are offered only once a route start is in the input line, the
-                // route is in train mode (both RANGFAHRSTRASSE and HAUPTGLEISART are set), and the
+                // route is in train mode (both CompleteRailwayEndpoint and CompleteRailwayStartpoint are set), and the
                 // state provider reports overlap support.
                 if (this.StateProvider.SupportDWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART))
+                    ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint))
                 {
                     string[] dwege = this.StateProvider.DWege;
                     string fStrStellbefehl = this.StateProvider.FahrstrasseStellbefehl;
@@ -2135,18 +2135,18 @@ namespace ESTW
                         }
                     }
                 }
-                // Bypass routes are offered in train mode (RANGFAHRSTRASSE and HAUPTGLEISART) or
-                // in shunting mode (UMFAHRGLEISART and NEBENGLEISART), and only with a non-empty
+                // Bypass routes are offered in train mode (CompleteRailwayEndpoint and CompleteRailwayStartpoint) or
+                // in shunting mode (ArrangeRailwayEndpoint and ArrangeRailwayStartpoint), and only with a non-empty
                 // input line.
                 if (this.StateProvider.SupportUWege&& !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART && 
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint && 
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     string[] uwege = this.StateProvider.UWege;
                     string fStrStellbefehl = this.StateProvider.FahrstrasseStellbefehl;
@@ -2222,14 +2222,14 @@ namespace ESTW
                 // The intermediate-point commands apply only to a signal that is an intermediate
                 // route start, and only while a route is being entered in train or shunting mode.
                 if (this.IsMittelweichenStart && !string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) ==
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) ==
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     ToolStripMenuItem subMenu = (ToolStripMenuItem)this.m_menu.Items.Add("MW");
                     subMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -2377,14 +2377,14 @@ namespace ESTW
                 // per build.
                 ToolStripMenuItem OtherItem = null;
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) &&
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) ==
-                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                        (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ==
+                            ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2399,14 +2399,14 @@ namespace ESTW
                     SubItem.ToolTipText = "Fahrt ohne Oberleitung";
                 }
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) && 
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2421,14 +2421,14 @@ namespace ESTW
                     SubItem.ToolTipText = "Sperrumgehung für Befahrsperre";
                 }
                 if (!string.IsNullOrEmpty(this.StateProvider.InputLine) && 
-                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE &&
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART && 
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART))
+                    (((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                    ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                                                                                          ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint && 
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint))
                 {
                     if (OtherItem == null)
                     {
@@ -2506,13 +2506,13 @@ namespace ESTW
                         SubItem.BackColor = Color.LightGray;
                         SubItem.ToolTipText = "Signal entsperren (Fahrtstellung erlauben)";
                     }
-                    // This is the inverse of the first half of the base-menu test: HAUPTGLEISART
-                    // is set and RANGFAHRSTRASSE is clear, or nothing is selected. Only in that
+                    // This is the inverse of the first half of the base-menu test: CompleteRailwayStartpoint
+                    // is set and CompleteRailwayEndpoint is clear, or nothing is selected. Only in that
                     // state can overlap release be offered.
-                    if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) != 0 ||
-                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART) != 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART)) == false ||
-                        (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF))
+                    if ((((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != 0 ||
+                    (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) != 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)) == false ||
+                        (this.StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None))
                     {
                         if(provider.IsZentralBlocksignal)
                         {
@@ -2672,8 +2672,8 @@ namespace ESTW
                 // input the same way a left click on the symbol does.
                 if (Item.Text == DataPr.EstwStellbefehl + DataPr.Stellbefehl)
                 {
-                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE)
+                    if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                         {
@@ -2684,8 +2684,8 @@ namespace ESTW
                             }
                         }
                     }
-                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART)
+                    else if ((this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(this.StateProvider.InputLine))
                         {
@@ -2711,39 +2711,39 @@ namespace ESTW
                     // both modes at once.
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway);
                     // This records whether a route was already under way, so that state can be
-                    // carried into the new mode as UMFAHRGLEISART.
-                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE;
+                    // carried into the new mode as ArrangeRailwayEndpoint.
+                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.ArrangeRailway;
                     // Train routes separate points with "." and shunting routes with "-". The
                     // existing input is rewritten to the new separator. Example: "12.34" becomes
                     // "12-34".
                     this.StateProvider.InputLine = this.StateProvider.InputLine.Replace(".", "-");
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     if (bZLS)
                     {
-                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (Item.Text == "Z")
                 {
                     this.StateProvider.ChangeOverlayColorOfAllControls(ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway);
-                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART) == 
-                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART;
+                    bool bZLS = (this.StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == 
+                        ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint;
                     this.StateProvider.DeactivateOnlyRoadControls();
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.NEBENGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     this.StateProvider.OverlayColor = ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.CompleteRailway;
                     // The reverse of "R": "-" separators become "." for train route input.
                     // Example: "12-34" becomes "12.34".
                     this.StateProvider.InputLine = this.StateProvider.InputLine.Replace("-", ".");
-                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.HAUPTGLEISART, this.StateProvider.Monitorbild.MonitorbildIndex);
+                    this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     if (bZLS)
                     {
-                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.RANGFAHRSTRASSE, this.StateProvider.Monitorbild.MonitorbildIndex);
+                        this.StateProvider.SetCurrentContextMenuType(this.StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, this.StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (Item.Text == "BHU")

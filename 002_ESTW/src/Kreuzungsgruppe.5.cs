@@ -23,7 +23,7 @@ namespace ESTW
             // The checks run in priority order and the first match wins. A filled selection
             // overrides everything, then missing track clearance, then occupancy, then locking and
             // flank protection.
-            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.FilledState)
+            if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid)
             {
                 return EstwColor.BlackColor;
             }
@@ -40,10 +40,10 @@ namespace ESTW
                 return EstwColor.RedColor;
             }
 
-            // Only the AB11 and CD11 illuminations show locking together with the route state.
+            // Only the Abzweig2und4unten and Kreuzung3und4schraeg illuminations show locking together with the route state.
             // Every other illumination shows only flank protection.
-            if (Illumination == KreuzungsweichenAusleuchtung.AB11 ||
-                Illumination == KreuzungsweichenAusleuchtung.CD11)
+            if (Illumination == KreuzungsweichenAusleuchtung.Abzweig2und4unten ||
+                Illumination == KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg)
             {
                 // 			GVerG
                 // 			Gv
@@ -358,7 +358,7 @@ namespace ESTW
                     {
                         if (pDataProvider.IsKreuzungsweiche)
                         {
-                            if (CrossingSwitchtype == KreuzungsweichenTyp.DoppelKreuzungsweiche)
+                            if (CrossingSwitchtype == KreuzungsweichenTyp.DKW)
                             {
                                 m_strSchenkelStellbefehl = "AB";
                             }
@@ -388,7 +388,7 @@ namespace ESTW
             // = -30.
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(14.5f, 30.0f);
                 }
@@ -409,7 +409,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-14.5f, -30f);
                 }
@@ -432,7 +432,7 @@ namespace ESTW
             {
                 // Mirroring swaps the X sides of legs 1 and 2 (36 and -36/-37). All four leg
                 // starts are relative to the crossing centre before rotation.
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(-37f, 0.0f);
                 }
@@ -470,7 +470,7 @@ namespace ESTW
         {
             get
             {
-                if (Mountdirection == MountDirection.Gespiegelt)
+                if (Mountdirection == MountDirection.Mount_linksobenrechtsunten)
                 {
                     return new PointF(36f, 0.0f);
                 }
@@ -1038,7 +1038,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("Umstellmöglichkeiten der Kreuzungsweiche (default = DKW)")]
         [DisplayName("Kreuzungsweichen Typ")]
-        [DefaultValue(KreuzungsweichenTyp.DoppelKreuzungsweiche)]
+        [DefaultValue(KreuzungsweichenTyp.DKW)]
         public KreuzungsweichenTyp CrossingSwitchtype
         {
             get
@@ -1122,7 +1122,7 @@ namespace ESTW
         [Category("ESTWDesigner")]
         [Description("SelectState Brush (default = Hatch) für den ESTW SelectState")]
         [DisplayName("Selektion Füllmuster")]
-        [DefaultValue(SelectStateBrushType.HatchState)]
+        [DefaultValue(SelectStateBrushType.Hatch)]
         public override SelectStateBrushType SelectStateBrush
         {
             get

@@ -334,7 +334,7 @@ namespace ESTW
                     rectBackground = new Rectangle(-8, -11, 14, 23);
                 }
 
-                if (SelectStateBrush == SelectStateBrushType.HATCH && this.ShowSelectState == true)
+                if (SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState == true)
                 {
                     using (HatchBrush br2 = new HatchBrush(HatchStyle.Percent50, SelectStateColor, BackColor))
                     {
@@ -480,7 +480,7 @@ namespace ESTW
 
         /// <summary>
         /// Draws the signal symbol. A filled triangle means automatic setting is OFF. An outline
-        /// means ON, SWITCHOFF or ACTIVATE, and in ACTIVATE the outline blinks with m_bBlinkState.
+        /// means ON, DISPOHALT or INITIOATION, and in INITIOATION the outline blinks with m_bBlinkState.
         /// Nothing is drawn while HideBerueSignal is set.
         /// </summary>
         public override void OnPaint_SignalSymbols(object sender, PaintEventArgs eventArgs)
@@ -523,8 +523,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE &&
-                            m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF ||
+                        if ((m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION &&
+                            m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT ||
                                 m_SelfPositioningServiceState == SelfPositioningServiceState.ON)
                         {
                             PointF[] linepts = new PointF[4];
@@ -540,13 +540,13 @@ namespace ESTW
                 }
             }
 
-            // The blocking bar is drawn in every state except the dark phase of ACTIVATE, so it
+            // The blocking bar is drawn in every state except the dark phase of INITIOATION, so it
             // blinks together with the outline.
             if (IsHauptsperrsignal == true)
             {
                 if ((m_SelfPositioningServiceState == SelfPositioningServiceState.OFF) ||
-                    (m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE &&
-                     m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF ||
+                    (m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION &&
+                     m_bBlinkState == true) || m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT ||
                      m_SelfPositioningServiceState == SelfPositioningServiceState.ON)
                 {
                     RectangleF horizBar = new RectangleF(-12.5F, -9, 7, 19);
@@ -586,7 +586,7 @@ namespace ESTW
 
             // A red vertical line right of the triangle marks that automatic setting is being
             // switched off.
-            if (m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF)
+            if (m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT)
             {
                 using (Pen pen = new Pen(EstwColor.RedColor))
                 {
@@ -610,8 +610,8 @@ namespace ESTW
         private bool GetZL_SB_ON_State()
         {
             return (((m_SelfPositioningServiceState == SelfPositioningServiceState.ON) || 
-                     (m_SelfPositioningServiceState == SelfPositioningServiceState.SWITCHOFF)) 
-                     || (m_SelfPositioningServiceState == SelfPositioningServiceState.ACTIVATE));
+                     (m_SelfPositioningServiceState == SelfPositioningServiceState.DISPOHALT)) 
+                     || (m_SelfPositioningServiceState == SelfPositioningServiceState.INITIOATION));
         }
 
         #region UiBase Properties
@@ -676,61 +676,61 @@ namespace ESTW
         {
             switch (signalsign)
             {
-                case SignalSign.uHP_0:
+                case SignalSign.HP_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_1:
+                case SignalSign.KS_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_2:
+                case SignalSign.HP_0:
                     return EstwColor.RedColor;
                 case SignalSign.HP_2:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Sv_0:
+                case SignalSign.HP_Kennlicht:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_1:
+                case SignalSign.HP_0_SH1:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_2:
+                case SignalSign.HP_00:
                     return EstwColor.RedColor;
-                case SignalSign.Ms_3:
+                case SignalSign.HL_13_RA12:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.uSh_0:
+                case SignalSign.KS_1_blinkend:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_1:
+                case SignalSign.KS_1_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_2:
+                case SignalSign.KS_1_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_3:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_4:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_5:
+                case SignalSign.KS_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_6:
+                case SignalSign.KS_2_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_EinzelLangsam:
+                case SignalSign.KS_2_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_HalbeGeschwindigkeit:
+                case SignalSign.HL_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_MindestGeschwindigkeit:
+                case SignalSign.HL_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_EinzelLangsam:
+                case SignalSign.HL_3A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_HalbeGeschwindigkeit:
+                case SignalSign.HL_3B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_MindestGeschwindigkeit:
+                case SignalSign.HL_4:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsAbschnittGeraeumt:
+                case SignalSign.HL_5:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsGegenfahrt:
+                case SignalSign.HL_6A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS13:
+                case SignalSign.HL_6B:
                     return EstwColor.CompleteRailway;
             }
             return EstwColor.RedColor;
@@ -744,64 +744,64 @@ namespace ESTW
             switch (signalsign)
             {
 
-                case SignalSign.uHP_2:
+                case SignalSign.HP_0:
                     return EstwColor.RedColor;
-                case SignalSign.uHP_0:
+                case SignalSign.HP_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uHP_1:
+                case SignalSign.KS_1:
                     return EstwColor.CompleteRailway;
                 case SignalSign.HP_2:
                     return EstwColor.RedColor;
-                case SignalSign.uSh_0:
+                case SignalSign.KS_1_blinkend:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_1:
+                case SignalSign.KS_1_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_2:
+                case SignalSign.KS_1_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_3:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_4:
+                case SignalSign.KS_1_blinkend_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_5:
+                case SignalSign.KS_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uSh_6:
+                case SignalSign.KS_2_Zusatzlicht_oben:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_EinzelLangsam:
+                case SignalSign.KS_2_Zusatzlicht_unten:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_HalbeGeschwindigkeit:
+                case SignalSign.HL_1:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3_MindestGeschwindigkeit:
+                case SignalSign.HL_2:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_EinzelLangsam:
+                case SignalSign.HL_3A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_HalbeGeschwindigkeit:
+                case SignalSign.HL_3B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS3a_MindestGeschwindigkeit:
+                case SignalSign.HL_4:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsAbschnittGeraeumt:
+                case SignalSign.HL_5:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS9_SignalhaltfallsGegenfahrt:
+                case SignalSign.HL_6A:
                     return EstwColor.CompleteRailway;
-                case SignalSign.uZS13:
+                case SignalSign.HL_6B:
                     return EstwColor.CompleteRailway;
-                case SignalSign.Ms_2:
+                case SignalSign.HP_00:
                     return EstwColor.RedColor;
-                case SignalSign.Ms_3:
+                case SignalSign.HL_13_RA12:
                     return EstwColor.RedColor;
-                case SignalSign.Sv_0:
+                case SignalSign.HP_Kennlicht:
                     {
-                        return (SelectStateBrush == SelectStateBrushType.FILLED && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
+                        return (SelectStateBrush == SelectStateBrushType.Solid && ShowSelectState == true) ? EstwColor.BlackColor : EstwColor.WhiteColor;
                     }
-                case SignalSign.Ms_1:
+                case SignalSign.HP_0_SH1:
                     return EstwColor.RedColor;
-                case SignalSign.AktuelleZielgeschwindigkeitEinerUebertragung:
+                case SignalSign.HL_13:
                     return EstwColor.RedColor;
             }
             return EstwColor.RedColor;
         }
 
         /// <summary>
-        /// Stores the shared blink phase and repaints, so ACTIVATE symbols blink in step with other
+        /// Stores the shared blink phase and repaints, so INITIOATION symbols blink in step with other
         /// controls.
         /// </summary>
         void ZugstrStartZielOhneSignal_EventBlink(object sender, BlinkEventArgs e)
@@ -1175,23 +1175,23 @@ namespace ESTW
                 // always wins there.
                 if (hitText.Contains(pts[0])) // ist der Text gefasst
                 {
-                    // Mode progression. A first left click sets TRAINROUTE (start point), and a
-                    // second one adds ROUTE (target). In shunting mode (UMFAHRSTRASSE),
-                    // ARRANGE_RAILWAY is added instead.
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    // Mode progression. A first left click sets CompleteRailwayStartpoint (start point), and a
+                    // second one adds CompleteRailwayEndpoint (target). In shunting mode (ArrangeRailwayStartpoint),
+                    // ArrangeRailwayEndpoint is added instead.
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1204,7 +1204,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             // Separator between route points: "." for a train route, "-" for a
                             // shunting route. It is skipped on an empty line or right after a
@@ -1219,7 +1219,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1252,20 +1252,20 @@ namespace ESTW
                 }
                 else if (hitSymbol.Contains(pts[0])) // ist das Rechteck gefasst?
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1278,7 +1278,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1290,7 +1290,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1322,21 +1322,21 @@ namespace ESTW
                 else if (hitPlus.Contains(pts[0])) // ist der Pluspunkt gefasst?
                 {
                     // The plus area starts a shunting route: with no mode set, a left click starts
-                    // UMFAHRSTRASSE rather than TRAINROUTE. An active mode is continued.
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                    // ArrangeRailwayStartpoint rather than CompleteRailwayStartpoint. An active mode is continued.
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
                     else
                     {
                         if (btn == MouseButtons.Left)
-                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex); }
+                        { StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex); }
                     }
 
                     if (btn == MouseButtons.Right)
@@ -1349,7 +1349,7 @@ namespace ESTW
                         this.ShowOverlay = true;
                         StateProvider.StoreActivatedOverlay(this);
 
-                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                        if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1361,7 +1361,7 @@ namespace ESTW
                             OverlayColor = EstwColor.CompleteRailway;
                             StateProvider.OverlayColor = OverlayColor;
                         }
-                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                        else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                         {
                             if (!string.IsNullOrEmpty(StateProvider.InputLine))
                             {
@@ -1418,22 +1418,22 @@ namespace ESTW
                 tsi.ToolTipText = "Stellbefehl";
 
                 // True while no route input is in progress. That is: train route mode without
-                // ROUTE set yet, or shunting mode without ARRANGE_RAILWAY set yet, or no mode at
-                // all (UNDEF). Single-element commands such as HaGT, FA or ZLA are only offered in
+                // CompleteRailwayEndpoint set yet, or shunting mode without ArrangeRailwayEndpoint set yet, or no mode at
+                // all (None). Single-element commands such as HaGT, FA or ZLA are only offered in
                 // this state.
-                bool isEinzelkommaoModus = (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                                            ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY &&
-                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) ||
-                                             (StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF));
+                bool isEinzelkommaoModus = (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                                            ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                                             (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) ||
+                                             (StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None));
 
-                // True once a route has a start, meaning the second flag of a mode is set: ROUTE
-                // with TRAINROUTE, or ARRANGE_RAILWAY with UMFAHRSTRASSE. Route modifiers (F, S,
+                // True once a route has a start, meaning the second flag of a mode is set: CompleteRailwayEndpoint
+                // with CompleteRailwayStartpoint, or ArrangeRailwayEndpoint with ArrangeRailwayStartpoint. Route modifiers (F, S,
                 // MW, U-Weg) are only offered in this state.
-                bool isRouteInput = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                                    ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY &&
-                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE);
+                bool isRouteInput = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                                    ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint &&
+                                     (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint);
 
                 // HaGT and a separator are shown only as a single-element command, before any
                 // route input.
@@ -1447,16 +1447,16 @@ namespace ESTW
                     tsi = m_menu.Items.Add("-", null, (EventHandler)null);
                 }
 
-                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE ||
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                 {
                     tsi = m_menu.Items.Add("R", null, this.OnContextmenueClick);
                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
                     tsi.BackColor = Color.LightGray;
                     tsi.ToolTipText = "Umschalten auf Rangierstraße";
                 }
-                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY ||
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE)
+                if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint ||
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint)
                 {
                     tsi = m_menu.Items.Add("Z", null, this.OnContextmenueClick);
                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1466,7 +1466,7 @@ namespace ESTW
 
                 // The route check and monitoring commands are offered only on the operating
                 // picture, and only before route input.
-                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG && isEinzelkommaoModus == true &&
+                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEinzelkommaoModus == true &&
                     string.IsNullOrEmpty(StateProvider.InputLine))
                 {
                     ToolStripMenuItem tsmi = (ToolStripMenuItem)m_menu.Items.Add("FPÜ");
@@ -1502,8 +1502,8 @@ namespace ESTW
                 // entered and only when the StateProvider supplies entries. Entries of one
                 // character or less are skipped.
                 if (StateProvider.SupportDWege && !string.IsNullOrEmpty(StateProvider.InputLine) &&
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE)
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                    (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint)
                 {
                     string[] sawantedRoutes = StateProvider.DWege;
                     string az = StateProvider.FahrstrasseStellbefehl;
@@ -1581,7 +1581,7 @@ namespace ESTW
                             tsi.BackColor = Color.LightGray;
                             tsi.ToolTipText = "Zuglenkung ausschalten";
 
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmi.DropDownItems.Add("ZLE", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1605,7 +1605,7 @@ namespace ESTW
                             tsi.BackColor = Color.LightGray;
                             tsi.ToolTipText = "Selbststellbetrieb ausschalten";
 
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmi.DropDownItems.Add("SBE", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1712,7 +1712,7 @@ namespace ESTW
                     tsi.BackColor = Color.LightGray;
                     tsi.ToolTipText = "Fahrstraße ohne Festlegung auflösen";
 
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         if (UseBhaCmd)
                         {
@@ -1730,7 +1730,7 @@ namespace ESTW
                         }
 
                     }
-                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                    if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                     {
                         tsi = tsmiAndere.DropDownItems.Add("FAE", null, this.OnContextmenueClick);
                         tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1745,9 +1745,9 @@ namespace ESTW
                     // The slip-path and block commands are offered only without route input in
                     // train mode or with no mode. A central block signal gets none of them, and a
                     // self block signal gets only BG.
-                    if (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE &&
-                        (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE) ||
-                        StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UNDEF)
+                    if (((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) != ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint &&
+                        (StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint) ||
+                        StateProvider.GetCurrentContextMenuType() == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.None)
                     {
                         if (dp.IsZentralBlocksignal == true)
                         {
@@ -1755,7 +1755,7 @@ namespace ESTW
                         }
                         else if (dp.IsSelbstBlocksignal == true)
                         {
-                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                            if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                             {
                                 tsi = tsmiAndere.DropDownItems.Add("BG", null, this.OnContextmenueClick);
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1772,7 +1772,7 @@ namespace ESTW
                                 tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
                                 tsi.BackColor = Color.LightGray;
                                 tsi.ToolTipText = "Durchrutschweg auflösen";
-                                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.BEDIENUNG)
+                                if (StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     tsi = tsmiAndere.DropDownItems.Add("DHA", null, this.OnContextmenueClick);
                                     tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -1920,7 +1920,7 @@ namespace ESTW
                 // first, then this element's command.
                 if (tsmi.Text == dp.EstwStellbefehl + dp.Stellbefehl)
                 {
-                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE)
+                    if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                         {
@@ -1930,7 +1930,7 @@ namespace ESTW
                             }
                         }
                     }
-                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY)
+                    else if ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint)
                     {
                         if (!string.IsNullOrEmpty(StateProvider.InputLine))
                         {
@@ -1949,35 +1949,35 @@ namespace ESTW
                 else if (tsmi.Text == "R")
                 {
                     StateProvider.ChangeOverlayColorOfAllControls(EstwColor.ArrangeRailway);
-                    bool blfa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE);
+                    bool blfa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = EstwColor.ArrangeRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (blfa == true)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (tsmi.Text == "Z")
                 {
                     StateProvider.ChangeOverlayColorOfAllControls(EstwColor.CompleteRailway);
-                    bool bzoa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY);
+                    bool bzoa = ((StateProvider.GetCurrentContextMenuType() & ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint) == ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint);
                     StateProvider.DeactivateOnlyRoadControls();
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ARRANGE_RAILWAY, StateProvider.Monitorbild.MonitorbildIndex);
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.UMFAHRSTRASSE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     StateProvider.OverlayColor = EstwColor.CompleteRailway;
                     StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 
-                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.TRAINROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                    StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     if (bzoa == true)
                     {
-                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.ROUTE, StateProvider.Monitorbild.MonitorbildIndex);
+                        StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ESTW.ClientServerInterfaces.ESTWStellwerk.ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
                     }
                 }
                 else if (tsmi.Text == "BHU")
