@@ -206,9 +206,8 @@ namespace ESTWSpurplanEditor
     }
 
     /// <summary>A group a route can start or end at: Fahrstrassen-, Strecken- or RelaisBlockgruppe.</summary>
-    public interface IFahrstrassengruppe
+    public interface IFahrstrassengruppe : IUniqueID
     {
-        string ID { get; set; }
         string Name { get; set; }
         string Stellbefehl { get; set; }
         string Gleisfreimeldung { get; set; }

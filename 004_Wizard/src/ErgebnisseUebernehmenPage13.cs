@@ -1221,7 +1221,7 @@ namespace Wizard
 
 					for (int i = 0; i < iCount1; i++)
 					{
-						string vonId = vonListe[i].ID;
+						string vonId = ((ESTWSpurplanEditor.IUniqueID)vonListe[i]).ID;
 
 						if (!string.IsNullOrEmpty(zielId) && !string.IsNullOrEmpty(vonId))
 						{

@@ -1385,7 +1385,7 @@ namespace Wizard
     /// <exception cref="System.InvalidOperationException">
     /// Falls weder ein Signalgruppen- noch ein Weichengruppen-Objekt angegeben wurde.
     /// </exception>
-    public IDurchrutschwegFlankenschutz CreateDWegFlankenschutz(IUniqueID obj,
+    public IDurchrutschwegelement CreateDWegFlankenschutz(IUniqueID obj,
                                               string strFlankenSchutzFuerWeiche,
                                               SignalSign enumSignalbegriff,
                                               ESTWRootWeichengruppeVorzugslage enumWeichenlage,
@@ -1394,13 +1394,13 @@ namespace Wizard
     {
       if (obj is ESTWRootSignalgruppe)
       {
-        return new ESTWRootZugstrasseAllDWegeFSSignalHalt(strFlankenSchutzFuerWeiche,
-                                              obj.ID, enumSignalbegriff, false);
+        return new ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt(obj.ID,
+                                              strFlankenSchutzFuerWeiche, enumSignalbegriff);
       }
       else if (obj is ESTWRootWeichengruppe)
       {
-        return new ESTWRootZugstrasseAllDWegeFSWeichenelement(strFlankenSchutzFuerWeiche,
-                                                  obj.ID, enumWeichenlage, bBelegtpruefung, antrieb, false);
+        return new ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement(enumWeichenlage,
+                                                  obj.ID, ESTWRootPrellbockgruppeEinbaurichtung.Undefined, bBelegtpruefung, strFlankenSchutzFuerWeiche, antrieb, false);
       }
       else
       {
