@@ -26,7 +26,7 @@ namespace Wizard
 			// null result at the end.
 			ArrayList arl = new ArrayList();
 				
-			// This is a two-ended element: entering at CP0 leaves at CP1 and the other way round.
+			// This is a two-ended element: entering at CP1 leaves at CP2 and the other way round.
 			// Any other entry point adds nothing, so the result is null.
 			if (ps is ESTWSpurplanEditor.ESTWRootFahrstrassengruppe)
 			{
@@ -47,24 +47,23 @@ namespace Wizard
 				if (inputCp==ConnectionPoint.CP1)
 				{
 					// Inside each entry point, the switch type decides the exits. The
-					// crossing-switch strings are read only for Querweiche and PlWeiche.
-					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
+					// crossing-switch strings are read only for the Kreuzungsweiche.
+					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
 						arl.Add(ConnectionPoint.CP2);
 
-						// The extra exit CP2 is always added for a DW crossing switch. For a PW
-						// crossing switch it is added only when EKWType is Rechts. Both sides of
-						// each comparison are strings matched against enum member names, so the
-						// stored text must match exactly, case included. Null or any other value
-						// leaves CP1 as the only exit.
+						// The diverging exit CP3 is always added for a DKW. For an EKW it is
+						// added only when EKWType is AbzweigA, as the way back from CP3 below.
+						// Both sides of each comparison are strings matched against enum member
+						// names, so the stored text must match exactly, case included. Null or
+						// any other value leaves CP2 as the only exit.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigA.ToString()))
 							arl.Add(ConnectionPoint.CP3);
 					}
-					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
+					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
-						// A PlWeiche entered at CP0 always offers both CP1 and CP2. The
-						// crossing-switch test applies only to entries at CP1, CP2 and CP3.
+						// A Weiche entered at its tip CP1 always offers both legs, CP2 and CP3.
 						arl.Add(ConnectionPoint.CP2);
 						arl.Add(ConnectionPoint.CP3);
 					}
@@ -74,8 +73,8 @@ namespace Wizard
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Dreiwegeweiche)
 					{
-						// A Dkw entered at CP0 may leave at any of the other three points. Entry
-						// at CP1, CP2 or CP3 leads only back to CP0.
+						// A Dreiwegeweiche entered at CP1 may leave at any of the other three points. Entry
+						// at CP2, CP3 or CP4 leads only back to CP1.
 						arl.Add(ConnectionPoint.CP2);
 						arl.Add(ConnectionPoint.CP3);
 						arl.Add(ConnectionPoint.CP4);
@@ -86,17 +85,17 @@ namespace Wizard
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
-						// On a Strecke, every point from CP0 to CP23 leads to CP48, and every
-						// point from CP24 to CP47 leads to CP49. The CP48 and CP49 branches
+						// On a Drehscheibe, every point from CP1 to CP24 leads to CPSchlitten1, and every
+						// point from CP25 to CP48 leads to CPSchlitten2. The CPSchlitten1 and CPSchlitten2 branches
 						// further down return exactly these two groups. A change on one side needs
 						// the matching change on the other.
 						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						// On a Gleis, even points lead to CP48 and odd points lead to CP49, but
-						// only for CP0 to CP23. For example, entry at CP7 leaves at CP49, and
-						// entry at CP49 yields the twelve odd points CP1, CP3 … CP23.
+						// On a Schiebebuehne, odd points lead to CPSchlitten1 and even points lead to CPSchlitten2, but
+						// only for CP1 to CP24. For example, entry at CP8 leaves at CPSchlitten2, and
+						// entry at CPSchlitten2 yields the twelve even points CP2, CP4 … CP24.
 						arl.Add(ConnectionPoint.CPSchlitten1);
 					}
 					else
@@ -109,8 +108,8 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CP2)
 				{
-					// Entry at CP1 of a Querweiche, EinfacheWeiche, Dkw or DWWeiche always leads
-					// only to CP0. Only PlWeiche adds a second exit.
+					// Entry at CP2 of a Weiche, Kreuzung, Dreiwegeweiche or Gleissperre always leads
+					// only to CP1. Only Kreuzungsweiche adds a second exit.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
 						arl.Add(ConnectionPoint.CP1);
@@ -119,8 +118,8 @@ namespace Wizard
 					{
 						arl.Add(ConnectionPoint.CP1);
 	
-						// This is the same test as for entry at CP0, but it uses Links. The
-						// CP1/CP3 side of a PW crossing switch opens only for Links, while a DW
+						// This is the same test as for entry at CP1, but it uses AbzweigB. The
+						// CP2/CP4 side of an EKW opens only for AbzweigB, while a DKW
 						// crossing switch opens on both sides.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigB.ToString()))
@@ -144,8 +143,8 @@ namespace Wizard
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						// Unlike a Strecke, a Gleis sends odd entry points to CP49, so CP1 leaves
-						// at CP49 here.
+						// Unlike a Drehscheibe, a Schiebebuehne sends even entry points to CPSchlitten2, so CP2 leaves
+						// at CPSchlitten2 here.
 						arl.Add(ConnectionPoint.CPSchlitten2);
 					}
 					else
@@ -155,8 +154,8 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CP3)
 				{
-					// The types with a rule for entry at CP2 are Querweiche, PlWeiche,
-					// EinfacheWeiche, Dkw, Strecke and Gleis. Any other type throws.
+					// The types with a rule for entry at CP3 are Weiche, Kreuzungsweiche,
+					// Kreuzung, Dreiwegeweiche, Drehscheibe and Schiebebuehne. Any other type throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
 					{
 						arl.Add(ConnectionPoint.CP1);
@@ -164,8 +163,8 @@ namespace Wizard
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
 						arl.Add(ConnectionPoint.CP4);
-						// This mirrors the CP0 case. The exit to CP3 is always present and listed
-						// first. The exit to CP0 is added under the same Rechts condition.
+						// This mirrors the CP1 case. The exit to CP4 is always present and listed
+						// first. The exit to CP1 is added under the same AbzweigA condition.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigA.ToString()))
 							arl.Add(ConnectionPoint.CP1);
@@ -193,13 +192,13 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CP4)
 				{
-					// Only PlWeiche, EinfacheWeiche, Dkw, Strecke and Gleis have a rule for entry
-					// at CP3. Every other switch type reaching this point throws.
+					// Only Kreuzungsweiche, Kreuzung, Dreiwegeweiche, Drehscheibe and Schiebebuehne have a rule for entry
+					// at CP4. Every other switch type reaching this point throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Kreuzungsweiche)
 					{
 						arl.Add(ConnectionPoint.CP3);
-						// This mirrors the CP1 case. CP2 is always present, and CP1 is added under
-						// the Links condition.
+						// This mirrors the CP2 case. CP3 is always present, and CP2 is added under
+						// the AbzweigB condition.
 						if (w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.DKW.ToString() ||
 							(w.CrossingSwitchtype == ESTW.ClientServerInterfaces.ESTWStellwerk.KreuzungsweichenTyp.EKW.ToString() && w.EKWType == ESTW.ClientServerInterfaces.ESTWStellwerk.EkwType.AbzweigB.ToString()))
 							arl.Add(ConnectionPoint.CP2);
@@ -227,7 +226,7 @@ namespace Wizard
 				}	
 				else if (inputCp==ConnectionPoint.CP5)
 				{
-					// From CP4 to CP23, only a Strecke or a Gleis has rules. Every other switch
+					// From CP5 to CP24, only a Drehscheibe or a Schiebebuehne has rules. Every other switch
 					// type throws InvalidDataException.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
@@ -529,8 +528,8 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CP25)
 				{
-					// From CP24 on, only a Strecke has rules, and each of these points leads to
-					// CP49. A Gleis entered here throws.
+					// From CP25 on, only a Drehscheibe has rules, and each of these points leads to
+					// CPSchlitten2. A Schiebebuehne entered here throws.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
 						arl.Add(ConnectionPoint.CPSchlitten2);
@@ -795,8 +794,8 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CPSchlitten1)
 				{
-					// This is the reverse of the Strecke rule above. Entry at CP48 yields 24
-					// exits, CP0 to CP23, in ascending order.
+					// This is the reverse of the Drehscheibe rule above. Entry at CPSchlitten1 yields 24
+					// exits, CP1 to CP24, in ascending order.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
 						arl.Add(ConnectionPoint.CP1);
@@ -826,8 +825,8 @@ namespace Wizard
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						// This is the reverse of the Gleis rule. Entry at CP48 yields the 12 even
-						// points CP0 to CP22.
+						// This is the reverse of the Schiebebuehne rule. Entry at CPSchlitten1 yields the 12 odd
+						// points CP1 to CP23.
 						arl.Add(ConnectionPoint.CP1);
 						arl.Add(ConnectionPoint.CP3);
 						arl.Add(ConnectionPoint.CP5);
@@ -848,8 +847,8 @@ namespace Wizard
 				}
 				else if (inputCp==ConnectionPoint.CPSchlitten2)
 				{
-					// Entry at CP49 of a Strecke yields 24 exits, CP24 to CP47. Together with the
-					// CP48 case, every point from CP0 to CP47 is reached exactly once.
+					// Entry at CPSchlitten2 of a Drehscheibe yields 24 exits, CP25 to CP48. Together with the
+					// CPSchlitten1 case, every point from CP1 to CP48 is reached exactly once.
 					if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
 					{
 						arl.Add(ConnectionPoint.CP25);
@@ -879,8 +878,8 @@ namespace Wizard
 					}
 					else if (w.Type==ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
 					{
-						// Entry at CP49 of a Gleis yields the 12 odd points CP1 to CP23, the
-						// counterpart of the even list at CP48.
+						// Entry at CPSchlitten2 of a Schiebebuehne yields the 12 even points CP2 to CP24, the
+						// counterpart of the odd list at CPSchlitten1.
 						arl.Add(ConnectionPoint.CP2);
 						arl.Add(ConnectionPoint.CP4);
 						arl.Add(ConnectionPoint.CP6);
@@ -902,7 +901,7 @@ namespace Wizard
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootGleisgruppe)
 			{
-				// This follows the same end-to-end rule as a two-ended element. Entry at CP2 or
+				// This follows the same end-to-end rule as a two-ended element. Entry at CP3 or
 				// above gives null.
 				if (inputCp==ConnectionPoint.CP1)
 				{
@@ -915,8 +914,8 @@ namespace Wizard
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootBahnuebergangsgruppe)
 			{
-				// The four points form two independent pairs, CP0 with CP1 and CP2 with CP3. A
-				// path never passes from one pair to the other here. Any point above CP3 gives
+				// The four points form two independent pairs, CP1 with CP2 and CP3 with CP4. A
+				// path never passes from one pair to the other here. Any point above CP4 gives
 				// null.
 				if (inputCp==ConnectionPoint.CP1)
 				{
@@ -937,7 +936,7 @@ namespace Wizard
 			}
 			else if (ps is ESTWSpurplanEditor.ESTWRootGleiskontakt)
 			{
-				// This element and the ones after it pass straight through, from CP0 to CP1 and
+				// This element and the ones after it pass straight through, from CP1 to CP2 and
 				// back. Any other point gives null.
 				if (inputCp==ConnectionPoint.CP1)
 				{
