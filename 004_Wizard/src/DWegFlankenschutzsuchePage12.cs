@@ -51,7 +51,7 @@ namespace Wizard
     private bool m_bFlankenschutzFound;
     /// <summary>
     /// Elements already entered as flank protection. Keys are the bare element ID for signals and
-    /// most switches. TypeB2 switches use the ID plus "CD_B", "AB_A" or "undef", so for ID "W7" the
+    /// most switches. Kreuzungsweiche switches use the ID plus "CD_B", "AB_A" or "undef", so for ID "W7" the
     /// keys are "W7CD_B", "W7AB_A" and "W7undef". A second visit to the same key compares or
     /// changes the stored element instead of adding a new one.
     /// </summary>
@@ -429,7 +429,7 @@ namespace Wizard
       }
       else
       {
-        // Without TypeA, TypeB1, TypeB2 or TypeC switches in the overlap there is nothing to
+        // Without Weiche, Kreuzung, Kreuzungsweiche or Dreiwegeweiche switches in the overlap there is nothing to
         // search. Only this message is shown and the list stays empty.
         InsertListBoxFehler("Keine Weichen im Durchrutschweg vorhanden. Abbruch.");
       }
@@ -542,7 +542,7 @@ namespace Wizard
     }
 
     /// <summary>
-    /// Keeps only the overlap switch elements whose group is of TypeA, TypeB1, TypeB2 or TypeC. It
+    /// Keeps only the overlap switch elements whose group is of Weiche, Kreuzung, Kreuzungsweiche or Dreiwegeweiche. It
     /// returns null, not an empty array, when there are none. Each element's Value must resolve to
     /// an ESTWRootWeichengruppe, otherwise the cast throws.
     /// </summary>
@@ -576,7 +576,7 @@ namespace Wizard
 
     /// <summary>
     /// Maps the switch type and the usage direction in the overlap to the legs from which flank
-    /// movements can come. TypeA gives one pair, TypeC and TypeB1/B2 give two pairs. It returns
+    /// movements can come. Weiche gives one pair, Dreiwegeweiche, Kreuzung and Kreuzungsweiche give two pairs. It returns
     /// null when no case matches.
     /// </summary>
     private CpStorage[] GetAbzweigpunkte(IDurchrutschwegelement dwElement)
@@ -622,7 +622,7 @@ namespace Wizard
         }
         else if (wg.Type == ESTWRootWeichengruppeType.Kreuzung || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
         {
-          // For TypeB1 and TypeB2 each pair is also queued the other way round, so both directions
+          // For Kreuzung and Kreuzungsweiche each pair is also queued the other way round, so both directions
           // through the crossing part are searched.
           if (vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 || vwg == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
           {
@@ -706,7 +706,7 @@ namespace Wizard
       PendigSearch[] psArray = GetNextSearchResults(retValue);
       bool bEndeFrankenschutzSuche = false;
       IUniqueID currentUniqueId = retValue.UniqueId;
-      // A SonstigeStrasse with no successor is a regular end, so the emergency stop below is
+      // A Stellwerksuebergang with no successor is a regular end, so the emergency stop below is
       // skipped for it.
       if (currentUniqueId is ESTWRootFahrstrassengruppe)
       {
@@ -783,7 +783,7 @@ namespace Wizard
       }
       else if (IsCondition3(retValue)) // 1.3.3 Eigenzwieschutz
       {
-        // Only used for TypeA and TypeC switches entered away from leg 1, or with an undefined
+        // Only used for Weiche and Dreiwegeweiche switches entered away from leg 1, or with an undefined
         // type, which is what IsCondition3 lets through.
         ESTWRootWeichengruppeVorzugslage rwgVl = CalculateRequiredWeichenlage(retValue);
         // erstelle DwElement für Weiche
@@ -833,7 +833,7 @@ namespace Wizard
             ((IDurchrutschwegelement)m_EigenzwieschutzweichenErkennung[retValue.UniqueId.ID]).Belegtpruefung = true;
           }
           // The search is continued through all other legs only the first time a conflict is
-          // found. Once the entry is already Unbekannt, it is not expanded again.
+          // found. Once the entry is already undef, it is not expanded again.
           if (!hatteSchonWeichenlage)
           {
             bEigenzwieschutzwiedergefunden = true;
@@ -859,7 +859,7 @@ namespace Wizard
       }
       else if (IsCondition5(retValue)) // 3.
       {
-        // TypeB1: the entry leg sets the required position. Leg 1 gives links, leg 4 rechts, leg 2
+        // Kreuzung: the entry leg sets the required position. Leg 1 gives links, leg 4 rechts, leg 2
         // plus and leg 3 minus. On a first visit psArray keeps the output-leg successors and the
         // search continues.
         if (retValue.CpInput == ConnectionPoint.CP1)
@@ -871,9 +871,9 @@ namespace Wizard
             ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false, 
             m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
             Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1);
-          // A repeat visit does not compare positions. It always resets the entry to Unbekannt
+          // A repeat visit does not compare positions. It always resets the entry to undef
           // with an occupancy check, and re-expands through all other legs only if it was not
-          // Unbekannt already.
+          // undef already.
           if (!m_EigenzwieschutzweichenErkennung.ContainsKey(retValue.UniqueId.ID))
           {
             m_EigenzwieschutzweichenErkennung.Add(retValue.UniqueId.ID, dwElement[0]);
@@ -995,7 +995,7 @@ namespace Wizard
             ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, SignalSign.HP_0, Erlaubnistyp.inRichtung1, false,
             m_currentDWegWeichenId, true, Weichenantriebtyp.KreuzungCD_B,
             Weichenantriebtyp.KreuzungCD_B, ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1);
-          // TypeB2 keeps separate entries per half. Legs 1 and 4 use the "CD_B" key, legs 2 and 3
+          // Kreuzungsweiche keeps separate entries per half. Legs 1 and 4 use the "CD_B" key, legs 2 and 3
           // use "AB_A", and "undef" marks a switch that has already had a conflict.
           string vliCD_B = retValue.UniqueId.ID + "CD_B";
           string vliAB_A = retValue.UniqueId.ID + "AB_A";
@@ -1031,7 +1031,7 @@ namespace Wizard
             }
             else
             {
-              // The conflict case resets both halves to Unbekannt with an occupancy check. It
+              // The conflict case resets both halves to undef with an occupancy check. It
               // keeps only the earliest result group that starts with this switch and records the
               // "undef" key.
               bool hatteSchonWeichenlage = (m_EigenzwieschutzweichenErkennung[vliCD_B] != null 
@@ -1479,7 +1479,7 @@ namespace Wizard
 
     /// <summary>
     /// Continues from a switch through every leg except the one it was entered by. From leg 1 that
-    /// means legs 2 and 3, plus leg 4 for TypeC. TypeB1 and TypeB2 have their own leg pairings. It
+    /// means legs 2 and 3, plus leg 4 for Dreiwegeweiche. Kreuzung and Kreuzungsweiche have their own leg pairings. It
     /// returns null when nothing follows.
     /// </summary>
     private PendigSearch[] GetNextSearchResults(PendigSearch ps, bool bdummy)
@@ -2134,7 +2134,7 @@ namespace Wizard
     }
     /// <summary>
     /// Turns one neighbour link into passes: one per exit leg that GetNextCPs returns for the entry
-    /// leg. Empty links and links to a Grenzsignal end here without a pass.
+    /// leg. Empty links and links to an ESTWwechsel end here without a pass.
     /// </summary>
     private void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
     {
@@ -2163,9 +2163,9 @@ namespace Wizard
     }
 
     /// <summary>
-    /// Required position of a switch that is reached away from its tip. TypeA gives unten from leg
-    /// 2 and oben from leg 3, and the reverse when installed as Wi6nachWi1 or We6nachWe1. TypeC
-    /// gives oben from leg 2 and mitte from legs 3 and 4. Anything else gives Unbekannt, except an
+    /// Required position of a switch that is reached away from its tip. Weiche gives unten from leg
+    /// 2 and oben from leg 3, and the reverse when installed as Item3rechtsoben or Item3rechtsunten. Dreiwegeweiche
+    /// gives oben from leg 2 and mitte from legs 3 and 4. Anything else gives undef, except an
     /// undefined type.
     /// </summary>
     private ESTWRootWeichengruppeVorzugslage CalculateRequiredWeichenlage(PendigSearch currentPs)
@@ -2227,7 +2227,7 @@ namespace Wizard
     /// <summary>
     /// The first halt state of a signal group, parsed as a SignalSign. A name that is not a
     /// member makes Enum.Parse throw. An empty state list throws on [0]. Anything that is not a
-    /// signal group gives Hp0.
+    /// signal group gives HP_0.
     /// </summary>
     private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
@@ -2480,7 +2480,7 @@ namespace Wizard
     }
 
     /// <summary>
-    /// A TypeA or TypeC switch entered away from its tip, or a switch of undefined type.
+    /// A Weiche or Dreiwegeweiche switch entered away from its tip, or a switch of undefined type.
     /// </summary>
     private bool IsCondition3(PendigSearch currentPs)
     {
@@ -2506,7 +2506,7 @@ namespace Wizard
     }
 
     /// <summary>
-    /// A TypeA or TypeC switch entered at its tip leg.
+    /// A Weiche or Dreiwegeweiche switch entered at its tip leg.
     /// </summary>
     private bool IsCondition4(PendigSearch currentPs)
     {
@@ -2592,7 +2592,7 @@ namespace Wizard
     }
 
     /// <summary>
-    /// A SonstigeStrasse entered at leg 1.
+    /// A Stellwerksuebergang entered at leg 1.
     /// </summary>
     private bool IsCondition8(PendigSearch currentPs)
     {

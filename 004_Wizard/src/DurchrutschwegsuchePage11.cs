@@ -323,7 +323,7 @@ namespace Wizard
 				m_fwElementVerarbeitet.Add(FahrstrWizard.ZielPunkt.ID);
 				m_fwElementVerarbeitet.Add(FahrstrWizard.DWegZielPunkt.ID);
 
-                // The search starts at the destination, leaving through its Minus connection. The
+                // The search starts at the destination, leaving through its CP2 connection. The
                 // constructor takes the exit connection before the entry connection.
                 m_pendingSearches.Push(new PendigSearch(FahrstrWizard.ZielPunkt, ConnectionPoint.CP2, ConnectionPoint.CP1));
 
@@ -423,7 +423,7 @@ namespace Wizard
 		/// One step of the depth-first search. It pops the next pending element, collects its
 		/// neighbours and pushes the ones not yet on the path. The popped entry is returned so the
 		/// caller can add it to the current path; it is null only when the stack was already empty.
-		/// The flags report three things: the overlap end point was reached through its Plus
+		/// The flags report three things: the overlap end point was reached through its CP1
 		/// connection, the branch hit a dead end, or the search has nothing left.
 		/// </summary>
 		private PendigSearch DWegsuche(ref bool bExitCondition, ref bool bZielGefunden, ref bool bZielNichtErreicht) 
@@ -451,7 +451,7 @@ namespace Wizard
 					for (int i = 0; i < nextkvKanten.Length; ++i)
 					{
 						// The overlap end point counts as reached only when it is entered through
-						// its Plus connection. Entering it through any other connection makes this
+						// its CP1 connection. Entering it through any other connection makes this
 						// branch a dead end.
 						if (nextkvKanten[i].UniqueId.ID == FahrstrWizard.DWegZielPunkt.ID)
 						{
@@ -483,7 +483,7 @@ namespace Wizard
                         if (nextkvKanten[i].UniqueId is ESTWSpurplanEditor.ESTWRootWeichengruppe)
 						{
                             ESTWSpurplanEditor.ESTWRootWeichengruppe weiche = (ESTWSpurplanEditor.ESTWRootWeichengruppe)nextkvKanten[i].UniqueId;
-                            // Switches of the two "mit Umkehr" types may be passed twice on one
+                            // A Kreuzung or Kreuzungsweiche may be passed twice on one
                             // path. They stay pushable while the visit list holds their ID fewer
                             // than two times. Example: visited once, count 1, pushed again;
                             // visited twice, count 2, treated like any visited element.
@@ -863,8 +863,8 @@ namespace Wizard
             if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootWeichengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootWeichengruppe weichengruppe = (ESTWSpurplanEditor.ESTWRootWeichengruppe)ps.UniqueId;
-                // Simple switch: passing between Plus and Minus gives minus for right-hand
-                // installation and plus otherwise. Passing between Plus and Comp gives the
+                // Simple switch: passing between CP1 and CP2 gives Linkslage for right-hand
+                // installation and Rechtslage otherwise. Passing between CP1 and CP3 gives the
                 // opposite.
                 if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Weiche)
                 {
@@ -964,21 +964,21 @@ namespace Wizard
                 }
                 else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Drehscheibe)
                 {
-                    //Stellungen der Fahrwege liegen fortlaufend ab Zw1_plus
+                    //Stellungen der Fahrwege liegen fortlaufend ab Verfahrposition1
                     int iInput = (int)ps.CpInput;
                     int iOutput = (int)ps.CpOutput;
                     // These range tests rely on the declaration order of
-                    // ConnectionPoint. Connection values up to Minus19 map one to one
-                    // onto positions counted from Zw1_plus. Example: a connection with numeric
-                    // value 3 gives Zw1_plus + 3.
+                    // ConnectionPoint. Connection values up to CP48 map one to one
+                    // onto positions counted from Verfahrposition1. Example: a connection with numeric
+                    // value 3 gives Verfahrposition1 + 3.
                     if (ps.CpInput <= ConnectionPoint.CP48)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iInput;
                     }
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
-                        // Entering through Minus48 takes the position from the exit, limited to
-                        // exits up to Plus8. Minus49 below covers exits from Plus9 to Minus19.
+                        // Entering through CPSchlitten1 takes the position from the exit, limited to
+                        // exits up to CP24. CPSchlitten2 below covers exits from CP25 to CP48.
                         if (ps.CpOutput <= ConnectionPoint.CP24)
                         {
                             m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iOutput;
@@ -995,18 +995,18 @@ namespace Wizard
                 }
                 else if (weichengruppe.Type == ESTWSpurplanEditor.ESTWRootWeichengruppeType.Schiebebuehne)
                 {
-                    //je zwei Anschlüsse teilen sich eine Stellung ab Zw1_plus
+                    //je zwei Anschlüsse teilen sich eine Stellung ab Verfahrposition1
                     int iInput = (int)ps.CpInput;
                     int iOutput = (int)ps.CpOutput;
                     // Two connections share one position. Example: connections with numeric values
-                    // 4 and 5 both give Zw1_plus + 2.
+                    // 4 and 5 both give Verfahrposition1 + 2.
                     if (ps.CpInput <= ConnectionPoint.CP24)
                     {
                         m_currentWeichenstellung = ESTWSpurplanEditor.ESTWRootWeichengruppeVorzugslage.Verfahrposition1 + iInput / 2;
                     }
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
-                        // From Minus48 only even exits count, and from Minus49 only odd ones. The
+                        // From CPSchlitten1 only even exits count, and from CPSchlitten2 only odd ones. The
                         // other parity leaves the position unchanged.
                         if (ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 0)
                         {
@@ -1026,8 +1026,8 @@ namespace Wizard
 
 
 		/// <summary>
-		/// Derives the search direction from the connections used. For single-track elements a Plus
-		/// entry means Links and a Minus entry means Rechts. Any other entry keeps the previous
+		/// Derives the search direction from the connections used. For single-track elements a CP1
+		/// entry means Item1nach2 and a CP2 entry means Item2nach1. Any other entry keeps the previous
 		/// direction.
 		/// </summary>
 		private void ChangeCurrentSuchrichtung(PendigSearch ps)
@@ -1095,13 +1095,13 @@ namespace Wizard
                 }
                 else if (ps.CpInput <= ConnectionPoint.CP48)
                 {
-                    //Fahrwege der Kreuzungsweichen liegen fortlaufend ab Kreuzung1
+                    //Fahrwege der Kreuzungsweichen liegen fortlaufend ab Pos1
                     if (bDKW && ps.CpOutput == (ps.CpInput <= ConnectionPoint.CP24
                         ? ConnectionPoint.CPSchlitten1
                         : ConnectionPoint.CPSchlitten2))
                     {
-                        // On a DKW, entries up to Plus8 must leave by Minus48 and later ones by
-                        // Minus49. Example: an entry with numeric value 3 gives Kreuzung1 + 3.
+                        // On a Drehscheibe, entries up to CP24 must leave by CPSchlitten1 and later ones by
+                        // CPSchlitten2. Example: an entry with numeric value 3 gives Pos1 + 3.
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iInput;
                     }
                     else if (bKreuzungsweiche && ps.CpInput <= ConnectionPoint.CP24
@@ -1109,9 +1109,9 @@ namespace Wizard
                         ? ConnectionPoint.CPSchlitten1
                         : ConnectionPoint.CPSchlitten2))
                     {
-                        // On a Kreuzungsweiche_doppelt, even entries pair with Minus48 and odd
-                        // entries with Minus49, and two entries share one direction. Example:
-                        // entries 4 and 5 both give Kreuzung1 + 2.
+                        // On a Schiebebuehne, even entries pair with CPSchlitten1 and odd
+                        // entries with CPSchlitten2, and two entries share one direction. Example:
+                        // entries 4 and 5 both give Pos1 + 2.
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iInput / 2;
                     }
                 }
@@ -1129,7 +1129,7 @@ namespace Wizard
                 }
                 else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                 {
-                    // The parity rule and the Plus9 to Minus19 range mirror the entry cases above.
+                    // The parity rule and the CP25 to CP48 range mirror the entry cases above.
                     if (bKreuzungsweiche && ps.CpOutput <= ConnectionPoint.CP24 && iOutput % 2 == 1)
                     {
                         m_currentSuchrichtung = ESTWSpurplanEditor.ESTWRootPrellbockgruppeEinbaurichtung.Pos1 + iOutput / 2;
@@ -1220,7 +1220,7 @@ namespace Wizard
 
 		/// <summary>
 		/// Counts how often the ID occurs in the visit list. A count of 2 or more blocks a further
-		/// visit to a "mit Umkehr" switch.
+		/// visit to a Kreuzung or Kreuzungsweiche.
 		/// </summary>
 		private int GetFW_Element_VerarbeitetCount(string strId)
 		{
@@ -1260,9 +1260,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWSpurplanEditor.ESTWRootWeichengruppe)
             {
                 ESTWSpurplanEditor.ESTWRootWeichengruppe weichengr = (ESTWSpurplanEditor.ESTWRootWeichengruppe)ps.UniqueId;
-                // For switches the exits map onto NextGruppe1 to NextGruppe48 in the order listed
-                // here. This is not the order of the name suffixes: Plus1, Minus1, Plus2, Plus3,
-                // Minus2 and so on.
+                // For switches the exits CP1 to CP48 map onto NextGruppe1 to NextGruppe48.
                 if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     if (weichengr.NextGruppe1 != null)
@@ -1743,7 +1741,7 @@ namespace Wizard
 		/// </summary>
 		private void NextGrp(ESTWSpurplanEditor.INextGruppe ng, System.Collections.Generic.List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
 		{
-			// An empty target, or a connection flagged gruppennichtalsziel, adds nothing, so the
+			// An empty target, or a connection flagged ESTWwechsel, adds nothing, so the
 			// branch ends there.
 			if (ng.Item != null && ng.Item != "" && ng.ItemElementName != ESTWSpurplanEditor.ItemChoiceType.ESTWwechsel)
 			{
@@ -1755,7 +1753,7 @@ namespace Wizard
 				{
 					for (int i = cpOutputs.Length, j=0; j< i ; j++)
 					{
-                        // Exits of kind Minus12_2 are never followed.
+                        // Exits of kind CP_Undefined are never followed.
                         if (cpOutputs[j] != ConnectionPoint.CP_Undefined)
 						{
 							retvalue.Add(new PendigSearch(nkv, cpOutputs[j], cpNextInput));

@@ -164,8 +164,8 @@ namespace Wizard
 				string sGlobalStellbefehl = "";
 				string sGlobalDeUndFestlegung1 = "-";
 
-				// Counts the monitor images of each kind, so that a single existing Wechsellupe or
-				// Bildbereich can be assigned to the new route automatically.
+				// Counts the monitor images of each kind, so that a single existing Lupenbild or
+				// Bereichsuebersicht can be assigned to the new route automatically.
 				int iCountMonitorbilder = Form1.m_estwRoot.AllMonitorbilder.Length;
 				int iCountMonitorbilderWechsellupe = 0;
 				int iCountMonitorbilderBereich = 0;
@@ -306,7 +306,7 @@ namespace Wizard
 								if (FahrstrWizard.StartPunkt is ESTWRootFahrstrassengruppe)
 								{
 									// The first flag is false only when the start group's type is
-									// PW. Start elements of other kinds always pass true, and end
+									// Rangierstrasse. Start elements of other kinds always pass true, and end
 									// elements always pass false.
 									oFahrweg[0] = new ESTWRootZugstrasseFahrstrassenelement((((ESTWRootFahrstrassengruppe)FahrstrWizard.StartPunkt).Type != ESTWRootFahrstrassengruppeType.Rangierstrasse), id, FahrstrWizard.StartPunkt.ID, ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2);
 								}
@@ -481,7 +481,7 @@ namespace Wizard
 									AddZugnummernweiterschaltung(zugstr);
 								}
 
-								// When the layout has exactly one Wechsellupe, it replaces the
+								// When the layout has exactly one Lupenbild, it replaces the
 								// wizard's Lupenbilder set above. With none or several, the
 								// wizard's choice stands.
 								if (iCountMonitorbilderWechsellupe == 1)
@@ -493,7 +493,7 @@ namespace Wizard
 									zugstr.Lupenbilder = sLupen;
 								}
 
-								// Same rule for the area overview: exactly one Bildbereich
+								// Same rule for the area overview: exactly one Bereichsuebersicht
 								// overrides the wizard's selection.
 								if (iCountMonitorbilderBereich == 1)
 								{

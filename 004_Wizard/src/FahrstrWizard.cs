@@ -524,7 +524,7 @@ namespace Wizard
         else if (obj is ESTWRootRelaisBlockgruppe)
         {
           // Block sections handle every relay block group the same way. Only train routes tell
-          // Vorblock_0 apart from the other types.
+          // RelaisblockAnfangsfeld apart from the other types.
           return new IFahrwegelement[]{new ESTWRootBlockabschnittVorblockSpiegelung(null,
                                      obj.ID)};
         }
@@ -980,7 +980,7 @@ namespace Wizard
         else if (obj is ESTWRootRelaisBlockgruppe)
         {
           ESTWRootRelaisBlockgruppe blockGrp = (obj as ESTWRootRelaisBlockgruppe);
-          // Only Vorblock_0 produces a Vorblock mirror element. Every other relay block type,
+          // Only RelaisblockAnfangsfeld produces a Vorblock mirror element. Every other relay block type,
           // including any type added later, produces a Rueckblock mirror element.
           if (blockGrp.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
           {
@@ -1263,7 +1263,7 @@ namespace Wizard
           // Durchrutschwegziel
           if (obj == this.DWegZielPunkt)
           {
-            // An Allgemein_6 target with a Negativ_1 search direction gets only an overlap request
+            // A Stellwerksuebergang target with an Item1nach2 search direction gets only an overlap request
             // placeholder, unless a flank protection object is requested. Every other target gets
             // a regular target element with the occupancy check.
             if (grp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang &&

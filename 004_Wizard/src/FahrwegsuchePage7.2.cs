@@ -210,7 +210,7 @@ namespace Wizard
 						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
 						// In shunting and intermediate-point part routes, only the listed special
-						// signal types are kept, and a RANGIERSIGNAL is kept even if its type is
+						// signal types are kept, and a GeschwindigkeitsVoranzeiger is kept even if its type is
 						// listed. Every other signal is still walked through, but it adds no path
 						// element.
 						if (((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr))
@@ -261,7 +261,7 @@ namespace Wizard
 							}
 						}
 						// The walk follows NextSignalGruppe links and stops at the first link that
-						// has no id or is not a GleisabschnittID. A cycle in those links would
+						// has no id or is not a SignalGruppeREF. A cycle in those links would
 						// keep this loop running without end.
 						str = null;
 						NextSignalGruppeType nextPath = signal.NextSignalGruppe;
@@ -343,7 +343,7 @@ namespace Wizard
 				if ((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueZugstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt))	
 				{
 					// For train routes and block sections, a signal without any proceed aspects
-					// falls back to HP0 instead of failing.
+					// falls back to HP_0 instead of failing.
 					if (!signal.GetFahrtStates().Any())
 					{
 						m_currentSignalbegriff = SignalSign.HP_0;

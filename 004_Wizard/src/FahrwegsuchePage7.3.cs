@@ -11,8 +11,8 @@ namespace Wizard
         /// <summary>
         /// Works out the switch position, and for crossing switches the drive direction, that the
         /// group in ps must take for the route to pass from its entry end (CpInput) to its exit end
-        /// (CpOutput). The results go into m_currentWeichenstellung and m_antrieb, and for DKW and
-        /// EKW also into m_currentWeichenstellung2 and m_antrieb2. None of these fields is reset at
+        /// (CpOutput). The results go into m_currentWeichenstellung and m_antrieb, and for a
+        /// Kreuzungsweiche or Kreuzung also into m_currentWeichenstellung2 and m_antrieb2. None of these fields is reset at
         /// the start. Whenever a group type or end combination matches no case below, the caller
         /// sees whatever an earlier call left there, so read the fields only for step types that
         /// are handled here.
@@ -35,8 +35,8 @@ namespace Wizard
                     if (ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP2 ||
                         ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP1)
                     {
-                        // VnR and VzR use the opposite mapping from every other Einbaurichtung:
-                        // through the straight pair they give nl, the others give ns. The check
+                        // Item3rechtsoben and Item3rechtsunten use the opposite mapping from every other Einbaurichtung:
+                        // through the straight pair they give Linkslage, the others Rechtslage. The check
                         // compares against the Prellbockgruppe enum because Einbaurichtung is
                         // typed that way; the same two values are tested again at 31, so change
                         // both together.
@@ -48,8 +48,8 @@ namespace Wizard
                         ps.CpInput == ConnectionPoint.CP3 && ps.CpOutput == ConnectionPoint.CP1)
                     {
                         // Mirror of the case above. With the same installation direction, the
-                        // route to von_rechts_nach_abzweigung gets the other position, so for VnR
-                        // and VzR the result is ns and otherwise nl.
+                        // route to CP3 gets the other position, so for Item3rechtsoben
+                        // and Item3rechtsunten the result is Rechtslage and otherwise Linkslage.
                         if (wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsoben || wg.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item3rechtsunten)
                             m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.Rechtslage;
                         else m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.Linkslage;
@@ -57,11 +57,11 @@ namespace Wizard
                 }
                 else if (wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
                 {
-                    // A DKW is handled as two halves. The entry end alone fixes the first position
+                    // A Kreuzungsweiche is handled as two halves. The entry end alone fixes the first position
                     // and drive, and the exit end alone fixes the second, so the two ends are
-                    // never checked against each other. Item310ab410 and Item310ab420 always come
-                    // with a plus drive, and Item411ab410 and Item421ab420 always with a minus
-                    // drive. Keep each position and its drive together when editing.
+                    // never checked against each other. KreuzungCD_B_Stellung1 and KreuzungCD_B_Stellung4 always come
+                    // with the KreuzungCD_B drive, and KreuzungAB_A_Stellung2 and KreuzungAB_A_Stellung3 always with
+                    // KreuzungAB_A. Keep each position and its drive together when editing.
                     if (ps.CpInput == ConnectionPoint.CP1)
                     {
                         m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.KreuzungCD_B_Stellung1;
@@ -109,7 +109,7 @@ namespace Wizard
                 }
                 else if (wg.Type == ESTWRootWeichengruppeType.Kreuzung)
                 {
-                    // The EKW mapping matches the DKW one above exactly, for both halves and their
+                    // The Kreuzung mapping matches the Kreuzungsweiche one above exactly, for both halves and their
                     // drives. A change to one of these two blocks needs the same change in the
                     // other, or the two types will start to disagree.
                     if (ps.CpInput == ConnectionPoint.CP1)
@@ -132,7 +132,7 @@ namespace Wizard
                         m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.KreuzungAB_A_Stellung3;
                         m_antrieb = Weichenantriebtyp.KreuzungAB_A;
                     }
-                    // This is the second EKW half. It follows the same rule as the DKW exit end at
+                    // This is the second Kreuzung half. It follows the same rule as the Kreuzungsweiche exit end at
                     // 58.
                     if (ps.CpOutput == ConnectionPoint.CP1)
                     {
@@ -159,8 +159,8 @@ namespace Wizard
                 {
 
                     // A three-way switch is decided by the unordered pair of ends, always with
-                    // von_links_nach_verzweigung on one side. Its three other ends select nl__nm,
-                    // nl and ns. Any pair that lacks von_links_nach_verzweigung matches nothing.
+                    // CP1 on one side. Its three other ends select Mittellage,
+                    // Linkslage and Rechtslage. Any pair that lacks CP1 matches nothing.
                     // This branch sets only the position and never touches m_antrieb.
                     if (ps.CpInput == ConnectionPoint.CP1 && ps.CpOutput == ConnectionPoint.CP2 ||
                         ps.CpInput == ConnectionPoint.CP2 && ps.CpOutput == ConnectionPoint.CP1)
@@ -174,14 +174,14 @@ namespace Wizard
                 }
                 else if (wg.Type == ESTWRootWeichengruppeType.Gleissperre)
                 {
-                    // EKWplus always gets keine, whatever ends the route uses, and its drive
+                    // A Gleissperre always gets GS_abgelegt, whatever ends the route uses, and its drive
                     // fields are not written.
                     m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.GS_abgelegt;
                 }
                 else if (wg.Type == ESTWRootWeichengruppeType.Drehscheibe)
                 {
-                    // For a doppelkreuzungsweiche, the entry end alone decides the position in
-                    // every case except nicht_wenden and wenden_weiche. In those two cases the
+                    // For a Drehscheibe, the entry end alone decides the position in
+                    // every case except CPSchlitten1 and CPSchlitten2. In those two cases the
                     // exit end decides instead, further down. Each end maps to exactly one
                     // position, and the order of the tests does not matter because the ends are
                     // distinct enum values.
@@ -283,9 +283,9 @@ namespace Wizard
                         m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.Verfahrposition48;
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
-                        // On nicht_wenden, the exit end is looked up with the same end-to-position
-                        // table as the entry list above, but only its first entries, up to um_4.
-                        // Exit ends from von_un_f onward are not listed here and leave the
+                        // On CPSchlitten1, the exit end is looked up with the same end-to-position
+                        // table as the entry list above, but only its first entries, up to Verfahrposition24.
+                        // Exit ends from CP25 onward are not listed here and leave the
                         // position unchanged.
                         if (ps.CpOutput == ConnectionPoint.CP1)
                             m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.Verfahrposition1;
@@ -339,8 +339,8 @@ namespace Wizard
                     }
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                     {
-                        // On wenden_weiche, the exit end is looked up in the remaining part of the
-                        // same table, from rs_2 to or_4. Together with the nicht_wenden list
+                        // On CPSchlitten2, the exit end is looked up in the remaining part of the
+                        // same table, from Verfahrposition25 to Verfahrposition48. Together with the CPSchlitten1 list
                         // above, this splits the turning ends between the two cases without any
                         // overlap. The four plain ends are not listed here.
                         if (ps.CpOutput == ConnectionPoint.CP25)
@@ -396,11 +396,11 @@ namespace Wizard
                 }
                 else if (wg.Type == ESTWRootWeichengruppeType.Schiebebuehne)
                 {
-                    // In a DWW_EKW, each nach_links end and its nach_rechts twin select the same
-                    // position. For example, both von_un_d ends give us, and both von_ob_q ends
-                    // give us_1. The two plain pairs work the same way: both
-                    // von_links_nach_verzweigung and nach_rechts_nach_verzweigung give ls. Twelve
-                    // positions are used in all, from ls to um_1. Only the position is set here,
+                    // In a Schiebebuehne, each nach_links end and its nach_rechts twin select the same
+                    // position. For example, CP5 and CP6 give Verfahrposition3, and CP21 and CP22
+                    // give Verfahrposition11. The two plain pairs work the same way: both
+                    // CP1 and CP2 give Verfahrposition1. Twelve
+                    // positions are used in all, from Verfahrposition1 to Verfahrposition12. Only the position is set here,
                     // never the drive.
                     if (ps.CpInput == ConnectionPoint.CP1)
                     {
@@ -500,8 +500,8 @@ namespace Wizard
                     }
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten1)
                     {
-                        // On nicht_wenden, only the nach_links twin of each pair and the two plain
-                        // ends von_links and von_rechts are recognised on the exit side. They give
+                        // On CPSchlitten1, only the nach_links twin of each pair and the two plain
+                        // ends CP1 and CP3 are recognised on the exit side. They give
                         // the same positions as the entry table. A nach_rechts exit end leaves the
                         // position unchanged.
                         if (ps.CpOutput == ConnectionPoint.CP1)
@@ -556,11 +556,11 @@ namespace Wizard
                     }
                     else if (ps.CpInput == ConnectionPoint.CPSchlitten2)
                     {
-                        // On wenden_weiche, the opposite half is recognised: the nach_rechts twins
-                        // together with nach_rechts_nach_verzweigung and its _gerade variant.
-                        // Because twins share a position, for example ls for
-                        // nach_rechts_nach_verzweigung, the result matches what the nach_links
-                        // twin gives under nicht_wenden.
+                        // On CPSchlitten2, the opposite half is recognised: the nach_rechts twins
+                        // together with CP2 and CP4.
+                        // Because twins share a position, for example Verfahrposition1 for
+                        // CP2, the result matches what the nach_links
+                        // twin gives under CPSchlitten1.
                         if (ps.CpOutput == ConnectionPoint.CP2)
                         {
                             m_currentWeichenstellung = ESTWRootWeichengruppeVorzugslage.Verfahrposition1;

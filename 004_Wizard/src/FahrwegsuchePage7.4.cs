@@ -20,7 +20,7 @@ namespace Wizard
 		private void ChangeCurrentSuchrichtung(PendigSearch ps)
 		{
 			// For this element and the plain elements further down, only the entry connection
-			// counts and CpOutput is ignored. Start gives Links and Ende gives Rechts.
+			// counts and CpOutput is ignored. CP1 gives Item1nach2 and CP2 gives Item2nach1.
 			if (ps.UniqueId is ESTWRootFahrstrassengruppe)
 			{
 				if (ps.CpInput == ConnectionPoint.CP1)
@@ -35,7 +35,7 @@ namespace Wizard
 			else if (ps.UniqueId is ESTWRootWeichengruppe)
 			{
 				// The cast cannot fail because of the type test just above. g is needed only to
-				// tell Gekruezt_DMWW from Einfach_DW in the crossing branches.
+				// tell Drehscheibe from Schiebebuehne in the crossing branches.
 				ESTWRootWeichengruppe g = (ESTWRootWeichengruppe)ps.UniqueId;
 				// The first three outputs are matched for every Weichengruppe type. The crossing
 				// output is matched only for the two listed types.

@@ -88,8 +88,8 @@ namespace Wizard
 						}
 
 						// Non-short-circuit '|' evaluates both sides, but both are plain bools so
-						// the effect equals '||'. A switch group of type Bogenweiche or
-						// Dreiwegweiche is pushed again even when already recorded, until its ID
+						// the effect equals '||'. A switch group of type Kreuzung or
+						// Kreuzungsweiche is pushed again even when already recorded, until its ID
 						// appears twice in m_fwElementVerarbeitet.
 						if (!m_fwElementVerarbeitet.Contains(pss[i].UniqueId.ID) | bElementPushen)
 						{
@@ -319,7 +319,7 @@ namespace Wizard
 		/// Follows the outgoing connection named by ps.CpOutput to the neighbouring groups. Returns
 		/// null, never an empty array, when there is no connection, the output index has no
 		/// matching NextGruppe property, or the element type is not handled. Switch groups map
-		/// Zero..Fourtyseven to NextGruppe1..48, and Fourtyeight and Fourtynine to the two
+		/// CP1..CP48 to NextGruppe1..48, and CPSchlitten1 and CPSchlitten2 to the two
 		/// Schlitten connections.
 		/// </summary>
 		internal static PendigSearch[] GetNextSearchResults(PendigSearch ps)
@@ -930,7 +930,7 @@ namespace Wizard
 				{
 					for (int i = 0, n = cps.Length; i < n; i++)
 					{
-						// NULLNextGruppeTypeVerbindungMit entries are placeholders for an absent
+						// CP_Undefined entries are placeholders for an absent
 						// exit and are skipped, so they never reach the stack.
 						if (cps[i] != ConnectionPoint.CP_Undefined)
 							retvalue.Add(new PendigSearch(unid, cps[i], cpNextInput));

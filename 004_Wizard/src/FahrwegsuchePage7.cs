@@ -356,7 +356,7 @@ namespace Wizard
                     {
                         string strKmh = null;
                         var weiche = Form1.m_estwRoot.AllWeichengruppen[weicheFound];
-                        // For these types only Gerade and DweGegenGerade use the straight-route
+                        // For these types only Item1nach2 and Item2nach1 use the straight-route
                         // speed. Every other direction uses the diverging speed.
                         if ((weiche.Type == ESTWRootWeichengruppeType.Weiche)
                          || (weiche.Type == ESTWRootWeichengruppeType.Dreiwegeweiche)
@@ -632,7 +632,7 @@ namespace Wizard
                     || (this.FahrstrWizard.Umfahrweg == false) )
                 )
             {
-                // Stop prevention is on by default. Only a start group of type RAmitHaltfall turns
+                // Stop prevention is on by default. Only a start group of type Rangierstrasse turns
                 // it off, and that is read again here on every search.
                 m_bHaltfallverhinderung = true;
                 // erneute Prüfung, da in vorherigen Seiten der Typ geändert worden sein kann

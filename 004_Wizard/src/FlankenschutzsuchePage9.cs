@@ -55,7 +55,7 @@ namespace Wizard
     private readonly ArrayList       m_tsIFlankenschutz    = new ArrayList();
     /// <summary>
     /// Entries by key for duplicate and conflict checks. Signals and most switches use the bare
-    /// element ID. A Doppelkreuzungsweiche uses ID + "CD_B", ID + "AB_A" and ID + "undef".
+    /// element ID. A Kreuzungsweiche uses ID + "CD_B", ID + "AB_A" and ID + "undef".
     /// </summary>
     private readonly Hashtable       m_EigenzwieschutzweichenErkennung = new Hashtable();
     /// <summary>
@@ -339,8 +339,8 @@ namespace Wizard
       bool bMitAnmeldeueberwachung = false;
       bool bFlankenschutzObjektGefunden = false;
       bool bNatuerlichesEndeErreicht = false;
-      // Null when the route contains no Weiche, Dreiwegweiche, Kreuzungsweiche or
-      // Doppelkreuzungsweiche. In that case nothing is searched and only a note is written.
+      // Null when the route contains no Weiche, Dreiwegeweiche, Kreuzung or
+      // Kreuzungsweiche. In that case nothing is searched and only a note is written.
       IFahrwegelement[] fwElements = GetFahrwegWeichen();
       m_Searchresults.Clear();
       if (fwElements != null && fwElements.Length > 0)
@@ -704,8 +704,8 @@ namespace Wizard
 
           // The key is the bare element ID. Example: a switch first reached with required position
           // Plus records Plus and closes the branch. Reached later with Minus, the positions
-          // differ, so the stored entry becomes NichtFestgelegt with Belegtpruefung and the search
-          // is pushed past the switch again. A third arrival finds NichtFestgelegt, so bPlus is
+          // differ, so the stored entry becomes undef with Belegtpruefung and the search
+          // is pushed past the switch again. A third arrival finds undef, so bPlus is
           // true and no forced re-search starts.
           bool bAlreadyInserted = this.m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID);
 
@@ -741,7 +741,7 @@ namespace Wizard
           else
           {
             // On conflicting positions, bPlus records whether the entry had already been widened
-            // to NichtFestgelegt before this step.
+            // to undef before this step.
             bool bPlus = (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString());
             if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID] != null)
             {
@@ -776,11 +776,11 @@ namespace Wizard
         }
         else if (IsCondition5(retvalue))
         {
-          // For a Kreuzungsweiche the required position follows the entry leg: N gives
-          // NachfolgerN, R gives Spitze, P gives NachfolgerL and L gives NachfolgerR. N and R use
-          // einfachantrieb; P and L use dreifachantrieb. The first visit records the entry and
+          // For a Kreuzung the required position follows the entry leg: N gives
+          // KreuzungCD_B_Stellung1, R KreuzungCD_B_Stellung4, P KreuzungAB_A_Stellung2 and L KreuzungAB_A_Stellung3. N and R use
+          // KreuzungCD_B; P and L use KreuzungAB_A. The first visit records the entry and
           // continues with the successors from the start of the step. A later visit widens the
-          // stored entry and searches on once more if it was not yet NichtFestgelegt.
+          // stored entry and searches on once more if it was not yet undef.
           if (retvalue.CpInput == ConnectionPoint.CP1)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
@@ -896,10 +896,10 @@ namespace Wizard
         }
         else if (IsCondition6(retvalue))
         {
-          // A Doppelkreuzungsweiche is tracked in two halves: entries arriving at N or R go under
+          // A Kreuzungsweiche is tracked in two halves: entries arriving at N or R go under
           // ID + "CD_B", and those at P or L go under ID + "AB_A". After either half gets a
           // conflicting position, ID + "undef" exists, and from then on neither half takes the
-          // first-visit path again. The position mapping is the same as for Kreuzungsweiche.
+          // first-visit path again. The position mapping is the same as for Kreuzung.
           if (retvalue.CpInput == ConnectionPoint.CP1)
           {
             IFlankenschutz fs = FahrstrWizard.CreateFlankenschutz(retvalue.UniqueId, null, m_currentFahrwegWeichenId,
@@ -937,7 +937,7 @@ namespace Wizard
               }
               else
               {
-                // On conflict, bPlus is true when this half was already NichtFestgelegt or the
+                // On conflict, bPlus is true when this half was already undef or the
                 // undef marker exists. In both cases no forced re-search follows.
                 bool bPlus = ((m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null) && (((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState == ESTWRootWeichengruppeVorzugslage.undef.ToString())) || (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "undef"] != null);
                 if (m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"] != null)
@@ -945,7 +945,7 @@ namespace Wizard
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).RequiredState = ESTWRootWeichengruppeVorzugslage.undef.ToString();
                   ((IFlankenschutz)m_EigenzwieschutzweichenErkennung[retvalue.UniqueId.ID + "CD_B"]).Belegtpruefung = true;
                 }
-                // The other half is widened as well, so both halves end up NichtFestgelegt with
+                // The other half is widened as well, so both halves end up undef with
                 // Belegtpruefung.
                 if (m_EigenzwieschutzweichenErkennung.ContainsKey(retvalue.UniqueId.ID + "AB_A"))
                 {
@@ -1260,7 +1260,7 @@ namespace Wizard
             // Successors are pushed back to front so the first one is popped first. The key is ID
             // + input + output. A successor is pushed when its key is new, during a forced
             // re-search, or when its bare ID is in m_EigenzwieschutzweichenErkennung;
-            // Doppelkreuzungsweiche keys carry a suffix and so never match here.
+            // Kreuzungsweiche keys carry a suffix and so never match here.
             for (int i = arrNextSchritt.Length - 1; i >= 0; i--)
             {
               if ((m_fwElementVerarbeitet.Contains(arrNextSchritt[i].UniqueId.ID + arrNextSchritt[i].CpInput + arrNextSchritt[i].CpOutput) == false) ||
@@ -1363,7 +1363,7 @@ namespace Wizard
     /// <returns>geforderter Signalbegriff</returns>
     private SignalSign CalculateRequiredSignalbegriff(IUniqueID uniqueId)
     {
-      // Hp0 unless the element is a signal group.
+      // HP_0 unless the element is a signal group.
       SignalSign requiredSignalbegriff = SignalSign.HP_0;
       if (uniqueId is ESTWRootSignalgruppe)
       {
@@ -1493,10 +1493,10 @@ namespace Wizard
     }
 
     /// <summary>
-    /// Required switch position from the entry leg. For a Weiche built as Linksweiche or
-    /// Rechtsweiche, P gives Plus and L gives Minus; any other Einbaurichtung swaps them. For a
-    /// Dreiwegweiche, P gives Plus and L gives Links. A Sonderweiche always gives PlusMinus, and
-    /// anything else stays NichtFestgelegt. The cast needs a switch group, which IsCondition3
+    /// Required switch position from the entry leg. For a Weiche built as Item3rechtsoben or
+    /// Item3rechtsunten, P gives Rechtslage and L gives Linkslage; any other Einbaurichtung swaps them.
+    /// For a Dreiwegeweiche, P gives Rechtslage and L or R gives Mittellage. A Gleissperre always gives GS_aufgelegt, and
+    /// anything else stays undef. The cast needs a switch group, which IsCondition3
     /// guarantees.
     /// </summary>
     private ESTWRootWeichengruppeVorzugslage CalculateRequiredWeichenlage(PendigSearch currentPs)
@@ -1566,8 +1566,8 @@ namespace Wizard
       return false;
     }
     /// <summary>
-    /// Holds for a route group of one of the five listed types, or an Einschaltgruppe or
-    /// Ausschaltgruppe, entered at P with a first signal group given by a non-empty name.
+    /// Holds for a route group of one of the five listed types, or a Strecke_ZBZugstrassengruppe or
+    /// Strecke_SBZugstrassengruppe, entered at P with a first signal group given by a non-empty name.
     /// </summary>
     private bool IsCondition1(PendigSearch currentPs)
     {
@@ -1675,7 +1675,7 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
-        // A Weiche or Dreiwegweiche entered at any leg but N, or a Sonderweiche entered at any
+        // A Weiche or Dreiwegeweiche entered at any leg but N, or a Gleissperre entered at any
         // leg.
         if (((wg.Type == ESTWRootWeichengruppeType.Weiche ||
           wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) &&
@@ -1701,7 +1701,7 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootWeichengruppe)
       {
         ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)currentPs.UniqueId;
-        // The N counterpart of IsCondition3; a Sonderweiche never gets here.
+        // The N counterpart of IsCondition3; a Gleissperre never gets here.
         if ((wg.Type == ESTWRootWeichengruppeType.Weiche ||
           wg.Type == ESTWRootWeichengruppeType.Dreiwegeweiche) &&
           currentPs.CpInput == ConnectionPoint.CP1)
@@ -1783,7 +1783,7 @@ namespace Wizard
       if (currentPs.UniqueId is ESTWRootFahrstrassengruppe)
       {
         ESTWRootFahrstrassengruppe fs = (ESTWRootFahrstrassengruppe)currentPs.UniqueId;
-        // Only a Zielfahrstrasse entered at N counts as genuine flank protection.
+        // Only a Stellwerksuebergang entered at N counts as genuine flank protection.
         if (fs.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
           if(currentPs.CpInput == ConnectionPoint.CP1)
@@ -1849,8 +1849,8 @@ namespace Wizard
     /// <summary>
     /// Successors by entry point (CpInput), continuing through the switch to the far side; the
     /// one-argument overload goes by exit point. The bool only selects this overload. N leads to
-    /// NextGruppe2 and NextGruppe3, plus NextGruppe4 for a Dreiwegweiche. P and L lead to
-    /// NextGruppe1, plus NextGruppe4 for crossings. R leads to NextGruppe1 for a Dreiwegweiche and
+    /// NextGruppe2 and NextGruppe3, plus NextGruppe4 for a Dreiwegeweiche. P and L lead to
+    /// NextGruppe1, plus NextGruppe4 for crossings. R leads to NextGruppe1 for a Dreiwegeweiche and
     /// to NextGruppe2 otherwise, plus NextGruppe3 for crossings. Returns null when nothing is found
     /// or the element is not a switch group.
     /// </summary>
@@ -1951,8 +1951,8 @@ namespace Wizard
 
     /// <summary>
     /// Successors by exit point. For most element types N maps to NextGruppe1 and P to NextGruppe2.
-    /// Switch groups also map L to NextGruppe3, R to NextGruppe4, and the pairings Item1nach2 to
-    /// Item16nach13, in order, to NextGruppe5 to NextGruppe48; for example, Item2nach1 gives
+    /// Switch groups also map L to NextGruppe3, R to NextGruppe4, and the pairings CP5 to
+    /// CP48, in order, to NextGruppe5 to NextGruppe48; for example, CP8 gives
     /// NextGruppe8. A Bahnuebergangsgruppe also maps L and R to NextGruppe3 and NextGruppe4. Other
     /// element types and unmatched exits give null.
     /// </summary>
@@ -2542,8 +2542,8 @@ namespace Wizard
 
     /// <summary>
     /// Pairs of connection points at which flank searches start from a route switch, chosen by its
-    /// direction of use. For example, a Weiche used Item2nach3 or Item4nach1 gives one pair (N, L).
-    /// A Dreiwegweiche gives two pairs, and a Kreuzungsweiche or Doppelkreuzungsweiche gives two
+    /// direction of use. For example, a Weiche used Item1nach2 or Item2nach1 gives one pair (N, L).
+    /// A Dreiwegeweiche gives two pairs, and a Kreuzung or Kreuzungsweiche gives two
     /// mirrored pairs. Returns null when the direction matches none of the listed cases.
     /// </summary>
     private CpStorage[] GetAbzweigpunkte(IFahrwegelement fwElement)
@@ -2781,7 +2781,7 @@ namespace Wizard
 
     /// <summary>
     /// Collects route elements of the four Weichenelement classes whose switch group is a
-    /// Kreuzungsweiche, Doppelkreuzungsweiche, Dreiwegweiche or Weiche; a Sonderweiche, for
+    /// Kreuzung, Kreuzungsweiche, Dreiwegeweiche or Weiche; a Gleissperre, for
     /// instance, is left out. Returns null when none are found.
     /// </summary>
     private IFahrwegelement[] GetFahrwegWeichen()

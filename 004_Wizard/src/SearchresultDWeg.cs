@@ -194,7 +194,7 @@ namespace Wizard
             if (fahrstrGrp is ESTWRootFahrstrassengruppe )
             {
                 // Start and target groups are always shown in running direction, because
-                // FAHRTRICHTUNG is passed regardless of how they were installed.
+                // inFahrrichtung is passed regardless of how they were installed.
                 rval += CreateFahrstrGrpString( (ESTWRootFahrstrassengruppe)fahrstrGrp, ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() );
             }
             return rval;
@@ -219,7 +219,7 @@ namespace Wizard
         {
             string rval = "";
 
-            // Any value other than the exact FAHRTRICHTUNG enum name, including null or empty, is
+            // Any value other than the exact inFahrrichtung enum name, including null or empty, is
             // shown as "Gegenrichtung".
             string verwendungsrichtung = einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.inFahrrichtung.ToString() ? "Fahrrichtung" : "Gegenrichtung";
 

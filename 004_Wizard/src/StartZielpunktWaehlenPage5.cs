@@ -245,7 +245,7 @@ namespace Wizard
             (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgStart) ||
             (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgStart))
           {
-            // FMB groups never appear as start points, whatever AllowAddOfFahrstrStartGrp returns.
+            // Fahrstrasse_DWeg groups never appear as start points, whatever AllowAddOfFahrstrStartGrp returns.
             if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
             {
               if (AllowAddOfFahrstrStartGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
@@ -274,8 +274,8 @@ namespace Wizard
     }
 
     /// <summary>
-    /// For NeuerBlockabschnitt only BK and BKFMB groups qualify as targets; for every other
-    /// function any non-FMB group does.
+    /// For NeuerBlockabschnitt only Stellwerksuebergang and Zugstrasse groups qualify as targets; for every other
+    /// function any non-Fahrstrasse_DWeg group does.
     /// </summary>
     private bool AllowAddOfFahrstrZielGrp(ESTWRootFahrstrassengruppe fahrstrassengruppe)
     {
@@ -305,8 +305,8 @@ namespace Wizard
     }
 
     /// <summary>
-    /// NeueZugstr accepts only the listed types and NeuerBlockabschnitt only BK; every other
-    /// function accepts any non-FMB group.
+    /// NeueZugstr accepts only the listed types and NeuerBlockabschnitt only Stellwerksuebergang; every other
+    /// function accepts any non-Fahrstrasse_DWeg group.
     /// </summary>
     private bool AllowAddOfFahrstrStartGrp(ESTWRootFahrstrassengruppe fahrstrassengruppe)
     {
@@ -375,7 +375,7 @@ namespace Wizard
           (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgZiel) ||
           (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgZiel))
         {
-          // FMB groups are filtered here before AllowAddOfFahrstrZielGrp is asked.
+          // Fahrstrasse_DWeg groups are filtered here before AllowAddOfFahrstrZielGrp is asked.
           if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
           {
             if (AllowAddOfFahrstrZielGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
@@ -405,7 +405,7 @@ namespace Wizard
       for (int i = 0; i < len2; ++i)
       {
         // Relaisblockgruppen are targets only for NeueZugstr, and only when they show an
-        // Erlaubnisfeld or are of type FSSP.
+        // Erlaubnisfeld or are of type RelaisblockAnfangsfeld.
         if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueZugstr)
         {
           if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllRelaisBlockgruppen[i].Stellbefehl))

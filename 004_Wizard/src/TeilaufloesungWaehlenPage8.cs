@@ -287,7 +287,7 @@ namespace Wizard
 					gfmTeilaufloesung = strStartGfm;
 					strStartGfm = null;
 				}
-				// For a new block section ending at a BalkenSignalmast group, the release is
+				// For a new block section ending at a Stellwerksuebergang group, the release is
 				// created with bForceBlock set and without the StSl section.
 				if (this.FahrstrWizard.GetGesamtfunktion() == Wizard.GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
 				{
