@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing.Drawing2D;
 using ESTW;
-using ESTW.VZG;
-using ESTW.Drawing.Objects;
-using ESTW.EINSTELWERK;
 using ESTW.ClientServerInterfaces;
 using ESTW.ClientServerInterfaces.ESTWClient;
-using ESTW.ClientServerInterfaces.Interfaces;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
 namespace ESTWSpurplanEditor
@@ -35,16 +31,16 @@ namespace ESTWSpurplanEditor
                 // This list has to stay in step with the type branches below. A type that is
                 // listed but has no branch is accepted and then ignored. A branch whose type is
                 // not listed is never reached.
-                if (e.Data.GetDataPresent(typeof(ESTW.ESTWRootWeichengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootGleisgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootPrellbockgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootFahrstrassengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootStreckengruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootBahnuebergangsgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootSchaltmittel))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootErlaubnisgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRootRelaisBlockgruppe))
-                 || e.Data.GetDataPresent(typeof(ESTW.ESTWRoot))
+                if (e.Data.GetDataPresent(typeof(ESTWRootWeichengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootGleisgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootPrellbockgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootFahrstrassengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootStreckengruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootBahnuebergangsgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootSchaltmittel))
+                 || e.Data.GetDataPresent(typeof(ESTWRootErlaubnisgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRootRelaisBlockgruppe))
+                 || e.Data.GetDataPresent(typeof(ESTWRoot))
                  || e.Data.GetDataPresent(typeof(TextfeldObj))
                  || e.Data.GetDataPresent(typeof(BahnsteigObj))
                  || e.Data.GetDataPresent(typeof(BildeinblendungObj))
@@ -54,17 +50,17 @@ namespace ESTWSpurplanEditor
                 {
                     // The station root itself is dropped as a text element that carries the
                     // station name. It is drawn with the station-wide command and support flags.
-                    if (obj is ESTW.ESTWRoot)
+                    if (obj is ESTWRoot)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRoot Root = (ESTW.ESTWRoot)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRoot Root = (ESTWRoot)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // The drop point is given in screen coordinates. Taking away the form's
                         // Location and a fixed 100 gives the stored layout position. For example,
                         // a drop at (600, 400) on a form at (200, 100) is stored as (300, 200).
                         // Every branch uses the same offset, so all element types land
                         // consistently.
-                        ESTW.ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Root.GUID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Root.Name,
+                        ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Root.GUID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Root.Name,
                             ESTW.ClientServerInterfaces.ESTWStellwerk.EstwColor.WhiteColor);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
@@ -88,8 +84,8 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         TextfeldObj Text = (TextfeldObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Text.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Text.Text, Text.TextColor);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildText MonitorbildText = Monitorbild.AddMonitorbildText(Text.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Text.Text, Text.TextColor);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -111,10 +107,10 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         BahnsteigObj Bahnsteig = (BahnsteigObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // The platform display style is stored as its integer value but passed to
                         // the drawing call as the enum.
-                        ESTW.ESTWRootMonitorbildBahnsteig MonitorbildBahnsteig = Monitorbild.AddMonitorbildBahnsteig(Bahnsteig.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Bahnsteig.Text, Bahnsteig.Feldanzahl, (int)Bahnsteig.Darstellung);
+                        ESTWRootMonitorbildBahnsteig MonitorbildBahnsteig = Monitorbild.AddMonitorbildBahnsteig(Bahnsteig.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Bahnsteig.Text, Bahnsteig.Feldanzahl, (int)Bahnsteig.Darstellung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -130,9 +126,9 @@ namespace ESTWSpurplanEditor
                     {
                         DropDetected = true;
                         BildeinblendungObj Bildeinblendung = (BildeinblendungObj)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // A picture overlay has no angle, so only X and Y are read back.
-                        ESTW.ESTWRootMonitorbildBilddatei MonitorbildBilddatei = Monitorbild.AddMonitorbildBildeinblendung(Bildeinblendung.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y),
+                        ESTWRootMonitorbildBilddatei MonitorbildBilddatei = Monitorbild.AddMonitorbildBildeinblendung(Bildeinblendung.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y),
                             Bildeinblendung.Text, Bildeinblendung.PathFileName);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
@@ -144,12 +140,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootWeichengruppe)
+                    else if (obj is ESTWRootWeichengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootWeichengruppe Weichengruppe = (ESTW.ESTWRootWeichengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildWeichenelement MonitorbildWeichengruppe = Monitorbild.AddMonitorbildWeichengruppe(Weichengruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Weichengruppe.Einbaurichtung);
+                        ESTWRootWeichengruppe Weichengruppe = (ESTWRootWeichengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildWeichenelement MonitorbildWeichengruppe = Monitorbild.AddMonitorbildWeichengruppe(Weichengruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0, Weichengruppe.Einbaurichtung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -158,7 +154,7 @@ namespace ESTWSpurplanEditor
                         int Winkel = Int32.Parse(MonitorbildWeichengruppe.Winkel);
 
                         // A switch gets the switch-occupancy display only when its occupancy group
-                        // exists and has the type Weichenfreimeldung. A missing, empty or unknown
+                        // exists and has the type Achszaehlung. A missing, empty or unknown
                         // group name leaves this false. A negative index from FindGfmGruppe means
                         // the group was not found.
                         bool WEgfm = false;
@@ -168,7 +164,7 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Weichengruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTW.ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
                                 {
                                     WEgfm = true;
                                 }
@@ -184,8 +180,8 @@ namespace ESTWSpurplanEditor
                         }
 
                         string kzType = Weichengruppe.CrossingSwitchtype;
-                        KreuzungsweichenTyp kzTyp = KreuzungsweichenTyp.Nurkreuzungsweiche;
-                        // An empty crossing-switch type falls back to Nurkreuzungsweiche. A
+                        KreuzungsweichenTyp kzTyp = KreuzungsweichenTyp.DKW;
+                        // An empty crossing-switch type falls back to DKW. A
                         // non-empty value has to match an enum member name exactly, or Enum.Parse
                         // throws.
                         if (!String.IsNullOrEmpty(kzType))
@@ -193,15 +189,15 @@ namespace ESTWSpurplanEditor
                             kzTyp = (KreuzungsweichenTyp)Enum.Parse(typeof(KreuzungsweichenTyp), kzType);
                         }
 
-                        EkwType ekwTyp = EkwType.einheitlich;
-                        // Here only null falls back to einheitlich. An empty string reaches
+                        EkwType ekwTyp = EkwType.AbzweigA;
+                        // Here only null falls back to AbzweigA. An empty string reaches
                         // Enum.Parse and throws.
                         if (Weichengruppe.EKWType != null)
                         {
                             ekwTyp = (EkwType)Enum.Parse(typeof(EkwType), (String)Weichengruppe.EKWType);
                         }
 
-                        // A layout type other than Lupe or BeruÜbersichtsbild stores the switch
+                        // A layout type other than MagnifyDisplay or RangeOverview stores the switch
                         // but draws nothing.
                         if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                         {
@@ -224,21 +220,21 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootSignalgruppe)
+                    else if (obj is ESTWRootSignalgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootSignalgruppe Signalgruppe = (ESTW.ESTWRootSignalgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootSignalgruppe Signalgruppe = (ESTWRootSignalgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
-                        // A signal facing links is inserted turned by 180 degrees. Other
+                        // A signal facing Item2nach1 (right to left) is inserted turned by 180 degrees. Other
                         // directions keep 0.
                         int insertWinkel = 0;
-                        if (Signalgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (Signalgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
 
-                        ESTW.ESTWRootMonitorbildSignal MonitorbildSignalgruppe = Monitorbild.AddMonitorbildSignalgruppe(Signalgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, Signalgruppe.Einbaurichtung);
+                        ESTWRootMonitorbildSignal MonitorbildSignalgruppe = Monitorbild.AddMonitorbildSignalgruppe(Signalgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, Signalgruppe.Einbaurichtung);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -272,11 +268,11 @@ namespace ESTWSpurplanEditor
                                 {
                                     RS = true;
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz)
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart)
                                 {
                                     ZS = true;
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Ausfahrstrasse)
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal)
                                 {
                                     isAusfahrtLs = true;
                                 }
@@ -293,11 +289,11 @@ namespace ESTWSpurplanEditor
                             else if (belongFGroup is ESTWRootStreckengruppe)
                             {
                                 ESTWRootStreckengruppe SGroup = (ESTWRootStreckengruppe)belongFGroup;
-                                if (SGroup.Type == ESTWRootStreckengruppeType.Ausfahrstrecke)
+                                if (SGroup.Type == ESTWRootStreckengruppeType.Strecke_SBZugstrassengruppe)
                                 {
                                     rangStrecke = true;
                                 }
-                                else if (SGroup.Type == ESTWRootStreckengruppeType.Zugfolgestrecke)
+                                else if (SGroup.Type == ESTWRootStreckengruppeType.Strecke_ZBZugstrassengruppe)
                                 {
                                     zugStrecke = true;
                                 }
@@ -318,7 +314,7 @@ namespace ESTWSpurplanEditor
                             // In the overview, a dwarf signal that is a group exit is drawn as a
                             // train start without a signal, not as a signal. The command passed is
                             // the one from the found group, not the signal's own.
-                            if ((Signalgruppe.Type == ESTWRootSignalgruppeType.Zwergsignal) && isgruppenAusfahrt1)
+                            if ((Signalgruppe.Type == ESTWRootSignalgruppeType.Lichtsperrsignal) && isgruppenAusfahrt1)
                             {
                                 AddBerueZugStartOhneSignalElement(MonitorbildSignalgruppe.Ref, X, Y, Winkel, Signalgruppe.Name, false, RS, Zielsignal, ZS, sbefehl, support, supportFahrweg, false, false, true, isgruppenAusfahrt1);
                             }
@@ -330,14 +326,14 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootFahrstrassengruppe)
+                    else if (obj is ESTWRootFahrstrassengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootFahrstrassengruppe FGroup = (ESTW.ESTWRootFahrstrassengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootFahrstrassengruppe FGroup = (ESTWRootFahrstrassengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (FGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (FGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
@@ -354,7 +350,7 @@ namespace ESTWSpurplanEditor
                                 // without a signal. Every other route type becomes a train start.
                                 if (FGroup.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -364,9 +360,9 @@ namespace ESTWSpurplanEditor
                                     // Otherwise the element is drawn on the default side.
                                     AddLupeRgStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -377,11 +373,11 @@ namespace ESTWSpurplanEditor
                                 else
                                 {
                                     bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -397,7 +393,7 @@ namespace ESTWSpurplanEditor
                                 // route becomes a train start.
                                 if (FGroup.ZugStart || FGroup.ZugZiel)
                                 {
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -415,7 +411,7 @@ namespace ESTWSpurplanEditor
                                 }
                                 else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse)
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -423,9 +419,9 @@ namespace ESTWSpurplanEditor
                                     int Winkel = Int32.Parse(MonitorbildStartOhneSignal.Winkel);
                                     AddBerueRgStartOhneSignalElement(MonitorbildStartOhneSignal.Ref, X, Y, Winkel, FGroup.Name, FGroup.IsLinksVomGleisSpecified && FGroup.IsLinksVomGleis);
                                 }
-                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Hauptfahrstrasse && (FGroup.RgStart || FGroup.RgZiel))
+                                else if (FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse && (FGroup.RgStart || FGroup.RgZiel))
                                 {
-                                    ESTW.ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildRgStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildRgStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -436,11 +432,11 @@ namespace ESTWSpurplanEditor
                                 else
                                 {
                                     bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                                    bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                                     bool fahrwegsicherung = FGroup.ZugZiel;
                                     bool support = FGroup.SupportSelbstStellbetrieb;
                                     bool supportFahrweg = FGroup.SupportZuglenkung;
-                                    ESTW.ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
+                                    ESTWRootMonitorbildZugStartOhneSignal MonitorbildStartOhneSignal = Monitorbild.AddMonitorbildZugStartOhneSignal(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel, FGroup.Einbaurichtung);
                                     m_MainForm.UpdateMonitorbilder();
                                     Form1.EstwChanged = true;
                                     int X = Int32.Parse(MonitorbildStartOhneSignal.X);
@@ -452,7 +448,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "FuemAspm")
                         {
-                            ESTW.ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -466,7 +462,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -478,7 +474,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Fahrstrassengruppen")
                         {
-                            ESTW.ESTWRootMonitorbildFahrstrassenelement MonitorbildFahrstrassenelement = Monitorbild.AddMonitorbildFahrstrassenelement(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFahrstrassenelement MonitorbildFahrstrassenelement = Monitorbild.AddMonitorbildFahrstrassenelement(FGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -487,7 +483,7 @@ namespace ESTWSpurplanEditor
                             int Winkel = Int32.Parse(MonitorbildFahrstrassenelement.Winkel);
 
                             bool isZielsignal = FGroup.Type == ESTWRootFahrstrassengruppeType.Zugstrasse;
-                            bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Flankenschutz;
+                            bool isFlankenschutz = FGroup.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart;
                             bool fahrwegsicherung = FGroup.ZugZiel;
                             bool support = FGroup.SupportSelbstStellbetrieb;
                             bool supportFahrweg = FGroup.SupportZuglenkung;
@@ -504,21 +500,21 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootStreckengruppe)
+                    else if (obj is ESTWRootStreckengruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootStreckengruppe SGroup = (ESTW.ESTWRootStreckengruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootStreckengruppe SGroup = (ESTWRootStreckengruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (SGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (SGroup.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
 
                         if (m_Toolbox.SelectedDragDropElement() == "FuemAspm")
                         {
-                            ESTW.ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildFUEMElement MonitorbildFuemElement = Monitorbild.AddMonitorbildFuem(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -532,7 +528,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -544,7 +540,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "Streckengruppen")
                         {
-                            ESTW.ESTWRootMonitorbildStreckengruppenelement MonitorbildStreckengruppenelement = Monitorbild.AddMonitorbildStreckengruppenelement(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildStreckengruppenelement MonitorbildStreckengruppenelement = Monitorbild.AddMonitorbildStreckengruppenelement(SGroup.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -564,13 +560,13 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootGleisgruppe)
+                    else if (obj is ESTWRootGleisgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootGleisgruppe Gleisgruppe = (ESTW.ESTWRootGleisgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootGleisgruppe Gleisgruppe = (ESTWRootGleisgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // Tracks are always inserted at angle 0.
-                        ESTW.ESTWRootMonitorbildGleis MonitorbildGleisgruppe = Monitorbild.AddMonitorbildGleisgruppe(Gleisgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootMonitorbildGleis MonitorbildGleisgruppe = Monitorbild.AddMonitorbildGleisgruppe(Gleisgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -586,7 +582,7 @@ namespace ESTWSpurplanEditor
                             int Gruppe = Form1.m_estwRoot.FindGfmGruppe(Gleisgruppe.Gleisfreimeldung);
                             if (Gruppe >= 0)
                             {
-                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTW.ESTWRootGleisfreimeldegruppeType.Weichenfreimeldung)
+                                if (Form1.m_estwRoot.AllGleisfreimeldegruppen[Gruppe].Type == ESTWRootGleisfreimeldegruppeType.Achszaehlung)
                                 {
                                     wsgfm = true;
                                 }
@@ -606,14 +602,14 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootZNGruppe)
+                    else if (obj is ESTWRootZNGruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootZNGruppe ZNGruppe = (ESTW.ESTWRootZNGruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootZNGruppe ZNGruppe = (ESTWRootZNGruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
                         // Train-number fields are always drawn at angle 0. The stored angle is not
                         // read back.
-                        ESTW.ESTWRootMonitorbildZNMerkschild MonitorbildWeichengruppe = Monitorbild.AddMonitorbildZnGruppe(ZNGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootMonitorbildZNMerkschild MonitorbildWeichengruppe = Monitorbild.AddMonitorbildZnGruppe(ZNGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -624,24 +620,24 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootPrellbockgruppe)
+                    else if (obj is ESTWRootPrellbockgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootPrellbockgruppe Prellbockgruppe = (ESTW.ESTWRootPrellbockgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildPrellbock MonitorbildPrellbockelement = Monitorbild.AddMonitorbildPrellbock(Prellbockgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootPrellbockgruppe Prellbockgruppe = (ESTWRootPrellbockgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildPrellbock MonitorbildPrellbockelement = Monitorbild.AddMonitorbildPrellbock(Prellbockgruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
                         int X = Int32.Parse(MonitorbildPrellbockelement.X);
                         int Y = Int32.Parse(MonitorbildPrellbockelement.Y);
 
-                        // For buffer stops and permission groups the turn applies to rechts. For
-                        // signals, routes, lines and relay blocks it applies to links. The angle
+                        // For buffer stops and permission groups the turn applies to Item1rechts (Item1nach2 for a permission group). For
+                        // signals, routes, lines and relay blocks it applies to Item2nach1. The angle
                         // of buffer stops and permission groups is stored as 0 and only the
                         // drawing is turned.
                         int arrow = 0;
-                        if (Prellbockgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.rechts)
+                        if (Prellbockgruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1rechts)
                         {
                             arrow = 180;
                         }
@@ -649,12 +645,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootSchaltmittel)
+                    else if (obj is ESTWRootSchaltmittel)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootSchaltmittel Schaltmittelelement = (ESTW.ESTWRootSchaltmittel)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildSchaltmittelelement MonitorbildSchaltmittelelement = Monitorbild.AddMonitorbildSchaltmittel(Schaltmittelelement.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootSchaltmittel Schaltmittelelement = (ESTWRootSchaltmittel)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildSchaltmittelelement MonitorbildSchaltmittelelement = Monitorbild.AddMonitorbildSchaltmittel(Schaltmittelelement.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
@@ -667,19 +663,19 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootErlaubnisgruppe)
+                    else if (obj is ESTWRootErlaubnisgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootErlaubnisgruppe Erlaubnis = (ESTW.ESTWRootErlaubnisgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildErlaubnisfeldelemente MonitorbildErlaubnisgruppenelement = Monitorbild.AddMonitorbildErlaubnisgruppe(Erlaubnis.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootErlaubnisgruppe Erlaubnis = (ESTWRootErlaubnisgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildErlaubnisfeldelemente MonitorbildErlaubnisgruppenelement = Monitorbild.AddMonitorbildErlaubnisgruppe(Erlaubnis.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
                         int X = Int32.Parse(MonitorbildErlaubnisgruppenelement.X);
                         int Y = Int32.Parse(MonitorbildErlaubnisgruppenelement.Y);
                         int Winkel = 0;
-                        if (Erlaubnis.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.rechts)
+                        if (Erlaubnis.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2)
                         {
                             Winkel = 180;
                         }
@@ -695,21 +691,21 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootRelaisBlockgruppe)
+                    else if (obj is ESTWRootRelaisBlockgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootRelaisBlockgruppe BlockGruppe = (ESTW.ESTWRootRelaisBlockgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootRelaisBlockgruppe BlockGruppe = (ESTWRootRelaisBlockgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
 
                         int insertWinkel = 0;
-                        if (BlockGruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.links)
+                        if (BlockGruppe.Einbaurichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item2nach1)
                         {
                             insertWinkel = 180;
                         }
 
                         if (m_Toolbox.SelectedDragDropElement() == "Zfm")
                         {
-                            ESTW.ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildZFMElement MonitorbildZfmElement = Monitorbild.AddMonitorbildZfm(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -721,7 +717,7 @@ namespace ESTWSpurplanEditor
                         }
                         else if (m_Toolbox.SelectedDragDropElement() == "RelaisBlockgruppen")
                         {
-                            ESTW.ESTWRootMonitorbildRelaisblockgruppenelement monitorbildRelaisblockgruppenelement = Monitorbild.AddMonitorbildRelaisblockgruppe(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
+                            ESTWRootMonitorbildRelaisblockgruppenelement monitorbildRelaisblockgruppenelement = Monitorbild.AddMonitorbildRelaisblockgruppe(BlockGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), insertWinkel);
                             m_MainForm.UpdateMonitorbilder();
                             Form1.EstwChanged = true;
 
@@ -731,7 +727,7 @@ namespace ESTWSpurplanEditor
                             // Graphics is used here only to turn three offset points by the insert
                             // angle, so the start marker follows a rotated block group. It is
                             // disposed when the block ends.
-                            using (Graphics tempGraphics = this.CreateGraphics())
+                            using (System.Drawing.Graphics tempGraphics = this.CreateGraphics())
                             {
                                 Point[] points = new Point[3];
                                 tempGraphics.ResetTransform();
@@ -743,18 +739,18 @@ namespace ESTWSpurplanEditor
                                 points[1] = new Point(X - 25, Y + 00);
                                 points[2] = new Point(X - 95, Y - 52);
                                 tempGraphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, points);
-                                bool isGroupOneTimer = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe;
-                                bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Erlaubnis;
+                                bool isGroupOneTimer = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld;
+                                bool isErlaubnisfeld = BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld;
 
 
                                 if (MonitorBildType == MonitorBildType.MagnifyDisplay)
                                 {
                                     AddLupeRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
-                                    // A start marker is only added for a Gruppe type or when the
+                                    // A start marker is only added for a RelaisblockAnfangsfeld or when the
                                     // permission field is shown. In the detail view it sits at
                                     // point 2 for the left side of the track and at point 0
                                     // otherwise. In the overview it always sits at point 1.
-                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)
+                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || BlockGruppe.ShowErlaubnisfeld)
                                     {
                                         AddLupeZugStartOhneSignalElement(monitorbildRelaisblockgruppenelement.Ref,
                                             BlockGruppe.IsLinksVomGleis ? points[2].X : points[0].X,
@@ -765,7 +761,7 @@ namespace ESTWSpurplanEditor
                                 else if (MonitorBildType == MonitorBildType.RangeOverview)
                                 {
                                     AddBerueRelaisblockgruppe(monitorbildRelaisblockgruppenelement.Ref, X, Y, insertWinkel, BlockGruppe.Name, BlockGruppe.ShowErlaubnisfeld, isGroupOneTimer, isErlaubnisfeld);
-                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.Gruppe || BlockGruppe.ShowErlaubnisfeld)
+                                    if (BlockGruppe.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld || BlockGruppe.ShowErlaubnisfeld)
                                     {
                                         AddBerueZugStartOhneSignalElement(monitorbildRelaisblockgruppenelement.Ref,
                                             points[1].X,
@@ -778,12 +774,12 @@ namespace ESTWSpurplanEditor
                         m_Toolbox.PerformRefresh();
                         this.PerformLayout();
                     }
-                    else if (obj is ESTW.ESTWRootBahnuebergangsgruppe)
+                    else if (obj is ESTWRootBahnuebergangsgruppe)
                     {
                         DropDetected = true;
-                        ESTW.ESTWRootBahnuebergangsgruppe BueGruppe = (ESTW.ESTWRootBahnuebergangsgruppe)obj;
-                        ESTW.ESTWRootMonitorbild Monitorbild = (ESTW.ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
-                        ESTW.ESTWRootMonitorbildBahnuebergang MonitorbildBahnuebergangsgruppenelement = Monitorbild.AddMonitorbildBahnuebergangsgruppe(BueGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
+                        ESTWRootBahnuebergangsgruppe BueGruppe = (ESTWRootBahnuebergangsgruppe)obj;
+                        ESTWRootMonitorbild Monitorbild = (ESTWRootMonitorbild)Form1.m_estwRoot.GetObjFRomId(this.MonitorbildID);
+                        ESTWRootMonitorbildBahnuebergang MonitorbildBahnuebergangsgruppenelement = Monitorbild.AddMonitorbildBahnuebergangsgruppe(BueGruppe.ID, (e.X - 100 - this.Location.X), (e.Y - 100 - this.Location.Y), 0);
                         m_MainForm.UpdateMonitorbilder();
                         Form1.EstwChanged = true;
 
