@@ -5,20 +5,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using Wizard.General;
-using Wizard.Page1;
-using Wizard.Page3;
-using Wizard.Page4;
-using Wizard.Page6;
-using Wizard.Page7;
-using Wizard.Page8;
-using Wizard.Page10;
-using Wizard.Page11;
-using Wizard.Page12;
-using Wizard.Page13;
-using Wizard.Page2;
-using Wizard.Page5;
-using Wizard.Page9;
 using FahrstrWizardLibrary.Windows.Forms;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
@@ -58,19 +44,19 @@ namespace Wizard
     {
       this.InitializeComponent();
 
-      this.m_BegruessungsdialogPage1 = new Wizard.Page1.BegruessungsdialogPage1();
-      this.m_GesamtfunktionsauswahlPage2 = new Wizard.Page2.GesamtfunktionsauswahlPage2();
-      this.m_CopyObjectAuswahlPage3 = new Wizard.Page3.CopyObjectAuswahlPage3();
-      this.m_UnterschiedZuCopyFestlegenPage4 = new Wizard.Page4.UnterschiedZuCopyFestlegenPage4();
-      this.m_StartZielpunktWaehlenPage5 = new Wizard.Page5.StartZielpunktWaehlenPage5();
-      this.m_UmfahrelementWaehlenPage6 = new Wizard.Page6.UmfahrelementWaehlenPage6();
-      this.m_FahrwegsuchePage7 = new Wizard.Page7.FahrwegsuchePage7();
-      this.m_TeilaufloesungWaehlenPage8 = new Wizard.Page8.TeilaufloesungWaehlenPage8();
-      this.m_FlankenschutzsuchePage9 = new Wizard.Page9.FlankenschutzsuchePage9();
-      this.m_DurchrutschwegZielWaehlenPage10 = new Wizard.Page10.DurchrutschwegZielWaehlenPage10();
-      this.m_DurchrutschwegsuchePage11 = new Wizard.Page11.DurchrutschwegsuchePage11();
-      this.m_DWegFlankenschutzsuchePage12 = new Wizard.Page12.DWegFlankenschutzsuchePage12();
-      this.m_ErgebnisseUebernehmenPage13 = new Wizard.Page13.ErgebnisseUebernehmenPage13();
+      this.m_BegruessungsdialogPage1 = new Wizard.BegruessungsdialogPage1();
+      this.m_GesamtfunktionsauswahlPage2 = new Wizard.GesamtfunktionsauswahlPage2();
+      this.m_CopyObjectAuswahlPage3 = new Wizard.CopyObjectAuswahlPage3();
+      this.m_UnterschiedZuCopyFestlegenPage4 = new Wizard.UnterschiedZuCopyFestlegenPage4();
+      this.m_StartZielpunktWaehlenPage5 = new Wizard.StartZielpunktWaehlenPage5();
+      this.m_UmfahrelementWaehlenPage6 = new Wizard.UmfahrelementWaehlenPage6();
+      this.m_FahrwegsuchePage7 = new Wizard.FahrwegsuchePage7();
+      this.m_TeilaufloesungWaehlenPage8 = new Wizard.TeilaufloesungWaehlenPage8();
+      this.m_FlankenschutzsuchePage9 = new Wizard.FlankenschutzsuchePage9();
+      this.m_DurchrutschwegZielWaehlenPage10 = new Wizard.DurchrutschwegZielWaehlenPage10();
+      this.m_DurchrutschwegsuchePage11 = new Wizard.DurchrutschwegsuchePage11();
+      this.m_DWegFlankenschutzsuchePage12 = new Wizard.DWegFlankenschutzsuchePage12();
+      this.m_ErgebnisseUebernehmenPage13 = new Wizard.ErgebnisseUebernehmenPage13();
       // The pages are added in their step order, one through thirteen. Every page is a child
       // control of this form, so each page is also reachable through Controls and not only through
       // its field.
@@ -486,8 +472,8 @@ namespace Wizard
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
           // Two-part point groups get one element for each position. The two elements share obj.ID
           // and differ only in position and drive, so the caller must add both elements.
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IFahrwegelement[] objects = new IFahrwegelement[2];
             objects[0] = new ESTWRootBlockabschnittWeichenelement(bBremsabschnitt,
@@ -538,7 +524,7 @@ namespace Wizard
         else if (obj is ESTWRootRelaisBlockgruppe)
         {
           // Block sections handle every relay block group the same way. Only train routes tell
-          // Vorblock_0 apart from the other types.
+          // RelaisblockAnfangsfeld apart from the other types.
           return new IFahrwegelement[]{new ESTWRootBlockabschnittVorblockSpiegelung(null,
                                      obj.ID)};
         }
@@ -643,8 +629,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IFahrwegelement[] objects = new IFahrwegelement[2];
             objects[0] = new ESTWRootRangierstrasseWeichenelement(bBremsabschnitt,
@@ -792,8 +778,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ESTWSpurplanEditor.IFahrwegelement[] objects = new ESTWSpurplanEditor.IFahrwegelement[2];
             objects[0] = new ESTWRootMittelweichenTeilFahrstrasseWeichenelement(bBremsabschnitt,
@@ -942,8 +928,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             ESTWSpurplanEditor.IFahrwegelement[] objects = new ESTWSpurplanEditor.IFahrwegelement[2];
             objects[0] = new ESTWRootZugstrasseWeichenelement(bBremsabschnitt,
@@ -994,9 +980,9 @@ namespace Wizard
         else if (obj is ESTWRootRelaisBlockgruppe)
         {
           ESTWRootRelaisBlockgruppe blockGrp = (obj as ESTWRootRelaisBlockgruppe);
-          // Only Vorblock_0 produces a Vorblock mirror element. Every other relay block type,
+          // Only RelaisblockAnfangsfeld produces a Vorblock mirror element. Every other relay block type,
           // including any type added later, produces a Rueckblock mirror element.
-          if (blockGrp.Type == ESTWRootRelaisBlockgruppeType.Vorblock_0)
+          if (blockGrp.Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
           {
             return new IFahrwegelement[]{new ESTWRootZugstrasseVorblockSpiegelung(
                                         bHaltfallverhinderung,
@@ -1277,11 +1263,11 @@ namespace Wizard
           // Durchrutschwegziel
           if (obj == this.DWegZielPunkt)
           {
-            // An Allgemein_6 target with a Negativ_1 search direction gets only an overlap request
+            // A Stellwerksuebergang target with an Item1nach2 search direction gets only an overlap request
             // placeholder, unless a flank protection object is requested. Every other target gets
             // a regular target element with the occupancy check.
-            if (grp.Type == ESTWRootFahrstrassengruppeType.Allgemein_6 &&
-              enumSuchrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Negativ_1 && dWegFlankenschutzObjektErstellen == false)
+            if (grp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang &&
+              enumSuchrichtung == ESTWRootPrellbockgruppeEinbaurichtung.Item1nach2 && dWegFlankenschutzObjektErstellen == false)
             {
               // Dummyobjekt
               return new IDurchrutschwegelement[] {new ESTWRootZugstrasseAllDWegeDurchrutschwegDWExt_DWegAnforderung(obj.ID, erlaubnisrichtung)};
@@ -1292,7 +1278,7 @@ namespace Wizard
             }
           }
           //Flankenschutzobjekt
-          else if (grp.Type == ESTWRootFahrstrassengruppeType.Allgemein_6 && dWegFlankenschutzObjektErstellen == true)
+          else if (grp.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang && dWegFlankenschutzObjektErstellen == true)
           {
             return new IDurchrutschwegelement[] {new ESTWRootZugstrasseAllDWegeDurchrutschwegDWFSUmkehr(strFlankenSchutzFuerWeiche)};
           }
@@ -1334,8 +1320,8 @@ namespace Wizard
         else if (obj is ESTWRootWeichengruppe)
         {
           ESTWRootWeichengruppe grp = (obj as ESTWRootWeichengruppe);
-          if (grp.Type == ESTWRootWeichengruppeType.gleichzeitig_1 ||
-            grp.Type == ESTWRootWeichengruppeType.festgelegt_2)
+          if (grp.Type == ESTWRootWeichengruppeType.Kreuzung ||
+            grp.Type == ESTWRootWeichengruppeType.Kreuzungsweiche)
           {
             IDurchrutschwegelement[] objects = new IDurchrutschwegelement[2];
             objects[0] = new ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement(enumWeichenStellung,
@@ -1399,7 +1385,7 @@ namespace Wizard
     /// <exception cref="System.InvalidOperationException">
     /// Falls weder ein Signalgruppen- noch ein Weichengruppen-Objekt angegeben wurde.
     /// </exception>
-    public IDurchrutschwegFlankenschutz CreateDWegFlankenschutz(IUniqueID obj,
+    public IDurchrutschwegelement CreateDWegFlankenschutz(IUniqueID obj,
                                               string strFlankenSchutzFuerWeiche,
                                               SignalSign enumSignalbegriff,
                                               ESTWRootWeichengruppeVorzugslage enumWeichenlage,
@@ -1408,13 +1394,13 @@ namespace Wizard
     {
       if (obj is ESTWRootSignalgruppe)
       {
-        return new ESTWRootZugstrasseAllDWegeFSSignalHalt(strFlankenSchutzFuerWeiche,
-                                              obj.ID, enumSignalbegriff, false);
+        return new ESTWRootZugstrasseAllDWegeDurchrutschwegDWSignalHalt(obj.ID,
+                                              strFlankenSchutzFuerWeiche, enumSignalbegriff);
       }
       else if (obj is ESTWRootWeichengruppe)
       {
-        return new ESTWRootZugstrasseAllDWegeFSWeichenelement(strFlankenSchutzFuerWeiche,
-                                                  obj.ID, enumWeichenlage, bBelegtpruefung, antrieb, false);
+        return new ESTWRootZugstrasseAllDWegeDurchrutschwegDWWeichenelement(enumWeichenlage,
+                                                  obj.ID, ESTWRootPrellbockgruppeEinbaurichtung.Undefined, bBelegtpruefung, strFlankenSchutzFuerWeiche, antrieb, false);
       }
       else
       {

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using FahrstrWizardLibrary;
 using FahrstrWizardLibrary.Windows.Forms;
 
-using ESTWClientServerInterfaces;
 using ESTWSpurplanEditor;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
 
@@ -75,7 +74,7 @@ namespace Wizard
 						if (pss[i].UniqueId is ESTWRootWeichengruppe)
 						{
 							ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)pss[i].UniqueId;
-							if ((wg.Type == ESTWRootWeichengruppeType.Bogenweiche || wg.Type == ESTWRootWeichengruppeType.Dreiwegweiche))
+							if ((wg.Type == ESTWRootWeichengruppeType.Kreuzung || wg.Type == ESTWRootWeichengruppeType.Kreuzungsweiche))
 							{
 								int iVerarbeitet	= this.GetFW_Element_VerarbeitetCount(wg.ID);
 								// Counts how often the ID was recorded: 0 or 1 lets the switch be
@@ -89,8 +88,8 @@ namespace Wizard
 						}
 
 						// Non-short-circuit '|' evaluates both sides, but both are plain bools so
-						// the effect equals '||'. A switch group of type Bogenweiche or
-						// Dreiwegweiche is pushed again even when already recorded, until its ID
+						// the effect equals '||'. A switch group of type Kreuzung or
+						// Kreuzungsweiche is pushed again even when already recorded, until its ID
 						// appears twice in m_fwElementVerarbeitet.
 						if (!m_fwElementVerarbeitet.Contains(pss[i].UniqueId.ID) | bElementPushen)
 						{
@@ -320,7 +319,7 @@ namespace Wizard
 		/// Follows the outgoing connection named by ps.CpOutput to the neighbouring groups. Returns
 		/// null, never an empty array, when there is no connection, the output index has no
 		/// matching NextGruppe property, or the element type is not handled. Switch groups map
-		/// Zero..Fourtyseven to NextGruppe1..48, and Fourtyeight and Fourtynine to the two
+		/// CP1..CP48 to NextGruppe1..48, and CPSchlitten1 and CPSchlitten2 to the two
 		/// Schlitten connections.
 		/// </summary>
 		internal static PendigSearch[] GetNextSearchResults(PendigSearch ps)
@@ -332,7 +331,7 @@ namespace Wizard
                 ESTWRootFahrstrassengruppe fsg = (ESTWRootFahrstrassengruppe)ps.UniqueId;
                 // Outputs are zero-based while the properties are one-based: Zero maps to
                 // NextGruppe1 and One to NextGruppe2.
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe1;
                     if (nextGruppe != null)
@@ -340,7 +339,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = fsg.NextGruppe2;
                     if (nextGruppe != null)
@@ -352,7 +351,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootWeichengruppe)
 			{
 				ESTWRootWeichengruppe wg = (ESTWRootWeichengruppe)ps.UniqueId;
-				if (ps.CpOutput == ConnectionPoint.Zero)
+				if (ps.CpOutput == ConnectionPoint.CP1)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe1;
 					if (nextGruppe != null)
@@ -360,7 +359,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.One)
+				else if (ps.CpOutput == ConnectionPoint.CP2)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe2;
 					if (nextGruppe != null)
@@ -368,7 +367,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Two)
+				else if (ps.CpOutput == ConnectionPoint.CP3)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe3;
 					if (nextGruppe != null)
@@ -376,7 +375,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}		
-				else if (ps.CpOutput == ConnectionPoint.Three)
+				else if (ps.CpOutput == ConnectionPoint.CP4)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe4;
 					if (nextGruppe != null)
@@ -384,7 +383,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Four)
+				else if (ps.CpOutput == ConnectionPoint.CP5)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe5;
 					if (nextGruppe != null)
@@ -392,7 +391,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Five)
+				else if (ps.CpOutput == ConnectionPoint.CP6)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe6;
 					if (nextGruppe != null)
@@ -400,7 +399,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Six)
+				else if (ps.CpOutput == ConnectionPoint.CP7)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe7;
 					if (nextGruppe != null)
@@ -408,7 +407,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Seven)
+				else if (ps.CpOutput == ConnectionPoint.CP8)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe8;
 					if (nextGruppe != null)
@@ -416,7 +415,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eight)
+				else if (ps.CpOutput == ConnectionPoint.CP9)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe9;
 					if (nextGruppe != null)
@@ -424,7 +423,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Nine)
+				else if (ps.CpOutput == ConnectionPoint.CP10)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe10;
 					if (nextGruppe != null)
@@ -432,7 +431,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Ten)
+				else if (ps.CpOutput == ConnectionPoint.CP11)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe11;
 					if (nextGruppe != null)
@@ -440,7 +439,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eleven)
+				else if (ps.CpOutput == ConnectionPoint.CP12)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe12;
 					if (nextGruppe != null)
@@ -448,7 +447,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Twelve)
+				else if (ps.CpOutput == ConnectionPoint.CP13)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe13;
 					if (nextGruppe != null)
@@ -456,7 +455,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirteen)
+				else if (ps.CpOutput == ConnectionPoint.CP14)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe14;
 					if (nextGruppe != null)
@@ -464,7 +463,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourteen)
+				else if (ps.CpOutput == ConnectionPoint.CP15)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe15;
 					if (nextGruppe != null)
@@ -472,7 +471,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fifteen)
+				else if (ps.CpOutput == ConnectionPoint.CP16)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe16;
 					if (nextGruppe != null)
@@ -480,7 +479,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Sixteen)
+				else if (ps.CpOutput == ConnectionPoint.CP17)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe17;
 					if (nextGruppe != null)
@@ -488,7 +487,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Seventeen)
+				else if (ps.CpOutput == ConnectionPoint.CP18)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe18;
 					if (nextGruppe != null)
@@ -496,7 +495,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Eighteen)
+				else if (ps.CpOutput == ConnectionPoint.CP19)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe19;
 					if (nextGruppe != null)
@@ -504,7 +503,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Nineteen)
+				else if (ps.CpOutput == ConnectionPoint.CP20)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe20;
 					if (nextGruppe != null)
@@ -512,7 +511,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Twenty)
+				else if (ps.CpOutput == ConnectionPoint.CP21)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe21;
 					if (nextGruppe != null)
@@ -520,7 +519,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyOne)
+				else if (ps.CpOutput == ConnectionPoint.CP22)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe22;
 					if (nextGruppe != null)
@@ -528,7 +527,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyTwo)
+				else if (ps.CpOutput == ConnectionPoint.CP23)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe23;
 					if (nextGruppe != null)
@@ -536,7 +535,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyThree)
+				else if (ps.CpOutput == ConnectionPoint.CP24)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe24;
 					if (nextGruppe != null)
@@ -544,7 +543,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyFour)
+				else if (ps.CpOutput == ConnectionPoint.CP25)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe25;
 					if (nextGruppe != null)
@@ -552,7 +551,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyFive)
+				else if (ps.CpOutput == ConnectionPoint.CP26)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe26;
 					if (nextGruppe != null)
@@ -560,7 +559,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentySix)
+				else if (ps.CpOutput == ConnectionPoint.CP27)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe27;
 					if (nextGruppe != null)
@@ -568,7 +567,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentySeven)
+				else if (ps.CpOutput == ConnectionPoint.CP28)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe28;
 					if (nextGruppe != null)
@@ -576,7 +575,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyEight)
+				else if (ps.CpOutput == ConnectionPoint.CP29)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe29;
 					if (nextGruppe != null)
@@ -584,7 +583,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.TwentyNine)
+				else if (ps.CpOutput == ConnectionPoint.CP30)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe30;
 					if (nextGruppe != null)
@@ -592,7 +591,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirty)
+				else if (ps.CpOutput == ConnectionPoint.CP31)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe31;
 					if (nextGruppe != null)
@@ -600,7 +599,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyone)
+				else if (ps.CpOutput == ConnectionPoint.CP32)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe32;
 					if (nextGruppe != null)
@@ -608,7 +607,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtytwo)
+				else if (ps.CpOutput == ConnectionPoint.CP33)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe33;
 					if (nextGruppe != null)
@@ -616,7 +615,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtythree)
+				else if (ps.CpOutput == ConnectionPoint.CP34)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe34;
 					if (nextGruppe != null)
@@ -624,7 +623,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}					
-				else if (ps.CpOutput == ConnectionPoint.Thirtyfour)
+				else if (ps.CpOutput == ConnectionPoint.CP35)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe35;
 					if (nextGruppe != null)
@@ -632,7 +631,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyfive)
+				else if (ps.CpOutput == ConnectionPoint.CP36)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe36;
 					if (nextGruppe != null)
@@ -640,7 +639,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtysix)
+				else if (ps.CpOutput == ConnectionPoint.CP37)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe37;
 					if (nextGruppe != null)
@@ -648,7 +647,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyseven)
+				else if (ps.CpOutput == ConnectionPoint.CP38)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe38;
 					if (nextGruppe != null)
@@ -656,7 +655,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtyeight)
+				else if (ps.CpOutput == ConnectionPoint.CP39)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe39;
 					if (nextGruppe != null)
@@ -664,7 +663,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Thirtynine)
+				else if (ps.CpOutput == ConnectionPoint.CP40)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe40;
 					if (nextGruppe != null)
@@ -672,7 +671,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourty)
+				else if (ps.CpOutput == ConnectionPoint.CP41)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe41;
 					if (nextGruppe != null)
@@ -680,7 +679,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyone)
+				else if (ps.CpOutput == ConnectionPoint.CP42)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe42;
 					if (nextGruppe != null)
@@ -688,7 +687,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtytwo)
+				else if (ps.CpOutput == ConnectionPoint.CP43)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe43;
 					if (nextGruppe != null)
@@ -696,7 +695,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtythree)
+				else if (ps.CpOutput == ConnectionPoint.CP44)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe44;
 					if (nextGruppe != null)
@@ -704,7 +703,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyfour)
+				else if (ps.CpOutput == ConnectionPoint.CP45)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe45;
 					if (nextGruppe != null)
@@ -712,7 +711,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyfive)
+				else if (ps.CpOutput == ConnectionPoint.CP46)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe46;
 					if (nextGruppe != null)
@@ -720,7 +719,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtysix)
+				else if (ps.CpOutput == ConnectionPoint.CP47)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe47;
 					if (nextGruppe != null)
@@ -728,7 +727,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyseven)
+				else if (ps.CpOutput == ConnectionPoint.CP48)
 				{
 					INextGruppe nextGruppe = wg.NextGruppe48;
 					if (nextGruppe != null)
@@ -736,7 +735,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}				
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtyeight)
+				else if (ps.CpOutput == ConnectionPoint.CPSchlitten1)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten1;
 					if (nextGruppe != null)
@@ -744,7 +743,7 @@ namespace Wizard
 						NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
 					}
 				}
-				else if (ps.CpOutput == ConnectionPoint.Fourtynine)
+				else if (ps.CpOutput == ConnectionPoint.CPSchlitten2)
 				{
 					INextGruppe nextGruppe = wg.NextGruppeSchlitten2;
 					if (nextGruppe != null)
@@ -757,7 +756,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleisgruppe)
             {
                 ESTWRootGleisgruppe gg = (ESTWRootGleisgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe1;
                     if (nextGruppe != null)
@@ -765,7 +764,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = gg.NextGruppe2;
                     if (nextGruppe != null)
@@ -777,7 +776,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootBahnuebergangsgruppe)
             {
                 ESTWRootBahnuebergangsgruppe bu = (ESTWRootBahnuebergangsgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe1;
                     if (nextGruppe != null)
@@ -785,7 +784,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe2;
                     if (nextGruppe != null)
@@ -793,7 +792,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Two)
+                else if (ps.CpOutput == ConnectionPoint.CP3)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe3;
                     if (nextGruppe != null)
@@ -801,7 +800,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.Three)
+                else if (ps.CpOutput == ConnectionPoint.CP4)
                 {
                     INextGruppe nextGruppe = bu.NextGruppe4;
                     if (nextGruppe != null)
@@ -813,7 +812,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootGleiskontakt)
             {
                 ESTWRootGleiskontakt gk = (ESTWRootGleiskontakt)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe1;
                     if (nextGruppe != null)
@@ -821,7 +820,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = gk.NextGruppe2;
                     if (nextGruppe != null)
@@ -833,7 +832,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRichtungswechselgruppe)
             {
                 ESTWRootRichtungswechselgruppe rg = (ESTWRootRichtungswechselgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe1;
                     if (nextGruppe != null)
@@ -841,7 +840,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = rg.NextGruppe2;
                     if (nextGruppe != null)
@@ -853,7 +852,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootSchaltmittel)
             {
                 ESTWRootSchaltmittel sg = (ESTWRootSchaltmittel)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -861,7 +860,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -873,7 +872,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootStreckengruppe)
             {
                 ESTWRootStreckengruppe sg = (ESTWRootStreckengruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe1;
                     if (nextGruppe != null)
@@ -881,7 +880,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = sg.NextGruppe2;
                     if (nextGruppe != null)
@@ -893,7 +892,7 @@ namespace Wizard
             else if (ps.UniqueId is ESTWRootRelaisBlockgruppe)
             {
                 ESTWRootRelaisBlockgruppe rbg = (ESTWRootRelaisBlockgruppe)ps.UniqueId;
-                if (ps.CpOutput == ConnectionPoint.Zero)
+                if (ps.CpOutput == ConnectionPoint.CP1)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe1;
                     if (nextGruppe != null)
@@ -901,7 +900,7 @@ namespace Wizard
                         NextGrp(nextGruppe, retvalue, nextGruppe.VerbindungMit);
                     }
                 }
-                else if (ps.CpOutput == ConnectionPoint.One)
+                else if (ps.CpOutput == ConnectionPoint.CP2)
                 {
                     INextGruppe nextGruppe = rbg.NextGruppe2;
                     if (nextGruppe != null)
@@ -923,7 +922,7 @@ namespace Wizard
 		/// </summary>
 		private static void NextGrp(INextGruppe ng, List<PendigSearch> retvalue, ConnectionPoint cpNextInput)
 		{
-			if (!string.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.pfxorganisatorisch)
+			if (!string.IsNullOrEmpty(ng.Item) && ng.ItemElementName != ItemChoiceType.ESTWwechsel)
 			{
 				IUniqueID unid = (IUniqueID)Form1.m_estwRoot.GetObjFRomId(ng.Item);
 				ConnectionPoint[] cps = GetNextCPs(unid, ng.VerbindungMit);
@@ -931,9 +930,9 @@ namespace Wizard
 				{
 					for (int i = 0, n = cps.Length; i < n; i++)
 					{
-						// NULLNextGruppeTypeVerbindungMit entries are placeholders for an absent
+						// CP_Undefined entries are placeholders for an absent
 						// exit and are skipped, so they never reach the stack.
-						if (cps[i] != ConnectionPoint.NULLNextGruppeTypeVerbindungMit)
+						if (cps[i] != ConnectionPoint.CP_Undefined)
 							retvalue.Add(new PendigSearch(unid, cps[i], cpNextInput));
 					}
 				}

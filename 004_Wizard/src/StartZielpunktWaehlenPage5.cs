@@ -245,8 +245,8 @@ namespace Wizard
             (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgStart) ||
             (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgStart))
           {
-            // FMB groups never appear as start points, whatever AllowAddOfFahrstrStartGrp returns.
-            if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.FMB)
+            // Fahrstrasse_DWeg groups never appear as start points, whatever AllowAddOfFahrstrStartGrp returns.
+            if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
             {
               if (AllowAddOfFahrstrStartGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
               {
@@ -274,15 +274,15 @@ namespace Wizard
     }
 
     /// <summary>
-    /// For NeuerBlockabschnitt only BK and BKFMB groups qualify as targets; for every other
-    /// function any non-FMB group does.
+    /// For NeuerBlockabschnitt only Stellwerksuebergang and Zugstrasse groups qualify as targets; for every other
+    /// function any non-Fahrstrasse_DWeg group does.
     /// </summary>
     private bool AllowAddOfFahrstrZielGrp(ESTWRootFahrstrassengruppe fahrstrassengruppe)
     {
       // Im Falle des NeuerBlockabschnitt-Wizardes muessen gerne die FMBs im ZielPunkt landen duerfen (wird in BKA-Aufl?sung entsprechend behandelt)
       if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BKFMB || fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK)
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Zugstrasse || fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
           return true;
         }
@@ -293,7 +293,7 @@ namespace Wizard
       }
       else
       {
-			  if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+			  if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
 			  {
 				  return true;
         }
@@ -305,19 +305,19 @@ namespace Wizard
     }
 
     /// <summary>
-    /// NeueZugstr accepts only the listed types and NeuerBlockabschnitt only BK; every other
-    /// function accepts any non-FMB group.
+    /// NeueZugstr accepts only the listed types and NeuerBlockabschnitt only Stellwerksuebergang; every other
+    /// function accepts any non-Fahrstrasse_DWeg group.
     /// </summary>
     private bool AllowAddOfFahrstrStartGrp(ESTWRootFahrstrassengruppe fahrstrassengruppe)
     {
       if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueZugstr)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BKFMB || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK  || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Z   || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.RB  || 
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.A   ||
-            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.ZA  )
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Zugstrasse || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang  || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Deckungssignal   || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Rangierstrasse  || 
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Elok_Schutz   ||
+            fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_Mittelweichenstart  )
         {
           return true;
         }
@@ -328,7 +328,7 @@ namespace Wizard
       }
       else if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeuerBlockabschnitt)
       {
-        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.BK)
+        if (fahrstrassengruppe.Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang)
         {
           return true;
         }
@@ -339,7 +339,7 @@ namespace Wizard
       }
       else if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr)
       {
-        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
         {
           return true;
         }
@@ -350,7 +350,7 @@ namespace Wizard
       }
       else
       {
-        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.FMB)
+        if (fahrstrassengruppe.Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
         {
           return true;
         }
@@ -375,8 +375,8 @@ namespace Wizard
           (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgZiel) ||
           (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr && Form1.m_estwRoot.AllFahrstrassengruppen[i].RgZiel))
         {
-          // FMB groups are filtered here before AllowAddOfFahrstrZielGrp is asked.
-          if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.FMB)
+          // Fahrstrasse_DWeg groups are filtered here before AllowAddOfFahrstrZielGrp is asked.
+          if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[i].Stellbefehl) && Form1.m_estwRoot.AllFahrstrassengruppen[i].Type != ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg)
           {
             if (AllowAddOfFahrstrZielGrp(Form1.m_estwRoot.AllFahrstrassengruppen[i]))
             {
@@ -405,12 +405,12 @@ namespace Wizard
       for (int i = 0; i < len2; ++i)
       {
         // Relaisblockgruppen are targets only for NeueZugstr, and only when they show an
-        // Erlaubnisfeld or are of type FSSP.
+        // Erlaubnisfeld or are of type RelaisblockAnfangsfeld.
         if (FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueZugstr)
         {
           if (!String.IsNullOrEmpty(Form1.m_estwRoot.AllRelaisBlockgruppen[i].Stellbefehl))
           {
-            if (Form1.m_estwRoot.AllRelaisBlockgruppen[i].ShowErlaubnisfeld || Form1.m_estwRoot.AllRelaisBlockgruppen[i].Type == ESTWRootRelaisBlockgruppeType.FSSP)
+            if (Form1.m_estwRoot.AllRelaisBlockgruppen[i].ShowErlaubnisfeld || Form1.m_estwRoot.AllRelaisBlockgruppen[i].Type == ESTWRootRelaisBlockgruppeType.RelaisblockAnfangsfeld)
             {
               listBoxZielpunkt.Items.Add("[" + Form1.m_estwRoot.AllRelaisBlockgruppen[i].ID + "] Stellbefehl: " + Form1.m_estwRoot.AllRelaisBlockgruppen[i].Stellbefehl);
             }
