@@ -1,25 +1,117 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ESTW.ClientServerInterfaces.ESTWStellwerk;
 using ESTWSpurplanEditor;
 using Xunit;
 
 namespace ESTW.Tests
 {
-    public class EditorUiTests
+    /// <summary>The panels and the track view in the main window as Program creates it.</summary>
+    public class EditorUiTests : IDisposable
     {
-        /// <summary>
-        /// Stands for the Fahrstrassengruppe panel, which is out of the build until Form1 has its
-        /// instance members; HelpDialog finds the text by the panel type's name.
-        /// </summary>
-        private sealed class Fahrstrassengruppe { }
+        /// <summary>G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
+        private const string Plan = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<ESTWRoot Name=""Musterbahnhof"" Kurzbezeichnung=""MBF"" Stellbefehl=""1"" GUID=""6f1c2b1e-1111-4a2b-9c3d-0123456789ab""
+          ESTWSimulation=""true"" OberleitungExist=""true"" SupportSelbstStellbetrieb=""false"" SupportZuglenkung=""false"">
+  <AllGleisgruppen>
+    <Gleisgruppe ID=""G001"" Name=""Gleis 1"" Stellbefehl=""11"" Einbaurichtung=""1nach2"">
+      <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade><LOKSteuerung Spurbreite=""SpurH0""/></Gleisgruppe>
+  </AllGleisgruppen>
+  <AllWeichengruppen>
+    <Weichengruppe ID=""W001"" Name=""W1"" Stellbefehl=""21"" Type=""Dreiwegeweiche"" Einbaurichtung=""3rechtsoben""><LOKSteuerung Spurbreite=""SpurH0""/></Weichengruppe>
+  </AllWeichengruppen>
+  <AllFahrstrassengruppen>
+    <Fahrstrassengruppe ID=""F001"" Name=""FS1"" Stellbefehl=""31"" Type=""Zugstrasse""/>
+  </AllFahrstrassengruppen>
+</ESTWRoot>";
+
+        private readonly Form1 m_form;
+        private readonly string m_strDatei = Path.GetTempFileName();
+
+        public EditorUiTests()
+        {
+            File.WriteAllText(m_strDatei, Plan);
+            m_form = new Form1();
+            typeof(Form1).Assembly.GetType("ESTWSpurplanEditor.Program").GetField("m_mainForm").SetValue(null, m_form);
+            m_form.Show();
+            typeof(Form1).GetMethod("Oeffnen", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(m_form, new object[] { m_strDatei });
+        }
+
+        public void Dispose()
+        {
+            Form1.EstwChanged = false;
+            m_form.Dispose();
+            File.Delete(m_strDatei);
+        }
+
+        private static T Find<T>(Control parent, string strName) where T : Control
+        {
+            return (T)parent.Controls.Find(strName, true)[0];
+        }
+
+        private Control Select(string strKey)
+        {
+            TreeView tree = Find<TreeView>(m_form, "treeView");
+            tree.SelectedNode = tree.Nodes.Find(strKey, true)[0];
+            return Find<Panel>(m_form, "panelEdit").Controls[1];
+        }
 
         [Fact]
         public void HelpDialog_ShowsTheTextOfItsPanelAndField()
         {
-            using (HelpDialog dlg = new HelpDialog(typeof(Fahrstrassengruppe), "ExtFahrstrGrpID"))
+            using (HelpDialog dlg = new HelpDialog(typeof(ESTWSpurplanEditor.Fahrstrassengruppe), "ExtFahrstrGrpID"))
             {
                 string text = dlg.Controls["labelHilfeText"].Text;
                 Assert.Contains("Fnnn", text);
                 Assert.Contains("Eingabewert fehlt", text);
             }
+        }
+
+        [Fact]
+        public void TrackView_DropOfASwitchOnTheLeftBox_LinksBothSidesAtTheAnsweredPoint()
+        {
+            Select("Gleis0");
+            ESTWRootWeichengruppe weiche = Form1.m_estwRoot.AllWeichengruppen[0];
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm.GetType().Name == "VerbindungspunktNachfrageDialog")
+                    {
+                        timer.Stop();
+                        Find<RadioButton>(frm, "radioButtonCP3").Checked = true;
+                        frm.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            typeof(SpurGruppenAnsicht).GetMethod("pictureBoxLinks_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_form.spurGruppenAnsicht,
+                new object[] { null, new DragEventArgs(new DataObject(weiche), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) });
+            timer.Stop();
+
+            ESTWRootGleisgruppe gleis = Form1.m_estwRoot.AllGleisgruppen[0];
+            Assert.Equal("W001", gleis.NextGruppe1.Item);
+            Assert.Equal(ConnectionPoint.CP3, gleis.NextGruppe1.VerbindungMit);
+            Assert.Equal("G001", weiche.NextGruppe3.Item);
+            Assert.Equal(ConnectionPoint.CP1, weiche.NextGruppe3.VerbindungMit);
+        }
+
+        [Fact]
+        public void FahrstrassengruppePanel_Apply_WritesNameAndStellbefehl()
+        {
+            Control panel = Select("Fahrstrassenelement0");
+            Find<TextBox>(panel, "textBoxName").Text = "FS 9";
+            Find<TextBox>(panel, "textBoxStellbefehl").Text = "39";
+            Find<Button>(panel, "buttonApply").PerformClick();
+
+            ESTWRootFahrstrassengruppe fsg = Form1.m_estwRoot.AllFahrstrassengruppen[0];
+            Assert.Equal("FS 9", fsg.Name);
+            Assert.Equal("39", fsg.Stellbefehl);
+            Assert.True(Form1.EstwChanged);
         }
     }
 }
