@@ -36,6 +36,7 @@ namespace ESTWSpurplanEditor
             this.menuItemVor = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemExtras = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemPruefen = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemFahrstrassenAssistent = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.treeView = new System.Windows.Forms.TreeView();
             this.imageList32 = new System.Windows.Forms.ImageList(this.components);
@@ -128,13 +129,17 @@ namespace ESTWSpurplanEditor
             // menuItemExtras
             // 
             this.menuItemExtras.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemPruefen});
+            this.menuItemPruefen,
+            this.menuItemFahrstrassenAssistent});
             this.menuItemExtras.Name = "menuItemExtras";
             this.menuItemExtras.Text = "E&xtras";
             this.menuItemPruefen.Name = "menuItemPruefen";
             this.menuItemPruefen.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.menuItemPruefen.Text = "ESTW &prüfen";
             this.menuItemPruefen.Click += new System.EventHandler(this.menuItemPruefen_Click);
+            this.menuItemFahrstrassenAssistent.Name = "menuItemFahrstrassenAssistent";
+            this.menuItemFahrstrassenAssistent.Text = "&Fahrstrassen-Assistent...";
+            this.menuItemFahrstrassenAssistent.Click += new System.EventHandler(this.menuItemFahrstrassenAssistent_Click);
             // 
             // splitContainer
             // 
@@ -227,6 +232,7 @@ namespace ESTWSpurplanEditor
         private System.Windows.Forms.ToolStripMenuItem menuItemVor;
         private System.Windows.Forms.ToolStripMenuItem menuItemExtras;
         private System.Windows.Forms.ToolStripMenuItem menuItemPruefen;
+        private System.Windows.Forms.ToolStripMenuItem menuItemFahrstrassenAssistent;
         private System.Windows.Forms.SplitContainer splitContainer;
         private System.Windows.Forms.TreeView treeView;
         private System.Windows.Forms.ImageList imageList32;

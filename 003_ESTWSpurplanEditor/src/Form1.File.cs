@@ -157,7 +157,7 @@ namespace ESTWSpurplanEditor
         {
             menuItemSpeichern.Enabled = menuItemSpeichernUnter.Enabled = EstwExist;
             menuItemAusschneiden.Enabled = menuItemKopieren.Enabled = menuItemEinfuegen.Enabled = EstwExist;
-            menuItemPruefen.Enabled = EstwExist;
+            menuItemPruefen.Enabled = menuItemFahrstrassenAssistent.Enabled = EstwExist;
         }
 
         private void menuItemAusschneiden_Click(object sender, EventArgs e)

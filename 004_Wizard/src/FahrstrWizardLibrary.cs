@@ -152,6 +152,9 @@ namespace FahrstrWizardLibrary.Windows.Forms
 			FahrstrWizardPage oldPage = m_activePage;
 			m_activePage = page;
 			SetWizardButtons(m_history.Count > 0 ? WizardButton.Back | WizardButton.Next : WizardButton.Next);
+			// Entered forward, a page starts afresh (lists refilled, stored values forgotten); entered back, it keeps them.
+			if (direction == FahrstrWizardPage.NavigationDirection.Forward)
+				page.ResetContents();
 			if (!page.SetActive(direction))
 			{
 				m_activePage = oldPage;

@@ -21,7 +21,7 @@ namespace ESTW.Tests
             m_form = new Form1();
             typeof(Form1).Assembly.GetType("ESTWSpurplanEditor.Program").GetField("m_mainForm").SetValue(null, m_form);
             m_form.Show();
-            Form1.m_estwRoot = Plan();
+            typeof(Form1).GetMethod("SetEstw", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_form, new object[] { Plan() });
             m_wizard = new FahrstrWizard();
             m_wizard.Show();
             GesamtfunktionsauswahlPage2 page2 = Page<GesamtfunktionsauswahlPage2>("m_GesamtfunktionsauswahlPage2");
@@ -106,7 +106,7 @@ namespace ESTW.Tests
         }
 
         [Fact]
-        public void Fahrwegsuche_FindsThePathOverTheRightLeg_AndFinishWritesTheZugstrasse()
+        public void Fahrwegsuche_FindsThePathOverTheRightLeg_AndFinishShowsTheZugstrasseInTheTree()
         {
             IList paths = Search("F003");
 
@@ -130,6 +130,46 @@ namespace ESTW.Tests
             ESTWRootZugstrasseWeichenelement weiche = Assert.IsType<ESTWRootZugstrasseWeichenelement>(zugstrasse.Fahrweg[2]);
             Assert.Equal("Rechtslage", weiche.RequiredState);
             Assert.Equal("Item1nach3", weiche.VerwendungsrichtungProperty);
+            TreeNode nodeFahrweg = ((TreeView)m_form.Controls.Find("treeView", true)[0]).Nodes.Find("Zugstrassen0Fahrweg", true)[0];
+            Assert.Same(zugstrasse, nodeFahrweg.Parent.Tag);
+            Assert.Equal(4, nodeFahrweg.Nodes.Count);
+            Assert.Same(weiche, nodeFahrweg.Nodes[2].Tag);
+        }
+
+        [Fact]
+        public void MenuEntry_OpensTheWizardOnThePlan_AndItsNextButtonLeadsToTheStartPoints()
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)typeof(Form1).GetField("menuItemFahrstrassenAssistent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form);
+            Form owner = null;
+            IList starts = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm is FahrstrWizard && frm != m_wizard && frm.Visible)
+                    {
+                        timer.Stop();
+                        owner = frm.Owner;
+                        Button next = (Button)typeof(FahrstrWizardLibrary.Windows.Forms.FahrstrWizardForm).GetField("m_nextButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                        next.PerformClick();
+                        ((RadioButton)frm.Controls.Find("radioButtonNeueZugstr", true)[0]).Checked = true;
+                        ((RadioButton)frm.Controls.Find("radioButtonCopyNeu", true)[0]).Checked = true;
+                        next.PerformClick();
+                        starts = new ArrayList(((ListBox)frm.Controls.Find("listBoxStartpunkt", true)[0]).Items);
+                        frm.Close();
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+
+            Assert.True(item.Enabled);
+            item.PerformClick();
+
+            Assert.Same(m_form, owner);
+            Assert.Equal(4, starts.Count);
+            Assert.Equal("[F001] Stellbefehl: 11", starts[0]);
         }
 
         [Fact]
