@@ -50,12 +50,13 @@ namespace ESTWSpurplanEditor.InstallHelper
             radioButtonCP2.Visible = bCP2;
             radioButtonCP3.Visible = bCP3;
             radioButtonCP4.Visible = bCP4;
+            bool[] flags = { bCP1, bCP2, bCP3, bCP4 };
             RadioButton[] offered = { radioButtonCP1, radioButtonCP2, radioButtonCP3, radioButtonCP4 };
-            foreach (RadioButton rb in offered)
+            for (int i = 0; i < offered.Length; i++)
             {
-                if (rb.Visible)
+                if (flags[i])
                 {
-                    rb.Checked = true;
+                    offered[i].Checked = true;
                     break;
                 }
             }

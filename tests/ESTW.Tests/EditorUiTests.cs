@@ -69,8 +69,11 @@ namespace ESTW.Tests
             }
         }
 
-        [Fact]
-        public void TrackView_DropOfASwitchOnTheLeftBox_LinksBothSidesAtTheAnsweredPoint()
+        /// <summary>The left box offers points 2 and 3: the one chosen, or the first offered when OK alone answers.</summary>
+        [Theory]
+        [InlineData("radioButtonCP3", ConnectionPoint.CP3)]
+        [InlineData(null, ConnectionPoint.CP2)]
+        public void TrackView_DropOfASwitchOnTheLeftBox_LinksBothSidesAtTheAnsweredPoint(string strRadioButton, ConnectionPoint cp)
         {
             Select("Gleis0");
             ESTWRootWeichengruppe weiche = Form1.m_estwRoot.AllWeichengruppen[0];
@@ -82,7 +85,10 @@ namespace ESTW.Tests
                     if (frm.GetType().Name == "VerbindungspunktNachfrageDialog")
                     {
                         timer.Stop();
-                        Find<RadioButton>(frm, "radioButtonCP3").Checked = true;
+                        if (strRadioButton != null)
+                        {
+                            Find<RadioButton>(frm, strRadioButton).Checked = true;
+                        }
                         frm.DialogResult = DialogResult.OK;
                         break;
                     }
@@ -95,9 +101,10 @@ namespace ESTW.Tests
 
             ESTWRootGleisgruppe gleis = Form1.m_estwRoot.AllGleisgruppen[0];
             Assert.Equal("W001", gleis.NextGruppe1.Item);
-            Assert.Equal(ConnectionPoint.CP3, gleis.NextGruppe1.VerbindungMit);
-            Assert.Equal("G001", weiche.NextGruppe3.Item);
-            Assert.Equal(ConnectionPoint.CP1, weiche.NextGruppe3.VerbindungMit);
+            Assert.Equal(cp, gleis.NextGruppe1.VerbindungMit);
+            NextGruppeType next = (cp == ConnectionPoint.CP3) ? weiche.NextGruppe3 : weiche.NextGruppe2;
+            Assert.Equal("G001", next.Item);
+            Assert.Equal(ConnectionPoint.CP1, next.VerbindungMit);
         }
 
         [Fact]
