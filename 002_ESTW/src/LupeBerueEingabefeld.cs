@@ -1278,7 +1278,7 @@ namespace ESTW
             if (EventAbbrechenClick != null) EventAbbrechenClick(sender, e);
             // Handlers of EventAbbrechenClick still see the old VQ content, because VQ is cleared
             // only after the event.
-            VQ.Lines = null;
+            VQ.Lines = new string[0];
             // The scroll bars are removed together with the text so an empty VQ shows none.
             VQ.ScrollBars = ScrollBars.None;
         }

@@ -51,6 +51,24 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void InputLine_Abbrechen_TellsItsHandlerThenEmptiesVq()
+        {
+            using (DemoForm form = new DemoForm())
+            {
+                form.Show();
+                TextBox vq = Find<TextBox>(form.Eingabefeld, "VQ");
+                vq.Lines = new[] { "WU,12W1" };
+                string seen = null;
+                form.Eingabefeld.EventAbbrechenClick += (s, e) => seen = vq.Text;
+
+                Find<Button>(form.Eingabefeld, "buttonAbbrechen").PerformClick();
+
+                Assert.Equal("WU,12W1", seen);
+                Assert.Equal("", vq.Text);
+            }
+        }
+
+        [Fact]
         public void SwitchPositionChanged_RepaintsTheOtherLeg()
         {
             using (DemoForm form = new DemoForm())
