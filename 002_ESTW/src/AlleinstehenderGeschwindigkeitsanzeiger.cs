@@ -8,9 +8,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Alleinstehender Geschwindigkeitsanzeiger im Lupenbild. Er wird gezeichnet wie der
-    /// Geschwindigkeitsvoranzeiger (Mast, Arm, weißes Dreieck), nur zeigt die Spitze des Dreiecks
-    /// vom Mast weg statt zu ihm hin; davor rechtsbündig der Name.
+    /// Standalone Geschwindigkeitsanzeiger in the Lupe view. It is drawn like the
+    /// Geschwindigkeitsvoranzeiger (mast, arm, white triangle), but the tip of the triangle
+    /// points away from the mast instead of towards it; the name is right-aligned in front.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Alleinstehender Geschwindigkeitsanzeiger")]
@@ -60,7 +60,7 @@ namespace ESTW
             g.RotateTransform(RotationAngle);
             g.ScaleTransform(ScaleFactor, ScaleFactor);
 
-            // Mast 38..42 (y 11..27), Arm 42..54 (y 16..22), Dreieck 54..69 mit der Spitze bei (69,19)
+            // Mast 38..42 (y 11..27), arm 42..54 (y 16..22), triangle 54..69 with the tip at (69,19)
             Point[] signal = {
                 new Point(38, 11), new Point(42, 11), new Point(42, 16), new Point(54, 16),
                 new Point(54, 11), new Point(69, 19), new Point(54, 27),

@@ -8,9 +8,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Alleinstehendes Ks-Vorsignal im Lupenbild, gezeichnet wie das alleinstehende Vorsignal:
-    /// Mast, Arm und Signalkopf in der Farbe des Begriffs Ks 2 (Halt erwarten: gelb), davor
-    /// rechtsbündig der Name.
+    /// Standalone Ks-Vorsignal in the Lupe view, drawn like the standalone Vorsignal:
+    /// mast, arm and signal head in the color of the Ks 2 aspect (expect stop: yellow), with the
+    /// name right-aligned in front.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Alleinstehendes Ks-Vorsignal")]
@@ -60,8 +60,8 @@ namespace ESTW
             g.RotateTransform(RotationAngle);
             g.ScaleTransform(ScaleFactor, ScaleFactor);
 
-            // Der Mast ist 4 breit und 14 hoch, der Arm 8 x 6; der Kopf ist das schräge
-            // Sechseck (49,11) (54,11) (63,20) (63,25) (58,25) (49,15).
+            // The mast is 4 wide and 14 high, the arm 8 x 6; the head is the slanted
+            // hexagon (49,11) (54,11) (63,20) (63,25) (58,25) (49,15).
             Point[] kopf = { new Point(49, 11), new Point(54, 11), new Point(63, 20), new Point(63, 25), new Point(58, 25), new Point(49, 15) };
             using (SolidBrush brush = new SolidBrush(EstwColor.YellowColor))
             {

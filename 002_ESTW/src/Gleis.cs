@@ -9,10 +9,10 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Gleisabschnitt im Lupenbild: ein waagrechtes Gleisstück (-30..30) mit dem Namen darunter.
-    /// Die Gleise zu den Nachbarelementen (ConnectionPoints1/2 des IGleisDataprovider, in
-    /// LayerControl-Koordinaten) zeichnet der LayerControl als PaintObjects, die an den beiden
-    /// Verbindungspunkten beginnen.
+    /// Track section in the Lupe view: a horizontal piece of track (-30..30) with the name below it.
+    /// The tracks to the neighboring elements (ConnectionPoints1/2 of the IGleisDataprovider, in
+    /// LayerControl coordinates) are drawn by the LayerControl as PaintObjects that start at the two
+    /// connection points.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Gleis")]
@@ -24,7 +24,7 @@ namespace ESTW
         private LayerControl.PaintObject m_PaintObjectRechts;
         private readonly ContextMenuStrip m_menu;
 
-        // Merkhinweise für Streckengleise und für Bahnhofsgleise: Kürzel und Tooltip
+        // Merker hints for line tracks and for station tracks: abbreviation and tooltip
         private static readonly string[,] ms_merkerStrecke = {
             { "RP", "Räumungsprüfung" }, { "KL", "Kleinwagen" }, { "X", "gesperrt" }, { "LF", "Linksfahren auf dem Gegengleis" },
             { "NLF", "Nicht links auf dem Gegengleis fahren" }, { "BGL", "Baugleis" }, { "BUE", "Bahnübergang" }, { "ARB", "Arbeitsstelle" },
@@ -45,7 +45,7 @@ namespace ESTW
             m_selectStateSize = new Size(60, 16);
             m_overlayColor = EstwColor.CompleteRailway;
 
-            // Trefferfläche Text: der Name unter dem Gleis
+            // Text hit area: the name below the track
             m_textHitOffsetPoint = new Point(-30, 6);
             m_textHitSize = new Size(60, 16);
 
@@ -54,7 +54,7 @@ namespace ESTW
 
         #region Rechtecke
         /// <summary>
-        /// Gleis, Zugnummernfeld, Name und die Verbindungsblöcke (±5 um ±30) des Editors.
+        /// Track, train number field, name and the editor's connection blocks (±5 around ±30).
         /// </summary>
         public override Rectangle GetRectangleTracks
         {
@@ -91,8 +91,8 @@ namespace ESTW
 
         #region Zeichnen
         /// <summary>
-        /// Überträgt Farbe, Breite und Selektion auf die Gleise zu den Nachbarelementen, bevor der
-        /// LayerControl sie zeichnet.
+        /// Passes color, width and selection on to the tracks to the neighboring elements before the
+        /// LayerControl draws them.
         /// </summary>
         public override void OnPaint_NoOberleitungGrey(object sender, PaintEventArgs eventArgs)
         {
@@ -118,7 +118,7 @@ namespace ESTW
             paintObject.SupportGfm = SupportGfm;
             paintObject.IsSelbstblock = IsSelbstblock;
             paintObject.IsForeignEstw = IsForeignEstw;
-            // das GfM-Symbol steht am Ende des Gleises zum Nachbarn
+            // the GfM symbol sits at the end of the track towards the neighbor
             paintObject.ShowGfmSymbol = bShowGfmSymbol;
         }
 
@@ -159,7 +159,7 @@ namespace ESTW
             g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             IGleisDataprovider provider = DataProvider as IGleisDataprovider;
-            // Zugnummernfeld über dem Gleis
+            // Train number field above the track
             if (provider != null && provider.SupportZugnummer)
             {
                 using (Pen pen = new Pen(EstwColor.GrayColor))
@@ -168,13 +168,13 @@ namespace ESTW
                 }
             }
 
-            // Bei OnlyShowZn wird nur das Zugnummernfeld gezeigt.
+            // With OnlyShowZn only the train number field is shown.
             if (provider == null || !provider.OnlyShowZn)
             {
                 using (Pen pen = new Pen(GetStrangFarbe()))
                 {
                     pen.Width = 3;
-                    // wie bei den PaintObjects: fremdes ESTW weiß und dünn, ohne GfM weiß gestrichelt
+                    // like the PaintObjects: foreign ESTW white and thin, without GfM white and dashed
                     if (IsForeignEstw)
                     {
                         pen.Color = EstwColor.WhiteColor;
@@ -205,7 +205,7 @@ namespace ESTW
             g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             Rectangle rect = new Rectangle(m_textHitOffsetPoint, m_textHitSize);
-            // Zwischen 90 und 270 Grad wird der Name um seine Mitte gedreht, damit er lesbar bleibt.
+            // Between 90 and 270 degrees the name is turned about its center so it stays readable.
             if (RotationAngle > 90 && RotationAngle < 270)
             {
                 g.TranslateTransform(0, rect.Y + rect.Height / 2f);
@@ -227,7 +227,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Selbstblockgleise sind weiß, alle anderen gelb; bei voller Selektion schwarz.
+        /// Selbstblock tracks are white, all others yellow; black when fully selected.
         /// </summary>
         private EstwColor GetStrangFarbe()
         {
@@ -256,8 +256,8 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Legt die Gleise zu den Nachbarelementen neu an: sie beginnen am gedrehten eigenen
-        /// Verbindungspunkt und laufen über die Punkte des Dataproviders.
+        /// Recreates the tracks to the neighboring elements: they start at the element's own rotated
+        /// connection point and run through the points of the Dataprovider.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
@@ -324,7 +324,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Die Selektion wird auch auf den Gleisen zu den Nachbarn gezeigt.
+        /// The selection is also shown on the tracks to the neighbors.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -375,7 +375,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Kontextmenü des Gleises (pt in LayerControl-Koordinaten).
+        /// Context menu of the Gleis (pt in LayerControl coordinates).
         /// </summary>
         public void ShowContextMenue(Point pt)
         {
@@ -391,8 +391,8 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Die Einträge des Gleismenüs (auch für GleisBerue): Stellbefehl, Fahrstraßenprüfung,
-        /// Merker, Achszählgrundstellung, Simulation und andere Befehle.
+        /// The entries of the Gleis menu (also used by GleisBerue): Stellbefehl, route check,
+        /// Merker, axle counter reset, simulation and other commands.
         /// </summary>
         internal static void AddContextMenueItems(ToolStripItemCollection items, IGleisDataprovider dataProvider, IStateProvider stateProvider, bool bSupportGfm, EventHandler onClick)
         {
@@ -470,8 +470,8 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Der Stellbefehl wird an die Eingabezeile angehängt, ein Kommando ersetzt sie:
-        /// "KOMMANDO,Stellbefehl" bzw. bei Merkern "ME,KÜRZEL,Stellbefehl".
+        /// The Stellbefehl is appended to the input line, a command replaces it:
+        /// "COMMAND,Stellbefehl", or for Merkers "ME,CODE,Stellbefehl".
         /// </summary>
         internal static void ExecuteContextMenueItem(ToolStripDropDownItem item, IDataProvider dataProvider, IStateProvider stateProvider)
         {

@@ -9,9 +9,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Gleisabschnitt im Bereichsübersichtsbild: ein dünnes waagrechtes Gleisstück (-16..16) ohne
-    /// Namen. Die Gleise zu den Nachbarelementen zeichnet der LayerControl als PaintObjects; das
-    /// Kontextmenü ist das des Gleises im Lupenbild.
+    /// Track section in the Berü overview: a thin horizontal piece of track (-16..16) without a
+    /// name. The tracks to the neighboring elements are drawn by the LayerControl as PaintObjects; the
+    /// context menu is the one of the Gleis in the Lupe view.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("GleisBerue")]
@@ -38,7 +38,7 @@ namespace ESTW
 
         #region Rechtecke
         /// <summary>
-        /// Gleis, Zugnummernfeld und die Verbindungsblöcke (±5 um ±16) des Editors.
+        /// Track, train number field and the editor's connection blocks (±5 around ±16).
         /// </summary>
         public override Rectangle GetRectangleTracks
         {
@@ -297,7 +297,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Kontextmenü des Gleises (pt in LayerControl-Koordinaten).
+        /// Context menu of the Gleis (pt in LayerControl coordinates).
         /// </summary>
         public void ShowContextMenue(Point pt)
         {

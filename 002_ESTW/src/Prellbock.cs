@@ -7,9 +7,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Prellbock: ein Gleisstumpf, der am Drehpunkt mit einem Querbalken endet. Das Gleis schließt
-    /// am Verbindungspunkt links an. Im Lupenbild groß (IsLupenSymbol), in der Bereichsübersicht
-    /// klein und dünn. Er hat keinen Dataprovider.
+    /// Prellbock: a track stub that ends at the rotation point with a crossbar. The track connects
+    /// at the connection point on the left. Large in the Lupe view (IsLupenSymbol), small and thin
+    /// in the Berü overview. It has no Dataprovider.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Prellbock")]
@@ -24,7 +24,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Symbol für das Lupenbild (true) oder für die Bereichsübersicht (false).
+        /// Symbol for the Lupe view (true) or for the Berü overview (false).
         /// </summary>
         [DefaultValue(true)]
         [Category("ESTWDesigner")]
@@ -49,7 +49,7 @@ namespace ESTW
             }
         }
 
-        // halbe Länge des Gleisstumpfs bzw. des Balkens
+        // half the length of the track stub or of the crossbar
         private int StumpfLaenge
         {
             get { return m_bIsLupenSymbol ? 20 : 10; }
@@ -61,7 +61,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Stumpf, Balken und der Verbindungsblock (±5) des Editors.
+        /// Stub, crossbar and the editor's connection block (±5).
         /// </summary>
         public override Rectangle GetRectangleTracks
         {

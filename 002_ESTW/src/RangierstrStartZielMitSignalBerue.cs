@@ -7,9 +7,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Rangierstraßen-Start/Zielpunkt mit Signal in der Bereichsübersicht: der Sperrsignalbalken der
-    /// Start/Zielpunkte (7 x 19) in der Farbe des Sperrsignals in Haltstellung (rot), mittig am
-    /// Drehpunkt.
+    /// Rangierstraße start/target point with a signal in the Berü overview: the Sperrsignal bar
+    /// of the start/target points (7 x 19) in the color of the Sperrsignal at stop (red), centered
+    /// on the rotation point.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Rangierstrassen Start/Zielpunkt mit Signal Berü")]

@@ -7,9 +7,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Rangierstraßen-Start/Zielpunkt ohne Signal im Lupenbild: der Sperrsignalbalken der
-    /// Start/Zielpunkte (7 x 19) in der Rangierstraßenfarbe an der Stelle des Signalsymbols, davor
-    /// rechtsbündig der Name. Dataprovider ist ein ISperrsignalDataprovider.
+    /// Rangierstraße start/target point without a signal in the Lupe view: the Sperrsignal bar of
+    /// the start/target points (7 x 19) in the Rangierstraße color in place of the signal symbol,
+    /// with the name right-aligned in front. The Dataprovider is an ISperrsignalDataprovider.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Rangierstrassen Start/Zielpunkt ohne Signal")]

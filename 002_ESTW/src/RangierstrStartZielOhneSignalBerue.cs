@@ -7,9 +7,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Rangierstraßen-Start/Zielpunkt ohne Signal in der Bereichsübersicht: der Sperrsignalbalken der
-    /// Start/Zielpunkte (7 x 19) in der Rangierstraßenfarbe, mittig am Drehpunkt. Dataprovider ist
-    /// ein ISperrsignalDataprovider.
+    /// Rangierstraße start/target point without a signal in the Berü overview: the Sperrsignal bar
+    /// of the start/target points (7 x 19) in the Rangierstraße color, centered on the rotation
+    /// point. The Dataprovider is an ISperrsignalDataprovider.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Rangierstrassen Start/Zielpunkt ohne Signal Berü")]

@@ -7,9 +7,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Sperrsignal im Lupenbild, gezeichnet wie der Sperrsignalteil des Hauptsperrsignals:
-    /// Blende, Arm und Signalbild (Sh 0: rot), davor rechtsbündig der Name. Dataprovider ist ein
-    /// ISperrsignalDataprovider.
+    /// Sperrsignal in the Lupe view, drawn like the Sperrsignal part of the Hauptsperrsignal:
+    /// Blende, arm and signal aspect (Sh 0: red), with the name right-aligned in front. The
+    /// Dataprovider is an ISperrsignalDataprovider.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Sperrsignal")]
@@ -20,7 +20,7 @@ namespace ESTW
         private bool m_bIsMittelweichenStartStellbar;
 
         /// <summary>
-        /// Blende, Signalbild und der Pfeil für den Mittelweichenstart darunter.
+        /// Blende, signal aspect and the Mittelweichen start arrow below it.
         /// </summary>
         public override Rectangle GetRectangleSignalSymbols
         {
@@ -69,7 +69,7 @@ namespace ESTW
             g.RotateTransform(RotationAngle);
             g.ScaleTransform(ScaleFactor, ScaleFactor);
 
-            // die Blende ist 4 Pixel breit, der Arm führt zum Signalbild (12 Pixel breit, 16 hoch)
+            // the Blende is 4 pixels wide, the arm leads to the signal aspect (12 pixels wide, 16 high)
             Rectangle blende = new Rectangle(38, 11, 4, 16);
             using (SolidBrush brush = new SolidBrush(EstwColor.RedColor))
             {
@@ -78,7 +78,7 @@ namespace ESTW
                 g.FillRectangle(brush, new Rectangle(54, 11, 12, 16));
             }
 
-            // Mittelweichenstart: gelber Pfeil unter der Blende, wenn er stellbar ist
+            // Mittelweichen start: yellow arrow below the Blende if it can be set
             ISperrsignalDataprovider provider = DataProvider as ISperrsignalDataprovider;
             if (provider != null && provider.IsMittelweichenStart && IsMittelweichenStartStellbar)
             {

@@ -8,9 +8,9 @@ using ESTW.ClientServerInterfaces.ESTWStellwerk;
 namespace ESTW
 {
     /// <summary>
-    /// Zugstraßen-Start/Zielpunkt ohne Signal im Lupenbild: das Dreieck des Start/Zielpunkts der
-    /// Bereichsübersicht an der Stelle des Signalsymbols, davor rechtsbündig der Name. Dataprovider
-    /// ist ein IHauptsperrsignalDataprovider.
+    /// Zugstraße start/target point without a signal in the Lupe view: the triangle of the
+    /// start/target point of the Berü overview in place of the signal symbol, with the name
+    /// right-aligned in front. The Dataprovider is an IHauptsperrsignalDataprovider.
     /// </summary>
     [DesignTimeVisible(true)]
     [Description("Zugstrassen Start/Zielpunkt ohne Signal")]
@@ -23,7 +23,7 @@ namespace ESTW
         private bool m_bIsBluemOk;
 
         /// <summary>
-        /// Dreieck und der Pfeil für den Mittelweichenstart darunter.
+        /// Triangle and the Mittelweichen start arrow below it.
         /// </summary>
         public override Rectangle GetRectangleSignalSymbols
         {
@@ -79,7 +79,7 @@ namespace ESTW
                 g.SmoothingMode = SmoothingMode.None;
             }
 
-            // Mittelweichenstart: gelber Pfeil unter dem Dreieck, wenn er stellbar ist
+            // Mittelweichen start: yellow arrow below the triangle if it can be set
             IHauptsperrsignalDataprovider provider = DataProvider as IHauptsperrsignalDataprovider;
             if (provider != null && provider.IsMittelweichenStart && IsMittelweichenStartStellbar)
             {
@@ -118,7 +118,7 @@ namespace ESTW
         }
 
         /// <summary>
-        /// Symbol steht links vom Gleis (aus dem Dataprovider).
+        /// The symbol is on the left of the track (taken from the Dataprovider).
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

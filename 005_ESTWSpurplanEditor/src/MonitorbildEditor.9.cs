@@ -273,7 +273,7 @@ namespace ESTWSpurplanEditor
                     ResumeLayout(false);
                 }
             }
-            else if (this.MonitorBildType == MonitorBildType.RangeOverview || this.MonitorBildType == MonitorBildType.RangeOverview)
+            else if (this.MonitorBildType == MonitorBildType.RangeOverview)
             {
                 if (isZweigleisig)
                 {
