@@ -41,6 +41,7 @@ namespace ESTW.ClientServerInterfaces
             this.m_nTicksSince1970 = copyObject.Timestamp;
             this.m_SuccessState = copyObject.SuccessState;
             this.m_DataProvider = copyObject.AllDataProvider;
+            this.m_DataEntryCount = copyObject.DataEntryCount;
         }
 
         #endregion
