@@ -212,7 +212,7 @@ namespace ESTW.Tests
             TransactionErrorText first = new TransactionErrorText("E{0};P\tH {0}");
             TransactionErrorText both = first + new TransactionErrorText("F{0};Q\tI {0}");
 
-            Assert.Equal("KommandoFehler;E{0};P\tH {0}", first.ToString());
+            Assert.Equal("Kommando_Fehler;E{0};P\tH {0}", first.ToString());
             Assert.Equal(new[] { "EP\tH P" }, first.GetMultiLineText());
             Assert.Equal(new[] { "EP\tH P", "FQ\tI Q" }, both.GetMultiLineText());
             Assert.Same(first, first + new TransactionErrorText());

@@ -23,7 +23,7 @@ namespace ESTW.ClientServerInterfaces
         {
             if (errorText != null && errorText.Length > 0)
             {
-                string addString = EstwKommandoFehlernr.KommandoFehler.ToString() + ";";
+                string addString = "Kommando_Fehler;";
                 if (false == errorText.StartsWith(addString))
                     m_ErrorText = addString + errorText;
                 else
@@ -93,8 +93,8 @@ namespace ESTW.ClientServerInterfaces
                 do
                 {
                     // Runs once per segment, so every segment after a '|' also needs the
-                    // 15-character prefix, which is skipped without checking.
-                    cmpPos += "KommandoFehler;".Length;
+                    // 16-character prefix, which is skipped without checking.
+                    cmpPos += "Kommando_Fehler;".Length;
 
                     int posSemicolon = m_ErrorText.IndexOf(";", cmpPos);   // Trennzeichen zwischen esnr und den ersten Parameter
                     if (posSemicolon < 0)
@@ -119,7 +119,7 @@ namespace ESTW.ClientServerInterfaces
                         cmpPos       += endPosTrenn - cmpPos + 1;
 
                         // Code text and help text are used as format strings with the parameter as
-                        // {0}. Example: "KommandoFehler;E{0};P\tH {0}" gives "EP\tH P". A brace
+                        // {0}. Example: "Kommando_Fehler;E{0};P\tH {0}" gives "EP\tH P". A brace
                         // that is not a valid placeholder makes string.Format throw
                         // FormatException.
                         tmpList.Add(string.Format(CultureInfo.InvariantCulture, strEsnr, strP1) + "\t" + string.Format(CultureInfo.InvariantCulture, strCmd, strP1));
