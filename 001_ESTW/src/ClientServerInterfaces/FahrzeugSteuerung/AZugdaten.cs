@@ -196,13 +196,13 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
         }
 
         /// <summary>
-        /// Both conditions must hold. Instanz is dereferenced without a null check here.
+        /// Both conditions must hold. Without an instance the train is not ready.
         /// </summary>
         public bool IsFahrbereit
         {
             get
             {
-                return (IsAufAnlage && Instanz.IsFahrbereitState);
+                return (IsAufAnlage && Instanz != null && Instanz.IsFahrbereitState);
             }
         }
 
