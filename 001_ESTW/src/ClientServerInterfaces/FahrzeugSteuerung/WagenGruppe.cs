@@ -145,6 +145,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
             try
             {
                 bool lockTaken = false;
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 do
                 {
                     if (m_rwl.TryEnterReadLock(10))
@@ -166,6 +170,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
             try
             {
                 bool lockTaken = false;
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 do
                 {
                     if (m_rwl.TryEnterReadLock(10))
@@ -239,6 +247,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
             try
             {
                 bool lockTaken = false;
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 do
                 {
                     if (m_rwl.TryEnterReadLock(10))
