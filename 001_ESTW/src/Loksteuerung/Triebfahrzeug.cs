@@ -326,6 +326,8 @@ namespace ESTW.Loksteuerung
             if (m_Abblendlicht2 != null) m_Abblendlicht2.Fahrzeug = this;
             if (m_Fernlicht1 != null) m_Fernlicht1.Fahrzeug = this;
             if (m_Fernlicht2 != null) m_Fernlicht2.Fahrzeug = this;
+            if (m_Parklicht1 != null) m_Parklicht1.Fahrzeug = this;
+            if (m_Parklicht2 != null) m_Parklicht2.Fahrzeug = this;
             if (m_Stromabnehmer1 != null) m_Stromabnehmer1.Fahrzeug = this;
             if (m_Stromabnehmer2 != null) m_Stromabnehmer2.Fahrzeug = this;
             if (m_Kupplung1 != null) m_Kupplung1.Fahrzeug = this;
@@ -1333,15 +1335,15 @@ namespace ESTW.Loksteuerung
                     if (m_rwl.TryEnterReadLock(LockTimeOut))
                         bIsSet = true;
                 } while (!bIsSet);
-                // Only km/h is returned as stored. Any other unit is converted from km/h with a
-                // fixed 127, not the decoder's MaxFahrstufen.
+                // Only km/h is returned as stored. Any other unit is converted from km/h with the
+                // decoder's MaxFahrstufen, or 127 when no decoder is set.
                 if (einheit == GeschwindigkeitEinheit.Kmh)
                 {
                     return m_vIst;
                 }
 
                 // Umrechnung von km/h in Fahrstufen
-                return TriebfahrzeugInstanz.CalculateFahrstufeFromVIst(m_vIst, 127);
+                return TriebfahrzeugInstanz.CalculateFahrstufeFromVIst(m_vIst, m_Antriebsdekoder?.MaxFahrstufen ?? 127);
             }
             finally { m_rwl.ExitReadLock(); }
         }
