@@ -616,11 +616,11 @@ namespace ESTW.Loksteuerung
                         }
                     } while (!bCouldLock);
                     
-                    // Same length in both arrays, or null on both sides, decides the path. Two
-                    // nulls, or different lengths, store the new array and bump the counter.
+                    // Nulls and array lengths decide the path. Null on exactly one side, or
+                    // different lengths, store the new array and bump the counter.
                     // Example: a stored array of 2 entries and a new one of 3 entries counts as a
                     // change.
-                    if (this.m_LastwechselTypen == null && value == null ||
+                    if ((this.m_LastwechselTypen == null) != (value == null) ||
                         m_LastwechselTypen != null && value != null &&
                         this.m_LastwechselTypen.Count() != value.Count())
                     {
@@ -1652,8 +1652,9 @@ namespace ESTW.Loksteuerung
                             bCouldLock = true;
                         }
                     } while (!bCouldLock);
-                    // Two nulls, or different lengths, replace the array and bump the counter.
-                    if (this.m_transportObjekte == null && value == null ||
+                    // Null on exactly one side, or different lengths, replace the array and bump
+                    // the counter.
+                    if ((this.m_transportObjekte == null) != (value == null) ||
                        this.m_transportObjekte != null && value != null &&
                        this.m_transportObjekte.Count() != value.Count())
                     {
@@ -1732,7 +1733,7 @@ namespace ESTW.Loksteuerung
                             bCouldLock = true;
                         }
                     } while (!bCouldLock);
-                    if (this.m_erlaubteTransportObjektTypen == null && value == null ||
+                    if ((this.m_erlaubteTransportObjektTypen == null) != (value == null) ||
                        this.m_erlaubteTransportObjektTypen != null && value != null &&
                        this.m_erlaubteTransportObjektTypen.Count() != value.Count())
                     {
@@ -2118,8 +2119,13 @@ namespace ESTW.Loksteuerung
             if (m_ZugschlussBeleuchtung1 != null) m_ZugschlussBeleuchtung1.Fahrzeug = this;
             if (m_ZugschlussBeleuchtung2 != null) m_ZugschlussBeleuchtung2.Fahrzeug = this;
             if (m_Abblendlicht1 != null) m_Abblendlicht1.Fahrzeug = this;
+            if (m_Abblendlicht2 != null) m_Abblendlicht2.Fahrzeug = this;
             if (m_Fernlicht1 != null) m_Fernlicht1.Fahrzeug = this;
+            if (m_Fernlicht2 != null) m_Fernlicht2.Fahrzeug = this;
+            if (m_Parklicht1 != null) m_Parklicht1.Fahrzeug = this;
+            if (m_Parklicht2 != null) m_Parklicht2.Fahrzeug = this;
             if (m_Stromabnehmer1 != null) m_Stromabnehmer1.Fahrzeug = this;
+            if (m_Stromabnehmer2 != null) m_Stromabnehmer2.Fahrzeug = this;
             // Couplings and pantograph are also set in their Add... methods. Setting them again
             // here keeps copied instances correct.
             if (m_Kupplung1 != null) m_Kupplung1.Fahrzeug = this;
