@@ -397,6 +397,16 @@ namespace ESTW
 						s.BackColor = Color.LightGray;
 						s.ToolTipText = "Oberleitung abgeschaltet";
 						s.Tag = bString + "ML,";
+						s = MLintern.DropDownItems.Add("!", null, OnContextmenueClick);
+						s.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						s.BackColor = Color.LightGray;
+						s.ToolTipText = "Betriebliche Bedingung";
+						s.Tag = bString + "ML,";
+						s = MLintern.DropDownItems.Add("BEF", null, OnContextmenueClick);
+						s.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						s.BackColor = Color.LightGray;
+						s.ToolTipText = "Befehl erforderlich";
+						s.Tag = bString + "ML,";
 					}
 				}
 				#endregion
