@@ -159,6 +159,8 @@ namespace ESTW
                     {
                         m_PaintObjectLinksGleis1 = LayerControl.CreatePaintObject(this, Name + "ConnectionPoints1");
                         m_PaintObjectLinksGleis1.Gleis1 = true;
+                        m_PaintObjectLinksGleis1.RoadProtection = m_bRoadProtectionGleis1;
+                        m_PaintObjectLinksGleis1.SelectStateBrush = SelectStateBrush;
                         // One extra slot is reserved because element 0 is the crossing's own
                         // connection point and the provider's points follow in their given order.
                         PointF[] pointsBUE = new PointF[bueDataProvider.ConnectionPoints1.Length + 1];
@@ -184,6 +186,8 @@ namespace ESTW
                     {
                         m_PaintObjectRechtsGleis1 = LayerControl.CreatePaintObject(this, Name + "ConnectionPoints2");
                         m_PaintObjectRechtsGleis1.Gleis1 = true;
+                        m_PaintObjectRechtsGleis1.RoadProtection = m_bRoadProtectionGleis1;
+                        m_PaintObjectRechtsGleis1.SelectStateBrush = SelectStateBrush;
                         PointF[] pointsBUE = new PointF[bueDataProvider.ConnectionPoints2.Length + 1];
                         pointsBUE[0] = GetRotatedPoint(ConnectionPoint2);
                         pointsBUE[0].X += Location.X + 100;
@@ -204,6 +208,8 @@ namespace ESTW
                     {
                         m_PaintObjectLinksGleis2 = LayerControl.CreatePaintObject(this, Name + "ConnectionPoints3");
                         m_PaintObjectLinksGleis2.Gleis1 = false;
+                        m_PaintObjectLinksGleis2.RoadProtection = m_bRoadProtectionGleis2;
+                        m_PaintObjectLinksGleis2.SelectStateBrush = SelectStateBrush;
                         PointF[] pointsBUE = new PointF[bueDataProvider.ConnectionPoints3.Length + 1];
                         pointsBUE[0] = GetRotatedPoint(ConnectionPoint3);
                         pointsBUE[0].X += Location.X + 100;
@@ -222,6 +228,8 @@ namespace ESTW
                     {
                         m_PaintObjectRechtsGleis2 = LayerControl.CreatePaintObject(this, Name + "ConnectionPoints4");
                         m_PaintObjectRechtsGleis2.Gleis1 = false;
+                        m_PaintObjectRechtsGleis2.RoadProtection = m_bRoadProtectionGleis2;
+                        m_PaintObjectRechtsGleis2.SelectStateBrush = SelectStateBrush;
                         PointF[] pointsBUE = new PointF[bueDataProvider.ConnectionPoints4.Length + 1];
                         pointsBUE[0] = GetRotatedPoint(ConnectionPoint4);
                         pointsBUE[0].X += Location.X + 100;
@@ -570,7 +578,7 @@ namespace ESTW
                 {
                     m_bRoadProtectionGleis1 = value;
                     // Only the two links of track 1 take the flag. Links that do not exist yet get
-                    // it only through this setter after they are created.
+                    // it when they are created.
                     if (m_PaintObjectLinksGleis1 != null)
                         m_PaintObjectLinksGleis1.RoadProtection = m_bRoadProtectionGleis1;
                     if (m_PaintObjectRechtsGleis1 != null) m_PaintObjectRechtsGleis1.RoadProtection = m_bRoadProtectionGleis1;
