@@ -65,10 +65,10 @@ namespace ESTW
 			set
 			{
 				// The outgoing value is disposed before the new one is stored, so the control owns
-				// whatever is assigned; a caller must not keep using the old instance or assign
-				// the same instance twice, since it would be disposed while still held. Null is
+				// whatever is assigned; a caller must not keep using the old instance. Assigning
+				// the instance already held leaves it undisposed. Null is
 				// accepted and skipped.
-				m_bsaValue?.Dispose();
+				if (!ReferenceEquals(m_bsaValue, value)) m_bsaValue?.Dispose();
 				m_bsaValue = value;
 			}
 		}
