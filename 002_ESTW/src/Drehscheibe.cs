@@ -114,6 +114,8 @@ namespace ESTW
 													new System.Drawing.Point(70, 0) };
 
 							matrix.TransformPoints(pts);
+							matrix.Dispose();
+							graphics.Dispose();
 	
 							// Rectangle.FromLTRB needs left <= right and top <= bottom. The four
 							// branches swap coordinates so that this holds for every rotation.
@@ -710,7 +712,7 @@ namespace ESTW
 					}
 					else
 					{
-						m_bSymbolBlinking = false;
+						m_bSymbolBlinking = Switchposition == Weichenlage.undef || Weichenueberwachung == false;
 						m_bBlinkState = true;
 					}
 					Invalidate();
@@ -904,9 +906,9 @@ namespace ESTW
 				grafic.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, pts);
 			}
 
-			// This cast is evaluated before the type test below. It throws when DataProvider is
+			// The provider is read before the type test below. It is null when DataProvider is
 			// set to a type other than IWeichenDataprovider.
-			IWeichenDataprovider winfo = (IWeichenDataprovider) DataProvider;
+			IWeichenDataprovider winfo = DataProvider as IWeichenDataprovider;
 			if(DataProvider is IWeichenDataprovider && StateProvider != null)
 			{
 				// The name field is tested first. The overlay box is only tested when the point is
