@@ -128,7 +128,7 @@ namespace ESTW
                 {
                     m_RequestedErlaubnisRichtung = value;
 
-                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung)
+                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                         m_bTextBlinking = true;
                     else
                     {
@@ -256,6 +256,8 @@ namespace ESTW
                         new Point(16, -9)};
 
                     matrix.TransformPoints(pt);
+                    matrix.Dispose();
+                    g.Dispose();
                     if (pt[0].X <= pt[1].X && pt[0].Y <= pt[1].Y)
                         rectTmp = Rectangle.FromLTRB(pt[0].X, pt[0].Y, pt[1].X, pt[1].Y);
                     else if (pt[0].X <= pt[1].X && pt[0].Y > pt[1].Y)
