@@ -6,10 +6,10 @@ namespace ESTW
 	using System.Security.Permissions;
 	using System.Windows.Forms;
 
-	[TypeConverter(typeof(EstwPropertyGridDesigner))]
+	[Designer(typeof(EstwPropertyGridDesigner))]
 	public class EstwPropertyGrid : PropertyGrid
 	{
-		static bool ms_boolInitialized = false;
+		bool ms_boolInitialized = false;
 		protected bool m_bDesignMode;
 		protected bool m_bDisposed;
 
