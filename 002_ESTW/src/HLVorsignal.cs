@@ -103,6 +103,7 @@ namespace ESTW
                         graphics.RotateTransform(RotationAngle);
                         graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                         Matrix matrix = graphics.Transform;
+                        graphics.Dispose();
                         // These are two pairs of diagonal corners, (38,10)-(86,27) and
                         // (38,27)-(78,10), in local units. Each pair is transformed and normalised
                         // on its own, and the two results are then united.
@@ -274,6 +275,7 @@ namespace ESTW
                         graphics.RotateTransform(RotationAngle);
                         graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                         Matrix matrix = graphics.Transform;
+                        graphics.Dispose();
                         // The span (-29,9)-(34,23) is the widest text box that the switch in
                         // OnPaint_Texts allows (the default case, 63 wide).
                         System.Drawing.Point[] pts = { new System.Drawing.Point(-29, 9), new System.Drawing.Point(34, 23) };
@@ -985,7 +987,7 @@ namespace ESTW
         protected override void Dispose(bool disposing)
         {
             // Guards against running twice. The base class is disposed first, and then the lamp
-            // blink handler is detached from EventBlink.
+            // and text blink handlers are detached from EventBlink.
             if (!m_bDisposed)
             {
                 base.Dispose(disposing);
@@ -996,6 +998,11 @@ namespace ESTW
                     {
                         EventBlink -= m_SignalSignBlinkEventHandler;
                         m_SignalSignBlinkEventHandler = null;
+                    }
+                    if (m_TextBlinkEventHandler != null)
+                    {
+                        EventBlink -= m_TextBlinkEventHandler;
+                        m_TextBlinkEventHandler = null;
                     }
                 }
             }
