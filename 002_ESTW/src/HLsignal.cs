@@ -157,6 +157,7 @@ namespace ESTW
 
           /* calculate signal symbol rectangle */
           Matrix myMatrix = g.Transform;
+          g.Dispose();
 
           /* create rectangle and transform coordinates */
           System.Drawing.Point[] TransformPoints = new System.Drawing.Point[]
@@ -571,6 +572,7 @@ namespace ESTW
 
           /* calculate signal symbol rectangle */
           Matrix myMatrix = g.Transform;
+          g.Dispose();
 
           /* create rectangle and transform coordinates */
           System.Drawing.Point[] TransformPoints = new System.Drawing.Point[]
@@ -2632,12 +2634,17 @@ namespace ESTW
 
         if (disposing)
         {
-          // EventBlink is static, so the handler is removed on dispose. Otherwise the static event
+          // EventBlink is static, so the handlers are removed on dispose. Otherwise the static event
           // would keep this control alive.
           if (m_SignalSignBlinkEventHandler != null)
           {
             UiBase.EventBlink -= m_SignalSignBlinkEventHandler;
             m_SignalSignBlinkEventHandler = null;
+          }
+          if (m_TextBlinkEventHandler != null)
+          {
+            UiBase.EventBlink -= m_TextBlinkEventHandler;
+            m_TextBlinkEventHandler = null;
           }
         }
       }
