@@ -137,6 +137,7 @@ namespace ESTW
                         graphics.RotateTransform(this.RotationAngle);
                         graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                         Matrix matrix = graphics.Transform;
+                        graphics.Dispose();
                         System.Drawing.Point[] points = new System.Drawing.Point[] {
 							new System.Drawing.Point(38, 10), 
 							new System.Drawing.Point(86, 27), 
@@ -578,6 +579,7 @@ namespace ESTW
                         graphics.RotateTransform(this.RotationAngle);
                         graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                         Matrix matrix = graphics.Transform;
+                        graphics.Dispose();
                         System.Drawing.Point[] points = new System.Drawing.Point[] {
 							new System.Drawing.Point(-29, 9), 
 							new System.Drawing.Point(34, 23)};
@@ -2308,7 +2310,7 @@ namespace ESTW
                         }
                         if (provider.SupportVorsichtsignal)
                         {
-                            SubItem = subMenu.DropDownItems.Add("EE1", null, new EventHandler(this.OnContextmenueClick));
+                            SubItem = subMenu.DropDownItems.Add("VE1", null, new EventHandler(this.OnContextmenueClick));
                             SubItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
                             SubItem.BackColor = Color.LightGray;
                             if (this.IsSelbstblockSignal)
@@ -2319,7 +2321,7 @@ namespace ESTW
                             {
                                 SubItem.ToolTipText = "Vorsichtsignal stellen (bei FÜM Blinklicht oder Blinklicht)";
                             }
-                            SubItem = subMenu.DropDownItems.Add("EE2", null, new EventHandler(this.OnContextmenueClick));
+                            SubItem = subMenu.DropDownItems.Add("VE2", null, new EventHandler(this.OnContextmenueClick));
                             SubItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
                             SubItem.BackColor = Color.LightGray;
                             if (this.IsSelbstblockSignal)
@@ -2568,8 +2570,8 @@ namespace ESTW
                 inpLine = inpLine.Replace("MS,", "");
                 inpLine = inpLine.Replace("M,", "");
                 inpLine = inpLine.Replace("F,", "");
-                inpLine = inpLine.Replace("S,", "");
                 inpLine = inpLine.Replace("FS,", "");
+                inpLine = inpLine.Replace("S,", "");
                 // Example: with the line "M,12.34", choosing "FS" removes "M," and gives
                 // "FS,12.34".
                 this.StateProvider.InputLine = itemFzus.Text + "," + inpLine;
@@ -2891,8 +2893,8 @@ namespace ESTW
 
         protected override void Dispose(bool disposing)
         {
-            // The base dispose runs only once. Afterwards the aspect blink handler is removed from
-            // the static event, so the event no longer keeps this control alive.
+            // The base dispose runs only once. Afterwards the aspect and text blink handlers are
+            // removed from the static event, so the event no longer keeps this control alive.
             if (!base.m_bDisposed)
             {
                 base.Dispose(disposing);
@@ -2902,6 +2904,11 @@ namespace ESTW
                     {
                         UiBase.EventBlink -= this.m_SignalSignBlinkEventHandler;
                         this.m_SignalSignBlinkEventHandler = null;
+                    }
+                    if (this.m_TextBlinkEventHandler != null)
+                    {
+                        UiBase.EventBlink -= this.m_TextBlinkEventHandler;
+                        this.m_TextBlinkEventHandler = null;
                     }
                 }
             }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElementDemo;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.Stellwerk;
 using Xunit;
 
 namespace ESTW.Tests
@@ -47,6 +48,54 @@ namespace ESTW.Tests
                 Assert.Equal("WU,12W1", form.Eingabefeld.CmdLine.Text);
                 Assert.Equal("WU,12W1", form.StateProvider.RemoveLastInput());
                 Assert.Equal("", form.Eingabefeld.CmdLine.Text);
+            }
+        }
+
+        /// <summary>A main signal with caution signal support on its own LayerControl, its command line a plain text box.</summary>
+        private static Hauptsperrsignal NewMainSignal(LayerControl layer)
+        {
+            Hauptsperrsignal signal = new Hauptsperrsignal();
+            signal.BeginInit();
+            signal.Layercontrol = layer;
+            layer.AddControl(signal);
+            signal.DataProvider = new HauptsperrsignalDataprovider { Name = "A", EstwStellbefehl = "12", Stellbefehl = "A", SupportVorsichtsignal = true };
+            signal.StateProvider = new EstwGuiStateProvider { CmdTextBox = new TextBox() };
+            signal.EndInit();
+            return signal;
+        }
+
+        [Fact]
+        public void MainSignalMenu_CautionSignalEntry_WritesItsVeCommand()
+        {
+            LayerControl.m_screenSize = new Size(406, 333);
+            using (LayerControl layer = new LayerControl())
+            {
+                Hauptsperrsignal signal = NewMainSignal(layer);
+                typeof(Hauptsperrsignal).GetMethod("ShowContextMenue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(signal, new object[] { new Point(0, 0) });
+                var menu = (ContextMenuStrip)typeof(Hauptsperrsignal).GetField("m_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(signal);
+                var stellen = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Stellen");
+                Assert.Equal(new[] { "VE1", "VE2" }, stellen.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+
+                stellen.DropDownItems[0].PerformClick();
+                menu.Close();
+
+                Assert.Equal("VE1,12A", signal.StateProvider.InputLine);
+            }
+        }
+
+        [Fact]
+        public void MainSignalRouteOption_ReplacesTheFsOption()
+        {
+            LayerControl.m_screenSize = new Size(406, 333);
+            using (LayerControl layer = new LayerControl())
+            {
+                Hauptsperrsignal signal = NewMainSignal(layer);
+                signal.StateProvider.InputLine = "FS,12A";
+
+                typeof(Hauptsperrsignal).GetMethod("OnFahrwegZusatzmenueClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(signal, new object[] { new ToolStripMenuItem("S"), EventArgs.Empty });
+
+                Assert.Equal("S,12A", signal.StateProvider.InputLine);
             }
         }
 
