@@ -87,7 +87,7 @@ namespace ESTW
             // The symbol shows steady only when neither part is run through and both parts are in
             // monitored end position. Any other combination makes it blink. Every assignment
             // resets the blink phase to "on", even if the value does not change.
-            if (value == false && m_AufgefahrenCD_B == false && WeichenueberwachungAB_A && WeichenueberwachungCD_B)
+            if (value == false && (DriveCount == 1 || m_AufgefahrenCD_B == false) && WeichenueberwachungAB_A && WeichenueberwachungCD_B)
             {               
                m_bSymbolBlinking = false;
 
@@ -136,8 +136,9 @@ namespace ESTW
          set 
          {
             // This uses the same steady/blink rule as AufgefahrenAB_A, but tests the other half's
-            // stored field because this half's new value is not stored yet.
-            if (value == false && m_AufgefahrenAB_A == false && WeichenueberwachungAB_A && WeichenueberwachungCD_B)
+            // stored field because this half's new value is not stored yet (with one drive that
+            // field only mirrors this half, so it is skipped).
+            if (value == false && (DriveCount == 1 || m_AufgefahrenAB_A == false) && WeichenueberwachungAB_A && WeichenueberwachungCD_B)
             {
                m_bSymbolBlinking = false;
 
@@ -505,10 +506,10 @@ namespace ESTW
 
          set 
          { 
-            // This evaluates blinking with the incoming value for this half and the current values
-            // of the other three inputs. The symbol stops blinking only when all four are in the
+            // This evaluates blinking with the incoming value for this half (and, with one drive, for
+            // the mirrored half) and the current values of the other inputs. The symbol stops blinking only when all four are in the
             // normal state.
-            if (AufgefahrenAB_A == false && AufgefahrenCD_B == false && value == true && WeichenueberwachungCD_B == true)
+            if (AufgefahrenAB_A == false && AufgefahrenCD_B == false && value == true && (DriveCount == 1 || WeichenueberwachungCD_B == true))
             {
                m_bSymbolBlinking = false;
 
