@@ -553,6 +553,8 @@ namespace ESTW {
                     // Because these are Point rather than PointF, the transformed corners come
                     // back as whole pixels.
                     matrix.TransformPoints(pts);
+                    matrix.Dispose();
+                    g.Dispose();
                     // Rectangle.FromLTRB gives a negative width or height when left exceeds right
                     // or top exceeds bottom. The four branches sort each pair into min and max
                     // before the rectangle is built.
