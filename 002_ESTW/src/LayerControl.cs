@@ -121,7 +121,7 @@ namespace ESTW {
 		static public PaintObject CreatePaintObject(UiBase uiBase, string strName) {
 			// This throws if the registered instance has already been disposed, so no PaintObject
 			// is ever bound to a dead control.
-			if( ms_extctrl.IsDisposed ) throw new ObjectDisposedException("extctrl");
+			if( ms_extctrl == null || ms_extctrl.IsDisposed ) throw new ObjectDisposedException("extctrl");
 
 			// Every PaintObject created here paints onto, and invalidates through, the instance
 			// held in ms_extctrl.
@@ -808,7 +808,7 @@ namespace ESTW {
 		}
 
 		public void ResetSize() {
-			Size = new System.Drawing.Size((int)((m_screenSize.Width - 6) * m_zoomfaktor * m_dScaleFactor), (int)((m_screenSize.Height - 133) * m_zoomfaktor * m_dScaleFactor));
+			Size = new System.Drawing.Size(m_screenSize.Width - 6, m_screenSize.Height - 133);
 		}
 
 		/// <summary>
@@ -1008,9 +1008,10 @@ namespace ESTW {
                         BackgroundBitmap.Dispose();
                     }
 
-                    // The static reference is cleared, so CreatePaintObject cannot bind to this
-                    // disposed instance.
-                    ms_extctrl = null;
+                    // The static reference is cleared when it still refers to this instance, so
+                    // CreatePaintObject cannot bind to this disposed instance.
+                    if (ms_extctrl == this)
+                        ms_extctrl = null;
 				}
 			}
 		}

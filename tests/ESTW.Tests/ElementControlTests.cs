@@ -97,6 +97,21 @@ namespace ESTW.Tests
             }
         }
 
+        [Fact]
+        public void FirstPictureClosed_SecondPictureStillCreatesPaintObjects()
+        {
+            LayerControl first = NewLayerControl();
+            using (LayerControl second = NewLayerControl())
+            {
+                first.Dispose();
+                WeichenGruppe weiche = Place(new WeichenGruppe(), second, new Point(0, 0), new WeichenDataprovider());
+
+                LayerControl.PaintObject paintObject = LayerControl.CreatePaintObject(weiche, "Spitze");
+
+                Assert.Same(second, paintObject.m_layerCtrl);
+            }
+        }
+
         public class UiBaseRules
         {
             [Fact]
