@@ -126,6 +126,8 @@ namespace ESTW
              };
 
           M.TransformPoints(P);
+          M.Dispose();
+          g.Dispose();
 
           // Rectangle.FromLTRB needs left <= right and top <= bottom. Each of the four branches
           // orders the pair of points accordingly. For example, at 180° P0 lands to the right of
@@ -498,7 +500,7 @@ namespace ESTW
           }
           else
           {
-            m_bSymbolBlinking = false;
+            m_bSymbolBlinking = !m_bServoueberwachung;
             m_bBlinkState = true;
           }
 
@@ -726,7 +728,7 @@ namespace ESTW
         }
         else
         {
-          m_bSymbolBlinking = false;
+          m_bSymbolBlinking = m_bChangePositionRequest;
           m_bBlinkState = true;
         }
         if (m_bServoueberwachung != value)
