@@ -102,6 +102,8 @@ namespace ESTW
 						new Point(68, 8)
 					};
 					transform.TransformPoints(array);
+					transform.Dispose();
+					graphics.Dispose();
 					// The four branches sort the transformed corners so FromLTRB always gets left
 					// ≤ right and top ≤ bottom. For example, after a 180° turn, corner 0 lies
 					// below and to the right of corner 1.
@@ -171,6 +173,8 @@ namespace ESTW
 						new Point(34, 23)
 					};
 					transform.TransformPoints(array);
+					transform.Dispose();
+					graphics.Dispose();
 					if (array[0].X <= array[1].X && array[0].Y <= array[1].Y)
 					{
 						result = Rectangle.FromLTRB(array[0].X, array[0].Y, array[1].X, array[1].Y);
@@ -798,9 +802,8 @@ namespace ESTW
 				// directly.
 				graphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, array);
 			}
-			// The cast happens before the type check, so a provider of another type fails here and
-			// never reaches the guard.
-			ISperrsignalDataprovider sperrsignalDataprovider = (ISperrsignalDataprovider)(object)DataProvider;
+			// A provider of another type yields null here and is then stopped by the guard.
+			ISperrsignalDataprovider sperrsignalDataprovider = (object)DataProvider as ISperrsignalDataprovider;
 			if (DataProvider is ISperrsignalDataprovider && StateProvider != null)
 			{
 				if (rect.Contains(array[0]))
