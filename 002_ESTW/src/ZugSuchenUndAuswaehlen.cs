@@ -278,7 +278,7 @@ namespace ESTW
         /// </summary>
         private void ZugnummerEingeben_Load(object sender, EventArgs e)    // Inhalt in das abgesteckte Formular einfuellen
         {
-            this.labelHinweistext.Text = "";
+            this.labelHinweistext.Visible = false;
 
             // The category list is filled from the Zuggattung enum names. buttonSuchen_Click
             // parses them back with Enum.Parse, so the list items must stay the plain names.
