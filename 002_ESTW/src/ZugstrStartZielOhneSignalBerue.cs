@@ -148,6 +148,8 @@ namespace ESTW
 								  };
 						}
 						matrix.TransformPoints(points);
+						matrix.Dispose();
+						g.Dispose();
 
 						// The corners may swap after rotation, so the order is normalised to
 						// left-top and right-bottom before FromLTRB. Example: at 180 degrees
@@ -263,6 +265,8 @@ namespace ESTW
 						// OnPaint_Texts); the cache ignores the actual text length.
 						Point[] points = new[] { new Point(-29, 9), new Point(34, 23) };
 						matrix.TransformPoints(points);
+						matrix.Dispose();
+						g.Dispose();
 
 						if ((points[0].X <= points[1].X) && (points[0].Y <= points[1].Y))
 						{
@@ -412,6 +416,10 @@ namespace ESTW
 			// last glyph. Example: width 20.7 gives 22, so X = 14.
 			rect.Width = (int)(numArray1.Width + 1.5f);
 			rect.X = 36 - rect.Width;
+			using (var textBrush = new SolidBrush(EstwColor.RedColor))
+			{
+				g.DrawString(text, SignalFont, textBrush, rect);
+			}
 			var matrix = g.Transform;
 			var points = new Point[1];
 			points[0] = new Point(rect.X + rect.Width, rect.Y + rect.Height);
