@@ -269,6 +269,7 @@ namespace ESTW
 				}
 			}
 			GraphicsState s = null;
+			Matrix mAB = null, mCD = null;
 			// Between 90 and 270 degrees exclusive the text would appear upside down. It is
 			// redrawn in device space, turned by (angle-180) around the transformed corner.
 			// Exactly 90 and 270 keep the normal transform.
@@ -288,12 +289,15 @@ namespace ESTW
 				g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
 				// In the new local frame the label starts just right of the pivot, so X is reset
 				// to 1. This relies on the rectangle being recomputed on the next paint.
+				mAB = g.Transform;
 				this.m_rcAB.X = 1;
 				g.ResetTransform();
 				g.TranslateTransform((float)(this.m_pts[1].X - offsetX), (float)(this.m_pts[1].Y + offsetY));
 				g.RotateTransform((float)((180 - this.RotationAngle) * -1));
 				g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
 				this.m_rcCD.X = 1;
+				mCD = g.Transform;
+				g.Transform = mAB;
 			}
 			if (this.DriveCount == 2 || (this.DriveCount == 1 && !this.ShowTextOnRightSide) || (this.DriveCount == 0 && !this.ShowTextOnRightSide))
 			{
@@ -313,6 +317,8 @@ namespace ESTW
 			}
 			if (this.DriveCount == 2 || (this.DriveCount == 1 && this.ShowTextOnRightSide) || (this.DriveCount == 0 && this.ShowTextOnRightSide))
 			{
+				if (mCD != null)
+					g.Transform = mCD;
 				using (SolidBrush b = new SolidBrush(tcCD))
 				{
 					using (Font f = UiBase.SignalFont)
