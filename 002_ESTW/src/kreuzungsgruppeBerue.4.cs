@@ -267,6 +267,7 @@ namespace ESTW
 
 
             GraphicsState graphicsState = null;
+            Matrix matrixAB = null;
 
             // Bei rotation zwischen 90 und 270 Grad den Texte mitrotieren (sonst auf dem Kopf)    
             if (RotationAngle > 90 && RotationAngle < 270)
@@ -294,6 +295,7 @@ namespace ESTW
                 // right of the anchor. This permanently changes m_rcAB until the next paint
                 // recomputes it.
                 m_rcAB.X = 1;
+                matrixAB = g.Transform;
 
                 // Für das zweite Gleis ebenso
                 g.ResetTransform();
@@ -310,12 +312,15 @@ namespace ESTW
                     // comes from the shared UiBase.SignalFont property.
                     using (Font font = UiBase.SignalFont)
                     {
+                        Matrix matrixCD = null;
+                        if (matrixAB != null) { matrixCD = g.Transform; g.Transform = matrixAB; }
                         Rectangle rc = m_rcAB;
                         // The box is grown upward by 2 pixels so glyph ascenders are not clipped.
                         // A copy is used so m_rcAB and the hit areas keep their size.
                         rc.Y -= 2;
                         rc.Height += 2;
                         g.DrawString(this.m_strSignalNameAB, font, brush, rc, StringFormat.GenericDefault);
+                        if (matrixCD != null) g.Transform = matrixCD;
                     }
                 }
             }
