@@ -355,6 +355,7 @@ namespace ESTWSpurplanEditor
                     if (this.m_objRef.AutomatischFreimeldenSpecified == false)
                     {
                         this.m_objRef.AutomatischFreimeldenSpecified = true;
+                        this.m_objRef.AutomatischFreimelden = true;
                         this.radioButtonAutomatischFreimelden.Checked = true;
                     }
                 }
