@@ -721,7 +721,7 @@ namespace ESTWSpurplanEditor
         private void radioButtonKeine_CheckedChanged(object sender, EventArgs e)
         {
             ValueChanged = true;
-            groupBoxGefahrraumFreimeldung.Visible = false;
+            groupBoxGefahrraumFreimeldung.Visible = !radioButtonKeine.Checked;
         }
 
         private void linkLabelGefahrraumFreimeldung_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
