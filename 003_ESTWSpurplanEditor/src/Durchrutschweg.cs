@@ -384,11 +384,11 @@ namespace ESTWSpurplanEditor
 							string[] items = new string[nAnzMonitorbild];
 							for (int m=0; m < nAnzMonitorbild; m++)
 								{
-								// Each entry reads "[ID] Name", and only the four characters after
-								// the opening bracket are stored. A Lupenbild ID must therefore be
-								// exactly four characters long. For example, "[abcd] Nord" stores
-								// "abcd".
-								items[m] = ((string)selectedItems[m]).Substring(1, 4);
+								// Each entry reads "[ID] Name", and the text between the opening
+								// and the closing bracket is stored. For example, "[abcd] Nord"
+								// stores "abcd".
+								string	item = (string)selectedItems[m];
+								items[m] = item.Substring(1, item.IndexOf("]") - 1);
 								}	// for (int m=0;m < nAnzMonitorbild; m++)
 							objDWeg.Lupenbilder = items;
 							}	// if (nAnzMonitorbild > 0)
