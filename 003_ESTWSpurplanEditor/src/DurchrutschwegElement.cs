@@ -471,7 +471,7 @@ namespace ESTWSpurplanEditor
                     {
                         antrieb = (Weichenantriebtyp)Enum.Parse(typeof(Weichenantriebtyp), m_objRef.WeichenantriebProperty);
                     }
-                    catch (System.FormatException) { ; }
+                    catch (System.ArgumentException) { ; }
                     if (antrieb == Weichenantriebtyp.KreuzungAB_A)
                     { radioButtonAB_A.Checked = true; }
                     else if (antrieb == Weichenantriebtyp.KreuzungCD_B)
@@ -821,9 +821,9 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strSelectedItem = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            // Takes exactly the four characters after '[', so the entry must hold
-                            // a four-character ID: "[1234] Nord" gives "1234".
-                            bueObj.EinschaltpunktGFM = strSelectedItem.Substring(1, 4);
+                            // Takes the text between the leading '[' and the first ']': "[1234]
+                            // Nord" gives "1234".
+                            bueObj.EinschaltpunktGFM = strSelectedItem.Substring(1, strSelectedItem.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -833,9 +833,9 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strSelectedItem = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            // Takes exactly the five characters after '[', so the entry must hold
-                            // a five-character ID: "[12345] Nord" gives "12345".
-                            bueObj.EinschaltpunktKontakt = strSelectedItem.Substring(1, 5);
+                            // Takes the text between the leading '[' and the first ']': "[12345]
+                            // Nord" gives "12345".
+                            bueObj.EinschaltpunktKontakt = strSelectedItem.Substring(1, strSelectedItem.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -859,7 +859,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strSelectedItem = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            ext_bueObj.EinschaltpunktGFM = strSelectedItem.Substring(1, 4);
+                            ext_bueObj.EinschaltpunktGFM = strSelectedItem.Substring(1, strSelectedItem.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -869,7 +869,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strSelectedItem = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            ext_bueObj.EinschaltpunktKontakt = strSelectedItem.Substring(1, 5);
+                            ext_bueObj.EinschaltpunktKontakt = strSelectedItem.Substring(1, strSelectedItem.IndexOf("]") - 1);
                         }
                         else
                         {
