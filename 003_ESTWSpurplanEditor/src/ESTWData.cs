@@ -181,6 +181,9 @@ namespace ESTWSpurplanEditor {
         
         public IFahrwegelement Copy() {
             ESTWRootRangierstrasseBahnuebergang neu = new ESTWRootRangierstrasseBahnuebergang(this.BUEZustand, this.Haltfallverhinderung, null, this.Value, this.Verwendungsrichtung, this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden, this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+            neu.BUEgleis = this.BUEgleis;
+            neu.EinschaltpunktGFM = this.EinschaltpunktGFM;
+            neu.EinschaltpunktKontakt = this.EinschaltpunktKontakt;
             return neu;
         }
         
@@ -805,6 +808,7 @@ namespace ESTWSpurplanEditor {
         
         public IFahrwegelement Copy() {
             ESTWRootRangierstrasseFWSignal neu = new ESTWRootRangierstrasseFWSignal(this.Signalbegriff, this.Haltpruefung, null, this.Value, this.Verwendungsrichtung);
+            neu.Geschwindigkeit = this.Geschwindigkeit;
             return neu;
         }
         
