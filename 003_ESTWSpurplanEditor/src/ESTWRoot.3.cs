@@ -948,6 +948,9 @@ namespace ESTWSpurplanEditor
         /// <param name="strNachGleis">Id des Abschnittes auf den weitergeschaltet wird</param>
         public void AddZugnummerWeiterschaltung(string strVonGleis, string strNachGleis)
         {
+            if (ZNWeiterschaltung == null)
+                ZNWeiterschaltung = new ESTWRootBlockabschnittZNWeiterschaltung();
+
             ESTWRootBlockabschnittZNWeiterschaltungWeiterschaltung[] pTemp = ZNWeiterschaltung.Weiterschaltung;
 
             if (pTemp == null)
@@ -1222,7 +1225,7 @@ namespace ESTWSpurplanEditor
         public ESTWRootBlockabschnittTeilaufloesung Copy()
         {
             return new ESTWRootBlockabschnittTeilaufloesung(this.GesamtaufloesungDurchZielBelegung, this.GesamtaufloesungDurchZielBelegungUndFreifahren, this.Restaufloesung,
-                this.VorliegenderGFM, this.NachfolgenderGFM, this.Item, null);
+                this.VorliegenderGFM, this.NachfolgenderGFM, this.Item, null) { AufloeseZeitverzoegerung = this.AufloeseZeitverzoegerung };
         }
 
         #endregion // Konstruktoren
@@ -1398,7 +1401,7 @@ namespace ESTWSpurplanEditor
                 for (int i = 0; i < len; ++i)
                 {
                     ESTWRootRangierstrasseTeilaufloesung[] aufloesungen = Form1.m_estwRoot.AllRangierstrassen[i].Fahrwegaufloesung;
-                    int aufloesungenLen = aufloesungen.Length;
+                    int aufloesungenLen = aufloesungen == null ? 0 : aufloesungen.Length;
                     for (int j = 0; j < aufloesungenLen; ++j)
                     {
                         if (aufloesungen[j].ID == id)
@@ -1416,7 +1419,7 @@ namespace ESTWSpurplanEditor
                     for (int i = 0; i < len; ++i)
                     {
                         ESTWRootZugstrasseTeilaufloesung[] aufloesungen = Form1.m_estwRoot.AllZugstrassen[i].Fahrwegaufloesung;
-                        int aufloesungenLen = aufloesungen.Length;
+                        int aufloesungenLen = aufloesungen == null ? 0 : aufloesungen.Length;
                         for (int j = 0; j < aufloesungenLen; ++j)
                         {
                             if (aufloesungen[j].ID == id)
@@ -1432,7 +1435,7 @@ namespace ESTWSpurplanEditor
                     for (int i = 0; i < len; ++i)
                     {
                         ESTWRootBlockabschnittTeilaufloesung[] aufloesungen = Form1.m_estwRoot.AllBlockabschnitte[i].Fahrwegaufloesung;
-                        int aufloesungenLen = aufloesungen.Length;
+                        int aufloesungenLen = aufloesungen == null ? 0 : aufloesungen.Length;
                         for (int j = 0; j < aufloesungenLen; ++j)
                         {
                             if (aufloesungen[j].ID == id)
@@ -1448,7 +1451,7 @@ namespace ESTWSpurplanEditor
                     for (int i = 0; i < len; ++i)
                     {
                         ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[] aufloesungen = Form1.m_estwRoot.AllMittelweichenTeilFahrstrassen[i].Fahrwegaufloesung;
-                        int aufloesungenLen = aufloesungen.Length;
+                        int aufloesungenLen = aufloesungen == null ? 0 : aufloesungen.Length;
                         for (int j = 0; j < aufloesungenLen; ++j)
                         {
                             if (aufloesungen[j].ID == id)

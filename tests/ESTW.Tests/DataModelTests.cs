@@ -172,6 +172,11 @@ namespace ESTW.Tests
             Assert.Equal("W002", new ESTWRootWeichengruppe().CreateWeichenId());
             Assert.Equal("HW0002", new ESTWRootHWPortGruppe().CreateHwPortId());
             Assert.Equal("ZN001", new ESTWRootZNGruppe().CreateZugnummernId());
+
+            root.AllBlockabschnitte = new[] { new ESTWRootBlockabschnitt() };
+            ESTWRootBlockabschnittTeilaufloesung aufloesung = new ESTWRootBlockabschnittTeilaufloesung();
+            aufloesung.CreateId(null);
+            Assert.Equal("TA0001", aufloesung.ID);
         }
     }
 }
