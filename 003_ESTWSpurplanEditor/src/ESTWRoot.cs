@@ -1220,9 +1220,9 @@ namespace ESTWSpurplanEditor
             }
 
             //Prüfkalkulation
-            if (nCount10 <= 1 && nCount9 <= 0 && nCount8 <= 1 && nCount7 <= 1 && nCount6 <= 1 && nCount4 <= 1 && nCount5 <= 1 && nCount11 <= 1 && nCount <= 0
-                || nCount10 <= 1 && nCount9 <= 1 && nCount8 <= 0 && nCount7 <= 1 && nCount6 <= 1 && nCount4 <= 1 && nCount5 <= 1 && nCount11 <= 1 && nCount <= 0
-                || nCount10 <= 0 && nCount9 <= 0 && nCount8 <= 0 && nCount7 <= 0 && nCount6 <= 0 && nCount4 <= 0 && nCount5 <= 0 && nCount11 <= 0 && nCount <= 1)
+            if (nCount10 <= 1 && nCount9 <= 0 && nCount8 <= 1 && nCount7 <= 1 && nCount6 <= 1 && nCount4 <= 1 && nCount5 <= 1 && nCount11 <= 1 && nCount <= 0 && nCount2 <= 0 && nCount3 <= 0
+                || nCount10 <= 1 && nCount9 <= 1 && nCount8 <= 0 && nCount7 <= 1 && nCount6 <= 1 && nCount4 <= 1 && nCount5 <= 1 && nCount11 <= 1 && nCount <= 0 && nCount2 <= 0 && nCount3 <= 0
+                || nCount10 <= 0 && nCount9 <= 0 && nCount8 <= 0 && nCount7 <= 0 && nCount6 <= 0 && nCount4 <= 0 && nCount5 <= 0 && nCount11 <= 0 && nCount <= 1 && nCount2 <= 0 && nCount3 <= 0)
             {
                 return true;
             }

@@ -143,6 +143,10 @@ namespace ESTW.Tests
             Assert.False(root.IsUniqueName("Antrieb"));
             Assert.False(root.IsUniqueStellbefehl("11"));
             Assert.False(weiche.IsValid(root));
+
+            root.AllRangierstrassen = new[] { new ESTWRootRangierstrasse { Name = "R1" }, new ESTWRootRangierstrasse { Name = "R1" } };
+
+            Assert.False(root.IsUniqueName("R1"));
         }
 
         [Fact]
