@@ -290,6 +290,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string Gleisfreimeldung
         {
             get { return null;}
@@ -300,6 +301,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string Kontakt
         {
             get { return null; }
@@ -310,6 +312,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string FahrwegPosition
         {
             get { return null; }
