@@ -250,6 +250,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string Gleisfreimeldung
         {
             get { return null; }
@@ -260,6 +261,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string Kontakt
         {
             get { return null; }
@@ -270,6 +272,7 @@ namespace ESTWSpurplanEditor {
         {
             return false;
         }
+        [System.Xml.Serialization.XmlIgnore()]
         public string FahrwegPosition
         {
             get { return null; }
