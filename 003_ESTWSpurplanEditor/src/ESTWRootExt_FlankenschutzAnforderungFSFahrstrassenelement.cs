@@ -53,6 +53,7 @@ namespace ESTWSpurplanEditor {
         #region IFlankenschutz Members
         public IFlankenschutz Copy() {
             var copyObject = new ESTWRootExt_FlankenschutzAnforderungFSFahrstrassenelement(this.Value, this.Erlaubnisrichtung);
+            copyObject.Belegtpruefung = this.Belegtpruefung;
             return copyObject;
         }
         #endregion
