@@ -198,6 +198,9 @@ public class ESTWRootMittelweichenTeilFahrstrasseBahnuebergang : ITeilaufloesung
         ESTWRootMittelweichenTeilFahrstrasseBahnuebergang copy = new ESTWRootMittelweichenTeilFahrstrasseBahnuebergang(BUEZustand, Haltfallverhinderung, null,
             Value, Verwendungsrichtung, SignalUnabhaengigLokGeschwindigkeitSenden, SignalAbhaengigLokGeschwindigkeitSenden,
             GeschwindigkeitBeiFahrtbegriff, GeschwindigkeitBeiHaltbegriff);
+        copy.BUEgleis = BUEgleis;
+        copy.EinschaltpunktGFM = EinschaltpunktGFM;
+        copy.EinschaltpunktKontakt = EinschaltpunktKontakt;
         return copy;
     }
 
