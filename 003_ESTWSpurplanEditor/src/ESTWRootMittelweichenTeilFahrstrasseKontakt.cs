@@ -165,7 +165,8 @@ namespace ESTWSpurplanEditor {
 		public IFahrwegelement Copy() {
 			return new ESTWRootMittelweichenTeilFahrstrasseKontakt(Haltfallverhinderung, null, Value, Verwendungsrichtung,
 				SignalUnabhaengigLokGeschwindigkeitSenden, SignalAbhaengigLokGeschwindigkeitSenden,
-				GeschwindigkeitBeiFahrtbegriff, GeschwindigkeitBeiHaltbegriff);
+				GeschwindigkeitBeiFahrtbegriff, GeschwindigkeitBeiHaltbegriff) {
+				Bremsabschnitt = this.Bremsabschnitt, Haltabschnitt = this.Haltabschnitt };
 		}
 
 		public bool IsValid(object enclosingObject) {
