@@ -158,6 +158,7 @@ namespace ESTWSpurplanEditor {
             ESTWRootMittelweichenTeilFahrstrasseSchaltmittelStellen other = new ESTWRootMittelweichenTeilFahrstrasseSchaltmittelStellen(this.Zustand,
                 Gleisfreimeldung, Kontakt, null, Value, Verwendungsrichtung, SignalUnabhaengigLokGeschwindigkeitSenden, SignalAbhaengigLokGeschwindigkeitSenden,
                 GeschwindigkeitBeiFahrtbegriff, GeschwindigkeitBeiHaltbegriff);
+            other.WaehrendDerFahrt = this.WaehrendDerFahrt;
             return other;
         }
 
