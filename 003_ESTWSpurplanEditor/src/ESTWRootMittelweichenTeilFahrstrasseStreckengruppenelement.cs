@@ -285,6 +285,7 @@ namespace ESTWSpurplanEditor {
             return false;
         }
 
+        [XmlIgnore()]
         public string Gleisfreimeldung
         {
             get { return null; }
@@ -296,6 +297,7 @@ namespace ESTWSpurplanEditor {
             return false;
         }
 
+        [XmlIgnore()]
         public string Kontakt
         {
             get { return null; }
@@ -307,6 +309,7 @@ namespace ESTWSpurplanEditor {
             return false;
         }
 
+        [XmlIgnore()]
         public string FahrwegPosition
         {
             get { return null; }
