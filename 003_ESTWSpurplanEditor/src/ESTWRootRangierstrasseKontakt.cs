@@ -200,6 +200,8 @@ namespace ESTWSpurplanEditor
                                                            SignalAbhaengigLokGeschwindigkeitSenden,
                                                            GeschwindigkeitBeiFahrtbegriff,
                                                            GeschwindigkeitBeiHaltbegriff);
+            signal.Bremsabschnitt = Bremsabschnitt;
+            signal.Haltabschnitt = Haltabschnitt;
 
             return signal;
         }
