@@ -821,7 +821,7 @@ namespace ESTWSpurplanEditor
                     {
 
                     }
-                    else if (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
+                    if (IsVerkuerzterBremswegAbstandSpecified && IsVerkuerzterBremswegAbstand)
                     {
                         listKsVrFahrBegriff.Add(SignalSign.KS_1_Zusatzlicht_oben.ToString());
                         listKsVrFahrBegriff.Add(SignalSign.KS_1_blinkend_Zusatzlicht_oben.ToString());
