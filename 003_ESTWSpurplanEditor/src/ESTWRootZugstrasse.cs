@@ -688,6 +688,9 @@ namespace ESTWSpurplanEditor
             ESTWRootZugstrasseZNWeiterschaltungWeiterschaltung[] originalValue = null;
             ESTWRootZugstrasseZNWeiterschaltungWeiterschaltung[] arrayValue = null;
 
+            if (ZNWeiterschaltung == null)
+                ZNWeiterschaltung = new ESTWRootZugstrasseZNWeiterschaltung();
+
             originalValue = ZNWeiterschaltung.Weiterschaltung;
 
             if (originalValue == null)
