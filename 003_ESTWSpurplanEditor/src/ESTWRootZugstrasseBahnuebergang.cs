@@ -182,6 +182,9 @@ namespace ESTWSpurplanEditor {
 			ESTWRootZugstrasseBahnuebergang newBue=new ESTWRootZugstrasseBahnuebergang(this.BUEZustand, this.Haltfallverhinderung, null,this.Value,this.Verwendungsrichtung,
 																					this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden,
 																					this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+			newBue.BUEgleis=this.BUEgleis;
+			newBue.EinschaltpunktGFM=this.EinschaltpunktGFM;
+			newBue.EinschaltpunktKontakt=this.EinschaltpunktKontakt;
 			return newBue;
 		}//copy
 
