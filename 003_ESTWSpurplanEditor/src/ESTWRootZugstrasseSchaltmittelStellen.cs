@@ -194,6 +194,7 @@ namespace ESTWSpurplanEditor {
 
         public IFahrwegelement Copy() {
             ESTWRootZugstrasseSchaltmittelStellen retValue = new ESTWRootZugstrasseSchaltmittelStellen(this.Zustand, this.Gleisfreimeldung, this.Kontakt, null, this.Value, this.Verwendungsrichtung, this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden, this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+            retValue.WaehrendDerFahrt = this.WaehrendDerFahrt;
             return retValue;
         }
 
