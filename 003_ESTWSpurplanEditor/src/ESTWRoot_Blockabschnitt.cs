@@ -215,6 +215,7 @@ namespace ESTWSpurplanEditor
 				null, this.Value, this.Verwendungsrichtung, 
 				this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden,
 				this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+			iret.WaehrendDerFahrt = this.WaehrendDerFahrt;
 			return iret;
 		}
 		#endregion
