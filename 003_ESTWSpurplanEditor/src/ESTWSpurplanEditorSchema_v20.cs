@@ -193,6 +193,8 @@ public class ESTWRootZugstrasseKontakt : ITeilaufloesung, IFahrwegelement, IVali
     public IFahrwegelement Copy()
     {
         ESTWRootZugstrasseKontakt newKontakt = new ESTWRootZugstrasseKontakt(this.Haltfallverhinderung, null, this.Value, this.Verwendungsrichtung, this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden, this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+        newKontakt.Bremsabschnitt = this.Bremsabschnitt;
+        newKontakt.Haltabschnitt = this.Haltabschnitt;
 
         return newKontakt;
     }
