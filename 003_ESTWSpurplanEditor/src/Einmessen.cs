@@ -458,21 +458,21 @@ namespace ESTWSpurplanEditor
                     string resultString = item.ToString();
                     if (iIndex == 0)
                     {
-                        // The stored ref is the four characters after the opening bracket of "[ID]
-                        // Name", e.g. "[AB12] Nord" gives "AB12".
-                        m_objRef.Einmessen.Messstrecke1Ref = resultString.Substring(1, 4);
+                        // The stored ref is the whole ID between the opening bracket and the first
+                        // closing bracket of "[ID] Name", e.g. "[AB12] Nord" gives "AB12".
+                        m_objRef.Einmessen.Messstrecke1Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                     }
                     if (iIndex == 1)
                     {
-                        m_objRef.Einmessen.Messstrecke2Ref = resultString.Substring(1, 4);
+                        m_objRef.Einmessen.Messstrecke2Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                     }
                     if (iIndex == 2)
                     {
-                        m_objRef.Einmessen.Messstrecke3Ref = resultString.Substring(1, 4);
+                        m_objRef.Einmessen.Messstrecke3Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                     }
                     if (iIndex == 3)
                     {
-                        m_objRef.Einmessen.Messstrecke4Ref = resultString.Substring(1, 4);
+                        m_objRef.Einmessen.Messstrecke4Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                     }
                 }
                 // With no selection the ref is set to null rather than kept.
@@ -480,7 +480,7 @@ namespace ESTWSpurplanEditor
                 {
                     object item = listBoxGleisfreimeldungHaltabschnitt1.SelectedItem;
                     string resultString = item.ToString();
-                    m_objRef.Einmessen.Haltepunkt1Ref = resultString.Substring(1, 4);
+                    m_objRef.Einmessen.Haltepunkt1Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                 }
                 else
                 {
@@ -491,7 +491,7 @@ namespace ESTWSpurplanEditor
                 {
                     object item = listBoxGleisfreimeldungHaltabschnitt2.SelectedItem;
                     string resultString = item.ToString();
-                    m_objRef.Einmessen.Haltepunkt2Ref = resultString.Substring(1, 4);
+                    m_objRef.Einmessen.Haltepunkt2Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                 }
                 else
                 {
@@ -502,7 +502,7 @@ namespace ESTWSpurplanEditor
                 {
                     object item = listBoxGleisfreimeldungBremsabschnitt1.SelectedItem;
                     string resultString = item.ToString();
-                    m_objRef.Einmessen.BeschleunigenBremsen1Ref = resultString.Substring(1, 4);
+                    m_objRef.Einmessen.BeschleunigenBremsen1Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                 }
                 else
                 {
@@ -513,7 +513,7 @@ namespace ESTWSpurplanEditor
                 {
                     object item = listBoxGleisfreimeldungBremsabschnitt2.SelectedItem;
                     string resultString = item.ToString();
-                    m_objRef.Einmessen.BeschleunigenBremsen2Ref = resultString.Substring(1, 4);
+                    m_objRef.Einmessen.BeschleunigenBremsen2Ref = resultString.Substring(1, resultString.IndexOf("]") - 1);
                 }
                 else
                 {
