@@ -224,10 +224,9 @@ namespace ESTWSpurplanEditor
                         for (int i = 0; i < iCount; i++)
                         {
                             var sTmp = (string)objSel[i];
-                            // Reads the four characters after "[" from an item built as "[ID]
-                            // Name". This returns the whole ID only for four-character IDs.
-                            // "[L001] Gleis" gives "L001".
-                            arrLupenbilder[i] = sTmp.Substring(1, 4);
+                            // Cuts between the brackets of an item built as "[ID] Name",
+                            // whatever the ID length. "[L001] Gleis" gives "L001".
+                            arrLupenbilder[i] = sTmp.Substring(1, sTmp.IndexOf("]") - 1);
                         }
                         m_objRef.Lupenbilder = arrLupenbilder;
                     }
