@@ -428,6 +428,7 @@ namespace ESTWSpurplanEditor
                 else
                 {
                     this.groupBoxAnrueckabschnitt.Visible = false;
+                    this.listBoxAnrueckabschnitt.Items.Clear();
                 }
 
                 // Mittelweichenteilfahrstrassen-Listbox und RegelDWeg füllen
@@ -502,6 +503,7 @@ namespace ESTWSpurplanEditor
                 else
                 {
                     this.groupBoxMittelweichenteilfahrstrassen.Visible = false;
+                    this.listBoxMittelweichenteilfahrstrassen.Items.Clear();
                     this.groupBoxRegelDWeg.Visible = false;
                     // Route kinds other than Zugstrasse get "D0" in the hidden box, so the check
                     // below runs on a value instead of reporting it missing.
@@ -893,10 +895,9 @@ namespace ESTWSpurplanEditor
                         string[] strArr = new string[nSelected];
                         for (int i = 0; i < nSelected; i++)
                         {
-                            // Only the four characters after the opening bracket are kept, unlike
-                            // the IndexOf("]") cut used for single selections; "[M001] X" gives
-                            // "M001".
-                            strArr[i] = ((string)lstSelected[i]).Substring(1, 4);
+                            // The ID between the brackets is kept, the same IndexOf("]") cut as
+                            // for single selections; "[M001] X" gives "M001".
+                            strArr[i] = ((string)lstSelected[i]).Substring(1, ((string)lstSelected[i]).IndexOf("]") - 1);
                         }
                         m_objRef.MittelweichenTeilfahrstr = strArr;
                     }
@@ -934,10 +935,10 @@ namespace ESTWSpurplanEditor
                         string[] strArrLupenbilder = new string[nMaxItems];
                         for (int i = 0; i < nMaxItems; i++)
                         {
-                            // Same rule as for the partial routes: the four characters after '['
-                            // are kept. An empty selection stores an empty array here, not null as
-                            // for the partial routes.
-                            strArrLupenbilder[i] = ((string)selColLst[i]).Substring(1, 4);
+                            // Same rule as for the partial routes: the ID between the brackets is
+                            // kept. An empty selection stores an empty array here, not null as for
+                            // the partial routes.
+                            strArrLupenbilder[i] = ((string)selColLst[i]).Substring(1, ((string)selColLst[i]).IndexOf("]") - 1);
                         }
                         m_objRef.Lupenbilder = strArrLupenbilder;
                     }
