@@ -33,6 +33,7 @@ namespace ESTWSpurplanEditor {
                     groupBoxAusfahrsperrmelder.Visible = false;
                     groupBoxExtStellwerk.Visible = true;
                     groupBoxRueckblock.Visible = true;
+                    groupBoxAkkustischeVorRueckblockmeldung.Visible = true;
                     groupBoxSignalgruppe.Visible = true;
                     groupBoxExtFahrstrGrpID.Visible = true;
                     groupBoxExtStellwerkGUID.Visible = true;
