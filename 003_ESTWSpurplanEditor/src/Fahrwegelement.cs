@@ -929,11 +929,11 @@ namespace ESTWSpurplanEditor
                     try
                     {
                         // WeichenantriebProperty holds the enum name as text, the same form
-                        // SetValuesToObj writes with ToString(). If Parse throws FormatException,
+                        // SetValuesToObj writes with ToString(). If Parse throws ArgumentException,
                         // the default Antrieb1 stays.
                         eWeichenantrieb = (Weichenantriebtyp)Enum.Parse(typeof(Weichenantriebtyp), m_objRef.WeichenantriebProperty);
                     }
-                    catch (FormatException)
+                    catch (ArgumentException)
                     {
                     }
                     if (eWeichenantrieb == Weichenantriebtyp.KreuzungAB_A)
@@ -1577,7 +1577,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            ((ESTWRootBlockabschnittBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, 4);
+                            ((ESTWRootBlockabschnittBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1587,7 +1587,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            ((ESTWRootBlockabschnittBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, 5);
+                            ((ESTWRootBlockabschnittBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1618,7 +1618,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            ((ESTWRootMittelweichenTeilFahrstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, 4);
+                            ((ESTWRootMittelweichenTeilFahrstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1628,7 +1628,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            ((ESTWRootMittelweichenTeilFahrstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, 5);
+                            ((ESTWRootMittelweichenTeilFahrstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1657,7 +1657,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            ((ESTWRootRangierstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, 4);
+                            ((ESTWRootRangierstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1667,7 +1667,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            ((ESTWRootRangierstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, 5);
+                            ((ESTWRootRangierstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1696,7 +1696,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungGFM.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungGFM.SelectedItem.ToString();
-                            ((ESTWRootZugstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, 4);
+                            ((ESTWRootZugstrasseBahnuebergang)m_objRef).EinschaltpunktGFM = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1706,7 +1706,7 @@ namespace ESTWSpurplanEditor
                         if (listBoxEinschaltungKontakt.SelectedIndex >= 0)
                         {
                             string strValue = listBoxEinschaltungKontakt.SelectedItem.ToString();
-                            ((ESTWRootZugstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, 5);
+                            ((ESTWRootZugstrasseBahnuebergang)m_objRef).EinschaltpunktKontakt = strValue.Substring(1, strValue.IndexOf("]") - 1);
                         }
                         else
                         {
@@ -1809,6 +1809,30 @@ namespace ESTWSpurplanEditor
             else if (m_objRef is ESTWRootZugstrasseFWSignal)
             {
                 ESTWRootZugstrasseFWSignal val = (ESTWRootZugstrasseFWSignal)m_objRef;
+                string strIdRef = val.Value;
+                if (!string.IsNullOrEmpty(strIdRef))
+                {
+                    int iUseIndex = Form1.m_estwRoot.FindSignal(strIdRef);
+                    if (iUseIndex >= 0)
+                    {
+                        if (Form1.m_estwRoot.AllSignalgruppen[iUseIndex].Type == ESTWRootSignalgruppeType.GeschwindigkeitsHauptanzeiger)
+                        {
+                            if (!checkBoxHaltpruefung.Checked)
+                            {
+                                groupBoxKmh.Visible = true;
+                                textBoxKmh.Text = val.Geschwindigkeit;
+                                if (string.IsNullOrEmpty(textBoxKmh.Text))
+                                {
+                                    errorProvider.SetError(textBoxKmh, "Eingabewert fehlt");
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            else if (m_objRef is ESTWRootMittelweichenTeilFahrstrasseFWSignal)
+            {
+                ESTWRootMittelweichenTeilFahrstrasseFWSignal val = (ESTWRootMittelweichenTeilFahrstrasseFWSignal)m_objRef;
                 string strIdRef = val.Value;
                 if (!string.IsNullOrEmpty(strIdRef))
                 {
