@@ -217,7 +217,7 @@ namespace ESTWSpurplanEditor
                     errorProvider.SetError(listBoxHWPort, "Auswahl fehlt");
                 }
                 else if (listBoxHWPort.SelectedIndex >= 0 
-                       && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, 6)))
+                       && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, listBoxHWPort.SelectedItem.ToString().IndexOf("]") - 1)))
                 {
                     errorProvider.SetError(listBoxHWPort, "HWPort wird mehrfach verwendet");
                 }
@@ -260,10 +260,11 @@ namespace ESTWSpurplanEditor
                 if (listBoxHWPort.SelectedIndex >= 0)
                 {
                     string str = listBoxHWPort.SelectedItem.ToString();
-                    // The list entry has the form "[ID] Name", so Substring(1, 6) yields the
-                    // stored port ID only when that ID is exactly six characters long. For
+                    // The list entry has the form "[ID] Name", so the text between "[" and the
+                    // first "]" is the stored port ID. For
                     // example, "[ABCDEF] Port" gives "ABCDEF".
-                    m_objRef.HWPort = str.Substring(1, 6);
+                    int idx = str.IndexOf("]");
+                    m_objRef.HWPort = str.Substring(1, idx - 1);
                 }
                 else
                 {
@@ -277,9 +278,10 @@ namespace ESTWSpurplanEditor
                 else if (listBoxDoppelKontakt.SelectedIndex > 0)
                 {
                     string str = listBoxDoppelKontakt.SelectedItem.ToString();
-                    // The contact ID is taken as exactly five characters after the "[" here, while
-                    // ports use six.
-                    m_objRef.Doppelkontakt = str.Substring(1, 5);
+                    // The contact ID is taken as the text between "[" and the first "]", as for
+                    // ports.
+                    int idx = str.IndexOf("]");
+                    m_objRef.Doppelkontakt = str.Substring(1, idx - 1);
                 }
                 else
                 {
@@ -346,7 +348,7 @@ namespace ESTWSpurplanEditor
                 buttonGoto.Enabled = false;
             }
             else if (listBoxHWPort.SelectedIndex >= 0
-                   && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, 6)))
+                   && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, listBoxHWPort.SelectedItem.ToString().IndexOf("]") - 1)))
             {
                 errorProvider.SetError(listBoxHWPort, "HWPort wird mehrfach verwendet");
                 // A duplicate port is only flagged. The jump button stays usable so the other user
