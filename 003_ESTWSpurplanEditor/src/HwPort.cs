@@ -116,6 +116,7 @@ namespace ESTWSpurplanEditor
                 // testen, ob es einen Referenz Eintrag in einem Spurplan gibt
                 //---------------------------------------------------------------------------------
                 object[] arrResults = Form1.m_estwRoot.GetReferencesHwPort( m_objRef.ID );
+                m_RefObject = null;
 
                 // The number of referencing groups decides who sets the direction: exactly one
                 // group dictates it, while none or several leave it to the user.
@@ -1139,7 +1140,7 @@ namespace ESTWSpurplanEditor
                     m_objRef.TypeSpecified = true;
 
                     ESTWRootHWPortGruppeHWEingang hwEingang;
-                    if( m_objRef.Item != null )
+                    if( m_objRef.Item is ESTWRootHWPortGruppeHWEingang )
                     {
                         // The existing item is reused so fields not edited on this panel keep
                         // their values.
@@ -1182,7 +1183,7 @@ namespace ESTWSpurplanEditor
                     m_objRef.TypeSpecified = true;
 
                     ESTWRootHWPortGruppeHWAusgang hwAusgang;
-                    if( m_objRef.Item != null )
+                    if( m_objRef.Item is ESTWRootHWPortGruppeHWAusgang )
                     {
                         hwAusgang = (ESTWRootHWPortGruppeHWAusgang)m_objRef.Item;
                     }
