@@ -384,7 +384,7 @@ namespace ESTWSpurplanEditor
                 {
                     Erlaubnistyp val = Erlaubnistyp.PermissionDirection_Undefined;
                     bool ok = Enum.TryParse(value, out val);
-                    if (ok)
+                    if (ok && val != Erlaubnistyp.PermissionDirection_Undefined)
                     {
                         Erlaubnisrichtung = val;
                         ErlaubnisrichtungSpecified = true;
