@@ -530,6 +530,10 @@ namespace ESTWSpurplanEditor {
 
         public void AddZugnummerWeiterschaltung(string strVonGleis, string strNachGleis)
         {
+            if (ZNWeiterschaltung == null)
+            {
+                ZNWeiterschaltung = new ESTWRootMittelweichenTeilFahrstrasseZNWeiterschaltung();
+            }
             ESTWRootMittelweichenTeilFahrstrasseZNWeiterschaltungWeiterschaltung[] WSListe = ZNWeiterschaltung.Weiterschaltung;
             if(WSListe == null)
             {
@@ -729,8 +733,10 @@ namespace ESTWSpurplanEditor {
 
         public ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung Copy()
         {
-            return new ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung(GesamtaufloesungDurchZielBelegung, GesamtaufloesungDurchZielBelegungUndFreifahren, 
+            ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung copy = new ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung(GesamtaufloesungDurchZielBelegung, GesamtaufloesungDurchZielBelegungUndFreifahren, 
                 Restaufloesung, VorliegenderGFM,  NachfolgenderGFM, Item, null );
+            copy.AufloeseZeitverzoegerung = AufloeseZeitverzoegerung;
+            return copy;
         }
 
 
@@ -838,7 +844,7 @@ namespace ESTWSpurplanEditor {
                 for(int ii = 0; ii < iLength; ii++)
                 {
                     ESTWRootRangierstrasseTeilaufloesung[] FA = Form1.m_estwRoot.AllRangierstrassen[ii].Fahrwegaufloesung;
-                    int count = FA.Length;
+                    int count = (FA != null) ? FA.Length : 0;
                     for(int j = 0; j < count; j++)
                     {
                         if(FA[j].ID == strId )
@@ -854,7 +860,7 @@ namespace ESTWSpurplanEditor {
                     for (int ii = 0; ii < iLength; ii++)
                     {
                         ESTWRootZugstrasseTeilaufloesung[] FA = Form1.m_estwRoot.AllZugstrassen[ii].Fahrwegaufloesung;
-                        int count = FA.Length;
+                        int count = (FA != null) ? FA.Length : 0;
                         for (int j = 0; j < count; j++)
                         {
                             if (FA[j].ID == strId)
@@ -871,7 +877,7 @@ namespace ESTWSpurplanEditor {
                     for (int ii = 0; ii < iLength; ii++)
                     {
                         ESTWRootBlockabschnittTeilaufloesung[] FW = Form1.m_estwRoot.AllBlockabschnitte[ii].Fahrwegaufloesung;
-                        int count = FW.Length;
+                        int count = (FW != null) ? FW.Length : 0;
                         for (int j = 0; j < count; j++)
                         {
                             if (FW[j].ID == strId)
@@ -888,7 +894,7 @@ namespace ESTWSpurplanEditor {
                     for (int ii = 0; ii < iLength; ii++)
                     {
                         ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[] FA = Form1.m_estwRoot.AllMittelweichenTeilFahrstrassen[ii].Fahrwegaufloesung;
-                        int count = FA.Length;
+                        int count = (FA != null) ? FA.Length : 0;
                         for (int j = 0; j < count; j++)
                         {
                             if (FA[j].ID == strId)
