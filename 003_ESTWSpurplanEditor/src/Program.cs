@@ -20,11 +20,11 @@ namespace ESTWSpurplanEditor
 
 		#region Windows-API-Kernel
 		[DllImport("kernel32.dll")]
-		public static extern uint HeapCompact(int hHeap, int dwFlags);
+		public static extern uint HeapCompact(IntPtr hHeap, int dwFlags);
 		[DllImport("kernel32.dll")]
 		public static extern int GlobalMemoryStatusEx(ref MemoryStatusEx lpBuffer);
 		[DllImport("kernel32.dll")]
-		public static extern int GetProcessHeap();
+		public static extern IntPtr GetProcessHeap();
 		#endregion
 
 		#region Structure-Declaration
