@@ -432,10 +432,16 @@ namespace ESTWSpurplanEditor
                 // The Rückblock list takes Stellwerksuebergang route groups and relay blocks that
                 // are Zwischenfeld or show a permission field. The route group list takes
                 // Zugstrasse groups.
+                listBoxRueckblock.Items.Clear();
+                listBoxFahrstrassengruppe.Items.Clear();
+                // The source buttons are cleared for every element, so an element that sets none
+                // of them below does not keep those of the element shown before.
+                radioButtonRbAuswahlGleisfreimeldung.Checked = false;
+                radioButtonRbAuswahlCOMSchnittstelle.Checked = false;
+                radioButtonVbAuswahlGleisfreimeldung.Checked = false;
+                radioButtonVbAuswahlCOMSchnittstelle.Checked = false;
                 if (m_objRef.Type == ESTWRootRelaisBlockgruppeType.RelaisblockEndfeld || m_objRef.ShowErlaubnisfeld)
                 {
-                    listBoxRueckblock.Items.Clear();
-                    listBoxFahrstrassengruppe.Items.Clear();
                     m_nVhRueckblockIndex = listBoxRueckblock.Items.Add("[nicht vorhanden]");
                     m_nVhFahrstrIndex = listBoxFahrstrassengruppe.Items.Add("[nicht vorhanden]");
                     int nMax2 = Form1.m_estwRoot.AllFahrstrassengruppen.Length;
