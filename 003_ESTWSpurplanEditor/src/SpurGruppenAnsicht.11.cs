@@ -14,7 +14,7 @@ namespace ESTWSpurplanEditor
         {
             if (this.ConnectionObjRechts != null && this.m_objRef != null)
             {
-                var rootGW = this.ConnectionObjRechtsOben as ESTWRootRichtungswechselgruppe;
+                var rootGW = this.ConnectionObjRechts as ESTWRootRichtungswechselgruppe;
                 if (rootGW != null)
                 {
                     INextGruppe next1;
@@ -228,7 +228,7 @@ namespace ESTWSpurplanEditor
         {
             if (this.ConnectionObjRechtsUnten != null && this.m_objRef != null)
             {
-                var rootGW = this.ConnectionObjRechtsOben as ESTWRootRichtungswechselgruppe;
+                var rootGW = this.ConnectionObjRechtsUnten as ESTWRootRichtungswechselgruppe;
                 if (rootGW != null)
                 {
                     INextGruppe next1;
