@@ -391,7 +391,7 @@ namespace ESTWSpurplanEditor
                     // The chosen direction is written to the edited object before the picture
                     // changes, so the model is updated even if no image is found.
                     m_objRef.Einbaurichtung = CurrentIcon;
-                    using (Bitmap img = (Bitmap)m_AllowedIcons[CurrentIcon])
+                    Bitmap img = (Bitmap)m_AllowedIcons[CurrentIcon];
                     {
                         if (((img != null) && (img.RawFormat != null)))
                         {
@@ -401,7 +401,7 @@ namespace ESTWSpurplanEditor
                                 pictureBoxEditObject.BackgroundImage = null;
                             }
                             // The picture box gets its own clone, because the bitmap it was copied
-                            // from is disposed when the using block ends.
+                            // from stays in the shared icon cache.
                             pictureBoxEditObject.BackgroundImage = (Image)img.Clone();
                         }
                     }
@@ -438,7 +438,7 @@ namespace ESTWSpurplanEditor
                         // background then stays, and the visibility update below still runs.
                         try
                         {
-                            using (Bitmap img = (Bitmap)m_AllowedIcons[CurrentIcon])
+                            Bitmap img = (Bitmap)m_AllowedIcons[CurrentIcon];
                             {
                                 if (((img != null) && (img.RawFormat != null)))
                                 {
