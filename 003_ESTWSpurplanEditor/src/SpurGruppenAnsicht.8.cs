@@ -282,9 +282,9 @@ namespace ESTWSpurplanEditor
         {
             if (ConnectionObjLinksOben != null && m_objRef != null)
             {
-                if (ConnectionObjRechtsOben is ESTWRootRichtungswechselgruppe)
+                if (ConnectionObjLinksOben is ESTWRootRichtungswechselgruppe)
                 {
-                    ESTWRootRichtungswechselgruppe ric = ConnectionObjRechtsOben as ESTWRootRichtungswechselgruppe;
+                    ESTWRootRichtungswechselgruppe ric = ConnectionObjLinksOben as ESTWRootRichtungswechselgruppe;
                     INextGruppe ng1;
                     INextGruppe ng2;
                     ConnectionPoint engnext1;
