@@ -105,30 +105,56 @@ namespace ESTWSpurplanEditor
             bool thisFound = false;
             // A null objRef leaves every og variable null, so no branch below is entered and
             // objRef.ID is never read. The method then returns the defaults without throwing.
-            if (objRef as INextGruppe1 != null)  { og1 = objRef as INextGruppe1; }
-            if (objRef as INextGruppe2 != null)  { og2 = objRef as INextGruppe2; }
-            if (objRef as INextGruppe3 != null)  { og3 = objRef as INextGruppe3; }
-            if (objRef as INextGruppe4 != null)  { og4 = objRef as INextGruppe4; }
-            if (objRef as INextGruppe5 != null)  { og5 = objRef as INextGruppe5; }
-            if (objRef as INextGruppe6 != null)  { og6 = objRef as INextGruppe6; }
-            if (objRef as INextGruppe7 != null)  { og7 = objRef as INextGruppe7; }
-            if (objRef as INextGruppe8 != null)  { og8 = objRef as INextGruppe8; }
-            if (objRef as INextGruppe9 != null)  { og9 = objRef as INextGruppe9; }
-            if (objRef as INextGruppe10 != null)  { og10 = objRef as INextGruppe10; }
-            if (objRef as INextGruppe11 != null)  { og11 = objRef as INextGruppe11; }
-            if (objRef as INextGruppe12 != null)  { og12 = objRef as INextGruppe12; }
-            if (objRef as INextGruppe13 != null)  { og13 = objRef as INextGruppe13; }
-            if (objRef as INextGruppe14 != null)  { og14 = objRef as INextGruppe14; }
-            if (objRef as INextGruppe15 != null)  { og15 = objRef as INextGruppe15; }
-            if (objRef as INextGruppe16 != null)  { og16 = objRef as INextGruppe16; }
-            if (objRef as INextGruppe17 != null)  { og17 = objRef as INextGruppe17; }
-            if (objRef as INextGruppe18 != null)  { og18 = objRef as INextGruppe18; }
-            if (objRef as INextGruppe19 != null)  { og19 = objRef as INextGruppe19; }
-            if (objRef as INextGruppe20 != null)  { og20 = objRef as INextGruppe20; }
-            if (objRef as INextGruppe21 != null)  { og21 = objRef as INextGruppe21; }
-            if (objRef as INextGruppe22 != null)  { og22 = objRef as INextGruppe22; }
-            if (objRef as INextGruppe23 != null)  { og23 = objRef as INextGruppe23; }
-            if (objRef as INextGruppe24 != null)  { og24 = objRef as INextGruppe24; }
+            // Only objRef slots whose group names connobj are kept, so each chain below stops at
+            // the first objRef slot that links back to connobj.
+            if (objRef as INextGruppe1 != null && connobj != null && (objRef as INextGruppe1).NextGruppe1 != null && (objRef as INextGruppe1).NextGruppe1.Item == connobj.ID)  { og1 = objRef as INextGruppe1; }
+            if (objRef as INextGruppe2 != null && connobj != null && (objRef as INextGruppe2).NextGruppe2 != null && (objRef as INextGruppe2).NextGruppe2.Item == connobj.ID)  { og2 = objRef as INextGruppe2; }
+            if (objRef as INextGruppe3 != null && connobj != null && (objRef as INextGruppe3).NextGruppe3 != null && (objRef as INextGruppe3).NextGruppe3.Item == connobj.ID)  { og3 = objRef as INextGruppe3; }
+            if (objRef as INextGruppe4 != null && connobj != null && (objRef as INextGruppe4).NextGruppe4 != null && (objRef as INextGruppe4).NextGruppe4.Item == connobj.ID)  { og4 = objRef as INextGruppe4; }
+            if (objRef as INextGruppe5 != null && connobj != null && (objRef as INextGruppe5).NextGruppe5 != null && (objRef as INextGruppe5).NextGruppe5.Item == connobj.ID)  { og5 = objRef as INextGruppe5; }
+            if (objRef as INextGruppe6 != null && connobj != null && (objRef as INextGruppe6).NextGruppe6 != null && (objRef as INextGruppe6).NextGruppe6.Item == connobj.ID)  { og6 = objRef as INextGruppe6; }
+            if (objRef as INextGruppe7 != null && connobj != null && (objRef as INextGruppe7).NextGruppe7 != null && (objRef as INextGruppe7).NextGruppe7.Item == connobj.ID)  { og7 = objRef as INextGruppe7; }
+            if (objRef as INextGruppe8 != null && connobj != null && (objRef as INextGruppe8).NextGruppe8 != null && (objRef as INextGruppe8).NextGruppe8.Item == connobj.ID)  { og8 = objRef as INextGruppe8; }
+            if (objRef as INextGruppe9 != null && connobj != null && (objRef as INextGruppe9).NextGruppe9 != null && (objRef as INextGruppe9).NextGruppe9.Item == connobj.ID)  { og9 = objRef as INextGruppe9; }
+            if (objRef as INextGruppe10 != null && connobj != null && (objRef as INextGruppe10).NextGruppe10 != null && (objRef as INextGruppe10).NextGruppe10.Item == connobj.ID)  { og10 = objRef as INextGruppe10; }
+            if (objRef as INextGruppe11 != null && connobj != null && (objRef as INextGruppe11).NextGruppe11 != null && (objRef as INextGruppe11).NextGruppe11.Item == connobj.ID)  { og11 = objRef as INextGruppe11; }
+            if (objRef as INextGruppe12 != null && connobj != null && (objRef as INextGruppe12).NextGruppe12 != null && (objRef as INextGruppe12).NextGruppe12.Item == connobj.ID)  { og12 = objRef as INextGruppe12; }
+            if (objRef as INextGruppe13 != null && connobj != null && (objRef as INextGruppe13).NextGruppe13 != null && (objRef as INextGruppe13).NextGruppe13.Item == connobj.ID)  { og13 = objRef as INextGruppe13; }
+            if (objRef as INextGruppe14 != null && connobj != null && (objRef as INextGruppe14).NextGruppe14 != null && (objRef as INextGruppe14).NextGruppe14.Item == connobj.ID)  { og14 = objRef as INextGruppe14; }
+            if (objRef as INextGruppe15 != null && connobj != null && (objRef as INextGruppe15).NextGruppe15 != null && (objRef as INextGruppe15).NextGruppe15.Item == connobj.ID)  { og15 = objRef as INextGruppe15; }
+            if (objRef as INextGruppe16 != null && connobj != null && (objRef as INextGruppe16).NextGruppe16 != null && (objRef as INextGruppe16).NextGruppe16.Item == connobj.ID)  { og16 = objRef as INextGruppe16; }
+            if (objRef as INextGruppe17 != null && connobj != null && (objRef as INextGruppe17).NextGruppe17 != null && (objRef as INextGruppe17).NextGruppe17.Item == connobj.ID)  { og17 = objRef as INextGruppe17; }
+            if (objRef as INextGruppe18 != null && connobj != null && (objRef as INextGruppe18).NextGruppe18 != null && (objRef as INextGruppe18).NextGruppe18.Item == connobj.ID)  { og18 = objRef as INextGruppe18; }
+            if (objRef as INextGruppe19 != null && connobj != null && (objRef as INextGruppe19).NextGruppe19 != null && (objRef as INextGruppe19).NextGruppe19.Item == connobj.ID)  { og19 = objRef as INextGruppe19; }
+            if (objRef as INextGruppe20 != null && connobj != null && (objRef as INextGruppe20).NextGruppe20 != null && (objRef as INextGruppe20).NextGruppe20.Item == connobj.ID)  { og20 = objRef as INextGruppe20; }
+            if (objRef as INextGruppe21 != null && connobj != null && (objRef as INextGruppe21).NextGruppe21 != null && (objRef as INextGruppe21).NextGruppe21.Item == connobj.ID)  { og21 = objRef as INextGruppe21; }
+            if (objRef as INextGruppe22 != null && connobj != null && (objRef as INextGruppe22).NextGruppe22 != null && (objRef as INextGruppe22).NextGruppe22.Item == connobj.ID)  { og22 = objRef as INextGruppe22; }
+            if (objRef as INextGruppe23 != null && connobj != null && (objRef as INextGruppe23).NextGruppe23 != null && (objRef as INextGruppe23).NextGruppe23.Item == connobj.ID)  { og23 = objRef as INextGruppe23; }
+            if (objRef as INextGruppe24 != null && connobj != null && (objRef as INextGruppe24).NextGruppe24 != null && (objRef as INextGruppe24).NextGruppe24.Item == connobj.ID)  { og24 = objRef as INextGruppe24; }
+            if (objRef as INextGruppe25 != null && connobj != null && (objRef as INextGruppe25).NextGruppe25 != null && (objRef as INextGruppe25).NextGruppe25.Item == connobj.ID)  { og25 = objRef as INextGruppe25; }
+            if (objRef as INextGruppe26 != null && connobj != null && (objRef as INextGruppe26).NextGruppe26 != null && (objRef as INextGruppe26).NextGruppe26.Item == connobj.ID)  { og26 = objRef as INextGruppe26; }
+            if (objRef as INextGruppe27 != null && connobj != null && (objRef as INextGruppe27).NextGruppe27 != null && (objRef as INextGruppe27).NextGruppe27.Item == connobj.ID)  { og27 = objRef as INextGruppe27; }
+            if (objRef as INextGruppe28 != null && connobj != null && (objRef as INextGruppe28).NextGruppe28 != null && (objRef as INextGruppe28).NextGruppe28.Item == connobj.ID)  { og28 = objRef as INextGruppe28; }
+            if (objRef as INextGruppe29 != null && connobj != null && (objRef as INextGruppe29).NextGruppe29 != null && (objRef as INextGruppe29).NextGruppe29.Item == connobj.ID)  { og29 = objRef as INextGruppe29; }
+            if (objRef as INextGruppe30 != null && connobj != null && (objRef as INextGruppe30).NextGruppe30 != null && (objRef as INextGruppe30).NextGruppe30.Item == connobj.ID)  { og30 = objRef as INextGruppe30; }
+            if (objRef as INextGruppe31 != null && connobj != null && (objRef as INextGruppe31).NextGruppe31 != null && (objRef as INextGruppe31).NextGruppe31.Item == connobj.ID)  { og31 = objRef as INextGruppe31; }
+            if (objRef as INextGruppe32 != null && connobj != null && (objRef as INextGruppe32).NextGruppe32 != null && (objRef as INextGruppe32).NextGruppe32.Item == connobj.ID)  { og32 = objRef as INextGruppe32; }
+            if (objRef as INextGruppe33 != null && connobj != null && (objRef as INextGruppe33).NextGruppe33 != null && (objRef as INextGruppe33).NextGruppe33.Item == connobj.ID)  { og33 = objRef as INextGruppe33; }
+            if (objRef as INextGruppe34 != null && connobj != null && (objRef as INextGruppe34).NextGruppe34 != null && (objRef as INextGruppe34).NextGruppe34.Item == connobj.ID)  { og34 = objRef as INextGruppe34; }
+            if (objRef as INextGruppe35 != null && connobj != null && (objRef as INextGruppe35).NextGruppe35 != null && (objRef as INextGruppe35).NextGruppe35.Item == connobj.ID)  { og35 = objRef as INextGruppe35; }
+            if (objRef as INextGruppe36 != null && connobj != null && (objRef as INextGruppe36).NextGruppe36 != null && (objRef as INextGruppe36).NextGruppe36.Item == connobj.ID)  { og36 = objRef as INextGruppe36; }
+            if (objRef as INextGruppe37 != null && connobj != null && (objRef as INextGruppe37).NextGruppe37 != null && (objRef as INextGruppe37).NextGruppe37.Item == connobj.ID)  { og37 = objRef as INextGruppe37; }
+            if (objRef as INextGruppe38 != null && connobj != null && (objRef as INextGruppe38).NextGruppe38 != null && (objRef as INextGruppe38).NextGruppe38.Item == connobj.ID)  { og38 = objRef as INextGruppe38; }
+            if (objRef as INextGruppe39 != null && connobj != null && (objRef as INextGruppe39).NextGruppe39 != null && (objRef as INextGruppe39).NextGruppe39.Item == connobj.ID)  { og39 = objRef as INextGruppe39; }
+            if (objRef as INextGruppe40 != null && connobj != null && (objRef as INextGruppe40).NextGruppe40 != null && (objRef as INextGruppe40).NextGruppe40.Item == connobj.ID)  { og40 = objRef as INextGruppe40; }
+            if (objRef as INextGruppe41 != null && connobj != null && (objRef as INextGruppe41).NextGruppe41 != null && (objRef as INextGruppe41).NextGruppe41.Item == connobj.ID)  { og41 = objRef as INextGruppe41; }
+            if (objRef as INextGruppe42 != null && connobj != null && (objRef as INextGruppe42).NextGruppe42 != null && (objRef as INextGruppe42).NextGruppe42.Item == connobj.ID)  { og42 = objRef as INextGruppe42; }
+            if (objRef as INextGruppe43 != null && connobj != null && (objRef as INextGruppe43).NextGruppe43 != null && (objRef as INextGruppe43).NextGruppe43.Item == connobj.ID)  { og43 = objRef as INextGruppe43; }
+            if (objRef as INextGruppe44 != null && connobj != null && (objRef as INextGruppe44).NextGruppe44 != null && (objRef as INextGruppe44).NextGruppe44.Item == connobj.ID)  { og44 = objRef as INextGruppe44; }
+            if (objRef as INextGruppe45 != null && connobj != null && (objRef as INextGruppe45).NextGruppe45 != null && (objRef as INextGruppe45).NextGruppe45.Item == connobj.ID)  { og45 = objRef as INextGruppe45; }
+            if (objRef as INextGruppe46 != null && connobj != null && (objRef as INextGruppe46).NextGruppe46 != null && (objRef as INextGruppe46).NextGruppe46.Item == connobj.ID)  { og46 = objRef as INextGruppe46; }
+            if (objRef as INextGruppe47 != null && connobj != null && (objRef as INextGruppe47).NextGruppe47 != null && (objRef as INextGruppe47).NextGruppe47.Item == connobj.ID)  { og47 = objRef as INextGruppe47; }
+            if (objRef as INextGruppe48 != null && connobj != null && (objRef as INextGruppe48).NextGruppe48 != null && (objRef as INextGruppe48).NextGruppe48.Item == connobj.ID)  { og48 = objRef as INextGruppe48; }
 
             // tgs is the connobj group under test and is reused by all four blocks. The
             // comparisons are the same in each block; only the concp value differs (CP1 here, then
