@@ -171,9 +171,13 @@ namespace ESTWSpurplanEditor
 					{
 						m_arrHistoryContainer.RemoveAt(i);
 						m_arrFullpathContainer.RemoveAt(i);
-						// Every removal decrements the cursor, even when the removed entry lies
-						// after it.
-						m_iCurrentEntry--;
+						// The cursor is decremented only when the removed entry lies at or
+						// before it; removing the first entry while others remain makes the
+						// next one current.
+						if (i <= m_iCurrentEntry)
+							m_iCurrentEntry--;
+						if (m_iCurrentEntry < 0 && m_arrHistoryContainer.Count > 0)
+							m_iCurrentEntry = 0;
 						iMax--;
 						i = -1;
 					}
@@ -252,9 +256,11 @@ namespace ESTWSpurplanEditor
 		/// <returns>true, wenn der aktuelle Pfad und der übermittelte gleich sind</returns>
 		public bool IsEqualFullpath(string strComparePath)
 		{
-			// Throws NullReferenceException when the history is empty, because CurrentFullpath
-			// then returns null.
+			// Returns false when the history is empty, because CurrentFullpath then returns
+			// null.
 			string strCompareOrigin	= CurrentFullpath();
+			if (strCompareOrigin == null)
+				return false;
 			// Every digit becomes '@', so "A12" and "A99" compare equal, but "A1" and "A12" do not
 			// because their lengths differ.
 			strCompareOrigin		= strCompareOrigin.Replace('1', '@');
