@@ -14,14 +14,16 @@ namespace ESTWSpurplanEditor
 			IUniqueName ie1 = (IUniqueName) x;
 			IUniqueName ie2 = (IUniqueName) y;
 
-			// If either name is null or empty the elements count as equal, so such elements stay
-			// unordered relative to all others.
-			if (!String.IsNullOrEmpty(ie1.Name) && !String.IsNullOrEmpty(ie2.Name))
+			// Elements with a null or empty name count as equal to each other and sort before
+			// all elements with a name.
+			bool empty1 = String.IsNullOrEmpty(ie1.Name);
+			bool empty2 = String.IsNullOrEmpty(ie2.Name);
+			if (!empty1 && !empty2)
 			{
 				return String.Compare(ie1.Name, ie2.Name, StringComparison.CurrentCulture);
 			}
 
-			return 0;
+			return empty2.CompareTo(empty1);
 		}
 	}
 }
