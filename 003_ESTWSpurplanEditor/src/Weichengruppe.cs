@@ -1264,6 +1264,31 @@ namespace ESTWSpurplanEditor
                 // The mounting direction is taken from the icon currently chosen in the
                 // track-group view, not from a control of this panel.
                 m_objRef.Einbaurichtung = Program.m_mainForm.spurGruppenAnsicht.CurrentIcon;
+                // With no gauge radio button checked, the stored gauge stays.
+                if (this.radioButtonSpurZ.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurZ;
+                }
+                else if (this.radioButtonSpurN.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurN;
+                }
+                else if (this.radioButtonSpurTT.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurTT;
+                }
+                else if (this.radioButtonSpurH0.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurH0;
+                }
+                else if (this.radioButtonSpurNull.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurNull;
+                }
+                else if (this.radioButtonSpur1.Checked)
+                {
+                    m_objRef.LOKSteuerung.Spurbreite = SpurbreiteType.SpurEins;
+                }
                 // Visible reports false whenever this panel or one of its parents is not shown. So
                 // the dependency is written only while the panel is on screen, and otherwise the
                 // stored values stay.

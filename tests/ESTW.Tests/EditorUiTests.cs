@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using ESTW.ClientServerInterfaces.ESTWStellwerk;
+using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
 using ESTWSpurplanEditor;
 using Xunit;
 
@@ -105,6 +106,16 @@ namespace ESTW.Tests
             NextGruppeType next = (cp == ConnectionPoint.CP3) ? weiche.NextGruppe3 : weiche.NextGruppe2;
             Assert.Equal("G001", next.Item);
             Assert.Equal(ConnectionPoint.CP1, next.VerbindungMit);
+        }
+
+        [Fact]
+        public void WeichengruppePanel_Apply_WritesTheGauge()
+        {
+            Control panel = Select("Weiche0");
+            Find<RadioButton>(panel, "radioButtonSpurN").Checked = true;
+            Find<Button>(panel, "buttonApply").PerformClick();
+
+            Assert.Equal(SpurbreiteType.SpurN, Form1.m_estwRoot.AllWeichengruppen[0].LOKSteuerung.Spurbreite);
         }
 
         [Fact]
