@@ -354,6 +354,9 @@ namespace ESTWSpurplanEditor {
         /// </summary>
         public IDurchrutschwegelement Copy() {
             ESTWRootZugstrasseAllDWegeDurchrutschwegDWBahnuebergang objReturn = new ESTWRootZugstrasseAllDWegeDurchrutschwegDWBahnuebergang(BUEZustand, Value, Verwendungsrichtung, Belegtpruefung);
+            objReturn.BUEgleis = BUEgleis;
+            objReturn.EinschaltpunktGFM = EinschaltpunktGFM;
+            objReturn.EinschaltpunktKontakt = EinschaltpunktKontakt;
             return objReturn;
         }
         public ESTWRootZugstrasseAllDWegeDurchrutschwegDWBahnuebergang() {
