@@ -425,6 +425,9 @@ namespace ESTWSpurplanEditor {
         }
 
         public void AddZugnummerWeiterschaltung(string strVonGleis, string strNachGleis) {
+            if(this.ZNWeiterschaltung==null) {
+                this.ZNWeiterschaltung = new ESTWRootRangierstrasseZNWeiterschaltung();
+            }
             ESTWRootRangierstrasseZNWeiterschaltungWeiterschaltung[] oldNachbarlupenelement = this.ZNWeiterschaltung.Weiterschaltung;
 
             if(oldNachbarlupenelement==null) {
@@ -614,7 +617,7 @@ namespace ESTWSpurplanEditor {
         }
 
         public ESTWRootRangierstrasseTeilaufloesung Copy() {
-            return new ESTWRootRangierstrasseTeilaufloesung(this.GesamtaufloesungDurchZielBelegung, this.GesamtaufloesungDurchZielBelegungUndFreifahren, this.Restaufloesung, this.VorliegenderGFM, this.NachfolgenderGFM, this.Item, null);
+            return new ESTWRootRangierstrasseTeilaufloesung(this.GesamtaufloesungDurchZielBelegung, this.GesamtaufloesungDurchZielBelegungUndFreifahren, this.Restaufloesung, this.VorliegenderGFM, this.NachfolgenderGFM, this.Item, null) { AufloeseZeitverzoegerung = this.AufloeseZeitverzoegerung };
         }
 
         #endregion
@@ -682,7 +685,7 @@ namespace ESTWSpurplanEditor {
                 string createdId = "TA"+i.ToString("0000");
 
                 foreach(ESTWRootRangierstrasse curr in Form1.m_estwRoot.AllRangierstrassen) {
-                    foreach(ESTWRootRangierstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung) {
+                    foreach(ESTWRootRangierstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung ?? new ESTWRootRangierstrasseTeilaufloesung[0]) {
                         if(currTa.ID == createdId) {
                             iCounter++;
                             break;
@@ -692,7 +695,7 @@ namespace ESTWSpurplanEditor {
 
                 if(iCounter==0) {
                     foreach (ESTWRootZugstrasse curr in Form1.m_estwRoot.AllZugstrassen) {
-                        foreach (ESTWRootZugstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung) {
+                        foreach (ESTWRootZugstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung ?? new ESTWRootZugstrasseTeilaufloesung[0]) {
                             if (currTa.ID == createdId) {
                                 iCounter++;
                             }
@@ -702,7 +705,7 @@ namespace ESTWSpurplanEditor {
 
                 if(iCounter==0) {
                     foreach (ESTWRootBlockabschnitt curr in Form1.m_estwRoot.AllBlockabschnitte) {
-                        foreach (ESTWRootBlockabschnittTeilaufloesung currTa in curr.Fahrwegaufloesung) {
+                        foreach (ESTWRootBlockabschnittTeilaufloesung currTa in curr.Fahrwegaufloesung ?? new ESTWRootBlockabschnittTeilaufloesung[0]) {
                             if (currTa.ID == createdId) {
                                 iCounter++;
                             }
@@ -712,7 +715,7 @@ namespace ESTWSpurplanEditor {
 
                 if(iCounter==0) {
                     foreach (ESTWRootMittelweichenTeilFahrstrasse curr in Form1.m_estwRoot.AllMittelweichenTeilFahrstrassen) {
-                        foreach (ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung) {
+                        foreach (ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung currTa in curr.Fahrwegaufloesung ?? new ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[0]) {
                             if (currTa.ID == createdId) {
                                 iCounter++;
                             }
