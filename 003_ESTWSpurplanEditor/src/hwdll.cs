@@ -346,15 +346,15 @@ namespace ESTWSpurplanEditor
 				{
 					objNewChannel.PCChannel = PCChannelType.COM1;
 				}
-				else if (m_Channels.Count == 2)
+				else if (m_Channels.Count == 1)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM2;
 				}
-				else if (m_Channels.Count == 3)
+				else if (m_Channels.Count == 2)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM3;
 				}
-				else if (m_Channels.Count == 4)
+				else if (m_Channels.Count == 3)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM4;
 				};
@@ -365,15 +365,15 @@ namespace ESTWSpurplanEditor
 				{
 					objNewChannel.PCChannel = PCChannelType.COM1;
 				}
-				else if (m_Channels.Count == 2)
+				else if (m_Channels.Count == 1)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM2;
 				}
-				else if (m_Channels.Count == 3)
+				else if (m_Channels.Count == 2)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM3;
 				}
-				else if (m_Channels.Count == 4)
+				else if (m_Channels.Count == 3)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM4;
 				};
@@ -384,15 +384,15 @@ namespace ESTWSpurplanEditor
 				{
 					objNewChannel.PCChannel = PCChannelType.COM1;
 				}
-				else if (m_Channels.Count == 2)
+				else if (m_Channels.Count == 1)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM2;
 				}
-				else if (m_Channels.Count == 3)
+				else if (m_Channels.Count == 2)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM3;
 				}
-				else if (m_Channels.Count == 4)
+				else if (m_Channels.Count == 3)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM4;
 				};
@@ -403,15 +403,15 @@ namespace ESTWSpurplanEditor
 				{
 					objNewChannel.PCChannel = PCChannelType.COM1;
 				}
-				else if (m_Channels.Count == 2)
+				else if (m_Channels.Count == 1)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM2;
 				}
-				else if (m_Channels.Count == 3)
+				else if (m_Channels.Count == 2)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM3;
 				}
-				else if (m_Channels.Count == 4)
+				else if (m_Channels.Count == 3)
 				{
 					objNewChannel.PCChannel = PCChannelType.COM4;
 				};
@@ -493,6 +493,17 @@ namespace ESTWSpurplanEditor
 				};
 			}
 			else if (m_objRef.Type == HWDLLType.HWLocoNet)
+			{
+				if (m_Channels.Count < 4)
+				{
+					buttonAddChannel.Enabled = true;
+				}
+				else
+				{
+					buttonAddChannel.Enabled = false;
+				};
+			}
+			else if (m_objRef.Type == HWDLLType.HWRelaisblockCOM)
 			{
 				if (m_Channels.Count < 4)
 				{
@@ -654,6 +665,17 @@ namespace ESTWSpurplanEditor
 				};
 			}
 			else if (m_objRef.Type == HWDLLType.HWLocoNet)
+			{
+				if (m_Channels.Count < 4)
+				{
+					buttonAddChannel.Enabled = true;
+				}
+				else
+				{
+					buttonAddChannel.Enabled = false;
+				};
+			}
+			else if (m_objRef.Type == HWDLLType.HWRelaisblockCOM)
 			{
 				if (m_Channels.Count < 4)
 				{

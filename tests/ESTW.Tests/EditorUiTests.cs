@@ -12,10 +12,11 @@ namespace ESTW.Tests
     /// <summary>The panels and the track view in the main window as Program creates it.</summary>
     public class EditorUiTests : IDisposable
     {
-        /// <summary>G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
+        /// <summary>The Intellibox driver DLL001 without channels, G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
         private const string Plan = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <ESTWRoot Name=""Musterbahnhof"" Kurzbezeichnung=""MBF"" Stellbefehl=""1"" GUID=""6f1c2b1e-1111-4a2b-9c3d-0123456789ab""
           ESTWSimulation=""true"" OberleitungExist=""true"" SupportSelbstStellbetrieb=""false"" SupportZuglenkung=""false"">
+  <AllHWDLLs><HWDLL ID=""DLL001"" Name=""Intellibox"" Type=""HWIntellibox""/></AllHWDLLs>
   <AllGleisgruppen>
     <Gleisgruppe ID=""G001"" Name=""Gleis 1"" Stellbefehl=""11"" Einbaurichtung=""1nach2"">
       <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade><LOKSteuerung Spurbreite=""SpurH0""/></Gleisgruppe>
@@ -130,6 +131,19 @@ namespace ESTW.Tests
             Assert.Equal("FS 9", fsg.Name);
             Assert.Equal("39", fsg.Stellbefehl);
             Assert.True(Form1.EstwChanged);
+        }
+
+        [Fact]
+        public void HwdllPanel_AddChannels_GivesEachSerialChannelTheNextComPort()
+        {
+            Control panel = Select("HWDLL0");
+            Find<Button>(panel, "buttonAddChannel").PerformClick();
+            Find<Button>(panel, "buttonAddChannel").PerformClick();
+            Find<Button>(panel, "buttonApply").PerformClick();
+
+            ESTWRootHWDLLChannel[] channels = Form1.m_estwRoot.AllHWDLLs[0].Channels;
+            Assert.Equal(PCChannelType.COM1, channels[0].PCChannel);
+            Assert.Equal(PCChannelType.COM2, channels[1].PCChannel);
         }
     }
 }
