@@ -144,6 +144,11 @@ namespace Wizard
 		{
 			if (this.FahrstrWizard != null) {
 				m_CopyObjectAuswahl = (string)listBox.SelectedItem;
+				if (m_CopyObjectAuswahl == null) {
+					this.FahrstrWizard.CopyObject = null;
+					m_bValuesStored = true;
+					return;
+				}
 
 				// List entries have the form "[ID] Stellbefehl: …", as built in
 				// FillListboxContents. Dropping the first character and cutting at the first "]"

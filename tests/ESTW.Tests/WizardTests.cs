@@ -137,6 +137,18 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void CopyObjectAuswahl_WithoutTemplate_StoresNoCopyObject()
+        {
+            CopyObjectAuswahlPage3 page3 = Page<CopyObjectAuswahlPage3>("m_CopyObjectAuswahlPage3");
+            page3.ResetContents();
+
+            page3.StorePageContents();
+
+            Assert.False(((ListBox)page3.Controls.Find("listBox", true)[0]).Enabled);
+            Assert.Null(m_wizard.CopyObject);
+        }
+
+        [Fact]
         public void MenuEntry_OpensTheWizardOnThePlan_AndItsNextButtonLeadsToTheStartPoints()
         {
             ToolStripMenuItem item = (ToolStripMenuItem)typeof(Form1).GetField("menuItemFahrstrassenAssistent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form);
