@@ -193,7 +193,7 @@ namespace Wizard
         SearchresultDWegFlankenschutz flankenschutzSucheErgebnisse = new SearchresultDWegFlankenschutz(Form1.m_estwRoot);
         CheckedListBox.CheckedIndexCollection flankenschutzCheckedIndezes = checkedListBoxDWegFlankenschutz.CheckedIndices;
         m_SavedSelection = null;
-        // With nothing ticked, FahrstrWizard.DWegFlankenschutz is left as it was and
+        // With nothing ticked, FahrstrWizard.DWegFlankenschutz receives an empty result and
         // m_SavedSelection stays null.
         if ((flankenschutzCheckedIndezes != null) && (flankenschutzCheckedIndezes.Count > 0))
         {
@@ -213,8 +213,8 @@ namespace Wizard
             SearchresultDWegFlankenschutz sr = (SearchresultDWegFlankenschutz)m_Searchresults[index]; 
             flankenschutzSucheErgebnisse.Add(sr[0]);
           }
-          FahrstrWizard.DWegFlankenschutz = flankenschutzSucheErgebnisse;
         }
+        FahrstrWizard.DWegFlankenschutz = flankenschutzSucheErgebnisse;
         // The sum of the hash codes of the ticked groups does not depend on order. Like all C# int
         // arithmetic it wraps on overflow.
         m_StoredHashcode = 0;
@@ -512,7 +512,11 @@ namespace Wizard
       this.m_bRunning = false;
       buttonStart.Text = "Aktualisiere D-Weg Flankenschutz Suche";
       progressBar.Visible = false;
-      if ((string)e.Result == "OK")
+      if (e.Error != null)
+      {
+        MessageBox.Show(this, e.Error.ToString(), "Fataler Fehler");
+      }
+      else if ((string)e.Result == "OK")
       {
       }
       else if ((string)e.Result == "NOK")
@@ -539,6 +543,17 @@ namespace Wizard
       {
         listBoxFehler.Items.Add(strText);
       }
+    }
+
+    private delegate bool AskFlankenschutzAbbruchDelegate(string dwStellbefehl);
+
+    private bool AskFlankenschutzAbbruch(string dwStellbefehl)
+    {
+      if (this.InvokeRequired)
+      {
+        return (bool)this.Invoke(new AskFlankenschutzAbbruchDelegate(this.AskFlankenschutzAbbruch), new object[1] { dwStellbefehl });
+      }
+      return (MessageBox.Show(this, "Soll die Flankenschutzsuche am Element <" + dwStellbefehl + "> abgebrochen werden?", "Flankenschutz", MessageBoxButtons.YesNo) == DialogResult.Yes);
     }
 
     /// <summary>
@@ -773,7 +788,7 @@ namespace Wizard
           IUniqueStellbefehl usb = (IUniqueStellbefehl)dwElement;
           dwStellbefehl = usb.Stellbefehl;
         }
-        if (MessageBox.Show(this, "Soll die Flankenschutzsuche am Element <" + dwStellbefehl + "> abgebrochen werden?", "Flankenschutz", MessageBoxButtons.YesNo) == DialogResult.Yes)
+        if (AskFlankenschutzAbbruch(dwStellbefehl))
         {
           bNatuerlichesEndeErreicht = true;
           InsertListBoxFehler("Am Start/Zielpunkt [" + retValue.UniqueId.ID + "] " + dwStellbefehl + " ein Signal für Haltprüfung erwartet. Suche wird auf diesem Strang abgebrochen.");
@@ -1343,7 +1358,7 @@ namespace Wizard
         }
         // An entry or exit route, or a buffer stop, reached from leg 1. The user decides whether
         // this branch ends. With No, the search continues past the element.
-        if (MessageBox.Show(this, "Soll die Flankenschutzsuche am Element <" + dwStellbefehl + "> abgebrochen werden?", "Flankenschutz", MessageBoxButtons.YesNo) == DialogResult.Yes)
+        if (AskFlankenschutzAbbruch(dwStellbefehl))
         {
           bNatuerlichesEndeErreicht = true;
           InsertListBoxFehler("Start/Zielpunkt [" + retValue.UniqueId.ID + "] " + dwStellbefehl + " in Suchrichtung ohne vorherige Gleisgruppe oder Signal in Gegenrichtung gefunden. Suche wird auf diesem Strang abgebrochen.");
@@ -2674,13 +2689,17 @@ namespace Wizard
     }
 
     /// <summary>
-    /// Toggles between starting and stopping the search. The m_bRunning guard keeps RunWorkerAsync
-    /// from being called while the worker is still busy, which would throw.
+    /// Toggles between starting and stopping the search. The IsBusy check keeps RunWorkerAsync
+    /// from being called while a stopped worker is still busy, which would throw.
     /// </summary>
     private void buttonStart_Click(object sender, EventArgs e)
     {
       if (!m_bRunning)
       {
+        if (this.backgroundWorker.IsBusy)
+        {
+          return;
+        }
         // The shared state is cleared here because ResetContents only clears it when the wizard
         // has flagged changes, and the worker reuses these fields.
         listBoxFehler.Items.Clear();
