@@ -952,19 +952,22 @@ namespace Wizard
 												}
 
 												Dweg.Items = Items;
-
-												int Index = Form1.m_estwRoot.FindZugstrasse(zugstr.ID);
-
-												if (ESTWSpurplanEditor.Properties.Settings.Default.Autovalidate)
-												{
-													theForm.UpdateFahrstrassen(true);
-												}
-												else
-												{
-													theForm.UpdateZugstrassen(true, Index);
-												}
 											}
 										}
+									}
+								}
+
+								if (DwegIndex >= 0)
+								{
+									int Index = Form1.m_estwRoot.FindZugstrasse(zugstr.ID);
+
+									if (ESTWSpurplanEditor.Properties.Settings.Default.Autovalidate)
+									{
+										theForm.UpdateFahrstrassen(true);
+									}
+									else
+									{
+										theForm.UpdateZugstrassen(true, Index);
 									}
 								}
 							}
