@@ -163,7 +163,11 @@ namespace Wizard
 			this.progressBar.Visible = false;
 			// Only the NOK result returns early; OK, CANCEL and any other value leave the page in
 			// the reset state set above.
-			if ((string)e.Result == "OK")
+			if (e.Error != null)
+			{
+				MessageBox.Show(this, e.Error.ToString(), "Fataler Fehler");
+			}
+			else if ((string)e.Result == "OK")
 			{
 				
 			}
@@ -184,6 +188,10 @@ namespace Wizard
 		{
 			if (this.m_bRunning == false)
 			{
+				if (this.backgroundWorker.IsBusy)
+				{
+					return;
+				}
 
 				this.m_iStoredSelection = -1;
 
@@ -206,8 +214,8 @@ namespace Wizard
 				// collections as soon as it starts.
 				this.ResetContents();
 
-				// RunWorkerAsync throws if the worker is still busy; m_bRunning is false only
-				// after StopWorker has waited it out or RunWorkerCompleted has run.
+				// RunWorkerAsync throws if the worker is still busy; the start branch returns
+				// early while a stopped worker has not yet ended.
 				this.backgroundWorker.RunWorkerAsync();
 			}
 			else
