@@ -581,13 +581,16 @@ namespace Wizard
         /// <summary>
         /// Checks the stored entry again and stores it again. StorePageContents resets the stored
         /// selection only on success, so it is put back afterwards. With the default -1,
-        /// SetItemChecked throws.
+        /// no entry is checked.
         /// </summary>
         public override void RestoreContents()
         {
             var iSelected = m_iStoredSelection;
 
-            checkedListBoxFahrwege.SetItemChecked(iSelected, true);
+            if (iSelected >= 0)
+            {
+                checkedListBoxFahrwege.SetItemChecked(iSelected, true);
+            }
 
             this.StorePageContents();
 
@@ -744,14 +747,14 @@ namespace Wizard
             m_fwElementVerarbeitet.Clear();
             m_pendingSearches.Clear();
 
-            // The result is decided from the list box item count, not from m_Searchresults, so it
-            // depends on the list box already being filled through ReportProgress.
-            if ((this.checkedListBoxFahrwege.Items.Count > 0) && 
+            // The result is decided from m_Searchresults, which this worker fills itself, so it
+            // does not depend on ReportProgress having been processed yet.
+            if ((this.m_Searchresults.Count > 0) && 
                 (this.backgroundWorker.CancellationPending == false))
             {
                 e.Result = "OK";
             }
-            else if ((this.checkedListBoxFahrwege.Items.Count > 0) &&
+            else if ((this.m_Searchresults.Count > 0) &&
                      (this.backgroundWorker.CancellationPending == true))
             {
                 e.Result = "CANCEL";

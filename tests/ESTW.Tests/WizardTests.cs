@@ -137,6 +137,18 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void Fahrwegsuche_RestoreWithoutStoredSelection_ChecksNoPath()
+        {
+            Assert.Single(Search("F003"));
+            FahrwegsuchePage7 page7 = Page<FahrwegsuchePage7>("m_FahrwegsuchePage7");
+
+            page7.RestoreContents();
+
+            Assert.Empty(((CheckedListBox)page7.Controls.Find("checkedListBoxFahrwege", true)[0]).CheckedItems);
+            Assert.Null(m_wizard.Fahrweg);
+        }
+
+        [Fact]
         public void CopyObjectAuswahl_WithoutTemplate_StoresNoCopyObject()
         {
             CopyObjectAuswahlPage3 page3 = Page<CopyObjectAuswahlPage3>("m_CopyObjectAuswahlPage3");
