@@ -255,9 +255,10 @@ namespace Wizard
             SearchresultFlankenschutz sr = (SearchresultFlankenschutz) m_Searchresults[j];
             if (FahrstrWizard.Fahrweg.Contains((sr[0]).Value) == false) c.Add(sr[0]);
           }
-          // Flankenschutz is replaced only when at least one item is checked.
-          FahrstrWizard.Flankenschutz= c;
         }
+        // With results listed but none checked, Flankenschutz becomes empty. With no results
+        // listed, it keeps what it had, e.g. the flank protection copied from a template.
+        if (checkedListBoxFlankenschutz.Items.Count > 0) FahrstrWizard.Flankenschutz= c;
         //calculate hascode for changed function
         m_StoredHashcode =0;
         // The stored hash is the sum of the hash codes of the selected groups. The int addition
@@ -684,9 +685,7 @@ namespace Wizard
           }
           // The search waits here for the user. Yes ends the branch with a note; No continues with
           // the successors taken at the start of the step.
-          if (MessageBox.Show(this, "Soll die Flankenschutzsuche am Element <"+stellbefehlId+
-                  "> abgebrochen werden?", "Flankenschutz",
-                  MessageBoxButtons.YesNo) == DialogResult.Yes)
+          if (AskFlankenschutzAbbruch(stellbefehlId))
           {
             bNatuerlichesEndeErreicht = true;
             InsertListBoxFehler("Am Start/Zielpunkt [" + retvalue.UniqueId.ID + "] " + stellbefehlId + " ein Signal für Haltprüfung erwartet. Suche wird auf diesem Strang abgebrochen.");
@@ -2647,6 +2646,11 @@ namespace Wizard
       buttonStart.Text = "Aktualisiere Flankenschutz Suche";
       progressBar.Visible = false;
 
+      if (e.Error != null)
+      {
+        MessageBox.Show(this, e.Error.ToString(), "Fataler Fehler");
+        return;
+      }
       if ((string)e.Result == "OK")
       {
       }
@@ -2669,6 +2673,10 @@ namespace Wizard
     {
       if (m_bRunning == false)
       {
+        if (backgroundWorker.IsBusy)
+        {
+          return;
+        }
         listBoxFehler.Items.Clear();
         m_Searchresults.Clear();
         m_bRunning = true;
@@ -2758,6 +2766,25 @@ namespace Wizard
       {
         listBoxFehler.Items.Add(strText);
       }
+    }
+
+    private delegate bool AskFlankenschutzAbbruchDelegate(string stellbefehlId);
+
+    /// <summary>
+    /// Asks on the UI thread whether the search ends at the element. The worker waits for the
+    /// answer.
+    /// </summary>
+    private bool AskFlankenschutzAbbruch(string stellbefehlId)
+    {
+      if (InvokeRequired)
+      {
+        return (bool)Invoke(
+          new AskFlankenschutzAbbruchDelegate(AskFlankenschutzAbbruch),
+          new Object[] { stellbefehlId });
+      }
+      return MessageBox.Show(this, "Soll die Flankenschutzsuche am Element <"+stellbefehlId+
+                  "> abgebrochen werden?", "Flankenschutz",
+                  MessageBoxButtons.YesNo) == DialogResult.Yes;
     }
 
     /// <summary>
