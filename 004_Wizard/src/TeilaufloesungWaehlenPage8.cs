@@ -555,6 +555,10 @@ namespace Wizard
 		{
 			if (!m_bRunning)
 			{
+				if (backgroundWorker.IsBusy)
+				{
+					return;
+				}
 				// The three collections are cleared together so list indices and m_Searchresults
 				// stay aligned. A click while running only requests a stop and waits.
 				listBoxFehler.Items.Clear();
@@ -1035,7 +1039,11 @@ namespace Wizard
 			buttonStart.Text = "Aktualisiere Teilauflösungen";
 			progressBar.Visible = false;
 
-			if ((string)e.Result == "OK")
+			if (e.Error != null)
+			{
+				MessageBox.Show(this, e.Error.ToString(), "Fataler Fehler");
+			}
+			else if ((string)e.Result == "OK")
 			{
 				// fertig geschafft...
 			}
