@@ -313,6 +313,7 @@ namespace Wizard
         private void EnableDisableFormContents()
         {
             // Every group is shown first, so each call starts from the same state before hiding.
+            groupBoxDWeg.Enabled = true;
             groupBoxFahrweg.Visible = true;
             groupBoxUmfahrelement.Visible = true;
             groupBoxDWeg.Visible = true;
@@ -416,6 +417,9 @@ namespace Wizard
             // Filled while the releases are recreated, and read when path elements and flank
             // protection are linked to them.
             System.Collections.Hashtable aufloesungsZuordnungstabelle = new System.Collections.Hashtable();
+            // Maps each template path index to the index of the element added to the new path.
+            System.Collections.Hashtable fahrwegIndexTabelle = new System.Collections.Hashtable();
+            int anzahlHinzugefuegt = 0;
 
             // This reads StartPunkt and ZielPunkt as StorePageContents left them, so
             // StorePageContents must run before FahrwegCopy.
@@ -517,6 +521,7 @@ namespace Wizard
                             {
                                 // Only the first element of the returned array is added.
                                 FahrstrWizard.Fahrweg.Add(freiesFahrwegelement[0]);
+                                fahrwegIndexTabelle.Add(i, anzahlHinzugefuegt++);
                             }
                         }
 
@@ -552,17 +557,16 @@ namespace Wizard
                             for (int i = 1, n = FahrstrWizard.CopyObject.Fahrweg.Length - 1; i < n; i++)
                             {
                                 IFahrwegelement we = (IFahrwegelement)(FahrstrWizard.CopyObject.Fahrweg[i] as IFahrwegelement);
-                                // Only elements that have both a release reference and a value get
-                                // their reference translated. The others keep what
+                                // Only elements that were added and have both a release reference
+                                // and a value get their reference translated. The others keep what
                                 // CreateFahrwegelement gave them.
-                                if ((!String.IsNullOrEmpty(we.Teilaufloesung)) && (!String.IsNullOrEmpty(we.Value)))
+                                if ((!String.IsNullOrEmpty(we.Teilaufloesung)) && (!String.IsNullOrEmpty(we.Value)) && fahrwegIndexTabelle.ContainsKey(i))
                                 {
                                     // The template's first and last elements became start and end
-                                    // points and were not added, so template element i sits at
-                                    // index i - 1 of the new path. With a template of five
-                                    // elements (start, a, b, c, end), template index 2 (b) maps to
-                                    // new index 1.
-                                    FahrstrWizard.Fahrweg[i - 1].Teilaufloesung = ((IUniqueID)(IAufloesung)aufloesungsZuordnungstabelle[we.Teilaufloesung]).ID;
+                                    // points and were not added, and skipped elements are missing,
+                                    // so the new index of template element i is looked up in
+                                    // fahrwegIndexTabelle.
+                                    FahrstrWizard.Fahrweg[(int)fahrwegIndexTabelle[i]].Teilaufloesung = ((IUniqueID)(IAufloesung)aufloesungsZuordnungstabelle[we.Teilaufloesung]).ID;
                                 }
                             }
                         }
