@@ -190,9 +190,8 @@ namespace ESTWSpurplanEditor
                         }
 
                         EkwType ekwTyp = EkwType.AbzweigA;
-                        // Here only null falls back to AbzweigA. An empty string reaches
-                        // Enum.Parse and throws.
-                        if (Weichengruppe.EKWType != null)
+                        // A null or empty EKW type falls back to AbzweigA.
+                        if (!String.IsNullOrEmpty(Weichengruppe.EKWType))
                         {
                             ekwTyp = (EkwType)Enum.Parse(typeof(EkwType), (String)Weichengruppe.EKWType);
                         }
@@ -731,9 +730,11 @@ namespace ESTWSpurplanEditor
                             {
                                 Point[] points = new Point[3];
                                 tempGraphics.ResetTransform();
+                                tempGraphics.TranslateTransform(X, Y);
                                 tempGraphics.RotateTransform(insertWinkel);
-                                // The rotation is around the world origin, not around (X, Y). With
-                                // 180 degrees, point (X-95, Y) becomes (95-X, -Y).
+                                tempGraphics.TranslateTransform(-X, -Y);
+                                // The rotation is around (X, Y). With 180 degrees, point
+                                // (X-95, Y) becomes (X+95, Y).
                                 tempGraphics.ScaleTransform(1, 1);
                                 points[0] = new Point(X - 95, Y - 0);
                                 points[1] = new Point(X - 25, Y + 00);
