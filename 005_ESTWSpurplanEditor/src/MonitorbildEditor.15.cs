@@ -271,9 +271,9 @@ namespace ESTWSpurplanEditor
                     ESTW.UiBase ctrl = (ESTW.UiBase)m_SelectedObjects[0];
                     string name = ctrl.Name;
                     PointF neareatPoint = GetNearestControlCp(new PointF(e.X, e.Y), ctrl);
-                    // If no point was picked, m_ptMoveStartPoint2 is (-1, -1) and the offset is
-                    // taken from that value.
-                    if (m_ptMoveStartPoint2 != new Point(e.X, e.Y))
+                    // If no point was picked, m_ptMoveStartPoint2 is (-1, -1) and no move is
+                    // made.
+                    if (m_ptMoveStartPoint2 != new Point(-1, -1) && m_ptMoveStartPoint2 != new Point(e.X, e.Y))
                     {
                         //Objekt(e) verschieben
                         int iCount = m_SelectedObjects.Count;
