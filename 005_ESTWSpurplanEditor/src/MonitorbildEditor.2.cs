@@ -1069,8 +1069,8 @@ namespace ESTWSpurplanEditor
 									}
 
 									EkwType ekwType = EkwType.AbzweigA;
-									// EKWType is parsed whenever it is not null.
-									if (rootwg.EKWType != null)
+									// EKWType is parsed whenever it is not null or empty.
+									if (!string.IsNullOrEmpty(rootwg.EKWType))
 									{
 										ekwType = (EkwType)Enum.Parse(typeof(EkwType), rootwg.EKWType);
 									}
@@ -2117,7 +2117,7 @@ namespace ESTWSpurplanEditor
 									}
 
 									EkwType ekwType = EkwType.AbzweigA;
-									if (rootwg.EKWType != null)
+									if (!string.IsNullOrEmpty(rootwg.EKWType))
 									{
 										ekwType = (EkwType)Enum.Parse(typeof(EkwType), rootwg.EKWType);
 									}

@@ -132,6 +132,17 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void Lupenbild_WithAnEmptyEkwTypeOnItsSwitch_StillOpensWithIt()
+        {
+            File.WriteAllText(m_strDatei, Plan.Replace(@"Einbaurichtung=""3linksoben""><", @"Einbaurichtung=""3linksoben"" EKWType=""""><"));
+            Call(m_form, "Oeffnen", m_strDatei);
+
+            MonitorbildEditor editor = OpenEditor();
+
+            Assert.IsType<WeichenGruppe>(Element(editor, "W001"));
+        }
+
+        [Fact]
         public void TrackBufferStopAndSperrsignal_OnALupenbild_EachShownAsItsControlInsideItsRectangle()
         {
             Call(m_form, "Oeffnen", m_strDatei);
