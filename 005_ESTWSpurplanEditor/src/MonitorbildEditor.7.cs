@@ -83,6 +83,11 @@ namespace ESTWSpurplanEditor
                 if (ibildindex < berueMonitorbilder.Count)
                 {
                     targetmonitor = berueMonitorbilder[ibildindex];
+                    // Moving onto this same screen would remove what was just added, so it is skipped.
+                    if (bAltpressed && targetmonitor.ID == MonitorbildID)
+                    {
+                        targetmonitor = null;
+                    }
                 }
                 else
                 {

@@ -143,6 +143,21 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void AltF1_OnTheLupenbildItself_KeepsTheSwitch()
+        {
+            Call(m_form, "Oeffnen", m_strDatei);
+            ESTWRootMonitorbild monitorbild = Form1.m_estwRoot.AllMonitorbilder[0];
+            MonitorbildEditor editor = OpenEditor();
+            editor.ChangeSelection(null, new Control[] { Element(editor, "W001") });
+
+            // F1 names the first Lupenbild, which is this one
+            Call(editor, "CopyMoveToMonitorbild", true, Keys.F1);
+
+            Assert.Single(monitorbild.Weichengruppen ?? new ESTWRootMonitorbildWeichenelement[0]);
+            Assert.NotNull(Element(editor, "W001"));
+        }
+
+        [Fact]
         public void TrackBufferStopAndSperrsignal_OnALupenbild_EachShownAsItsControlInsideItsRectangle()
         {
             Call(m_form, "Oeffnen", m_strDatei);
