@@ -831,8 +831,9 @@ namespace ESTW
 			{
 				// Blinking is worked out on every assignment, even when the value is unchanged.
 				// The symbol stops blinking only when both trailed flags are false and both
-				// monitoring flags are set. The blink phase is always restarted at the on state.
-				if (!(!value && !AufgefahrenCD_B && WeichenueberwachungAB_A) || !WeichenueberwachungCD_B)
+				// monitoring flags are set; with a single drive the other trailed flag only mirrors
+				// this one and is skipped. The blink phase is always restarted at the on state.
+				if (!(!value && (DriveCount == 1 || !AufgefahrenCD_B) && WeichenueberwachungAB_A) || !WeichenueberwachungCD_B)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
@@ -873,7 +874,7 @@ namespace ESTW
 			{
 				// This uses the same blinking rule as AufgefahrenAB_A, with the roles of the two
 				// trailed flags swapped.
-				if (!(!value && !AufgefahrenAB_A && WeichenueberwachungAB_A) || !WeichenueberwachungCD_B)
+				if (!(!value && (DriveCount == 1 || !AufgefahrenAB_A) && WeichenueberwachungAB_A) || !WeichenueberwachungCD_B)
 				{
 					m_bSymbolBlinking = true;
 					m_bBlinkState = true;
