@@ -319,9 +319,10 @@ namespace ESTW
             {
                 // Blinking runs unless this drive is being set monitored, neither part is cut open
                 // (Aufgefahren) and the other drive is also monitored; the check uses the incoming
-                // value for this drive and the stored value for the other. The blink phase always
+                // value for this drive and the stored value for the other (with one drive the
+                // other only mirrors this one, so it is skipped). The blink phase always
                 // restarts in the on state, even when the value does not change.
-                if (!(value && !AufgefahrenAB_A && !AufgefahrenCD_B && WeichenueberwachungCD_B))
+                if (!(value && !AufgefahrenAB_A && !AufgefahrenCD_B && (DriveCount == 1 || WeichenueberwachungCD_B)))
                 {
                     m_bSymbolBlinking = true;
                     m_bBlinkState = true;
