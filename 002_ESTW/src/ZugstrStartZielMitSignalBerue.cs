@@ -446,6 +446,10 @@ namespace ESTW
             SizeF size = gr.MeasureString(text, SignalFont);
             r.Width = (int)(size.Width + 1.5F);
             r.X = 36 - r.Width;
+            using (SolidBrush textBrush = new SolidBrush(EstwColor.RedColor))
+            {
+                gr.DrawString(text, SignalFont, textBrush, r);
+            }
             
             Matrix mx = gr.Transform;
             Point[] pts = new Point[] { new Point(r.X + r.Width, r.Y + r.Height) };
