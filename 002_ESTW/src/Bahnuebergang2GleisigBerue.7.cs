@@ -425,8 +425,6 @@ namespace ESTW
                     }
                     else
                     {
-                        // Unlike the station entry list, the station delete list ends at OB and
-                        // has no "!" or "BEF" entries. On the line track, both lists include them.
                         item = menu1.DropDownItems.Add("AP", null, OnContextmenueClick);
                         item.DisplayStyle = ToolStripItemDisplayStyle.Text;
                         item.BackColor = Color.LightGray;
@@ -473,6 +471,18 @@ namespace ESTW
                         item.DisplayStyle = ToolStripItemDisplayStyle.Text;
                         item.BackColor = Color.LightGray;
                         item.ToolTipText = "Oberleitung abgeschaltet";
+                        item.Tag = Gleis + "ML,";
+
+                        item = menu1.DropDownItems.Add("!", null, OnContextmenueClick);
+                        item.DisplayStyle = ToolStripItemDisplayStyle.Text;
+                        item.BackColor = Color.LightGray;
+                        item.ToolTipText = "Betriebliche Bedingung";
+                        item.Tag = Gleis + "ML,";
+
+                        item = menu1.DropDownItems.Add("BEF", null, OnContextmenueClick);
+                        item.DisplayStyle = ToolStripItemDisplayStyle.Text;
+                        item.BackColor = Color.LightGray;
+                        item.ToolTipText = "Befehl erforderlich";
                         item.Tag = Gleis + "ML,";
                     }
                 }
