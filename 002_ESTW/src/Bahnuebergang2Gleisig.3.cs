@@ -498,6 +498,8 @@ namespace ESTW
                     {
                         this.m_PaintObjectLinksGleis1 = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints1");
                         this.m_PaintObjectLinksGleis1.Gleis1 = true;
+                        this.m_PaintObjectLinksGleis1.RoadProtection = this.m_bRoadProtectionGleis1;
+                        this.m_PaintObjectLinksGleis1.SelectStateBrush = this.SelectStateBrush;
                         // Element 0 is this element's own connection point in screen coordinates,
                         // and the provider's points follow in their given order, so the path runs
                         // from the crossing to the neighbour.
@@ -528,6 +530,8 @@ namespace ESTW
                         // paint objects are flagged Gleis1 = true.
                         this.m_PaintObjectRechtsGleis1 = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints2");
                         this.m_PaintObjectRechtsGleis1.Gleis1 = true;
+                        this.m_PaintObjectRechtsGleis1.RoadProtection = this.m_bRoadProtectionGleis1;
+                        this.m_PaintObjectRechtsGleis1.SelectStateBrush = this.SelectStateBrush;
 
                         PointF[] pointPath = new PointF[bueDataProvider.ConnectionPoints2.Length + 1];
 
@@ -555,6 +559,8 @@ namespace ESTW
                         // these paint objects are flagged Gleis1 = false.
                         this.m_PaintObjectLinksGleis2 = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints3");
                         this.m_PaintObjectLinksGleis2.Gleis1 = false;
+                        this.m_PaintObjectLinksGleis2.RoadProtection = this.m_bRoadProtectionGleis2;
+                        this.m_PaintObjectLinksGleis2.SelectStateBrush = this.SelectStateBrush;
                         PointF[] pointPath = new PointF[bueDataProvider.ConnectionPoints3.Length + 1];
 
                         pointPath[0] = this.GetRotatedPoint(this.ConnectionPoint3);
@@ -579,6 +585,8 @@ namespace ESTW
                     {
                         this.m_PaintObjectRechtsGleis2 = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints4");
                         this.m_PaintObjectRechtsGleis2.Gleis1 = false;
+                        this.m_PaintObjectRechtsGleis2.RoadProtection = this.m_bRoadProtectionGleis2;
+                        this.m_PaintObjectRechtsGleis2.SelectStateBrush = this.SelectStateBrush;
                         PointF[] pointPath = new PointF[bueDataProvider.ConnectionPoints4.Length + 1];
 
                         pointPath[0] = this.GetRotatedPoint(this.ConnectionPoint4);
