@@ -435,6 +435,8 @@ namespace ESTW
                     // After rotation a diagonal may point in any direction; the four branches
                     // below order its ends into left/top and right/bottom before FromLTRB.
                     matx.TransformPoints(aPointDiag);
+                    matx.Dispose();
+                    g.Dispose();
                     // Größe wird durch die unterschiedlichen Drehwinkel bestimmt.
                     Rectangle rectBueDiagLinks;
                     // Example at angle 0, scale 1 and fix point (0,0): (-50,-45) and (50,40)
@@ -2320,6 +2322,8 @@ namespace ESTW
                     if (prov.ConnectionPoints1 != null && prov.ConnectionPoints1.Length > 0)
                     {
                         m_PaintObjectLinks = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints1");
+                        m_PaintObjectLinks.RoadProtection = this.m_bRoadProtection;
+                        m_PaintObjectLinks.SelectStateBrush = this.SelectStateBrush;
                         // Slot 0 holds this symbol's own connection point, so the segment path
                         // always starts at the crossing edge; the provider's points follow.
                         PointF[] _cp = new PointF[prov.ConnectionPoints1.Length + 1];
@@ -2339,6 +2343,8 @@ namespace ESTW
                     if (prov.ConnectionPoints2 != null && prov.ConnectionPoints2.Length > 0)
                     {
                         m_PaintObjectRechts = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints2");
+                        m_PaintObjectRechts.RoadProtection = this.m_bRoadProtection;
+                        m_PaintObjectRechts.SelectStateBrush = this.SelectStateBrush;
 
                         PointF[] _cp = new PointF[prov.ConnectionPoints2.Length + 1];
                         _cp[0] = GetRotatedPoint(this.ConnectionPoint2);
