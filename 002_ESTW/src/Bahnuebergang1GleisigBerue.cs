@@ -1456,6 +1456,8 @@ namespace ESTW
 					if (prov.ConnectionPoints1 != null && prov.ConnectionPoints1.Length > 0)
 					{
 						m_PaintObjectLinks = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints1");
+						m_PaintObjectLinks.RoadProtection = m_bRoadProtection;
+						m_PaintObjectLinks.SelectStateBrush = this.SelectStateBrush;
 						// Slot 0 holds this element's own connection point and the provider points
 						// follow it, so the drawn path starts at the crossing. The array is one
 						// longer than the provider array.
@@ -1480,6 +1482,8 @@ namespace ESTW
 					if (prov.ConnectionPoints2 != null && prov.ConnectionPoints2.Length > 0)
 					{
 						m_PaintObjectRechts = LayerControl.CreatePaintObject(this, this.Name + "ConnectionPoints2");
+						m_PaintObjectRechts.RoadProtection = m_bRoadProtection;
+						m_PaintObjectRechts.SelectStateBrush = this.SelectStateBrush;
 						PointF[] tempPoints = new PointF[prov.ConnectionPoints2.Length + 1];
 						tempPoints[0] = this.GetRotatedPoint(this.ConnectionPoint2);
 						tempPoints[0].X += Location.X + 100;
