@@ -140,7 +140,7 @@ namespace ESTW
                     this.m_RequestedErlaubnisRichtung = value;
                     // The requested direction is not overwritten here, so a pending change keeps
                     // blinking until ActualErlaubnisRichtung reaches the same value.
-                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung)
+                    if (RequestedErlaubnisRichtung != ActualErlaubnisRichtung || ActualErlaubnisRichtung == ErlaubnisRichtung.PermissionDirection_Undefined)
                     {
                         m_bTextBlinking = true;
                     }
@@ -307,6 +307,8 @@ namespace ESTW
                         // are boxed and united to get the full bounds.
                         Point[] pt = new Point[] { new Point(-16, -9), new Point(16, 9), new Point(-16, 9), new Point(16, -9) };
                         myTransform.TransformPoints(pt);
+                        myTransform.Dispose();
+                        gr.Dispose();
                         // After rotation either corner of a diagonal may lie left of or above the
                         // other. The branches reorder them so that FromLTRB always gets left <=
                         // right and top <= bottom. Example: at 180° (-16,-9) maps to (16,9), so
