@@ -329,7 +329,7 @@ namespace ESTWSpurplanEditor
     /// <summary>
     /// Summary description for PropertyGrid.
     /// </summary>
-    [TypeConverter(typeof(EstwPropertyGridDesigner))]
+    [Designer(typeof(EstwPropertyGridDesigner))]
     public class MyPropertyGrid : ESTW.EstwPropertyGrid
     {
         [System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
