@@ -86,6 +86,7 @@ namespace ESTW
 
                     // Przeliczenie w 'dół'
                     Matrix matrix = graph.Transform;
+                    graph.Dispose();
                     // Point is integer-based, so TransformPoints rounds the transformed corners to
                     // whole pixels.
                     System.Drawing.Point[] pointArray = new System.Drawing.Point[4];
@@ -177,6 +178,7 @@ namespace ESTW
 
                     // Przeliczenie w 'dół'
                     Matrix matrix = graph.Transform;
+                    graph.Dispose();
                     // The text box spans x -29..34 and y 9..23 in symbol units. It lies left of
                     // the symbol, which starts at x 38.
                     System.Drawing.Point[] pointArray = new System.Drawing.Point[2];
