@@ -60,6 +60,7 @@ namespace ESTW {
 					g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
 					//transform the signal
 					System.Drawing.Drawing2D.Matrix m = g.Transform;
+					g.Dispose();
 					// Two diagonals of the same box (38..72, 9..29) are transformed. Their union
 					// gives the axis-aligned bounds of the rotated box at 0, 90, 180 and 270
 					// degrees. At other angles it can fall short of the full rotated outline.
@@ -106,6 +107,7 @@ namespace ESTW {
 					g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
 					//transform the signal
 					var m = g.Transform;
+					g.Dispose();
 					// Covers the text area from x = -29 to the symbol's left edge at 34, with y
 					// from 9 to 23. A single diagonal is enough here because no second box is
 					// joined to it.
