@@ -83,6 +83,7 @@ namespace ESTW
                     gr.RotateTransform(RotationAngle );
                     gr.ScaleTransform( ScaleFactor, ScaleFactor ); 				
 	                Matrix m = gr.Transform;
+	                gr.Dispose();
                     // Transformation des Objektkoordinatensystem in das Gerätekoordinatensystem
 	                System.Drawing.Point[ ] p = { new System.Drawing.Point( 38, 10 ), new System.Drawing.Point( 67, 28 ), new System.Drawing.Point( 38, 28 ), new System.Drawing.Point( 67, 10 ) };
 	                m.TransformPoints( p );	                
@@ -154,6 +155,7 @@ namespace ESTW
                     gr.RotateTransform(RotationAngle );
                     gr.ScaleTransform( ScaleFactor, ScaleFactor ); 				
 	                Matrix m = gr.Transform;
+	                gr.Dispose();
                     // Transformation des Objektkoordinatensystem in das Gerätekoordinatensystem
 	                System.Drawing.Point[ ] p = { new System.Drawing.Point( -29, 9 ), new System.Drawing.Point( 34, 23 ) };
 	                m.TransformPoints( p );
