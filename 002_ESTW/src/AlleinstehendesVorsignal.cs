@@ -72,6 +72,7 @@ namespace ESTW
                     graphics.RotateTransform((float)RotationAngle);
                     graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
                     System.Drawing.Drawing2D.Matrix m = graphics.Transform;
+                    graphics.Dispose();
 
                     // Mast
                     System.Drawing.Point[] p = new System.Drawing.Point[] {
@@ -149,6 +150,7 @@ namespace ESTW
                     graphics.RotateTransform((float)this.RotationAngle);
                     graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
                     System.Drawing.Drawing2D.Matrix m = graphics.Transform;
+                    graphics.Dispose();
 
                     // The box runs from x -29 to 34 in symbol coordinates, which is the widest
                     // label area (up to six or more characters) ending left of the mast.
