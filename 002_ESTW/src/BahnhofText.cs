@@ -142,6 +142,7 @@ namespace ESTW
 							(float)ScaleFactor);
 
 						Matrix m = g.Transform;
+						g.Dispose();
 
 						// The two diagonals of the text rectangle are transformed, so that after a
 						// rotation all four corners are covered by the union of the two resulting
