@@ -114,6 +114,7 @@ namespace ESTW
                     graphics.RotateTransform(RotationAngle);
                     graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                     Matrix transformMatrix = graphics.Transform;
+                    graphics.Dispose();
                     // These are both diagonals of the same box (36,10)-(76,32). After a rotation
                     // the corners of one diagonal do not bound the whole box, so the rectangles
                     // from both diagonals are joined below.
@@ -177,6 +178,7 @@ namespace ESTW
                     graphics.RotateTransform(RotationAngle);
                     graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                     Matrix transformMatrix = graphics.Transform;
+                    graphics.Dispose();
                     System.Drawing.Point[] pointArray = new System.Drawing.Point[] { new System.Drawing.Point(-29, 9), new System.Drawing.Point(34, 23) };
                     transformMatrix.TransformPoints(pointArray);
                     if (pointArray[0].X <= pointArray[1].X && pointArray[0].Y <= pointArray[1].Y)
