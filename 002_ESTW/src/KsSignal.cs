@@ -126,6 +126,7 @@ namespace ESTW
                     g.RotateTransform(RotationAngle);
                     g.ScaleTransform(ScaleFactor, ScaleFactor);
                     var matrix = g.Transform;
+                    g.Dispose();
                     // These are the two diagonals of the symbol in local, unrotated coordinates:
                     // (38,10)-(86,27) and (38,27)-(78,10). Together they cover the mast and the
                     // lamps. After the rotation and scaling below, each pair can come out with its
@@ -193,6 +194,7 @@ namespace ESTW
                     g.RotateTransform(RotationAngle);
                     g.ScaleTransform(ScaleFactor, ScaleFactor);
                     var matrix = g.Transform;
+                    g.Dispose();
                     // The local text area runs from (-29,9) to (34,23). That is the widest text
                     // box of OnPaint_Texts (the default case, six or more characters) measured to
                     // its right edge.
