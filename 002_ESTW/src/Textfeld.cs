@@ -74,6 +74,7 @@ namespace ESTW
 					graphics.RotateTransform((float)RotationAngle);
 					graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
 					System.Drawing.Drawing2D.Matrix toControlTransform = graphics.Transform;
+					graphics.Dispose();
 
 					var rectText = GetRectangleText();
 					// Points 0/1 and 2/3 are the two diagonals of the text rectangle. Under any
