@@ -114,6 +114,7 @@ namespace ESTW
                         // Maps local symbol coordinates through the same translate, rotate and
                         // scale order used for painting, so the box matches what is drawn.
                         Matrix mx = gr.Transform;
+                        gr.Dispose();
 
                         Point[] pts;
                         // The main blocking signal has its bar left of the triangle, so the box
@@ -269,6 +270,7 @@ namespace ESTW
                         gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
 
                         Matrix mx = gr.Transform;
+                        gr.Dispose();
 
                         Point[] pts = new Point[] { new Point(-29, 9), new Point(34, 23) };
 
