@@ -2641,12 +2641,17 @@ namespace ESTW
             base.Dispose(disposing);
             if (disposing)
             {
-                // The shared symbol blink subscription is removed so that the blink event no
-                // longer calls into this control.
+                // The shared symbol and text blink subscriptions are removed so that the blink
+                // event no longer calls into this control.
                 if (m_SignalSignBlinkEventHandler != null)
                 {
                     EventBlink -= m_SignalSignBlinkEventHandler;
                     m_SignalSignBlinkEventHandler = null;
+                }
+                if (m_TextBlinkEventHandler != null)
+                {
+                    EventBlink -= m_TextBlinkEventHandler;
+                    m_TextBlinkEventHandler = null;
                 }
             }
         }
