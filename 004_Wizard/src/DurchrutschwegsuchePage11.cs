@@ -249,7 +249,10 @@ namespace Wizard
            
 			int iTmpSel = m_iStoredSelection;
 			
-            checkedListBoxDWege.SetItemChecked(iTmpSel, true);
+			if (iTmpSel >= 0)
+			{
+				checkedListBoxDWege.SetItemChecked(iTmpSel, true);
+			}
 
 			StorePageContents();
 			m_iStoredSelection = iTmpSel;
@@ -402,13 +405,13 @@ namespace Wizard
                 
 			}
 
-			// "CANCEL" is returned only when some results were listed before the cancel. A cancel
-			// with an empty list gives "NOK".
-			if (checkedListBoxDWege.Items.Count > 0 && ! backgroundWorker.CancellationPending)
+			// "CANCEL" is returned only when some results were found before the cancel. A cancel
+			// without results gives "NOK".
+			if (m_Searchresults.Count > 0 && ! backgroundWorker.CancellationPending)
 			{
 				e.Result = "OK";
 			}
-			else if (checkedListBoxDWege.Items.Count > 0 && backgroundWorker.CancellationPending)
+			else if (m_Searchresults.Count > 0 && backgroundWorker.CancellationPending)
 			{
 				e.Result = "CANCEL";
 			}
@@ -557,7 +560,11 @@ namespace Wizard
 			buttonStart.Text = "Aktualisiere D-Weg Suche";
 			progressBar.Visible = false;
 
-			if ((string) e.Result == "OK")
+			if (e.Error != null)
+			{
+				MessageBox.Show(this, e.Error.ToString(), "Fataler Fehler");
+			}
+			else if ((string) e.Result == "OK")
 			{
 				return;
 			}
@@ -582,6 +589,10 @@ namespace Wizard
 		{
 			if (! m_bRunning)
 			{
+				if (backgroundWorker.IsBusy)
+				{
+					return;
+				}
 				m_iStoredSelection   = -1; 
 				m_bRunning        = true;
 				buttonStart.Text = "Stop";
