@@ -176,6 +176,9 @@ namespace ESTWSpurplanEditor {
         }
         public IFahrwegelement Copy() {
             ESTWRootBlockabschnittBahnuebergang copy = new ESTWRootBlockabschnittBahnuebergang(this.BUEZustand, this.Haltfallverhinderung, null, this.Value, this.Verwendungsrichtung, this.SignalUnabhaengigLokGeschwindigkeitSenden, this.SignalAbhaengigLokGeschwindigkeitSenden, this.GeschwindigkeitBeiFahrtbegriff, this.GeschwindigkeitBeiHaltbegriff);
+            copy.BUEgleis = this.BUEgleis;
+            copy.EinschaltpunktGFM = this.EinschaltpunktGFM;
+            copy.EinschaltpunktKontakt = this.EinschaltpunktKontakt;
             return copy;
         }
         public bool IsValid(object enclosingObject) {
