@@ -95,6 +95,7 @@ namespace ESTWSpurplanEditor {
         }
         public IFahrwegelement Copy() {
             ESTWRootBlockabschnittFWSignal copy = new ESTWRootBlockabschnittFWSignal(this.Signalbegriff, this.Haltpruefung, null, this.Value, this.Verwendungsrichtung);
+            copy.Geschwindigkeit = this.Geschwindigkeit;
             return copy;
         }
         public bool IsValid(object enclosingObject) {
