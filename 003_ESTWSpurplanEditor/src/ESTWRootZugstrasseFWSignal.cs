@@ -95,6 +95,7 @@ namespace ESTWSpurplanEditor {
 
         public IFahrwegelement Copy() {
             ESTWRootZugstrasseFWSignal ergebnis = new ESTWRootZugstrasseFWSignal(this.Signalbegriff, this.Haltpruefung, null, this.Value, this.Verwendungsrichtung);
+            ergebnis.Geschwindigkeit = this.Geschwindigkeit;
             return ergebnis;
         }
 
