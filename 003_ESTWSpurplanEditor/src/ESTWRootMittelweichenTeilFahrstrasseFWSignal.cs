@@ -107,6 +107,7 @@ public class ESTWRootMittelweichenTeilFahrstrasseFWSignal : ITeilaufloesung, IFa
     {
         ESTWRootMittelweichenTeilFahrstrasseFWSignal copy = new ESTWRootMittelweichenTeilFahrstrasseFWSignal(Signalbegriff, Haltpruefung, null,
             Value, Verwendungsrichtung);
+        copy.Geschwindigkeit = Geschwindigkeit;
         return copy;
     }
 
