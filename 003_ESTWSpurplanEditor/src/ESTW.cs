@@ -786,6 +786,7 @@ namespace ESTWSpurplanEditor
         public IFahrwegelement Copy()
         {
             var copy = new ESTWRootRangierstrasseSchaltmittelStellen(Zustand, Gleisfreimeldung, Kontakt, null, Value, Verwendungsrichtung, SignalUnabhaengigLokGeschwindigkeitSenden, SignalAbhaengigLokGeschwindigkeitSenden, GeschwindigkeitBeiFahrtbegriff, GeschwindigkeitBeiHaltbegriff);
+            copy.WaehrendDerFahrt = WaehrendDerFahrt;
             return copy;
         }
 
