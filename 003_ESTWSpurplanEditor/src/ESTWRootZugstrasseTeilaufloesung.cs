@@ -251,7 +251,7 @@ namespace ESTWSpurplanEditor {
                 int maxStrassen = Form1.m_estwRoot.AllRangierstrassen.Length;
 				for (int j = 0; j < maxStrassen; j++) {
 					ESTWRootRangierstrasseTeilaufloesung[] aufloesen = Form1.m_estwRoot.AllRangierstrassen[j].Fahrwegaufloesung;
-					foreach (ESTWRootRangierstrasseTeilaufloesung aufloesung in aufloesen) {
+					foreach (ESTWRootRangierstrasseTeilaufloesung aufloesung in aufloesen ?? new ESTWRootRangierstrasseTeilaufloesung[0]) {
 						if (aufloesung.ID == strTemp) {
 							cnt++;
 							break;
@@ -263,7 +263,7 @@ namespace ESTWSpurplanEditor {
                     maxStrassen = Form1.m_estwRoot.AllZugstrassen.Length;
                     for (int j = 0; j < maxStrassen; j++) {
                         ESTWRootZugstrasseTeilaufloesung[] aufloesen = Form1.m_estwRoot.AllZugstrassen[j].Fahrwegaufloesung;
-                        foreach (ESTWRootZugstrasseTeilaufloesung aufloesung in aufloesen) {
+                        foreach (ESTWRootZugstrasseTeilaufloesung aufloesung in aufloesen ?? new ESTWRootZugstrasseTeilaufloesung[0]) {
                             if (aufloesung.ID == strTemp) {
                                 cnt++;
                             }
@@ -275,7 +275,7 @@ namespace ESTWSpurplanEditor {
                     maxStrassen = Form1.m_estwRoot.AllBlockabschnitte.Length;
                     for (int j = 0; j < maxStrassen; j++) {
                         ESTWRootBlockabschnittTeilaufloesung[] aufloesen = Form1.m_estwRoot.AllBlockabschnitte[j].Fahrwegaufloesung;
-                        foreach (ESTWRootBlockabschnittTeilaufloesung aufloesung in aufloesen) {
+                        foreach (ESTWRootBlockabschnittTeilaufloesung aufloesung in aufloesen ?? new ESTWRootBlockabschnittTeilaufloesung[0]) {
                             if (aufloesung.ID == strTemp) {
                                 cnt++;
                             }
@@ -287,7 +287,7 @@ namespace ESTWSpurplanEditor {
                     maxStrassen = Form1.m_estwRoot.AllMittelweichenTeilFahrstrassen.Length;
                     for (int j = 0; j < maxStrassen; j++) {
                         ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[] aufloesen = Form1.m_estwRoot.AllMittelweichenTeilFahrstrassen[j].Fahrwegaufloesung;
-                        foreach (ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung aufloesung in aufloesen) {
+                        foreach (ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung aufloesung in aufloesen ?? new ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[0]) {
                             if (aufloesung.ID == strTemp) {
                                 cnt++;
                             }

@@ -217,6 +217,24 @@ namespace ESTW.Tests
             Assert.IsType<Fahrstrasse>(Panel);
         }
 
+        /// <summary>A shunting route and a middle-switch partial route of the plan have no partial releases yet.</summary>
+        [Theory]
+        [InlineData("Rangierstrassen", "toolStripMenuItemRangierstrasseNeu")]
+        [InlineData("MWTF", "toolStripMenuItemMWTeilfahrstrasseNeu")]
+        [InlineData("Zugstrassen", "toolStripMenuItemZugstrasseNeu")]
+        public void ContextMenu_NewRoute_BesideRoutesWithoutPartialReleases_GetsTheFirstPartialReleaseId(string strKey, string strEintrag)
+        {
+            File.WriteAllText(m_strDatei, Plan.Replace("GFM", "").Replace("</ESTWRoot>",
+                "<AllRangierstrassen><Rangierstrasse ID=\"R0001\" Name=\"R0001\"/></AllRangierstrassen>"
+                + "<AllMittelweichenTeilFahrstrassen><MittelweichenTeilFahrstrasse ID=\"M001\" Name=\"M001\"/></AllMittelweichenTeilFahrstrassen></ESTWRoot>"));
+            Call("Oeffnen", m_strDatei);
+
+            Kontextmenue(strKey, strEintrag);
+
+            IFahrstrasse fs = (IFahrstrasse)Tree.SelectedNode.Tag;
+            Assert.Equal("TA0001", ((IAufloesung)fs.FahrwegaufloesungProperty[0]).ID);
+        }
+
         [Fact]
         public void DanglingReference_MarksOnlyThatNode()
         {
