@@ -153,7 +153,7 @@ namespace ESTWSpurplanEditor {
 		}//constructor
 
 		public ESTWRootZugstrasseTeilaufloesung Copy() {
-			return new ESTWRootZugstrasseTeilaufloesung(this.GesamtaufloesungDurchZielBelegung, this.GesamtaufloesungDurchZielBelegungUndFreifahren, this.Restaufloesung,this.VorliegenderGFM,this.NachfolgenderGFM,this.Item,null);
+			return new ESTWRootZugstrasseTeilaufloesung(this.GesamtaufloesungDurchZielBelegung, this.GesamtaufloesungDurchZielBelegungUndFreifahren, this.Restaufloesung,this.VorliegenderGFM,this.NachfolgenderGFM,this.Item,null) { AufloeseZeitverzoegerung = this.AufloeseZeitverzoegerung };
 		}//copy
 
 		public bool IsValid(object enclosingObject) {
