@@ -298,7 +298,7 @@ namespace ESTWSpurplanEditor {
                 if (value != null) {
                     Erlaubnistyp erlaubnis = Erlaubnistyp.PermissionDirection_Undefined;
                     bool bret = Enum.TryParse<Erlaubnistyp>(value, out erlaubnis);
-                    if (bret == true) {
+                    if (bret == true && erlaubnis != Erlaubnistyp.PermissionDirection_Undefined) {
                         this.Erlaubnisrichtung = erlaubnis;
                         this.ErlaubnisrichtungSpecified = true;
                     }
