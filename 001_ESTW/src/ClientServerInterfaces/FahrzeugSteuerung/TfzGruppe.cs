@@ -256,6 +256,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
         {
             try
             {
+                if (this.m_rwl == null)
+                {
+                    this.m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 bool loop = false;
                 do
                 {
@@ -357,6 +361,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
         {
             try
             {
+                if (this.m_rwl == null)
+                {
+                    this.m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 bool loop = false;
                 do
                 {
@@ -438,6 +446,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
         {
             try
             {
+                if (this.m_rwl == null)
+                {
+                    this.m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 bool loop = false;
                 do
                 {
@@ -464,6 +476,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
         {
             try
             {
+                if (this.m_rwl == null)
+                {
+                    this.m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
                 bool loop = false;
                 do
                 {
