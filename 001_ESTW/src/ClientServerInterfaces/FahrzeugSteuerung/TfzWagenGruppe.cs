@@ -426,6 +426,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
     {
       try
       {
+        if (m_rwl == null)
+        {
+          m_rwl = new System.Threading.ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
         // A read lock lets several readers run at once and blocks only while a writer holds the
         // lock.
         bool lockTaken = false;
@@ -508,6 +512,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
     {
       try
       {
+        if (m_rwl == null)
+        {
+          m_rwl = new System.Threading.ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
         bool lockTaken = false;
         do
         {
@@ -542,6 +550,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
     {
       try
       {
+        if (m_rwl == null)
+        {
+          m_rwl = new System.Threading.ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
         bool lockTaken = false;
         do
         {
@@ -734,6 +746,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
     {
       try
       {
+        if (m_rwl == null)
+        {
+          m_rwl = new System.Threading.ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
         bool lockTaken = false;
         do
         {
@@ -772,6 +788,10 @@ namespace ESTW.ClientServerInterfaces.FahrzeugSteuerung
     {
       try
       {
+        if (m_rwl == null)
+        {
+          m_rwl = new System.Threading.ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
         bool lockTaken = false;
         do
         {
