@@ -1404,13 +1404,17 @@ namespace ESTW
 			if (!this.m_bDisposed)
 			{
 				base.Dispose(disposing);
-				// Only the text blink handler is removed here. The fault handler in
-				// m_SignalSignBlinkEventHandler is left on the static EventBlink, which keeps this
-				// control reachable.
+				// EventBlink is static, so both blink handlers are removed here. Otherwise the static
+				// event would keep this control reachable.
 				if (disposing && this.m_TextBlinkEventHandler != null)
 				{
 					UiBase.EventBlink -= this.m_TextBlinkEventHandler;
 					this.m_TextBlinkEventHandler = null;
+				}
+				if (disposing && this.m_SignalSignBlinkEventHandler != null)
+				{
+					UiBase.EventBlink -= this.m_SignalSignBlinkEventHandler;
+					this.m_SignalSignBlinkEventHandler = null;
 				}
 			}
 		}
