@@ -939,6 +939,8 @@ namespace ESTW
                         new System.Drawing.Point(-36, 11),new System.Drawing.Point(55, -7)
                     };
                     m.TransformPoints(pts1);
+                    m.Dispose();
+                    g.Dispose();
 
                     if (pts1[0].X <= pts1[1].X && pts1[0].Y <= pts1[1].Y)
                     {
