@@ -91,6 +91,8 @@ namespace ESTW
                     // every corner of the platform.
                     System.Drawing.Point[] obenPoints = { new System.Drawing.Point(obenRect.X, obenRect.Y), new System.Drawing.Point(obenRect.X + obenRect.Width, obenRect.Y + obenRect.Height) , new System.Drawing.Point(obenRect.X, obenRect.Y + obenRect.Height) , new System.Drawing.Point(obenRect.X + obenRect.Width, obenRect.Y) };
                     matrix.TransformPoints(obenPoints);
+                    matrix.Dispose();
+                    graphics.Dispose();
 
                     // A rotation can swap which transformed corner lies left or above, so the four
                     // branches order the coordinates before FromLTRB and never yield a negative
