@@ -442,7 +442,8 @@ namespace ESTW
                 {   // wegen SourceControl in Testfenster
                     // Only a matrix object is needed. Reset discards the device transform, so only
                     // the following translate, rotate and scale apply.
-                    Matrix myMatrix = Layercontrol.CreateGraphics().Transform;
+                    Graphics g = Layercontrol.CreateGraphics();
+                    Matrix myMatrix = g.Transform;
                     myMatrix.Reset();
                     // Translate is appended, while Rotate and Scale are prepended by default. Each
                     // point is therefore scaled first, then rotated, then moved to
@@ -458,6 +459,8 @@ namespace ESTW
                             new Point(50, -45)
                     };
                     myMatrix.TransformPoints(points);
+                    myMatrix.Dispose();
+                    g.Dispose();
                     // Make a rectangle.
                     if (points[0].X <= points[1].X && points[0].Y <= points[1].Y)
                     {
