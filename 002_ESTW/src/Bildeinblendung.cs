@@ -210,6 +210,8 @@ namespace ESTW
                                              new Point(rectPicture.X + rectPicture.Width, rectPicture.Y)
                                          };
                         newPoint.TransformPoints(points);
+                        newPoint.Dispose();
+                        graphics.Dispose();
 
                         // The branches order each pair so that left <= right and top <= bottom.
                         // Otherwise FromLTRB would give a negative width or height.
