@@ -239,6 +239,8 @@ namespace ESTW
 						};
 						
 						matrix.TransformPoints(points);
+						matrix.Dispose();
+						graphics0.Dispose();
 
 						#region cacheing
 						// FromLTRB needs left <= right and top <= bottom. Rotation can swap either
