@@ -118,6 +118,8 @@ namespace ESTW
                              new Point(8, -9)};
 
             m.TransformPoints(points);
+            m.Dispose();
+            graph.Dispose();
 
             // FromLTRB needs left <= right and top <= bottom, so each branch orders the
             // transformed X and Y pair before building the rectangle.
