@@ -250,6 +250,8 @@ namespace ESTW
 						pts[2] = new System.Drawing.Point ( -16,  22 );
 						pts[3] = new System.Drawing.Point (  16, -22 );
 						myMatrix.TransformPoints(pts);
+						myMatrix.Dispose();
+						myGraphics.Dispose();
 
                         // 1. gedrehtes Rechteck
                         if (pts[0].X <= pts[1].X && pts[0].Y <= pts[1].Y)
