@@ -267,6 +267,8 @@ namespace ESTW
                     // so the transformed corners are rounded to whole pixels.
                     System.Drawing.Point[] points = new System.Drawing.Point[] { new System.Drawing.Point(-16, -16), new System.Drawing.Point(16, 12), new System.Drawing.Point(-16, 12), new System.Drawing.Point(16, -16) };
                     transform.TransformPoints(points);
+                    transform.Dispose();
+                    graphics.Dispose();
                     // After rotation either corner of a diagonal can be left or above the other.
                     // The four branches order the coordinates so that FromLTRB always gets left <=
                     // right and top <= bottom. Example: angle 0, scale 1, fix point (0,0) gives
