@@ -184,6 +184,8 @@ namespace ESTW
                     // and top <= bottom.
                     Point[] pts = { new Point(-8, -9), new Point(7, 9), new Point(-8, 9), new Point(7, -9) };
                     matrix.TransformPoints(pts);
+                    matrix.Dispose();
+                    graphics.Dispose();
 
                     // schwarzes Rechteck
                     if (pts[0].X <= pts[1].X && pts[0].Y <= pts[1].Y)
