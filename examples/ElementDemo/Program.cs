@@ -1,6 +1,6 @@
-// One short example of the element-control library (002) in operation, doing the part of the interlocking
+// One short example of the element-control library ESTW in operation, doing the part of the interlocking
 // client that is not in this repository: a LayerControl with a switch, a main signal, a level crossing and a
-// text and their 001 data providers; an EstwGuiStateProvider whose command line is a LupeBerueEingabefeld;
+// text and their ESTW.ClientServerInterfaces data providers; an EstwGuiStateProvider whose command line is a LupeBerueEingabefeld;
 // the vehicle-server stand-in (stubs/VehicleServer) behind the train search, which opens beside the window.
 using System;
 using System.Drawing;

@@ -1,9 +1,9 @@
 /*
  * Stand-in for the three kernel32.dll functions that ESTWSpurplanEditor's Program.cs calls on its
  * exit path (Program.HeapCompact): GetProcessHeap, HeapCompact and GlobalMemoryStatusEx.
- * Mono has no kernel32; the build of 003_ESTWSpurplanEditor/ESTWSpurplanEditor.csproj compiles this
+ * Mono has no kernel32; the build of ESTWSpurplanEditor/ESTWSpurplanEditor.csproj compiles this
  * file into libkernel32stub.so next to the exe, and the dllmap in the exe's config
- * (003_ESTWSpurplanEditor/app.config) sends kernel32.dll there. The signatures follow Program.cs's
+ * (ESTWSpurplanEditor/app.config) sends kernel32.dll there. The signatures follow Program.cs's
  * DllImports (the heap handle is an int there).
  */
 #include <stdint.h>

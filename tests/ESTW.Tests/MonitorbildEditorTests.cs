@@ -15,7 +15,7 @@ using Xunit;
 
 namespace ESTW.Tests
 {
-    /// <summary>The Monitorbild editor (005) as the main window opens it from a Monitorbild node of the tree.</summary>
+    /// <summary>The Monitorbild editor as the main window opens it from a Monitorbild node of the tree.</summary>
     public class MonitorbildEditorTests : IDisposable
     {
         /// <summary>

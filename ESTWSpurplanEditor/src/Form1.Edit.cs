@@ -339,7 +339,7 @@ namespace ESTWSpurplanEditor
             return Enum.GetValues(typ).GetValue(0);
         }
 
-        /// <summary>The route wizard (004) searches the plan; its Finish adds or changes the route through AddNew*/Update*.</summary>
+        /// <summary>The route wizard searches the plan; its Finish adds or changes the route through AddNew*/Update*.</summary>
         private void menuItemFahrstrassenAssistent_Click(object sender, EventArgs e)
         {
             using (Wizard.FahrstrWizard wizard = new Wizard.FahrstrWizard())

@@ -5,7 +5,7 @@ using ESTW.ClientServerInterfaces.ESTWClient;
 namespace ESTWSpurplanEditor
 {
     /// <summary>
-    /// Start of the Monitorbild editor (005) for a Monitorbild node of the tree: "LB…" is a
+    /// Start of the Monitorbild editor for a Monitorbild node of the tree: "LB…" is a
     /// Lupenbild, "BB…" a Bereichsübersicht. The editor writes every change straight into
     /// m_estwRoot; when it closes, the Monitorbild nodes are brought up to date.
     /// </summary>
