@@ -267,9 +267,9 @@ namespace ESTW
 						return;
 					}
 				}
-				using (SolidBrush brush2 = new SolidBrush(this.SelectStateColor))
+				using (SolidBrush selectBrush = new SolidBrush(this.SelectStateColor))
 				{
-					graphics.FillRectangle(brush2, rect);
+					graphics.FillRectangle(selectBrush, rect);
 					return;
 				}
 			}
@@ -354,19 +354,19 @@ namespace ESTW
 			{
 				gstate = graphics.Save();
 				graphics.ResetTransform();
-				double num = Math.Sin(3.1415926535897931 * (double)this.RotationAngle / 180.0);
-				double num2 = Math.Cos(3.1415926535897931 * (double)this.RotationAngle / 180.0);
+				double sin = Math.Sin(3.1415926535897931 * (double)this.RotationAngle / 180.0);
+				double cos = Math.Cos(3.1415926535897931 * (double)this.RotationAngle / 180.0);
 				// Shifts the anchor by about one font height along the rotated axis so the flipped
 				// text lands on the same baseline area.
-				int x = (int)(((double)UiBase.SignalFont.Size - 1.0) * num * (double)this.ScaleFactor);
-				int y = (int)(((double)UiBase.SignalFont.Size - 1.0) * num2 * (double)this.ScaleFactor);
+				int x = (int)(((double)UiBase.SignalFont.Size - 1.0) * sin * (double)this.ScaleFactor);
+				int y = (int)(((double)UiBase.SignalFont.Size - 1.0) * cos * (double)this.ScaleFactor);
 				graphics.TranslateTransform((float)(array[0].X - x), (float)(array[0].Y + y));
 				graphics.RotateTransform((float)((180 - this.RotationAngle) * -1));
 				graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
 				// In the flipped frame the text starts just right of the new origin.
 				rectangle.X = 1;
 			}
-			using (SolidBrush brush2 = new SolidBrush(textColor))
+			using (SolidBrush textBrush = new SolidBrush(textColor))
 			{
 				// This using disposes the object that UiBase.SignalFont returned. If that getter
 				// returns a shared instance rather than a new one, later uses would get a disposed
@@ -379,7 +379,7 @@ namespace ESTW
 						layoutRectangle.Y -= 6;
 					}
 					layoutRectangle.Height += 2;
-					graphics.DrawString(this.Text, signalFont, brush2, layoutRectangle, StringFormat.GenericDefault);
+					graphics.DrawString(this.Text, signalFont, textBrush, layoutRectangle, StringFormat.GenericDefault);
 				}
 			}
 			if (this.RotationAngle > 90 && this.RotationAngle < 270 && gstate != null)
@@ -388,15 +388,15 @@ namespace ESTW
 			}
 			if (this.ShowHitAreas)
 			{
-				using (HatchBrush brush3 = new HatchBrush(HatchStyle.Percent50, Color.Pink))
+				using (HatchBrush textHitBrush = new HatchBrush(HatchStyle.Percent50, Color.Pink))
 				{
-					Rectangle rect2 = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
-					graphics.FillRectangle(brush3, rect2);
+					Rectangle textHitRect = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
+					graphics.FillRectangle(textHitBrush, textHitRect);
 				}
-				using (HatchBrush brush4 = new HatchBrush(HatchStyle.Percent50, Color.LightBlue))
+				using (HatchBrush arrangeRailwayHitBrush = new HatchBrush(HatchStyle.Percent50, Color.LightBlue))
 				{
-					Rectangle rect3 = new Rectangle((System.Drawing.Point)this.ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)this.ArrangeRailwayHitSize);
-					graphics.FillRectangle(brush4, rect3);
+					Rectangle arrangeRailwayHitRect = new Rectangle((System.Drawing.Point)this.ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)this.ArrangeRailwayHitSize);
+					graphics.FillRectangle(arrangeRailwayHitBrush, arrangeRailwayHitRect);
 				}
 			}
 		}
@@ -418,7 +418,7 @@ namespace ESTW
 				graphics.FillRectangle(brush, rect2);
 				using (GraphicsPath graphicsPath = new GraphicsPath())
 				{
-					using (SolidBrush brush2 = new SolidBrush(sperrsignalColorFromSignalsign))
+					using (SolidBrush sperrsignalBrush = new SolidBrush(sperrsignalColorFromSignalsign))
 					{
 						PointF[] points = new PointF[]
 						{
@@ -434,7 +434,7 @@ namespace ESTW
 							new PointF(52.5f, 23.5f)
 						};
 						graphicsPath.AddPolygon(points);
-						graphics.FillPath(brush2, graphicsPath);
+						graphics.FillPath(sperrsignalBrush, graphicsPath);
 					}
 				}
 			}
@@ -1011,22 +1011,22 @@ namespace ESTW
 					string fahrstrasseStellbefehl = StateProvider.FahrstrasseStellbefehl;
 					if (dWege != null && dWege.Length != 0 && !string.IsNullOrEmpty(fahrstrasseStellbefehl))
 					{
-						ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)this.m_menu.Items.Add("D-Weg");
-						toolStripMenuItem2.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem2.BackColor = Color.LightGray;
-						toolStripMenuItem2.ToolTipText = "Durchrutschwege Auswahl";
+						ToolStripMenuItem dWegMenu = (ToolStripMenuItem)this.m_menu.Items.Add("D-Weg");
+						dWegMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						dWegMenu.BackColor = Color.LightGray;
+						dWegMenu.ToolTipText = "Durchrutschwege Auswahl";
 						// The header item has no click handler and only shows the current route
 						// command.
-						toolStripItem = toolStripMenuItem2.DropDownItems.Add("D-Wege\r\n" + fahrstrasseStellbefehl, null, null);
+						toolStripItem = dWegMenu.DropDownItems.Add("D-Wege\r\n" + fahrstrasseStellbefehl, null, null);
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						toolStripItem.BackColor = Color.DarkGray;
 						toolStripItem.ToolTipText = "Durchrutschwege Auswahl";
-						foreach (string text in dWege)
+						foreach (string dWeg in dWege)
 						{
 							// Entries of length 0 or 1 are skipped.
-							if (!string.IsNullOrEmpty(text) && text.Length > 1)
+							if (!string.IsNullOrEmpty(dWeg) && dWeg.Length > 1)
 							{
-								toolStripItem = toolStripMenuItem2.DropDownItems.Add(text.Substring(0), null, new EventHandler(this.OnDWegmenueClick));
+								toolStripItem = dWegMenu.DropDownItems.Add(dWeg.Substring(0), null, new EventHandler(this.OnDWegmenueClick));
 								toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 								toolStripItem.BackColor = Color.LightGray;
 							}
@@ -1036,27 +1036,27 @@ namespace ESTW
 				if (StateProvider.SupportUWege && !string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
 					string[] uWege = StateProvider.UWege;
-					string fahrstrasseStellbefehl2 = StateProvider.FahrstrasseStellbefehl;
-					if (uWege != null && uWege.Length != 0 && !string.IsNullOrEmpty(fahrstrasseStellbefehl2))
+					string fahrstrasseStellbefehl = StateProvider.FahrstrasseStellbefehl;
+					if (uWege != null && uWege.Length != 0 && !string.IsNullOrEmpty(fahrstrasseStellbefehl))
 					{
-						ToolStripMenuItem toolStripMenuItem3 = (ToolStripMenuItem)this.m_menu.Items.Add("U-Weg");
-						toolStripMenuItem3.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem3.BackColor = Color.LightGray;
-						toolStripMenuItem3.ToolTipText = "Umfahrstraßen Auswahl";
-						toolStripItem = toolStripMenuItem3.DropDownItems.Add("U-Wege\r\n" + fahrstrasseStellbefehl2, null, null);
+						ToolStripMenuItem uWegMenu = (ToolStripMenuItem)this.m_menu.Items.Add("U-Weg");
+						uWegMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						uWegMenu.BackColor = Color.LightGray;
+						uWegMenu.ToolTipText = "Umfahrstraßen Auswahl";
+						toolStripItem = uWegMenu.DropDownItems.Add("U-Wege\r\n" + fahrstrasseStellbefehl, null, null);
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						toolStripItem.BackColor = Color.DarkGray;
 						toolStripItem.ToolTipText = "Umfahrstraßen Auswahl";
 						// "Regelfahrweg" removes any bypass part so the normal route is used
 						// again.
-						toolStripItem = toolStripMenuItem3.DropDownItems.Add("Regelfahrweg", null, new EventHandler(this.OnUWegRegelmenueClick));
+						toolStripItem = uWegMenu.DropDownItems.Add("Regelfahrweg", null, new EventHandler(this.OnUWegRegelmenueClick));
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						toolStripItem.BackColor = Color.LightGray;
-						foreach (string text2 in uWege)
+						foreach (string uWeg in uWege)
 						{
-							if (!string.IsNullOrEmpty(text2) && text2.Length > 1)
+							if (!string.IsNullOrEmpty(uWeg) && uWeg.Length > 1)
 							{
-								toolStripItem = toolStripMenuItem3.DropDownItems.Add(text2, null, new EventHandler(this.OnUWegmenueClick));
+								toolStripItem = uWegMenu.DropDownItems.Add(uWeg, null, new EventHandler(this.OnUWegmenueClick));
 								toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 								toolStripItem.BackColor = Color.LightGray;
 							}
@@ -1065,79 +1065,79 @@ namespace ESTW
 				}
 				// "Andere" is created lazily by whichever of the blocks below first needs it, so
 				// it appears once and only when it has entries.
-				ToolStripMenuItem toolStripMenuItem4 = null;
+				ToolStripMenuItem andereMenu = null;
 				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
-					if (toolStripMenuItem4 == null)
+					if (andereMenu == null)
 					{
-						toolStripMenuItem4 = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
-						toolStripMenuItem4.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem4.BackColor = Color.LightGray;
-						toolStripMenuItem4.ToolTipText = "Andere Befehle";
+						andereMenu = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
+						andereMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						andereMenu.BackColor = Color.LightGray;
+						andereMenu.ToolTipText = "Andere Befehle";
 					}
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("F", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("F", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrt ohne Oberleitung";
 				}
 				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
-					if (toolStripMenuItem4 == null)
+					if (andereMenu == null)
 					{
-						toolStripMenuItem4 = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
-						toolStripMenuItem4.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem4.BackColor = Color.LightGray;
-						toolStripMenuItem4.ToolTipText = "Andere Befehle";
+						andereMenu = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
+						andereMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						andereMenu.BackColor = Color.LightGray;
+						andereMenu.ToolTipText = "Andere Befehle";
 					}
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("S", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("S", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Sperrumgehung für Befahrsperre";
 				}
 				if (!string.IsNullOrEmpty(StateProvider.InputLine) && (((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint)))
 				{
-					if (toolStripMenuItem4 == null)
+					if (andereMenu == null)
 					{
-						toolStripMenuItem4 = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
-						toolStripMenuItem4.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem4.BackColor = Color.LightGray;
-						toolStripMenuItem4.ToolTipText = "Andere Befehle";
+						andereMenu = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
+						andereMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						andereMenu.BackColor = Color.LightGray;
+						andereMenu.ToolTipText = "Andere Befehle";
 					}
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("FS", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("FS", null, new EventHandler(this.OnFahrwegZusatzmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrt ohne Oberleitung und Sperrumgehung für Befahrsperre";
 				}
 				if (showBaseCommands && string.IsNullOrEmpty(StateProvider.InputLine))
 				{
-					if (toolStripMenuItem4 == null)
+					if (andereMenu == null)
 					{
-						toolStripMenuItem4 = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
-						toolStripMenuItem4.DisplayStyle = ToolStripItemDisplayStyle.Text;
-						toolStripMenuItem4.BackColor = Color.LightGray;
-						toolStripMenuItem4.ToolTipText = "Andere Befehle";
+						andereMenu = (ToolStripMenuItem)this.m_menu.Items.Add("Andere");
+						andereMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						andereMenu.BackColor = Color.LightGray;
+						andereMenu.ToolTipText = "Andere Befehle";
 					}
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("FA", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("FA", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrstraße ohne Festlegung auflösen";
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("FHA", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("FHA", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrstraße hilfsauflösen";
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("FAE", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("FAE", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrstraße Einzelelement ohne Festlegung auflösen";
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("FHAE", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("FHAE", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Fahrstraße Einzelelement hilfsauflösen";
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("SS", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("SS", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Signal sperren (Fahrtstellung verhindern)";
-					toolStripItem = toolStripMenuItem4.DropDownItems.Add("SE", null, new EventHandler(this.OnContextmenueClick));
+					toolStripItem = andereMenu.DropDownItems.Add("SE", null, new EventHandler(this.OnContextmenueClick));
 					toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 					toolStripItem.BackColor = Color.LightGray;
 					toolStripItem.ToolTipText = "Signal entsperren (Fahrtstellung erlauben)";
@@ -1146,11 +1146,11 @@ namespace ESTW
 					// point yet, or the initial state.
 					if ((((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0 && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None) && sperrsignalDataprovider.IsZugstrasseZielAllowed)
 					{
-						toolStripItem = toolStripMenuItem4.DropDownItems.Add("DA", null, new EventHandler(this.OnContextmenueClick));
+						toolStripItem = andereMenu.DropDownItems.Add("DA", null, new EventHandler(this.OnContextmenueClick));
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						toolStripItem.BackColor = Color.LightGray;
 						toolStripItem.ToolTipText = "Durchrutschweg auflösen";
-						toolStripItem = toolStripMenuItem4.DropDownItems.Add("DHA", null, new EventHandler(this.OnContextmenueClick));
+						toolStripItem = andereMenu.DropDownItems.Add("DHA", null, new EventHandler(this.OnContextmenueClick));
 						toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
 						toolStripItem.BackColor = Color.LightGray;
 						toolStripItem.ToolTipText = "Durchrutschweg hilfsauflösen";
@@ -1195,10 +1195,10 @@ namespace ESTW
 				string str = "";
 				// Everything from "#" onward is the overlap part and is kept after the new bypass
 				// text.
-				int num = StateProvider.InputLine.IndexOf("#");
-				if (num >= 0)
+				int idx = StateProvider.InputLine.IndexOf("#");
+				if (idx >= 0)
 				{
-					str = StateProvider.InputLine.Substring(num);
+					str = StateProvider.InputLine.Substring(idx);
 				}
 				string zusatz = this.GetZusatz(StateProvider.InputLine);
 				// The bypass text replaces the whole route part, but any leading extra prefix and
@@ -1311,7 +1311,7 @@ namespace ESTW
 				StateProvider.ChangeOverlayColorOfAllControls(EstwColor.ArrangeRailway);
 				// The flag is read before the FS bits are cleared, because clearing them would
 				// lose whether a start point had already been chosen.
-				bool flag = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
+				bool hadCompleteRailwayEndpoint = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == ContextMenuTypes.CompleteRailwayEndpoint;
 				StateProvider.DeactivateOnlyRoadControls();
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
@@ -1320,7 +1320,7 @@ namespace ESTW
 				// points typed so far keep their order and only change separator.
 				StateProvider.InputLine = StateProvider.InputLine.Replace(".", "-");
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
-				if (flag)
+				if (hadCompleteRailwayEndpoint)
 				{
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				}
@@ -1330,7 +1330,7 @@ namespace ESTW
 				StateProvider.ChangeOverlayColorOfAllControls(EstwColor.CompleteRailway);
 				// The flag is read before the SRS and ZS bits are cleared, for the same reason as
 				// in the "R" branch.
-				bool flag2 = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
+				bool hadArrangeRailwayEndpoint = (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == ContextMenuTypes.ArrangeRailwayEndpoint;
 				StateProvider.DeactivateOnlyRoadControls();
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() & ~ContextMenuTypes.ArrangeRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
@@ -1339,7 +1339,7 @@ namespace ESTW
 				// throughout the input line.
 				StateProvider.InputLine = StateProvider.InputLine.Replace("-", ".");
 				StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayStartpoint, StateProvider.Monitorbild.MonitorbildIndex);
-				if (flag2)
+				if (hadArrangeRailwayEndpoint)
 				{
 					StateProvider.SetCurrentContextMenuType(StateProvider.GetCurrentContextMenuType() | ContextMenuTypes.CompleteRailwayEndpoint, StateProvider.Monitorbild.MonitorbildIndex);
 				}
