@@ -354,8 +354,8 @@ namespace ESTW
 			{
 				gstate = graphics.Save();
 				graphics.ResetTransform();
-				double sin = Math.Sin(3.1415926535897931 * (double)this.RotationAngle / 180.0);
-				double cos = Math.Cos(3.1415926535897931 * (double)this.RotationAngle / 180.0);
+				double sin = Math.Sin(Math.PI * (double)this.RotationAngle / 180.0);
+				double cos = Math.Cos(Math.PI * (double)this.RotationAngle / 180.0);
 				// Shifts the anchor by about one font height along the rotated axis so the flipped
 				// text lands on the same baseline area.
 				int x = (int)(((double)UiBase.SignalFont.Size - 1.0) * sin * (double)this.ScaleFactor);
