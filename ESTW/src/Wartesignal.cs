@@ -681,16 +681,16 @@ namespace ESTW
 		{
 			get
 			{
-				return this.m_bWartesignalStoerung;
+				return this.m_WartesignalStoerung;
 			}
 			set
 			{
-				if (this.m_bWartesignalStoerung != value)
+				if (this.m_WartesignalStoerung != value)
 				{
-					this.m_bWartesignalStoerung = value;
+					this.m_WartesignalStoerung = value;
 					// The blink handler is subscribed for the fault states that blink the sign. It
 					// is only removed when the state goes back to Off.
-					if (this.m_bWartesignalStoerung == SignalstoerungState.ERROR_SIGNALED || this.m_bWartesignalStoerung == SignalstoerungState.MISTAKE_SIGNALED || this.m_bWartesignalStoerung == SignalstoerungState.ERROR_RECEIPTED || this.m_bWartesignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED)
+					if (this.m_WartesignalStoerung == SignalstoerungState.ERROR_SIGNALED || this.m_WartesignalStoerung == SignalstoerungState.MISTAKE_SIGNALED || this.m_WartesignalStoerung == SignalstoerungState.ERROR_RECEIPTED || this.m_WartesignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED)
 					{
 						if (this.m_SignalSignBlinkEventHandler == null)
 						{
@@ -698,7 +698,7 @@ namespace ESTW
 							UiBase.EventBlink += this.m_SignalSignBlinkEventHandler;
 						}
 					}
-					else if (this.m_bWartesignalStoerung == SignalstoerungState.OFF && this.m_SignalSignBlinkEventHandler != null)
+					else if (this.m_WartesignalStoerung == SignalstoerungState.OFF && this.m_SignalSignBlinkEventHandler != null)
 					{
 						UiBase.EventBlink -= this.m_SignalSignBlinkEventHandler;
 						this.m_SignalSignBlinkEventHandler = null;
@@ -1441,7 +1441,7 @@ namespace ESTW
 		private bool m_bBlinkState = true;
 		private UiBase.BlinkEventHandler m_TextBlinkEventHandler;
 		private UiBase.BlinkEventHandler m_SignalSignBlinkEventHandler;
-		private SignalstoerungState m_bWartesignalStoerung;
+		private SignalstoerungState m_WartesignalStoerung;
 		private bool m_bSignalLock;
 		private bool m_bShowHitAreas;
 		private readonly ContextMenuStrip m_menu;
