@@ -90,7 +90,7 @@ namespace ESTW
 					graphics.ResetTransform();
 					graphics.TranslateTransform(this.RotationFixPoint.X, (float)this.RotationFixPoint.Y);
 					graphics.RotateTransform((float)this.RotationAngle);
-					graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+					graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 					Matrix transform = graphics.Transform;
 					// Two diagonals of the symbol box (38,8)-(68,30) are transformed. Their union
 					// covers all four corners after any rotation.
@@ -165,7 +165,7 @@ namespace ESTW
 					graphics.ResetTransform();
 					graphics.TranslateTransform(this.RotationFixPoint.X, (float)this.RotationFixPoint.Y);
 					graphics.RotateTransform((float)this.RotationAngle);
-					graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+					graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 					Matrix transform = graphics.Transform;
 					Point[] array = new Point[]
 					{
@@ -222,7 +222,7 @@ namespace ESTW
 				graphics.ResetTransform();
 				graphics.TranslateTransform((float)(RotationFixPoint.X + this.Location.X), (float)(RotationFixPoint.Y + this.Location.Y));
 				graphics.RotateTransform((float)RotationAngle);
-				graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 				using (Pen pen = new Pen(this.OverlayColor))
 				{
 					pen.Width = 3f;
@@ -255,7 +255,7 @@ namespace ESTW
 				graphics.ResetTransform();
 				graphics.TranslateTransform((float)(RotationFixPoint.X + this.Location.X), (float)(RotationFixPoint.Y + this.Location.Y));
 				graphics.RotateTransform((float)RotationAngle);
-				graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 				// The highlight spans the label and the symbol.
 				Rectangle rect = new Rectangle(-15, 8, 83, 22);
 				// For a hatched brush the highlight colour alternates with the background colour.
@@ -281,7 +281,7 @@ namespace ESTW
 			graphics.ResetTransform();
 			graphics.TranslateTransform((float)(RotationFixPoint.X + this.Location.X), (float)(RotationFixPoint.Y + this.Location.Y));
 			graphics.RotateTransform((float)RotationAngle);
-			graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 			Rectangle rectangle;
 			// The switch only picks the starting height and Y. Width and X are replaced next from
 			// the measured text.
@@ -362,7 +362,7 @@ namespace ESTW
 				int y = (int)(((double)UiBase.SignalFont.Size - 1.0) * cos * (double)this.ScaleFactor);
 				graphics.TranslateTransform((float)(array[0].X - x), (float)(array[0].Y + y));
 				graphics.RotateTransform((float)((180 - this.RotationAngle) * -1));
-				graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 				// In the flipped frame the text starts just right of the new origin.
 				rectangle.X = 1;
 			}
@@ -390,12 +390,12 @@ namespace ESTW
 			{
 				using (HatchBrush textHitBrush = new HatchBrush(HatchStyle.Percent50, Color.Pink))
 				{
-					Rectangle textHitRect = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
+					Rectangle textHitRect = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
 					graphics.FillRectangle(textHitBrush, textHitRect);
 				}
 				using (HatchBrush arrangeRailwayHitBrush = new HatchBrush(HatchStyle.Percent50, Color.LightBlue))
 				{
-					Rectangle arrangeRailwayHitRect = new Rectangle((System.Drawing.Point)this.ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)this.ArrangeRailwayHitSize);
+					Rectangle arrangeRailwayHitRect = new Rectangle(this.ArrangeRailwayHitOffsetPoint, this.ArrangeRailwayHitSize);
 					graphics.FillRectangle(arrangeRailwayHitBrush, arrangeRailwayHitRect);
 				}
 			}
@@ -407,7 +407,7 @@ namespace ESTW
 			graphics.ResetTransform();
 			graphics.TranslateTransform((float)(RotationFixPoint.X + this.Location.X), (float)(RotationFixPoint.Y + this.Location.Y));
 			graphics.RotateTransform((float)RotationAngle);
-			graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 			Rectangle rect = new Rectangle(38, 11, 4, 16);
 			Rectangle rect2 = new Rectangle(42, 16, 15, 6);
 			EstwColor mastColorFromSignalsign = this.GetMastColorFromSignalsign(Signalsign);
@@ -787,15 +787,15 @@ namespace ESTW
 		private void Wartesignal_MouseDown(object sender, MouseEventArgs e)
 		{
 			MouseButtons button = e.Button;
-			Rectangle rect = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
-			Rectangle rect2 = new Rectangle((System.Drawing.Point)this.ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)this.ArrangeRailwayHitSize);
+			Rectangle rect = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
+			Rectangle rect2 = new Rectangle(this.ArrangeRailwayHitOffsetPoint, this.ArrangeRailwayHitSize);
 			System.Drawing.Point[] array = new System.Drawing.Point[1];
 			using (Graphics graphics = CreateGraphics())
 			{
 				graphics.ResetTransform();
 				graphics.TranslateTransform((float)(RotationFixPoint.X + this.Location.X), (float)(RotationFixPoint.Y + this.Location.Y));
 				graphics.RotateTransform((float)RotationAngle);
-				graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 				array[0] = e.Location;
 				// The click is mapped from device to world space with the same translate, rotate
 				// and scale used for painting, so the unrotated hit rectangles can be tested
@@ -803,7 +803,7 @@ namespace ESTW
 				graphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, array);
 			}
 			// A provider of another type yields null here and is then stopped by the guard.
-			ISperrsignalDataprovider sperrsignalDataprovider = (object)DataProvider as ISperrsignalDataprovider;
+			ISperrsignalDataprovider sperrsignalDataprovider = DataProvider as ISperrsignalDataprovider;
 			if (DataProvider is ISperrsignalDataprovider && StateProvider != null)
 			{
 				if (rect.Contains(array[0]))
@@ -835,7 +835,7 @@ namespace ESTW
 					if (button == MouseButtons.Right)
 					{
 						ShowSelectState = true;
-						ShowContextMenue((Point)e.Location);
+						ShowContextMenue(e.Location);
 					}
 					else if (button == MouseButtons.Left)
 					{
@@ -902,7 +902,7 @@ namespace ESTW
 					if (button == MouseButtons.Right)
 					{
 						ShowSelectState = true;
-						ShowContextMenue((Point)e.Location);
+						ShowContextMenue(e.Location);
 						// This return leaves out the left-click branch that follows. A right click
 						// only opens the menu.
 						return;
@@ -947,7 +947,7 @@ namespace ESTW
 		{
 			if (DataProvider is ISperrsignalDataprovider && StateProvider != null)
 			{
-				ISperrsignalDataprovider sperrsignalDataprovider = (ISperrsignalDataprovider)(object)DataProvider;
+				ISperrsignalDataprovider sperrsignalDataprovider = (ISperrsignalDataprovider)DataProvider;
 				// The menu strip is reused, so old items are cleared before it is rebuilt.
 				this.m_menu.Items.Clear();
 				// The Closed handler is added again on every opening and never removed, so after n
@@ -1156,7 +1156,7 @@ namespace ESTW
 						toolStripItem.ToolTipText = "Durchrutschweg hilfsauflösen";
 					}
 				}
-				this.m_menu.Show(this.m_layerControl, (System.Drawing.Point)pt);
+				this.m_menu.Show(this.m_layerControl, pt);
 				// The flag is reset in OnContextmenueClosed.
 				StateProvider.ContextMenuVisible = true;
 			}
@@ -1272,7 +1272,7 @@ namespace ESTW
 		{
 			// The provider is cast without a type check. This handler is only attached by
 			// ShowContextMenue, after that method has checked the type.
-			ISperrsignalDataprovider sperrsignalDataprovider = (ISperrsignalDataprovider)(object)DataProvider;
+			ISperrsignalDataprovider sperrsignalDataprovider = (ISperrsignalDataprovider)DataProvider;
 			// Cascade headers such as "FPÜ" and "Andere" are also ToolStripDropDownItems. Clicking
 			// one matches none of the branches and only clears the selection highlight.
 			if (!(sender is ToolStripDropDownItem))
