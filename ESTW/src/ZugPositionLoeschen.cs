@@ -88,46 +88,46 @@ public class ZugPositionLoeschen : Form
 		Hide();
 		// The selected item's index is used directly as an index into ZugnummernIds, so
 		// ZugnummernIds and ZugnummernSymbolNames must be in the same order.
-		int num = ((listViewZugAuswahl.SelectedItems.Count > 0) ? listViewZugAuswahl.SelectedItems[0].Index : (-1));
+		int zugNummernIdsIndex = ((listViewZugAuswahl.SelectedItems.Count > 0) ? listViewZugAuswahl.SelectedItems[0].Index : (-1));
 		// Pool is used if no radio button is checked.
-		string value = StandortType.Fahrzeugpool.ToString();
+		string standortInfo = StandortType.Fahrzeugpool.ToString();
 		if (radioButtonReparaturEigen.Checked)
 		{
-			value = StandortType.Reparatur_Eigen.ToString();
+			standortInfo = StandortType.Reparatur_Eigen.ToString();
 		}
 		else if (radioButtonReparaturHersteller.Checked)
 		{
-			value = StandortType.Reparatur_Hersteller.ToString();
+			standortInfo = StandortType.Reparatur_Hersteller.ToString();
 		}
 		else if (radioButtonSchachtel.Checked)
 		{
-			value = StandortType.Schachtel.ToString();
+			standortInfo = StandortType.Schachtel.ToString();
 		}
 		else if (radioButtonVerliehen.Checked)
 		{
-			value = StandortType.Verliehen.ToString();
+			standortInfo = StandortType.Verliehen.ToString();
 		}
 		else if (radioButtonVitrine.Checked)
 		{
-			value = StandortType.Vitrine.ToString();
+			standortInfo = StandortType.Vitrine.ToString();
 		}
 		else if (radioButtonFahrzeugpool.Checked)
 		{
-			value = StandortType.Fahrzeugpool.ToString();
+			standortInfo = StandortType.Fahrzeugpool.ToString();
 		}
 		else if (radioButtonPaternoster.Checked)
 		{
-			value = StandortType.Paternoster.ToString();
+			standortInfo = StandortType.Paternoster.ToString();
 		}
-		if (OKDatenUebernahme != null && num >= 0 && num < ZugnummernIds.Length)
+		if (OKDatenUebernahme != null && zugNummernIdsIndex >= 0 && zugNummernIdsIndex < ZugnummernIds.Length)
 		{
 			// An example of the command is "ZPOS,LOE,<id>,Vitrine", where the location is the
 			// StandortType name.
-			OKDatenUebernahme("ZPOS,LOE," + ZugnummernIds[num] + "," + value);
+			OKDatenUebernahme("ZPOS,LOE," + ZugnummernIds[zugNummernIdsIndex] + "," + standortInfo);
 		}
 		else if (OKDatenUebernahme != null)
 		{
-			OKDatenUebernahme("ZPOS,LOE,ZugnummernId???," + value);
+			OKDatenUebernahme("ZPOS,LOE,ZugnummernId???," + standortInfo);
 		}
 	}
 
@@ -142,12 +142,12 @@ public class ZugPositionLoeschen : Form
 		listViewZugAuswahl.Items.Clear();
 		// A null array throws here, so ZugnummernSymbolNames must be set before the form loads.
 		string[] zugnummernSymbolNames = m_ZugnummernSymbolNames;
-		foreach (string text in zugnummernSymbolNames)
+		foreach (string symbolname in zugnummernSymbolNames)
 		{
-			string text2 = FindSymbolFilePathName(text);
-			if (text2 != null)
+			string picPathName = FindSymbolFilePathName(symbolname);
+			if (picPathName != null)
 			{
-				Image value = Image.FromFile(text2);
+				Image value = Image.FromFile(picPathName);
 				imageList1.Images.Add(value);
 			}
 			else
@@ -159,11 +159,11 @@ public class ZugPositionLoeschen : Form
 		}
 		for (int j = 0; j < imageList1.Images.Count; j++)
 		{
-			ListViewItem value2 = new ListViewItem
+			ListViewItem item = new ListViewItem
 			{
 				ImageIndex = j
 			};
-			listViewZugAuswahl.Items.Add(value2);
+			listViewZugAuswahl.Items.Add(item);
 		}
 		if (listViewZugAuswahl.Items.Count > 0)
 		{
@@ -177,71 +177,71 @@ public class ZugPositionLoeschen : Form
 	/// </summary>
 	private string FindSymbolFilePathName(string filename)
 	{
-		string text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\DampfTfz\\" + filename);
-		bool num = File.Exists(text);
-		if (!num)
+		string pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\DampfTfz\\" + filename);
+		bool isok = File.Exists(pathname);
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\DieselTfz\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\DieselTfz\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\ElektroTfz\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\ElektroTfz\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\ElektroTriebkoepfe\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\ElektroTriebkoepfe\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\RangierTfz\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\RangierTfz\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\SonderTfz\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\SonderTfz\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\Strassenbahn\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\Strassenbahn\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\Triebwagen\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Triebfahrzeuge\\Triebwagen\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\GepaeckPostHeizwagen\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\GepaeckPostHeizwagen\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Gueterwagen\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Gueterwagen\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Personenwagen\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Personenwagen\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\SonderfahrzeugeAntriebslos\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\SonderfahrzeugeAntriebslos\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (!num)
+		if (!isok)
 		{
-			text = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Steuerwagen\\" + filename);
-			num = File.Exists(text);
+			pathname = Path.Combine(Application.StartupPath, "Pictures\\Wagen\\Steuerwagen\\" + filename);
+			isok = File.Exists(pathname);
 		}
-		if (num)
+		if (isok)
 		{
-			return text;
+			return pathname;
 		}
 		return null;
 	}
