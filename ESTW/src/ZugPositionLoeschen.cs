@@ -141,14 +141,12 @@ public class ZugPositionLoeschen : Form
 		imageList1.Images.Clear();
 		listViewZugAuswahl.Items.Clear();
 		// A null array throws here, so ZugnummernSymbolNames must be set before the form loads.
-		string[] zugnummernSymbolNames = m_ZugnummernSymbolNames;
-		foreach (string symbolname in zugnummernSymbolNames)
+		foreach (string symbolname in m_ZugnummernSymbolNames)
 		{
 			string picPathName = FindSymbolFilePathName(symbolname);
 			if (picPathName != null)
 			{
-				Image value = Image.FromFile(picPathName);
-				imageList1.Images.Add(value);
+				imageList1.Images.Add(Image.FromFile(picPathName));
 			}
 			else
 			{
