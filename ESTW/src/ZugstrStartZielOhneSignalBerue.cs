@@ -411,10 +411,10 @@ namespace ESTW
 					rect = new Rectangle(-29, 9, 64, 14);
 					break;
 			}
-			var numArray1 = g.MeasureString(text, SignalFont);
+			var textSize = g.MeasureString(text, SignalFont);
 			// The measured width is rounded up by 1.5 so that fractional widths do not cut off the
 			// last glyph. Example: width 20.7 gives 22, so X = 14.
-			rect.Width = (int)(numArray1.Width + 1.5f);
+			rect.Width = (int)(textSize.Width + 1.5f);
 			rect.X = 36 - rect.Width;
 			using (var textBrush = new SolidBrush(EstwColor.RedColor))
 			{
