@@ -94,9 +94,9 @@ namespace ESTW
                 // kleines schwarzes Rechteck wird dauernd gezeichnet
                 // --> innen muss immer neu gezeichnet werden,
                 // ggf. wird invalidate im Kern nur ein Ausschnitt uebergeben
-                using (SolidBrush brush2 = new SolidBrush(farbeIntern))
+                using (SolidBrush innerBrush = new SolidBrush(farbeIntern))
                 {
-                    graphics.FillRectangle(brush2, new Rectangle(new Point(-8, -9), new Size(15, 18)));
+                    graphics.FillRectangle(innerBrush, new Rectangle(new Point(-8, -9), new Size(15, 18)));
                 }
 
                 switch (Zfmstate)
@@ -107,9 +107,9 @@ namespace ESTW
                         // event reported on.
                         if ((Zfmstate == ZfmState.DAUERLICHT) || ((Zfmstate == ZfmState.BLINKLICHT) && m_bBlinkState))
                         {
-                            using (SolidBrush brush3 = new SolidBrush(farbeZfm))
+                            using (SolidBrush zfmBrush = new SolidBrush(farbeZfm))
                             {
-                                graphics.FillEllipse(brush3, new RectangleF(new PointF(-5, -4.5f), new SizeF(9, 9)));
+                                graphics.FillEllipse(zfmBrush, new RectangleF(new PointF(-5, -4.5f), new SizeF(9, 9)));
                                 //Ellipse fuer Symbolik der Erlaubung
                             }
                         }
