@@ -82,7 +82,7 @@ namespace ESTW
                 graphics.TranslateTransform(RotationFixPoint.X + Location.X,
                     RotationFixPoint.Y + Location.Y);
                 graphics.RotateTransform(RotationAngle);
-                graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
                 #endregion Verschiebung, Rotation und Skalierung des neues 0 Punktes
 
@@ -173,7 +173,7 @@ namespace ESTW
                     // to the finished rectangle afterwards.
                     graphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
                     graphics.RotateTransform(RotationAngle);
-                    graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
                     #endregion Verschiebung, Rotation und Skalierung des neues 0 Punktes
 
