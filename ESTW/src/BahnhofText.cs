@@ -913,7 +913,7 @@ namespace ESTW
                     && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint)
                     || ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
                     && (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint))
-                    || StateProvider.GetCurrentContextMenuType() == (ContextMenuTypes)0;
+                    || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
                 // Extra commands are only offered while the input line is empty, because they
                 // replace the whole line.
