@@ -138,8 +138,8 @@ namespace ESTW
 						g.TranslateTransform(RotationFixPoint.X,
 							RotationFixPoint.Y);
 						g.RotateTransform(RotationAngle);
-						g.ScaleTransform((float)ScaleFactor,
-							(float)ScaleFactor);
+						g.ScaleTransform(ScaleFactor,
+							ScaleFactor);
 
 						Matrix m = g.Transform;
 						g.Dispose();
@@ -239,7 +239,7 @@ namespace ESTW
 			g.TranslateTransform(RotationFixPoint.X + Location.X,
 				RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			Rectangle rcText = GetRectangleText();
 			// The 80-pixel marker area is removed so the background and frame cover only the
@@ -841,7 +841,7 @@ namespace ESTW
 				g.TranslateTransform(RotationFixPoint.X + Location.X,
 					RotationFixPoint.Y + Location.Y);
 				g.RotateTransform(RotationAngle);
-				g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 				pts[0] = e.Location;
 
