@@ -9,7 +9,7 @@ namespace ESTW
 	[Designer(typeof(EstwPropertyGridDesigner))]
 	public class EstwPropertyGrid : PropertyGrid
 	{
-		bool ms_boolInitialized = false;
+		bool m_bInitialized = false;
 		protected bool m_bDesignMode;
 		protected bool m_bDisposed;
 
@@ -36,10 +36,10 @@ namespace ESTW
 		{
 			get 
 			{
-				if(ms_boolInitialized == false)
+				if(m_bInitialized == false)
 				{
 					base.BrowsableAttributes = new AttributeCollection(new Attribute[] {new ESTWBrowsableAttribute(true)});
-					ms_boolInitialized = true;
+					m_bInitialized = true;
 				}
 				return base.BrowsableAttributes;
 			}
