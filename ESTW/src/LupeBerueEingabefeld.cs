@@ -1385,17 +1385,17 @@ namespace ESTW
                     // The colour table indexes are 1 white, 2 red and 3 light blue, used through
                     // \cf1, \cf2 and \cf3 below. The names are inserted unescaped, so braces or
                     // backslashes in them become RTF control text.
-                    String strIniContent = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fswiss\\fprq2\\fcharset0 Microsoft Sans Serif;}{\\f1\\fnil\\fcharset2 Symbol;}}" + "\r\n" +
+                    String strRtfContent = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fswiss\\fprq2\\fcharset0 Microsoft Sans Serif;}{\\f1\\fnil\\fcharset2 Symbol;}}" + "\r\n" +
                         "{\\colortbl ;\\red255\\green255\\blue255;\\red255\\green0\\blue0;\\red20\\green185\\blue255;\\red255\\green255\\blue255;}" + "\r\n" +
                         "{\\*\\generator Msftedit 5.41.21.2508;}\\viewkind4\\uc1\\pard\\qr\\cf1\\f0\\fs20 " + strObjectName + "\\cf0    \\cf2 \\highlight1"
                         + strMB + "\\highlight0" + strInputMerker + "\\cf3\\f1\\fs23" + strStmColor + "\\cf0\\highlight0\\f0\\fs20\\par}";
 
                     // convert string to stream
-                    int count = enc.GetByteCount(strIniContent);
+                    int count = enc.GetByteCount(strRtfContent);
                     // ASCIIEncoding writes '?' for every character outside ASCII, so umlauts in
                     // the names do not survive.
-                    byte[] byteIniContent = enc.GetBytes(strIniContent);
-                    msMerker.Write(byteIniContent, 0, count);
+                    byte[] byteRtfContent = enc.GetBytes(strRtfContent);
+                    msMerker.Write(byteRtfContent, 0, count);
                     msMerker.Flush();
                     // LoadFile reads from the current position, so the stream must be rewound
                     // after writing.
