@@ -140,50 +140,50 @@ namespace ESTW
         /// </summary>
         private void PaintOutline(Graphics g, EstwColor color, bool bShowBothStrang, float lineWidth)
         {
-            PointF point4 = new PointF(0, 0);
-            PointF point5 = new PointF(0, 0);
-            PointF point6 = new PointF(0, 0);
-            PointF point7 = new PointF(0, 0);
-            PointF point42 = new PointF(0, 0);
-            PointF point43 = new PointF(0, 0);
-            PointF point44 = new PointF(0, 0);
-            PointF point45 = new PointF(0, 0);
-            PointF point46 = new PointF(0, 0);
-            PointF point47 = new PointF(0, 0);
-            PointF point48 = new PointF(0, 0);
-            PointF point49 = new PointF(0, 0);
+            PointF p0 = new PointF(0, 0);
+            PointF p1 = new PointF(0, 0);
+            PointF p2 = new PointF(0, 0);
+            PointF p3 = new PointF(0, 0);
+            PointF p4 = new PointF(0, 0);
+            PointF p5 = new PointF(0, 0);
+            PointF p6 = new PointF(0, 0);
+            PointF p7 = new PointF(0, 0);
+            PointF p8 = new PointF(0, 0);
+            PointF p9 = new PointF(0, 0);
+            PointF p10 = new PointF(0, 0);
+            PointF p11 = new PointF(0, 0);
 
             // Every point starts at (0,0). A MountDirection other than the two handled here would
             // collapse the outline to a single point.
             if (this.Mountdirection == MountDirection.Mount_2nach1)
             {
-                point5 = new PointF(-30, -7);
-                point4 = new PointF(-30, 7.5f);
-                point7 = new PointF(30.5f, -7);
-                point6 = new PointF(30.5f, 7.5f);
-                point47 = new PointF(-22, -30);
-                point46 = new PointF(-22, 30);
-                point44 = new PointF(4, -7);
-                point43 = new PointF(4, 7.5f);
-                point45 = new PointF(-7, -30);
-                point42 = new PointF(-7, 30);
-                point49 = new PointF(-4, 7.5f);
-                point48 = new PointF(-4, -7);
+                p1 = new PointF(-30, -7);
+                p0 = new PointF(-30, 7.5f);
+                p3 = new PointF(30.5f, -7);
+                p2 = new PointF(30.5f, 7.5f);
+                p9 = new PointF(-22, -30);
+                p8 = new PointF(-22, 30);
+                p6 = new PointF(4, -7);
+                p5 = new PointF(4, 7.5f);
+                p7 = new PointF(-7, -30);
+                p4 = new PointF(-7, 30);
+                p11 = new PointF(-4, 7.5f);
+                p10 = new PointF(-4, -7);
             }
             else if (this.Mountdirection == MountDirection.Mount_1nach2)
             {
-                point4 = new PointF(30.5f, -7);
-                point5 = new PointF(30.5f, 7.5f);
-                point6 = new PointF(-30, -7);
-                point7 = new PointF(-30, 7.5f);
-                point46 = new PointF(22, -30);
-                point43 = new PointF(-4, -7);
-                point44 = new PointF(-4, 7.5f);
-                point42 = new PointF(7, -30);
-                point45 = new PointF(7, 30);
-                point47 = new PointF(22, 30);
-                point48 = new PointF(4, 7.5f);
-                point49 = new PointF(4, -7);
+                p0 = new PointF(30.5f, -7);
+                p1 = new PointF(30.5f, 7.5f);
+                p2 = new PointF(-30, -7);
+                p3 = new PointF(-30, 7.5f);
+                p8 = new PointF(22, -30);
+                p5 = new PointF(-4, -7);
+                p6 = new PointF(-4, 7.5f);
+                p4 = new PointF(7, -30);
+                p7 = new PointF(7, 30);
+                p9 = new PointF(22, 30);
+                p10 = new PointF(4, 7.5f);
+                p11 = new PointF(4, -7);
             }
 
             using (Pen p = new Pen((Color)color))
@@ -198,27 +198,27 @@ namespace ESTW
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point46,
-                        point48,
-                        point7
+                        p8,
+                        p10,
+                        p3
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
 
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point42,
-                        point43,
-                        point6
+                        p4,
+                        p5,
+                        p2
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
                 }
@@ -227,27 +227,27 @@ namespace ESTW
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point45,
-                        point44,
-                        point7
+                        p7,
+                        p6,
+                        p3
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
 
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point47,
-                        point49,
-                        point6
+                        p9,
+                        p11,
+                        p2
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
                 }
@@ -258,25 +258,25 @@ namespace ESTW
                 {
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point5,
-                        point7
+                        p1,
+                        p3
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
 
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
-                        PointF[] p1 = new PointF[]
+                        PointF[] points = new PointF[]
                         {
-                        point4,
-                        point6
+                        p0,
+                        p2
                         };
 
-                        graphicsPath.AddLines(p1);
+                        graphicsPath.AddLines(points);
                         g.DrawPath(p, graphicsPath);
                     }
                 }
