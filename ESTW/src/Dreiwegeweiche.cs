@@ -576,72 +576,72 @@ namespace ESTW
             // switched off.
             if (this.ShowSelectState || this.MerkerTextObExist == true)
             {
-                PointF point51 = new PointF(0, 0);
-                PointF point52 = new PointF(0, 0);
-                PointF point53 = new PointF(0, 0);
-                PointF point54 = new PointF(0, 0);
-                PointF point55 = new PointF(0, 0);
-                PointF point56 = new PointF(0, 0);
-                PointF point57 = new PointF(0, 0);
-                PointF point58 = new PointF(0, 0);
-                PointF point59 = new PointF(0, 0);
-                PointF point60 = new PointF(0, 0);
-                PointF point61 = new PointF(0, 0);
-                PointF point62 = new PointF(0, 0);
+                PointF p0 = new PointF(0, 0);
+                PointF p1 = new PointF(0, 0);
+                PointF p2 = new PointF(0, 0);
+                PointF p3 = new PointF(0, 0);
+                PointF p10 = new PointF(0, 0);
+                PointF p11 = new PointF(0, 0);
+                PointF p4 = new PointF(0, 0);
+                PointF p5 = new PointF(0, 0);
+                PointF p6 = new PointF(0, 0);
+                PointF p7 = new PointF(0, 0);
+                PointF p8 = new PointF(0, 0);
+                PointF p9 = new PointF(0, 0);
 
                 if (this.Mountdirection == MountDirection.Mount_2nach1)
                 {
-                    point51 = new PointF(-29, -8.5f);
-                    point52 = new PointF(-29, 8.5f);
-                    point53 = new PointF(30.5f, -8.5f);
-                    point54 = new PointF(30.5f, 8.5f);
-                    point57 = new PointF(-6, -30);
-                    point58 = new PointF(-23, -30);
-                    point59 = new PointF(-12, -8.5f);
-                    point60 = new PointF(5, -8.5f);
-                    point61 = new PointF(-23, 30.5f);
-                    point62 = new PointF(-6, 30.5f);
-                    point55 = new PointF(-12, 8.5f);
-                    point56 = new PointF(5, 8.5f);
+                    p0 = new PointF(-29, -8.5f);
+                    p1 = new PointF(-29, 8.5f);
+                    p2 = new PointF(30.5f, -8.5f);
+                    p3 = new PointF(30.5f, 8.5f);
+                    p4 = new PointF(-6, -30);
+                    p5 = new PointF(-23, -30);
+                    p6 = new PointF(-12, -8.5f);
+                    p7 = new PointF(5, -8.5f);
+                    p8 = new PointF(-23, 30.5f);
+                    p9 = new PointF(-6, 30.5f);
+                    p10 = new PointF(-12, 8.5f);
+                    p11 = new PointF(5, 8.5f);
                 }
                 else if (this.Mountdirection == MountDirection.Mount_1nach2)
                 {
-                    point51 = new PointF(30.5f, 8.5f);
-                    point52 = new PointF(30.5f, -8.5f);
-                    point53 = new PointF(-30, 8.5f);
-                    point54 = new PointF(-30, -8.5f);
-                    point57 = new PointF(6, 30.5f);
-                    point58 = new PointF(23, 30.5f);
-                    point59 = new PointF(12, 8.5f);
-                    point60 = new PointF(-5, 8.5f);
-                    point61 = new PointF(23, -30);
-                    point62 = new PointF(6, -30);
-                    point55 = new PointF(12, -8.5f);
-                    point56 = new PointF(-5, -8.5f);
+                    p0 = new PointF(30.5f, 8.5f);
+                    p1 = new PointF(30.5f, -8.5f);
+                    p2 = new PointF(-30, 8.5f);
+                    p3 = new PointF(-30, -8.5f);
+                    p4 = new PointF(6, 30.5f);
+                    p5 = new PointF(23, 30.5f);
+                    p6 = new PointF(12, 8.5f);
+                    p7 = new PointF(-5, 8.5f);
+                    p8 = new PointF(23, -30);
+                    p9 = new PointF(6, -30);
+                    p10 = new PointF(12, -8.5f);
+                    p11 = new PointF(-5, -8.5f);
                 }
 
                 // The twelve corners have to stay in this order. Together they outline the three
                 // legs as one closed polygon, and a different order would make the outline cross
                 // itself.
-                PointF[] p1 = new PointF[]
+                PointF[] points = new PointF[]
                 {
-                    point51,      //6
-			        point59,      //10
-			        point58,      //11
-			        point57,      //4
-			        point60,      //9
-			        point53,      //5
-			        point54,      //8
-			        point56,      //12
-			        point62,      //3
-			        point61,      //2
-			        point55,      //7
-                    point52       //1
+                    p0,      //6
+			        p6,      //10
+			        p5,      //11
+			        p4,      //4
+			        p7,      //9
+			        p2,      //5
+			        p3,      //8
+			        p11,      //12
+			        p9,      //3
+			        p8,      //2
+			        p10,      //7
+                    p1       //1
                 };
 
                 using (GraphicsPath gp = new GraphicsPath())
                 {
-                    gp.AddPolygon(p1);
+                    gp.AddPolygon(points);
 
                     // A hatched fill is used only while actually selected. An "OB" note without a
                     // selection always uses the solid gray fill.
