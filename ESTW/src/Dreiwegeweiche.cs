@@ -923,19 +923,19 @@ namespace ESTW
             g.RotateTransform(this.RotationAngle);
             g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
-            PointF point23 = new PointF(0, 0);
-            PointF point24 = new PointF(0, 0);
-            PointF point25 = new PointF(0, 0);
-            PointF point26 = new PointF(0, 0);
-            PointF point27 = new PointF(0, 0);
-            PointF point28 = new PointF(0, 0);
-            PointF point29 = new PointF(0, 0);
-            PointF point30 = new PointF(0, 0);
-            PointF point31 = new PointF(0, 0);
-            PointF point32 = new PointF(0, 0);
-            PointF point33 = new PointF(0, 0);
-            PointF point34 = new PointF(0, 0);
-            PointF point35 = new PointF(0, 0);
+            PointF pSchenkelRechtsM = new PointF(0, 0);
+            PointF pSchenkelRechts = new PointF(0, 0);
+            PointF pStellungsmelderRechts = new PointF(0, 0);
+            PointF pSchenkelLinksM = new PointF(0, 0);
+            PointF pSchenkelLinks = new PointF(0, 0);
+            PointF pStellungsmelderLinks = new PointF(0, 0);
+            PointF pVerschlussStart = new PointF(0, 0);
+            PointF pVerschlussEnd = new PointF(0, 0);
+            PointF pSchenkelMitte = new PointF(0, 0);
+            PointF pSchenkelMitteM = new PointF(0, 0);
+            PointF pStellungsmelderMitte = new PointF(0, 0);
+            PointF pSpitze = new PointF(0, 0);
+            PointF pSpitzeM = new PointF(0, 0);
             // curveFlag is 1 only for Mount_1nach2. It mirrors the offsets of the small
             // track-vacancy end marks drawn at the ends of the tip and legs.
             int curveFlag = 0;
@@ -943,35 +943,35 @@ namespace ESTW
 
             if (this.Mountdirection == MountDirection.Mount_2nach1)
             {
-                point23 = new PointF(-14.5f, -30);
-                point24 = new PointF(-8.5f, -18);
-                point25 = new PointF(0.5f, 0);
-                point26 = new PointF(-14.5f, 30);
-                point27 = new PointF(-8.5f, 18);
-                point28 = new PointF(0.5f, 0);
-                point29 = new PointF(3, 0);
-                point30 = new PointF(18, 0);
-                point31 = new PointF(-17.5f, 0);
-                point32 = new PointF(-29, 0);
-                point33 = new PointF(0, 0);
-                point34 = new PointF(21, 0);
-                point35 = new PointF(30, 0);
+                pSchenkelRechtsM = new PointF(-14.5f, -30);
+                pSchenkelRechts = new PointF(-8.5f, -18);
+                pStellungsmelderRechts = new PointF(0.5f, 0);
+                pSchenkelLinksM = new PointF(-14.5f, 30);
+                pSchenkelLinks = new PointF(-8.5f, 18);
+                pStellungsmelderLinks = new PointF(0.5f, 0);
+                pVerschlussStart = new PointF(3, 0);
+                pVerschlussEnd = new PointF(18, 0);
+                pSchenkelMitte = new PointF(-17.5f, 0);
+                pSchenkelMitteM = new PointF(-29, 0);
+                pStellungsmelderMitte = new PointF(0, 0);
+                pSpitze = new PointF(21, 0);
+                pSpitzeM = new PointF(30, 0);
             }
             else if (this.Mountdirection == MountDirection.Mount_1nach2)
             {
-                point23 = new PointF(14.5f, 30);
-                point24 = new PointF(8.5f, 18);
-                point25 = new PointF(-0.5f, 0);
-                point26 = new PointF(14.5f, -30);
-                point27 = new PointF(8.5f, -18);
-                point28 = new PointF(-0.5f, 0);
-                point29 = new PointF(-3, 0);
-                point30 = new PointF(-18, 0);
-                point31 = new PointF(17.5f, 0);
-                point32 = new PointF(29, 0);
-                point33 = new PointF(0, 0);
-                point34 = new PointF(-21, 0);
-                point35 = new PointF(-30, 0);
+                pSchenkelRechtsM = new PointF(14.5f, 30);
+                pSchenkelRechts = new PointF(8.5f, 18);
+                pStellungsmelderRechts = new PointF(-0.5f, 0);
+                pSchenkelLinksM = new PointF(14.5f, -30);
+                pSchenkelLinks = new PointF(8.5f, -18);
+                pStellungsmelderLinks = new PointF(-0.5f, 0);
+                pVerschlussStart = new PointF(-3, 0);
+                pVerschlussEnd = new PointF(-18, 0);
+                pSchenkelMitte = new PointF(17.5f, 0);
+                pSchenkelMitteM = new PointF(29, 0);
+                pStellungsmelderMitte = new PointF(0, 0);
+                pSpitze = new PointF(-21, 0);
+                pSpitzeM = new PointF(-30, 0);
                 curveFlag = 1;
             }
 
@@ -1107,11 +1107,11 @@ namespace ESTW
                                                     // blocked double line, so a selected switch always
                                                     // shows single lines.
                                                     if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                        g.DrawLine(penLinkerStellungsmelder, point28, point27);
+                                                        g.DrawLine(penLinkerStellungsmelder, pStellungsmelderLinks, pSchenkelLinks);
                                                     else
                                                     {
-                                                        g.DrawLine(penLinkerStellungsmelder, new PointF(point28.X - 2, point28.Y - 4), new PointF(point27.X - 4, point27.Y));
-                                                        g.DrawLine(penLinkerStellungsmelder, new PointF(point28.X + 2, point28.Y + 4), new PointF(point27.X + 4, point27.Y));
+                                                        g.DrawLine(penLinkerStellungsmelder, new PointF(pStellungsmelderLinks.X - 2, pStellungsmelderLinks.Y - 4), new PointF(pSchenkelLinks.X - 4, pSchenkelLinks.Y));
+                                                        g.DrawLine(penLinkerStellungsmelder, new PointF(pStellungsmelderLinks.X + 2, pStellungsmelderLinks.Y + 4), new PointF(pSchenkelLinks.X + 4, pSchenkelLinks.Y));
                                                     }
                                                 }
                                                 else
@@ -1119,11 +1119,11 @@ namespace ESTW
                                                     if (this.m_bBlinkState == true)
                                                     {
                                                         if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                            g.DrawLine(penLinkerStellungsmelder, point28, point27);
+                                                            g.DrawLine(penLinkerStellungsmelder, pStellungsmelderLinks, pSchenkelLinks);
                                                         else
                                                         {
-                                                            g.DrawLine(penLinkerStellungsmelder, new PointF(point28.X - 2, point28.Y - 4), new PointF(point27.X - 4, point27.Y));
-                                                            g.DrawLine(penLinkerStellungsmelder, new PointF(point28.X + 2, point28.Y + 4), new PointF(point27.X + 4, point27.Y));
+                                                            g.DrawLine(penLinkerStellungsmelder, new PointF(pStellungsmelderLinks.X - 2, pStellungsmelderLinks.Y - 4), new PointF(pSchenkelLinks.X - 4, pSchenkelLinks.Y));
+                                                            g.DrawLine(penLinkerStellungsmelder, new PointF(pStellungsmelderLinks.X + 2, pStellungsmelderLinks.Y + 4), new PointF(pSchenkelLinks.X + 4, pSchenkelLinks.Y));
                                                         }
                                                     }
                                                 }
@@ -1136,11 +1136,11 @@ namespace ESTW
                                                 if (this.Weichenueberwachung == true)
                                                 {
                                                     if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                        g.DrawLine(penRechterStellungsmelder, point25, point24);
+                                                        g.DrawLine(penRechterStellungsmelder, pStellungsmelderRechts, pSchenkelRechts);
                                                     else
                                                     {
-                                                        g.DrawLine(penRechterStellungsmelder, new PointF(point25.X - 2, point25.Y + 4), new PointF(point24.X - 4, point24.Y));
-                                                        g.DrawLine(penRechterStellungsmelder, new PointF(point25.X + 2, point25.Y - 4), new PointF(point24.X + 4, point24.Y));
+                                                        g.DrawLine(penRechterStellungsmelder, new PointF(pStellungsmelderRechts.X - 2, pStellungsmelderRechts.Y + 4), new PointF(pSchenkelRechts.X - 4, pSchenkelRechts.Y));
+                                                        g.DrawLine(penRechterStellungsmelder, new PointF(pStellungsmelderRechts.X + 2, pStellungsmelderRechts.Y - 4), new PointF(pSchenkelRechts.X + 4, pSchenkelRechts.Y));
                                                     }
                                                 }
                                                 else
@@ -1148,11 +1148,11 @@ namespace ESTW
                                                     if (this.m_bBlinkState == true)
                                                     {
                                                         if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                            g.DrawLine(penRechterStellungsmelder, point25, point24);
+                                                            g.DrawLine(penRechterStellungsmelder, pStellungsmelderRechts, pSchenkelRechts);
                                                         else
                                                         {
-                                                            g.DrawLine(penRechterStellungsmelder, new PointF(point25.X - 2, point25.Y + 4), new PointF(point24.X - 4, point24.Y));
-                                                            g.DrawLine(penRechterStellungsmelder, new PointF(point25.X + 2, point25.Y - 4), new PointF(point24.X + 4, point24.Y));
+                                                            g.DrawLine(penRechterStellungsmelder, new PointF(pStellungsmelderRechts.X - 2, pStellungsmelderRechts.Y + 4), new PointF(pSchenkelRechts.X - 4, pSchenkelRechts.Y));
+                                                            g.DrawLine(penRechterStellungsmelder, new PointF(pStellungsmelderRechts.X + 2, pStellungsmelderRechts.Y - 4), new PointF(pSchenkelRechts.X + 4, pSchenkelRechts.Y));
                                                         }
                                                     }
                                                 }
@@ -1165,11 +1165,11 @@ namespace ESTW
                                                 if (this.Weichenueberwachung == true)
                                                 {
                                                     if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                        g.DrawLine(penMittelStellungsmelder, point33, point31);
+                                                        g.DrawLine(penMittelStellungsmelder, pStellungsmelderMitte, pSchenkelMitte);
                                                     else
                                                     {
-                                                        g.DrawLine(penMittelStellungsmelder, new PointF(point33.X, point33.Y + 4), new PointF(point31.X, point31.Y + 4));
-                                                        g.DrawLine(penMittelStellungsmelder, new PointF(point33.X, point33.Y - 4), new PointF(point31.X, point31.Y - 4));
+                                                        g.DrawLine(penMittelStellungsmelder, new PointF(pStellungsmelderMitte.X, pStellungsmelderMitte.Y + 4), new PointF(pSchenkelMitte.X, pSchenkelMitte.Y + 4));
+                                                        g.DrawLine(penMittelStellungsmelder, new PointF(pStellungsmelderMitte.X, pStellungsmelderMitte.Y - 4), new PointF(pSchenkelMitte.X, pSchenkelMitte.Y - 4));
                                                     }
                                                 }
                                                 else
@@ -1177,11 +1177,11 @@ namespace ESTW
                                                     if (this.m_bBlinkState == true)
                                                     {
                                                         if (this.RoadProtection == false || (this.ShowSelectState == true && this.SelectStateBrush == SelectStateBrushType.Solid))
-                                                            g.DrawLine(penMittelStellungsmelder, point33, point31);
+                                                            g.DrawLine(penMittelStellungsmelder, pStellungsmelderMitte, pSchenkelMitte);
                                                         else
                                                         {
-                                                            g.DrawLine(penMittelStellungsmelder, new PointF(point33.X, point33.Y + 4), new PointF(point31.X, point31.Y + 4));
-                                                            g.DrawLine(penMittelStellungsmelder, new PointF(point33.X, point33.Y - 4), new PointF(point31.X, point31.Y - 4));
+                                                            g.DrawLine(penMittelStellungsmelder, new PointF(pStellungsmelderMitte.X, pStellungsmelderMitte.Y + 4), new PointF(pSchenkelMitte.X, pSchenkelMitte.Y + 4));
+                                                            g.DrawLine(penMittelStellungsmelder, new PointF(pStellungsmelderMitte.X, pStellungsmelderMitte.Y - 4), new PointF(pSchenkelMitte.X, pSchenkelMitte.Y - 4));
                                                         }
                                                     }
                                                 }
@@ -1196,9 +1196,9 @@ namespace ESTW
                                             {
                                                 if (m_bBlinkState == true)
                                                 {
-                                                    g.DrawLine(penRechterStellungsmelder, point25, point24);
-                                                    g.DrawLine(penLinkerStellungsmelder, point28, point27);
-                                                    g.DrawLine(penMittelStellungsmelder, point33, point31);
+                                                    g.DrawLine(penRechterStellungsmelder, pStellungsmelderRechts, pSchenkelRechts);
+                                                    g.DrawLine(penLinkerStellungsmelder, pStellungsmelderLinks, pSchenkelLinks);
+                                                    g.DrawLine(penMittelStellungsmelder, pStellungsmelderMitte, pSchenkelMitte);
                                                 }
                                             }
 
@@ -1206,7 +1206,7 @@ namespace ESTW
                                             if (this.ChangePositionRequest == false ||
                                             (this.ChangePositionRequest == true && this.m_bBlinkState == true))
                                             {
-                                                g.DrawLine(penVerschlussAnzeigeStrecke, point29, point30);
+                                                g.DrawLine(penVerschlussAnzeigeStrecke, pVerschlussStart, pVerschlussEnd);
                                             }
 
                                             penSpitze.EndCap = LineCap.Square;
@@ -1223,7 +1223,7 @@ namespace ESTW
                                                     penSpitze.Color = (Color)EstwColor.WhiteColor;
                                                     penSpitze.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penSpitze, point34, point35);
+                                                g.DrawLine(penSpitze, pSpitze, pSpitzeM);
                                                 penSpitze.Color = oldColor;
                                                 penSpitze.DashStyle = DashStyle.Solid;
 
@@ -1241,7 +1241,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorspitzeGfmSymbol == true)
                                                     {
                                                         penSpitze.Width = 3;
-                                                        g.DrawLine(penSpitze, new PointF(point35.X - 2 + curveFlag * 4, point35.Y + 1.5f), new PointF(point35.X - 2 + curveFlag * 4, point35.Y + 2 - 10));
+                                                        g.DrawLine(penSpitze, new PointF(pSpitzeM.X - 2 + curveFlag * 4, pSpitzeM.Y + 1.5f), new PointF(pSpitzeM.X - 2 + curveFlag * 4, pSpitzeM.Y + 2 - 10));
                                                         penSpitze.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1254,8 +1254,8 @@ namespace ESTW
                                                     penSpitze.Color = (Color)EstwColor.WhiteColor;
                                                     penSpitze.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penSpitze, new PointF(point34.X, point34.Y + 4), new PointF(point35.X, point35.Y + 4));
-                                                g.DrawLine(penSpitze, new PointF(point34.X, point34.Y - 4), new PointF(point35.X, point35.Y - 4));
+                                                g.DrawLine(penSpitze, new PointF(pSpitze.X, pSpitze.Y + 4), new PointF(pSpitzeM.X, pSpitzeM.Y + 4));
+                                                g.DrawLine(penSpitze, new PointF(pSpitze.X, pSpitze.Y - 4), new PointF(pSpitzeM.X, pSpitzeM.Y - 4));
                                                 penSpitze.Color = oldColor;
                                                 penSpitze.DashStyle = DashStyle.Solid;
                                                 if (this.DataProvider as IDreiwegeWeichenDataprovider != null)
@@ -1270,7 +1270,7 @@ namespace ESTW
                                                         // In the blocked state the end mark moves up 4
                                                         // pixels so it lines up with the upper line of the
                                                         // double line.
-                                                        g.DrawLine(penSpitze, new PointF(point35.X - 2 + curveFlag * 4, point35.Y + 1.5f - 4), new PointF(point35.X - 2 + curveFlag * 4, point35.Y + 2 - 4 - 10));
+                                                        g.DrawLine(penSpitze, new PointF(pSpitzeM.X - 2 + curveFlag * 4, pSpitzeM.Y + 1.5f - 4), new PointF(pSpitzeM.X - 2 + curveFlag * 4, pSpitzeM.Y + 2 - 4 - 10));
                                                         penSpitze.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1289,7 +1289,7 @@ namespace ESTW
                                                     penLinkerStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penLinkerStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penLinkerStrang, point27, point26);
+                                                g.DrawLine(penLinkerStrang, pSchenkelLinks, pSchenkelLinksM);
                                                 penLinkerStrang.Color = oldColor;
                                                 penLinkerStrang.DashStyle = DashStyle.Solid;
 
@@ -1299,7 +1299,7 @@ namespace ESTW
                                                     penRechterStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penRechterStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penRechterStrang, point24, point23);
+                                                g.DrawLine(penRechterStrang, pSchenkelRechts, pSchenkelRechtsM);
                                                 penRechterStrang.Color = oldColor;
                                                 penRechterStrang.DashStyle = DashStyle.Solid;
 
@@ -1309,7 +1309,7 @@ namespace ESTW
                                                     penMittelStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penMittelStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penMittelStrang, point31, point32);
+                                                g.DrawLine(penMittelStrang, pSchenkelMitte, pSchenkelMitteM);
                                                 penMittelStrang.Color = oldColor;
                                                 penMittelStrang.DashStyle = DashStyle.Solid;
 
@@ -1325,7 +1325,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorMittellageGfmSymbol == true)
                                                     {
                                                         penMittelStrang.Width = 3;
-                                                        g.DrawLine(penMittelStrang, new PointF(point32.X + 1 - curveFlag * 3, point32.Y + 1.5f), new PointF(point32.X + 1 - curveFlag * 3, point32.Y + 2 - 10));
+                                                        g.DrawLine(penMittelStrang, new PointF(pSchenkelMitteM.X + 1 - curveFlag * 3, pSchenkelMitteM.Y + 1.5f), new PointF(pSchenkelMitteM.X + 1 - curveFlag * 3, pSchenkelMitteM.Y + 2 - 10));
                                                         penMittelStrang.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1339,7 +1339,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorSchenkelLinksGfmSymbol == true)
                                                     {
                                                         penLinkerStrang.Width = 3;
-                                                        g.DrawLine(penLinkerStrang, new PointF(point26.X + 2, point26.Y - 2 + curveFlag * 3), new PointF(point26.X + 2 - 10, point26.Y - 2 + curveFlag * 3));
+                                                        g.DrawLine(penLinkerStrang, new PointF(pSchenkelLinksM.X + 2, pSchenkelLinksM.Y - 2 + curveFlag * 3), new PointF(pSchenkelLinksM.X + 2 - 10, pSchenkelLinksM.Y - 2 + curveFlag * 3));
                                                         penLinkerStrang.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1353,7 +1353,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorSchenkelRechtsGfmSymbol == true)
                                                     {
                                                         penRechterStrang.Width = 3;
-                                                        g.DrawLine(penRechterStrang, new PointF(point23.X - 1, point23.Y - curveFlag * 3), new PointF(point23.X - 1 + 10, point23.Y - curveFlag * 3));
+                                                        g.DrawLine(penRechterStrang, new PointF(pSchenkelRechtsM.X - 1, pSchenkelRechtsM.Y - curveFlag * 3), new PointF(pSchenkelRechtsM.X - 1 + 10, pSchenkelRechtsM.Y - curveFlag * 3));
                                                         penRechterStrang.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1366,8 +1366,8 @@ namespace ESTW
                                                     penLinkerStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penLinkerStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penLinkerStrang, new PointF(point27.X - 4, point27.Y), new PointF(point26.X - 4, point26.Y));
-                                                g.DrawLine(penLinkerStrang, new PointF(point27.X + 4, point27.Y), new PointF(point26.X + 4, point26.Y));
+                                                g.DrawLine(penLinkerStrang, new PointF(pSchenkelLinks.X - 4, pSchenkelLinks.Y), new PointF(pSchenkelLinksM.X - 4, pSchenkelLinksM.Y));
+                                                g.DrawLine(penLinkerStrang, new PointF(pSchenkelLinks.X + 4, pSchenkelLinks.Y), new PointF(pSchenkelLinksM.X + 4, pSchenkelLinksM.Y));
                                                 penLinkerStrang.Color = oldColor;
                                                 penLinkerStrang.DashStyle = DashStyle.Solid;
 
@@ -1377,8 +1377,8 @@ namespace ESTW
                                                     penRechterStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penRechterStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penRechterStrang, new PointF(point24.X - 4, point24.Y), new PointF(point23.X - 4, point23.Y));
-                                                g.DrawLine(penRechterStrang, new PointF(point24.X + 4, point24.Y), new PointF(point23.X + 4, point23.Y));
+                                                g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X - 4, pSchenkelRechts.Y), new PointF(pSchenkelRechtsM.X - 4, pSchenkelRechtsM.Y));
+                                                g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X + 4, pSchenkelRechts.Y), new PointF(pSchenkelRechtsM.X + 4, pSchenkelRechtsM.Y));
                                                 penRechterStrang.Color = oldColor;
                                                 penRechterStrang.DashStyle = DashStyle.Solid;
 
@@ -1388,8 +1388,8 @@ namespace ESTW
                                                     penMittelStrang.Color = (Color)EstwColor.WhiteColor;
                                                     penMittelStrang.DashStyle = DashStyle.Dash;
                                                 }
-                                                g.DrawLine(penMittelStrang, new PointF(point31.X, point31.Y - 4), new PointF(point32.X, point32.Y - 4));
-                                                g.DrawLine(penMittelStrang, new PointF(point31.X, point31.Y + 4), new PointF(point32.X, point32.Y + 4));
+                                                g.DrawLine(penMittelStrang, new PointF(pSchenkelMitte.X, pSchenkelMitte.Y - 4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y - 4));
+                                                g.DrawLine(penMittelStrang, new PointF(pSchenkelMitte.X, pSchenkelMitte.Y + 4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y + 4));
                                                 penMittelStrang.Color = oldColor;
                                                 penMittelStrang.DashStyle = DashStyle.Solid;
 
@@ -1402,7 +1402,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorMittellageGfmSymbol == true)
                                                     {
                                                         penMittelStrang.Width = 3;
-                                                        g.DrawLine(penMittelStrang, new PointF(point32.X + 1 - curveFlag * 3, point32.Y + 1.5f - 4), new PointF(point32.X + 1 - curveFlag * 3, point32.Y + 2 - 4 - 10));
+                                                        g.DrawLine(penMittelStrang, new PointF(pSchenkelMitteM.X + 1 - curveFlag * 3, pSchenkelMitteM.Y + 1.5f - 4), new PointF(pSchenkelMitteM.X + 1 - curveFlag * 3, pSchenkelMitteM.Y + 2 - 4 - 10));
                                                         penMittelStrang.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1416,7 +1416,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorSchenkelRechtsGfmSymbol == true)
                                                     {
                                                         penRechterStrang.Width = 3;
-                                                        g.DrawLine(penRechterStrang, new PointF(point23.X - 1 + 4, point23.Y + 1 - curveFlag * 3), new PointF(point23.X - 1 + 4 + 10, point23.Y + 1 - curveFlag * 3));
+                                                        g.DrawLine(penRechterStrang, new PointF(pSchenkelRechtsM.X - 1 + 4, pSchenkelRechtsM.Y + 1 - curveFlag * 3), new PointF(pSchenkelRechtsM.X - 1 + 4 + 10, pSchenkelRechtsM.Y + 1 - curveFlag * 3));
                                                         penRechterStrang.Width = oldLineWidth;
                                                     }
                                                 }
@@ -1430,7 +1430,7 @@ namespace ESTW
                                                         && ((IDreiwegeWeichenDataprovider)this.DataProvider).ShowWeichenVorSchenkelLinksGfmSymbol == true)
                                                     {
                                                         penLinkerStrang.Width = 3;
-                                                        g.DrawLine(penLinkerStrang, new PointF(point26.X - 1 + 4, point26.Y - 2 - curveFlag * 3), new PointF(point26.X - 1 + 4 + 10, point26.Y - 2 - curveFlag * 3));
+                                                        g.DrawLine(penLinkerStrang, new PointF(pSchenkelLinksM.X - 1 + 4, pSchenkelLinksM.Y - 2 - curveFlag * 3), new PointF(pSchenkelLinksM.X - 1 + 4 + 10, pSchenkelLinksM.Y - 2 - curveFlag * 3));
                                                         penLinkerStrang.Width = oldLineWidth;
                                                     }
                                                 }
