@@ -521,13 +521,13 @@ namespace ESTW
             {
                 using (HatchBrush bPink = new HatchBrush(HatchStyle.Percent50, Color.Pink))
                 {
-                    Rectangle rect = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
+                    Rectangle rect = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
                     g.FillRectangle(bPink, rect);
                 }
 
                 using (HatchBrush bLightGreen = new HatchBrush(HatchStyle.Percent50, Color.LightGreen))
                 {
-                    Rectangle rect = new Rectangle((System.Drawing.Point)this.SymbolHitOffsetPoint, (System.Drawing.Size)this.SymbolHitSize);
+                    Rectangle rect = new Rectangle(this.SymbolHitOffsetPoint, this.SymbolHitSize);
                     g.FillRectangle(bLightGreen, rect);
                 }
             }
@@ -647,7 +647,7 @@ namespace ESTW
                     // selection always uses the solid gray fill.
                     if (this.SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState == true)
                     {
-                        using (HatchBrush hBrush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, (Color)this.BackColor))
+                        using (HatchBrush hBrush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                         {
                             g.FillPath(hBrush, gp);
                         }
@@ -3135,8 +3135,8 @@ namespace ESTW
         {
             MouseButtons mb = e.Button;
 
-            Rectangle rect = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
-            Rectangle rect2 = new Rectangle((System.Drawing.Point)this.m_overlayOffsetPoint, (System.Drawing.Size)this.m_overlaySize);
+            Rectangle rect = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
+            Rectangle rect2 = new Rectangle(this.m_overlayOffsetPoint, this.m_overlaySize);
             System.Drawing.Point[] points = new System.Drawing.Point[1];
 
             using (Graphics g = this.CreateGraphics())
@@ -3169,7 +3169,7 @@ namespace ESTW
                 {
                     this.SelectStateBrush = SelectStateBrushType.Hatch;
                     this.ShowSelectState = true;
-                    ShowContextMenue((Point)e.Location);
+                    ShowContextMenue(e.Location);
                 }
                 else if (mb == System.Windows.Forms.MouseButtons.Left)
                 {
@@ -3186,7 +3186,7 @@ namespace ESTW
                 {
                     this.SelectStateBrush = SelectStateBrushType.Hatch;
                     this.ShowSelectState = true;
-                    ShowContextMenue((Point)e.Location);
+                    ShowContextMenue(e.Location);
                 }
                 else if (mb == System.Windows.Forms.MouseButtons.Left)
                 {
@@ -3674,7 +3674,7 @@ namespace ESTW
                     item.ToolTipText = "Fahrstraße Einzelelement hilfsauflösen";
                 }
 
-                this.m_menu.Show(this.m_layerControl, (System.Drawing.Point)pt);
+                this.m_menu.Show(this.m_layerControl, pt);
                 // The state provider is told that the menu is open. OnContextmenueClosed clears
                 // this flag.
                 this.StateProvider.ContextMenuVisible = true;
