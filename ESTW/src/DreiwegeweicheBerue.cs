@@ -686,61 +686,61 @@ namespace ESTW
 			#region draw Weichenspitze
 			// The pens are nested so that all four are alive while the tip and legs are drawn. The
 			// #region markers do not match the using scopes.
-			using (Pen pen = new Pen(eSpitze))
+			using (Pen penSpitze = new Pen(eSpitze))
 			{
 				if ((UsedByCompleteRailway || UsedByArrangeRailway) && RoadProtection == false)
 				{
-					pen.Width = 3;
+					penSpitze.Width = 3;
 				}
 				else
 				{
-					pen.Width = 1;
+					penSpitze.Width = 1;
 				}
 				#endregion draw Weichenspitze
 
 				#region WeichenschenkelMitte
-				using (Pen pen4 = new Pen(eMittelStrang))
+				using (Pen penMittelStrang = new Pen(eMittelStrang))
 				{
 					if (((UsedByCompleteRailway
 						&& Switchposition == Weichenlage.Mittellage) || (UsedByArrangeRailway
 						&& Switchposition == Weichenlage.Mittellage)) && RoadProtection == false)
 
 					{
-						pen4.Width = 3;
+						penMittelStrang.Width = 3;
 					}
 					else
 					{
-						pen4.Width = 1;
+						penMittelStrang.Width = 1;
 					}
 					#endregion WeichenschenkelMitte
 
 					#region draw LinkerStrang
-					using (Pen themePen = new Pen(eLinkerStrang))
+					using (Pen penLinkerStrang = new Pen(eLinkerStrang))
 					{
 						if (((UsedByCompleteRailway
 							&& Switchposition == Weichenlage.Linkslage) ||(UsedByArrangeRailway
 							&& Switchposition == Weichenlage.Linkslage)) && RoadProtection == false)
 						{
-							themePen.Width = 3;
+							penLinkerStrang.Width = 3;
 						}
 						else
 						{
-							themePen.Width = 1;
+							penLinkerStrang.Width = 1;
 						}
 						#endregion draw LinkerStrang
 
 						#region draw RechterStrang
-						using (Pen pen3 = new Pen(eRechterStrang))
+						using (Pen penRechterStrang = new Pen(eRechterStrang))
 						{
 							if (((UsedByCompleteRailway
 								&& Switchposition == Weichenlage.Rechtslage) ||(UsedByArrangeRailway
 								&& Switchposition == Weichenlage.Rechtslage)) && RoadProtection == false)
 							{
-								pen3.Width = 3;
+								penRechterStrang.Width = 3;
 							}
 							else
 							{
-								pen3.Width = 1;
+								penRechterStrang.Width = 1;
 							}
 							#endregion draw RechterStrang
 
@@ -748,84 +748,84 @@ namespace ESTW
 							// If a part has no track-vacancy detection, it is drawn white and
 							// dashed. The pen's color and style are restored right after, because
 							// the same pen is reused.
-							pen.EndCap = LineCap.Square;
+							penSpitze.EndCap = LineCap.Square;
 							Color myColor;
 
 							if (RoadProtection == false)
 							{
-								myColor = pen.Color;
+								myColor = penSpitze.Color;
                             if (!this.SupportGfmWeichenSpitze)
                             {
-								pen.Color = EstwColor.WhiteColor;
-								pen.DashStyle = DashStyle.Dash;
+								penSpitze.Color = EstwColor.WhiteColor;
+								penSpitze.DashStyle = DashStyle.Dash;
 							}
-								g.DrawLine(pen, pSpitze, pSpitzeM);
-								pen.Color = myColor;
-								pen.DashStyle = DashStyle.Solid;
+								g.DrawLine(penSpitze, pSpitze, pSpitzeM);
+								penSpitze.Color = myColor;
+								penSpitze.DashStyle = DashStyle.Solid;
 							}
 							else
 							{
-								myColor = pen.Color;
+								myColor = penSpitze.Color;
 								if (!this.SupportGfmWeichenSpitze)
 								{
-									pen.Color = EstwColor.WhiteColor;
-									pen.DashStyle = DashStyle.Dash;
+									penSpitze.Color = EstwColor.WhiteColor;
+									penSpitze.DashStyle = DashStyle.Dash;
 								}
 								// When the switch is blocked against travel, the tip is drawn as
 								// two lines 4 units above and below the centre line instead of
 								// one.
-								g.DrawLine(pen,new PointF(pSpitze.X, pSpitze.Y+4F), new PointF(pSpitzeM.X, pSpitzeM.Y+4));
-								g.DrawLine(pen,new PointF(pSpitze.X, pSpitze.Y-4F), new PointF(pSpitzeM.X, pSpitzeM.Y-4));
-								pen.Color = myColor;
-								pen.DashStyle = DashStyle.Solid;
+								g.DrawLine(penSpitze,new PointF(pSpitze.X, pSpitze.Y+4F), new PointF(pSpitzeM.X, pSpitzeM.Y+4));
+								g.DrawLine(penSpitze,new PointF(pSpitze.X, pSpitze.Y-4F), new PointF(pSpitzeM.X, pSpitzeM.Y-4));
+								penSpitze.Color = myColor;
+								penSpitze.DashStyle = DashStyle.Solid;
 
 							}
 							#endregion Weichenspitze
 
 							#region Weichenschenkel
 
-							pen3.EndCap = LineCap.Square;
-							themePen.EndCap = LineCap.Square;
-							pen4.EndCap = LineCap.Square;
+							penRechterStrang.EndCap = LineCap.Square;
+							penLinkerStrang.EndCap = LineCap.Square;
+							penMittelStrang.EndCap = LineCap.Square;
 
 							if (RoadProtection == false)
 							{
-								myColor = themePen.Color;
+								myColor = penLinkerStrang.Color;
 								if (!this.SupportGfmWeichenVorSchenkelLinks)
 								{
-								themePen.Color = EstwColor.WhiteColor;
-								themePen.DashStyle = DashStyle.Dash;
+								penLinkerStrang.Color = EstwColor.WhiteColor;
+								penLinkerStrang.DashStyle = DashStyle.Dash;
 							}
-								g.DrawLine(themePen, pSchenkelLinks, pSchenkelLinksM);
-								themePen.Color = myColor;
-								themePen.DashStyle = DashStyle.Solid;
-								myColor = pen3.Color;
+								g.DrawLine(penLinkerStrang, pSchenkelLinks, pSchenkelLinksM);
+								penLinkerStrang.Color = myColor;
+								penLinkerStrang.DashStyle = DashStyle.Solid;
+								myColor = penRechterStrang.Color;
 								if (!this.SupportGfmWeichenVorSchenkelRechts)
 								{
-									pen3.Color = EstwColor.WhiteColor;
-									pen3.DashStyle = DashStyle.Dash;
+									penRechterStrang.Color = EstwColor.WhiteColor;
+									penRechterStrang.DashStyle = DashStyle.Dash;
 								}
-								g.DrawLine(pen3, pSchenkelRechts, pSchenkelRechtsM);
-								pen3.Color = myColor;
-								pen3.DashStyle = DashStyle.Solid;
+								g.DrawLine(penRechterStrang, pSchenkelRechts, pSchenkelRechtsM);
+								penRechterStrang.Color = myColor;
+								penRechterStrang.DashStyle = DashStyle.Solid;
 
-								myColor = pen4.Color;
+								myColor = penMittelStrang.Color;
 								if (!this.SupportGfmWeichenVorMittellage)
 								{
-									pen4.Color = EstwColor.WhiteColor;
-									pen4.DashStyle = DashStyle.Dash;
+									penMittelStrang.Color = EstwColor.WhiteColor;
+									penMittelStrang.DashStyle = DashStyle.Dash;
 								}
-								g.DrawLine(pen4, pSchenkelMitte, pSchenkelMitteM);
-								pen4.Color = myColor;
-								pen4.DashStyle = DashStyle.Solid;
+								g.DrawLine(penMittelStrang, pSchenkelMitte, pSchenkelMitteM);
+								penMittelStrang.Color = myColor;
+								penMittelStrang.DashStyle = DashStyle.Solid;
 							}
 							else
 							{
-								myColor = themePen.Color;
+								myColor = penLinkerStrang.Color;
 								if (!this.SupportGfmWeichenVorSchenkelLinks)
 								{
-									themePen.Color = EstwColor.WhiteColor;
-									themePen.DashStyle = DashStyle.Dash;
+									penLinkerStrang.Color = EstwColor.WhiteColor;
+									penLinkerStrang.DashStyle = DashStyle.Dash;
 								}
 
 								if (Mountdirection == MountDirection.Mount_1nach2)
@@ -833,59 +833,59 @@ namespace ESTW
 									// The blocked legs are drawn as two parallel lines ±4 across.
 									// The start is shifted 2.66 along x and 4 in y, toward the
 									// leg's side, and mirrored for the other mount direction.
-									g.DrawLine(themePen,new PointF(pSchenkelLinks.X-4+2.66F, pSchenkelLinks.Y-4), new PointF(pSchenkelLinksM.X-4, pSchenkelLinksM.Y));
-									g.DrawLine(themePen,new PointF(pSchenkelLinks.X+4+2.66F, pSchenkelLinks.Y-4), new PointF(pSchenkelLinksM.X+4, pSchenkelLinksM.Y));
+									g.DrawLine(penLinkerStrang,new PointF(pSchenkelLinks.X-4+2.66F, pSchenkelLinks.Y-4), new PointF(pSchenkelLinksM.X-4, pSchenkelLinksM.Y));
+									g.DrawLine(penLinkerStrang,new PointF(pSchenkelLinks.X+4+2.66F, pSchenkelLinks.Y-4), new PointF(pSchenkelLinksM.X+4, pSchenkelLinksM.Y));
 								}
 								else if (Mountdirection == MountDirection.Mount_2nach1)
 								{
-									g.DrawLine(themePen,new PointF(pSchenkelLinks.X-4-2.66F, pSchenkelLinks.Y+4), new PointF(pSchenkelLinksM.X-4, pSchenkelLinksM.Y));
-									g.DrawLine(themePen,new PointF(pSchenkelLinks.X+4-2.66F, pSchenkelLinks.Y+4), new PointF(pSchenkelLinksM.X+4, pSchenkelLinksM.Y));
+									g.DrawLine(penLinkerStrang,new PointF(pSchenkelLinks.X-4-2.66F, pSchenkelLinks.Y+4), new PointF(pSchenkelLinksM.X-4, pSchenkelLinksM.Y));
+									g.DrawLine(penLinkerStrang,new PointF(pSchenkelLinks.X+4-2.66F, pSchenkelLinks.Y+4), new PointF(pSchenkelLinksM.X+4, pSchenkelLinksM.Y));
 								}
 
-								themePen.Color= myColor;
-								themePen.DashStyle = DashStyle.Solid;
+								penLinkerStrang.Color= myColor;
+								penLinkerStrang.DashStyle = DashStyle.Solid;
 
 								
-								myColor = pen3.Color;
+								myColor = penRechterStrang.Color;
 								if (!this.SupportGfmWeichenVorSchenkelRechts)
 								{
-								pen3.Color = EstwColor.WhiteColor;
-								pen3.DashStyle = DashStyle.Dash;
+								penRechterStrang.Color = EstwColor.WhiteColor;
+								penRechterStrang.DashStyle = DashStyle.Dash;
 							}
 								if (Mountdirection == MountDirection.Mount_1nach2)
 								{
-									g.DrawLine(pen3, new PointF(pSchenkelRechts.X-4+2.66F, pSchenkelRechts.Y+4), new PointF(pSchenkelRechtsM.X-4, pSchenkelRechtsM.Y));
-									g.DrawLine(pen3, new PointF(pSchenkelRechts.X+4+2.66F, pSchenkelRechts.Y+4), new PointF(pSchenkelRechtsM.X+4, pSchenkelRechtsM.Y));
+									g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X-4+2.66F, pSchenkelRechts.Y+4), new PointF(pSchenkelRechtsM.X-4, pSchenkelRechtsM.Y));
+									g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X+4+2.66F, pSchenkelRechts.Y+4), new PointF(pSchenkelRechtsM.X+4, pSchenkelRechtsM.Y));
 								}
 								else if (Mountdirection == MountDirection.Mount_2nach1)
 								{
-									g.DrawLine(pen3, new PointF(pSchenkelRechts.X-4-2.66F, pSchenkelRechts.Y-4), new PointF(pSchenkelRechtsM.X-4, pSchenkelRechtsM.Y));
-									g.DrawLine(pen3, new PointF(pSchenkelRechts.X+4-2.66F, pSchenkelRechts.Y-4), new PointF(pSchenkelRechtsM.X+4, pSchenkelRechtsM.Y));
+									g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X-4-2.66F, pSchenkelRechts.Y-4), new PointF(pSchenkelRechtsM.X-4, pSchenkelRechtsM.Y));
+									g.DrawLine(penRechterStrang, new PointF(pSchenkelRechts.X+4-2.66F, pSchenkelRechts.Y-4), new PointF(pSchenkelRechtsM.X+4, pSchenkelRechtsM.Y));
 								}
 
-								pen3.Color = myColor;
-								pen3.DashStyle = DashStyle.Solid;
+								penRechterStrang.Color = myColor;
+								penRechterStrang.DashStyle = DashStyle.Solid;
 
-								myColor = pen4.Color;
+								myColor = penMittelStrang.Color;
 								if (!this.SupportGfmWeichenVorMittellage)
 								{
-									pen4.Color = EstwColor.WhiteColor;
-									pen4.DashStyle = DashStyle.Dash;
+									penMittelStrang.Color = EstwColor.WhiteColor;
+									penMittelStrang.DashStyle = DashStyle.Dash;
 								}
 
 								if (Mountdirection == MountDirection.Mount_1nach2)
 								{
-									g.DrawLine(pen4,new PointF(pSchenkelMitte.X+4+2.66F, pSchenkelMitte.Y-4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y-4));
-									g.DrawLine(pen4,new PointF(pSchenkelMitte.X+4+2.66F, pSchenkelMitte.Y+4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y+4));
+									g.DrawLine(penMittelStrang,new PointF(pSchenkelMitte.X+4+2.66F, pSchenkelMitte.Y-4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y-4));
+									g.DrawLine(penMittelStrang,new PointF(pSchenkelMitte.X+4+2.66F, pSchenkelMitte.Y+4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y+4));
 								}
 								else if (Mountdirection == MountDirection.Mount_2nach1)
 								{
-									g.DrawLine(pen4, new PointF(pSchenkelMitte.X-4-2.66F, pSchenkelMitte.Y-4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y-4));
-									g.DrawLine(pen4, new PointF(pSchenkelMitte.X-4-2.66F, pSchenkelMitte.Y+4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y+4));
+									g.DrawLine(penMittelStrang, new PointF(pSchenkelMitte.X-4-2.66F, pSchenkelMitte.Y-4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y-4));
+									g.DrawLine(penMittelStrang, new PointF(pSchenkelMitte.X-4-2.66F, pSchenkelMitte.Y+4), new PointF(pSchenkelMitteM.X, pSchenkelMitteM.Y+4));
 								}
 
-								pen4.Color = myColor;
-								pen4.DashStyle = DashStyle.Solid;
+								penMittelStrang.Color = myColor;
+								penMittelStrang.DashStyle = DashStyle.Solid;
 							}
 							#endregion Weichenschenkel
 						}
