@@ -216,14 +216,14 @@ namespace ESTW
 					if(!Layercontrol.IsDisposed)
 					{
 						Rectangle rec2;
-						Graphics graphics0 = Layercontrol.CreateGraphics();
+						Graphics graphics = Layercontrol.CreateGraphics();
 
-						graphics0.ResetTransform();
-						graphics0.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
-						graphics0.RotateTransform( RotationAngle);
-						graphics0.ScaleTransform( ScaleFactor,  ScaleFactor);
+						graphics.ResetTransform();
+						graphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
+						graphics.RotateTransform( RotationAngle);
+						graphics.ScaleTransform( ScaleFactor,  ScaleFactor);
 
-						Matrix matrix = graphics0.Transform;
+						Matrix matrix = graphics.Transform;
 
 						// These are the two diagonals of the symbol's box, which spans x from -16
 						// to 16 and y from -16 to 12. After rotation, each diagonal is normalised
@@ -240,7 +240,7 @@ namespace ESTW
 						
 						matrix.TransformPoints(points);
 						matrix.Dispose();
-						graphics0.Dispose();
+						graphics.Dispose();
 
 						#region cacheing
 						// FromLTRB needs left <= right and top <= bottom. Rotation can swap either
@@ -1973,17 +1973,17 @@ namespace ESTW
 
 			System.Drawing.Point[] pTransformedPoint = new System.Drawing.Point[1];
 
-			using (Graphics e1 = CreateGraphics())
+			using (Graphics g = CreateGraphics())
 			{
-				e1.ResetTransform();
-				e1.TranslateTransform(	(float)(RotationFixPoint.X+Location.X), 
+				g.ResetTransform();
+				g.TranslateTransform(	(float)(RotationFixPoint.X+Location.X), 
 										(float)(RotationFixPoint.Y+Location.Y));
-				e1.RotateTransform((float)RotationAngle);
-				e1.ScaleTransform( (float)ScaleFactor,  (float)ScaleFactor);
+				g.RotateTransform((float)RotationAngle);
+				g.ScaleTransform( (float)ScaleFactor,  (float)ScaleFactor);
 				// e.Location is relative to this control, but the transform includes Location. The
 				// hit tests rely on both being in the same frame.
 				pTransformedPoint[0] = e.Location;
-				e1.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, pTransformedPoint);
+				g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, pTransformedPoint);
 			}
 
 			// The point is transformed before these checks. Without a three-way provider or a
