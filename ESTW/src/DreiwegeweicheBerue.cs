@@ -295,7 +295,7 @@ namespace ESTW
 			g.TranslateTransform(	(float)(RotationFixPoint.X+Location.X), 
 								(float)(RotationFixPoint.Y+Location.Y));
 			g.RotateTransform((float)RotationAngle);
-			g.ScaleTransform( (float)ScaleFactor,  (float)ScaleFactor);
+			g.ScaleTransform( ScaleFactor,  ScaleFactor);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 
 			if (ShowHitAreas)
@@ -321,7 +321,7 @@ namespace ESTW
 			graphics.TranslateTransform(	(float)(RotationFixPoint.X+Location.X), 
 				(float)(RotationFixPoint.Y+Location.Y));
 			graphics.RotateTransform((float)RotationAngle);
-			graphics.ScaleTransform( (float)ScaleFactor,  (float)ScaleFactor);
+			graphics.ScaleTransform( ScaleFactor,  ScaleFactor);
 			EstwColor fOverlayColor = OverlayColor;
 
 			// The yellow outline around all legs is meant for the switch run chain.
@@ -1979,7 +1979,7 @@ namespace ESTW
 				g.TranslateTransform(	(float)(RotationFixPoint.X+Location.X), 
 										(float)(RotationFixPoint.Y+Location.Y));
 				g.RotateTransform((float)RotationAngle);
-				g.ScaleTransform( (float)ScaleFactor,  (float)ScaleFactor);
+				g.ScaleTransform( ScaleFactor,  ScaleFactor);
 				// e.Location is relative to this control, but the transform includes Location. The
 				// hit tests rely on both being in the same frame.
 				pTransformedPoint[0] = e.Location;
@@ -2050,10 +2050,10 @@ namespace ESTW
 			// and CompleteRailwayStartpoint is set; or ArrangeRailwayEndpoint is clear and
 			// ArrangeRailwayStartpoint is set; or the menu type is exactly None. Most command entries
 			// below require it, together with an empty input line.
-			bool  bIsReineFahrstrassenEingabe =  (((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayEndpoint) == 0
-				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.CompleteRailwayStartpoint) == (int)ContextMenuTypes.CompleteRailwayStartpoint) ||
-				(((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ArrangeRailwayEndpoint) == 0
-				&& ((int)StateProvider.GetCurrentContextMenuType() & (int)ContextMenuTypes.ArrangeRailwayStartpoint) == (int)ContextMenuTypes.ArrangeRailwayStartpoint) ||
+			bool  bIsReineFahrstrassenEingabe =  ((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint) == 0
+				&& (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint) == ContextMenuTypes.CompleteRailwayStartpoint) ||
+				((StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint) == 0
+				&& (StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint) == ContextMenuTypes.ArrangeRailwayStartpoint) ||
 				StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 			// On the MagnifyDisplay screen, MA is the only extra entry. All other groups require the
