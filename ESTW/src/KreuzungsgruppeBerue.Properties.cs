@@ -54,19 +54,19 @@ namespace ESTW
 						// One slot more than the provider supplies, because slot 0 takes this
 						// element's own connection point. Three provider points give a four-point
 						// path.
-						PointF[] array = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel1.Length + 1];
-						array[0] = GetRotatedPoint(Weichenschenkel1Point);
+						PointF[] vorSchenkel1Path = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel1.Length + 1];
+						vorSchenkel1Path[0] = GetRotatedPoint(Weichenschenkel1Point);
 						// The rotated point is relative to the symbol, so the element's location
 						// plus a fixed 100 on each axis moves it into the coordinates the
 						// provider's points use. With Location (40, 60) and leg point (-16, 0),
 						// the start is (124, 160).
-						array[0].X += (float)Location.X + 100f;
-						array[0].Y += (float)Location.Y + 100f;
+						vorSchenkel1Path[0].X += (float)Location.X + 100f;
+						vorSchenkel1Path[0].Y += (float)Location.Y + 100f;
 						for (int i = 0; i < iKreuzungsDataprovider.KreuzungVorSchenkel1.Length; i++)
 						{
-							array[i + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel1[i];
+							vorSchenkel1Path[i + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel1[i];
 						}
-						m_PaintObjectKreuzungVorSchenkel1.AddGraphicPath(array);
+						m_PaintObjectKreuzungVorSchenkel1.AddGraphicPath(vorSchenkel1Path);
 						if (Layercontrol != null)
 						{
 							Layercontrol.AddPaintObject(m_PaintObjectKreuzungVorSchenkel1);
@@ -75,15 +75,15 @@ namespace ESTW
 					if (iKreuzungsDataprovider.KreuzungVorSchenkel2 != null && iKreuzungsDataprovider.KreuzungVorSchenkel2.Length != 0)
 					{
 						m_PaintObjectKreuzungVorSchenkel2 = LayerControl.CreatePaintObject(this, Name + "KreuzungVorSchenkel2");
-						PointF[] array2 = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel2.Length + 1];
-						array2[0] = GetRotatedPoint(Weichenschenkel2Point);
-						array2[0].X += (float)Location.X + 100f;
-						array2[0].Y += (float)Location.Y + 100f;
-						for (int k = 0; k < iKreuzungsDataprovider.KreuzungVorSchenkel2.Length; k++)
+						PointF[] vorSchenkel2Path = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel2.Length + 1];
+						vorSchenkel2Path[0] = GetRotatedPoint(Weichenschenkel2Point);
+						vorSchenkel2Path[0].X += (float)Location.X + 100f;
+						vorSchenkel2Path[0].Y += (float)Location.Y + 100f;
+						for (int i = 0; i < iKreuzungsDataprovider.KreuzungVorSchenkel2.Length; i++)
 						{
-							array2[k + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel2[k];
+							vorSchenkel2Path[i + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel2[i];
 						}
-						m_PaintObjectKreuzungVorSchenkel2.AddGraphicPath(array2);
+						m_PaintObjectKreuzungVorSchenkel2.AddGraphicPath(vorSchenkel2Path);
 						if (Layercontrol != null)
 						{
 							Layercontrol.AddPaintObject(m_PaintObjectKreuzungVorSchenkel2);
@@ -92,15 +92,15 @@ namespace ESTW
 					if (iKreuzungsDataprovider.KreuzungVorSchenkel3 != null && iKreuzungsDataprovider.KreuzungVorSchenkel3.Length != 0)
 					{
 						m_PaintObjectKreuzungVorSchenkel3 = LayerControl.CreatePaintObject(this, Name + "KreuzungVorSchenkel3");
-						PointF[] array3 = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel3.Length + 1];
-						array3[0] = GetRotatedPoint(Weichenschenkel3Point);
-						array3[0].X += (float)Location.X + 100f;
-						array3[0].Y += (float)Location.Y + 100f;
-						for (int l = 0; l < iKreuzungsDataprovider.KreuzungVorSchenkel3.Length; l++)
+						PointF[] vorSchenkel3Path = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel3.Length + 1];
+						vorSchenkel3Path[0] = GetRotatedPoint(Weichenschenkel3Point);
+						vorSchenkel3Path[0].X += (float)Location.X + 100f;
+						vorSchenkel3Path[0].Y += (float)Location.Y + 100f;
+						for (int i = 0; i < iKreuzungsDataprovider.KreuzungVorSchenkel3.Length; i++)
 						{
-							array3[l + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel3[l];
+							vorSchenkel3Path[i + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel3[i];
 						}
-						m_PaintObjectKreuzungVorSchenkel3.AddGraphicPath(array3);
+						m_PaintObjectKreuzungVorSchenkel3.AddGraphicPath(vorSchenkel3Path);
 						if (Layercontrol != null)
 						{
 							Layercontrol.AddPaintObject(m_PaintObjectKreuzungVorSchenkel3);
@@ -109,15 +109,15 @@ namespace ESTW
 					if (iKreuzungsDataprovider.KreuzungVorSchenkel4 != null && iKreuzungsDataprovider.KreuzungVorSchenkel4.Length != 0)
 					{
 						m_PaintObjectKreuzungVorSchenkel4 = LayerControl.CreatePaintObject(this, Name + "KreuzungVorSchenkel4");
-						PointF[] array4 = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel4.Length + 1];
-						array4[0] = GetRotatedPoint(Weichenschenkel4Point);
-						array4[0].X += (float)Location.X + 100f;
-						array4[0].Y += (float)Location.Y + 100f;
-						for (int m = 0; m < iKreuzungsDataprovider.KreuzungVorSchenkel4.Length; m++)
+						PointF[] vorSchenkel4Path = new PointF[iKreuzungsDataprovider.KreuzungVorSchenkel4.Length + 1];
+						vorSchenkel4Path[0] = GetRotatedPoint(Weichenschenkel4Point);
+						vorSchenkel4Path[0].X += (float)Location.X + 100f;
+						vorSchenkel4Path[0].Y += (float)Location.Y + 100f;
+						for (int i = 0; i < iKreuzungsDataprovider.KreuzungVorSchenkel4.Length; i++)
 						{
-							array4[m + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel4[m];
+							vorSchenkel4Path[i + 1] = iKreuzungsDataprovider.KreuzungVorSchenkel4[i];
 						}
-						m_PaintObjectKreuzungVorSchenkel4.AddGraphicPath(array4);
+						m_PaintObjectKreuzungVorSchenkel4.AddGraphicPath(vorSchenkel4Path);
 						if (Layercontrol != null)
 						{
 							Layercontrol.AddPaintObject(m_PaintObjectKreuzungVorSchenkel4);
