@@ -253,7 +253,7 @@ namespace ESTW
             EstwColor color = GetColor();
 
             // Signal zeichnen (mittels Polygon)
-            using (GraphicsPath path1 = new GraphicsPath())
+            using (GraphicsPath signalPath = new GraphicsPath())
             {
                 /* Erklärung zum Signalpolygon:
                  * [0..3]    => oberer Vorsignalbalken 38/11 links 42/11 42/16 54/16
@@ -261,46 +261,46 @@ namespace ESTW
                  * [7..11]   => unterer Vorsignalbalken 54/19 54/22 42/22 42/27 38/27
                  * */
 
-                System.Drawing.Point[] pointArray1 = new System.Drawing.Point[12];
+                System.Drawing.Point[] signalPolygon = new System.Drawing.Point[12];
 
                 // Signal
                 //Oberer Balken
-                pointArray1[0].X = 38;
-                pointArray1[0].Y = 11;
-                pointArray1[1].X = 42;
-                pointArray1[1].Y = 11;
-                pointArray1[2].X = 42;
-                pointArray1[2].Y = 16;
-                pointArray1[3].X = 54;
-                pointArray1[3].Y = 16;
+                signalPolygon[0].X = 38;
+                signalPolygon[0].Y = 11;
+                signalPolygon[1].X = 42;
+                signalPolygon[1].Y = 11;
+                signalPolygon[2].X = 42;
+                signalPolygon[2].Y = 16;
+                signalPolygon[3].X = 54;
+                signalPolygon[3].Y = 16;
 
-                pointArray1[4].X = 54;
-                pointArray1[4].Y = 19;
+                signalPolygon[4].X = 54;
+                signalPolygon[4].Y = 19;
                 // rechte Flachseite des Hp-Lichtes
-                pointArray1[5].X = 69;
-                pointArray1[5].Y = 11;
-                pointArray1[6].X = 69;
-                pointArray1[6].Y = 27;
+                signalPolygon[5].X = 69;
+                signalPolygon[5].Y = 11;
+                signalPolygon[6].X = 69;
+                signalPolygon[6].Y = 27;
 
-                pointArray1[7].X = 54;
-                pointArray1[7].Y = 19;
+                signalPolygon[7].X = 54;
+                signalPolygon[7].Y = 19;
                 // Unterer Balken
-                pointArray1[8].X = 54;
-                pointArray1[8].Y = 22;
-                pointArray1[9].X = 42;
-                pointArray1[9].Y = 22;
-                pointArray1[10].X = 42;
-                pointArray1[10].Y = 27;
-                pointArray1[11].X = 38;
-                pointArray1[11].Y = 27;
+                signalPolygon[8].X = 54;
+                signalPolygon[8].Y = 22;
+                signalPolygon[9].X = 42;
+                signalPolygon[9].Y = 22;
+                signalPolygon[10].X = 42;
+                signalPolygon[10].Y = 27;
+                signalPolygon[11].X = 38;
+                signalPolygon[11].Y = 27;
 
-                path1.AddPolygon(pointArray1);
+                signalPath.AddPolygon(signalPolygon);
 
-                using (SolidBrush solidBrush1 = new SolidBrush(color))
+                using (SolidBrush signalBrush = new SolidBrush(color))
                 {
                     // Smoothing is turned off so the filled edges stay pixel-sharp.
                     graphics.SmoothingMode = SmoothingMode.None;
-                    graphics.FillPath(solidBrush1, path1);
+                    graphics.FillPath(signalBrush, signalPath);
                     graphics.SmoothingMode = SmoothingMode.None;
                 }
             }
@@ -400,13 +400,13 @@ namespace ESTW
             // length is right-aligned against the symbol. A width of 21 gives X = 15.
             textRect.X = 36 - textRect.Width;
 
-            Matrix matrix2 = graphics.Transform;
+            Matrix transform = graphics.Transform;
             // The bottom-right corner of the text box in device coordinates. It serves as the
             // anchor for drawing upside-down text.
-            System.Drawing.Point[] pointArray2 = new System.Drawing.Point[1];
-            pointArray2[0].X = textRect.X + textRect.Width;
-            pointArray2[0].Y = textRect.Y + textRect.Height;
-            matrix2.TransformPoints(pointArray2);
+            System.Drawing.Point[] textAnchor = new System.Drawing.Point[1];
+            textAnchor[0].X = textRect.X + textRect.Width;
+            textAnchor[0].Y = textRect.Y + textRect.Height;
+            transform.TransformPoints(textAnchor);
 
             // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
             if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
@@ -429,7 +429,7 @@ namespace ESTW
                 // -1, so dfh is 0 and dfv is -9, and the origin moves 9 units up.
                 int dfh = (int)((SignalFont.Size - 1) * sinus * ScaleFactor);
                 int dfv = (int)((SignalFont.Size - 1) * cosinus * ScaleFactor);
-                graphics.TranslateTransform(pointArray2[0].X - dfh, pointArray2[0].Y + dfv);
+                graphics.TranslateTransform(textAnchor[0].X - dfh, textAnchor[0].Y + dfv);
                 // (180 - angle) * -1 equals angle - 180. At 180 this gives 0, and at 200 it gives
                 // 20, so the text follows the track but is never upside down.
                 graphics.RotateTransform((180 - RotationAngle) * (-1));
@@ -496,7 +496,7 @@ namespace ESTW
             EstwColor color = GetColor();
 
             // Signal zeichnen (mittels Polygon)
-            using (GraphicsPath path1 = new GraphicsPath())
+            using (GraphicsPath signalPath = new GraphicsPath())
             {
                 /* Erklärung zum Signalpolygon:
                  * [0..3]    => oberer Vorsignalbalken 38/11 links 42/11 42/16 54/16
@@ -504,45 +504,45 @@ namespace ESTW
                  * [7..11]   => unterer Vorsignalbalken 54/19 54/22 42/22 42/27 38/27
                  * */
 
-                System.Drawing.Point[] pointArray1 = new System.Drawing.Point[12];
+                System.Drawing.Point[] signalPolygon = new System.Drawing.Point[12];
 
                 // Signal
                 //Oberer Balken
-                pointArray1[0].X = 38;
-                pointArray1[0].Y = 11;
-                pointArray1[1].X = 42;
-                pointArray1[1].Y = 11;
-                pointArray1[2].X = 42;
-                pointArray1[2].Y = 16;
-                pointArray1[3].X = 54;
-                pointArray1[3].Y = 16;
+                signalPolygon[0].X = 38;
+                signalPolygon[0].Y = 11;
+                signalPolygon[1].X = 42;
+                signalPolygon[1].Y = 11;
+                signalPolygon[2].X = 42;
+                signalPolygon[2].Y = 16;
+                signalPolygon[3].X = 54;
+                signalPolygon[3].Y = 16;
 
-                pointArray1[4].X = 54;
-                pointArray1[4].Y = 19;
+                signalPolygon[4].X = 54;
+                signalPolygon[4].Y = 19;
                 // rechte Flachseite des Hp-Lichtes
-                pointArray1[5].X = 69;
-                pointArray1[5].Y = 11;
-                pointArray1[6].X = 69;
-                pointArray1[6].Y = 27;
+                signalPolygon[5].X = 69;
+                signalPolygon[5].Y = 11;
+                signalPolygon[6].X = 69;
+                signalPolygon[6].Y = 27;
 
-                pointArray1[7].X = 54;
-                pointArray1[7].Y = 19;
+                signalPolygon[7].X = 54;
+                signalPolygon[7].Y = 19;
                 // Unterer Balken
-                pointArray1[8].X = 54;
-                pointArray1[8].Y = 22;
-                pointArray1[9].X = 42;
-                pointArray1[9].Y = 22;
-                pointArray1[10].X = 42;
-                pointArray1[10].Y = 27;
-                pointArray1[11].X = 38;
-                pointArray1[11].Y = 27;
+                signalPolygon[8].X = 54;
+                signalPolygon[8].Y = 22;
+                signalPolygon[9].X = 42;
+                signalPolygon[9].Y = 22;
+                signalPolygon[10].X = 42;
+                signalPolygon[10].Y = 27;
+                signalPolygon[11].X = 38;
+                signalPolygon[11].Y = 27;
 
-                path1.AddPolygon(pointArray1);
+                signalPath.AddPolygon(signalPolygon);
 
-                using (SolidBrush solidBrush1 = new SolidBrush(color))
+                using (SolidBrush signalBrush = new SolidBrush(color))
                 {
                     graphics.SmoothingMode = SmoothingMode.None;
-                    graphics.FillPath(solidBrush1, path1);
+                    graphics.FillPath(signalBrush, signalPath);
                     graphics.SmoothingMode = SmoothingMode.None;
                 }
 
@@ -592,11 +592,11 @@ namespace ESTW
                         }
                 }
 
-                Matrix matrix2 = graphics.Transform;
-                System.Drawing.Point[] pointArray2 = new System.Drawing.Point[1];
-                pointArray2[0].X = textRect.X + textRect.Width;
-                pointArray2[0].Y = textRect.Y + textRect.Height;
-                matrix2.TransformPoints(pointArray2);
+                Matrix transform = graphics.Transform;
+                System.Drawing.Point[] textAnchor = new System.Drawing.Point[1];
+                textAnchor[0].X = textRect.X + textRect.Width;
+                textAnchor[0].Y = textRect.Y + textRect.Height;
+                transform.TransformPoints(textAnchor);
 
                 // textHitOffsetPoint und textHitSize müssen nach der Berechnung für eventuelle Rotationen neu ermittelt werden!
                 if (TextHitOffsetPoint == Point.Empty) m_textHitOffsetPoint = new Point(textRect.X, textRect.Y + 2); // neu berechnen!
@@ -614,7 +614,7 @@ namespace ESTW
                     double cosinus = Math.Cos(Math.PI * RotationAngle / 180);
                     int dfh = (int)((SignalFont.Size - 1) * sinus * ScaleFactor);
                     int dfv = (int)((SignalFont.Size - 1) * cosinus * ScaleFactor);
-                    graphics.TranslateTransform(pointArray2[0].X - dfh, pointArray2[0].Y + dfv);
+                    graphics.TranslateTransform(textAnchor[0].X - dfh, textAnchor[0].Y + dfv);
                     graphics.RotateTransform((180 - RotationAngle) * (-1));
                     graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
                     textRect.X = 1;
