@@ -82,7 +82,7 @@ namespace ESTW
                     //Make the Graph draw rotated
                     graph.RotateTransform(RotationAngle);
                     //Fit this 38/30/24-Vrs.-Object in a 60x40 Layercontrol and make it smoothly scalable in the same ratio
-                    graph.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    graph.ScaleTransform(ScaleFactor, ScaleFactor);
 
                     // Przeliczenie w 'dół'
                     Matrix matrix = graph.Transform;
@@ -174,7 +174,7 @@ namespace ESTW
                     //Make the Graph draw rotated
                     graph.RotateTransform(RotationAngle);
                     //Fit this 38/30/24-Vrs.-Object in a 60x40 Layercontrol and make it smoothly scalable in the same ratio
-                    graph.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    graph.ScaleTransform(ScaleFactor, ScaleFactor);
 
                     // Przeliczenie w 'dół'
                     Matrix matrix = graph.Transform;
@@ -248,7 +248,7 @@ namespace ESTW
             // drift apart.
             graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             graphics.RotateTransform(RotationAngle);
-            graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
             EstwColor color = GetColor();
 
@@ -315,7 +315,7 @@ namespace ESTW
                 graphics.ResetTransform();
                 graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 graphics.RotateTransform(RotationAngle);
-                graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
                 // The rectangle matches m_selectStateSize (88 × 20). From x -15 it reaches x 73,
                 // which covers the text area and the symbol in symbol units.
@@ -346,7 +346,7 @@ namespace ESTW
             graphics.ResetTransform();
             graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             graphics.RotateTransform(RotationAngle);
-            graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
             // Adjust Layout
             // Layout nachdem die Texgröße ermittelt wurde
@@ -433,7 +433,7 @@ namespace ESTW
                 // (180 - angle) * -1 equals angle - 180. At 180 this gives 0, and at 200 it gives
                 // 20, so the text follows the track but is never upside down.
                 graphics.RotateTransform((180 - RotationAngle) * (-1));
-                graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                 // In the upright frame the text starts just right of the anchor, so the original X
                 // no longer applies.
                 textRect.X = 1;
@@ -491,7 +491,7 @@ namespace ESTW
             // control's own coordinates.
             graphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
             graphics.RotateTransform(RotationAngle);
-            graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
             EstwColor color = GetColor();
 
@@ -616,7 +616,7 @@ namespace ESTW
                     int dfv = (int)((SignalFont.Size - 1) * cosinus * ScaleFactor);
                     graphics.TranslateTransform(textAnchor[0].X - dfh, textAnchor[0].Y + dfv);
                     graphics.RotateTransform((180 - RotationAngle) * (-1));
-                    graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                     textRect.X = 1;
                 }
 
@@ -792,7 +792,7 @@ namespace ESTW
                 graphics.ResetTransform();
                 graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 graphics.RotateTransform(RotationAngle);
-                graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                 pts[0] = e.Location;
                 // Converting from Device to World applies the inverse of translate, rotate and
                 // scale. For angle 0, scale 2, fix point (0,0) and Location (0,0), a click at
@@ -813,7 +813,7 @@ namespace ESTW
                     {
                         // Show Contextmenu
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (button == MouseButtons.Left)
                     {
