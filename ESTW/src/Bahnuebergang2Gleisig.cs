@@ -704,32 +704,32 @@ namespace ESTW
         public override void OnPaint_NoOberleitungGrey(object sender, System.Windows.Forms.PaintEventArgs eventArgs)
         {
             // Each track has its own colour, derived from its own route and occupancy state.
-            ClientServerInterfaces.ESTWStellwerk.EstwColor color = GetStrangFarbeGleis1();
-            ClientServerInterfaces.ESTWStellwerk.EstwColor color2 = GetStrangFarbeGleis2();
-            using (Pen pen = new Pen((Color)color))
+            ClientServerInterfaces.ESTWStellwerk.EstwColor farbeGleis1 = GetStrangFarbeGleis1();
+            ClientServerInterfaces.ESTWStellwerk.EstwColor farbeGleis2 = GetStrangFarbeGleis2();
+            using (Pen penGleis1 = new Pen((Color)farbeGleis1))
             {
                 // Track 1 is drawn 5 wide only while it is part of a route and has neither road
                 // protection nor Selbstblock. Otherwise it is drawn 3 wide. The pen supplies only
                 // this width to the paint objects.
                 if ((UsedByCompleteRailwayGleis1 || UsedByArrangeRailwayGleis1) && !RoadProtectionGleis1 && !IsSelbstblockGleis1)
                 {
-                    pen.Width = 5;
+                    penGleis1.Width = 5;
                 }
                 else
                 {
-                    pen.Width = 3;
+                    penGleis1.Width = 3;
                 }
-                using (Pen pen2 = new Pen((Color)color2))
+                using (Pen penGleis2 = new Pen((Color)farbeGleis2))
                 {
                     // The width rule for track 2 is the same as for track 1, based on its own
                     // flags.
                     if ((UsedByCompleteRailwayGleis2 || UsedByArrangeRailwayGleis2) && !RoadProtectionGleis2 && !IsSelbstblockGleis2)
                     {
-                        pen2.Width = 5;
+                        penGleis2.Width = 5;
                     }
                     else
                     {
-                        pen2.Width = 3;
+                        penGleis2.Width = 3;
                     }
                     if (m_PaintObjectLinksGleis1 != null)
                     {
@@ -743,11 +743,11 @@ namespace ESTW
                         }
                         else
                         {
-                            m_PaintObjectLinksGleis1.StrangFarbe = color;
+                            m_PaintObjectLinksGleis1.StrangFarbe = farbeGleis1;
                         }
                         // Every paint call copies the full state to the paint object, so the paint
                         // objects hold no state of their own between paints.
-                        m_PaintObjectLinksGleis1.PenWidth = pen.Width;
+                        m_PaintObjectLinksGleis1.PenWidth = penGleis1.Width;
                         m_PaintObjectLinksGleis1.RoadProtection = RoadProtectionGleis1;
                         m_PaintObjectLinksGleis1.SelectStateBrush = SelectStateBrush;
                         m_PaintObjectLinksGleis1.ShowOverlay = ShowOverlayGleis1;
@@ -775,9 +775,9 @@ namespace ESTW
                         }
                         else
                         {
-                            m_PaintObjectRechtsGleis1.StrangFarbe = color;
+                            m_PaintObjectRechtsGleis1.StrangFarbe = farbeGleis1;
                         }
-                        m_PaintObjectRechtsGleis1.PenWidth = pen.Width;
+                        m_PaintObjectRechtsGleis1.PenWidth = penGleis1.Width;
                         m_PaintObjectRechtsGleis1.RoadProtection = RoadProtectionGleis1;
                         m_PaintObjectRechtsGleis1.SelectStateBrush = SelectStateBrush;
                         m_PaintObjectRechtsGleis1.ShowOverlay = ShowOverlayGleis1;
@@ -801,9 +801,9 @@ namespace ESTW
                         }
                         else
                         {
-                            m_PaintObjectLinksGleis2.StrangFarbe = color2;
+                            m_PaintObjectLinksGleis2.StrangFarbe = farbeGleis2;
                         }
-                        m_PaintObjectLinksGleis2.PenWidth = pen2.Width;
+                        m_PaintObjectLinksGleis2.PenWidth = penGleis2.Width;
                         m_PaintObjectLinksGleis2.RoadProtection = RoadProtectionGleis2;
                         m_PaintObjectLinksGleis2.SelectStateBrush = SelectStateBrush;
                         m_PaintObjectLinksGleis2.ShowOverlay = ShowOverlayGleis2;
@@ -826,9 +826,9 @@ namespace ESTW
                         }
                         else
                         {
-                            m_PaintObjectRechtsGleis2.StrangFarbe = color2;
+                            m_PaintObjectRechtsGleis2.StrangFarbe = farbeGleis2;
                         }
-                        m_PaintObjectRechtsGleis2.PenWidth = pen2.Width;
+                        m_PaintObjectRechtsGleis2.PenWidth = penGleis2.Width;
                         m_PaintObjectRechtsGleis2.RoadProtection = RoadProtectionGleis2;
                         m_PaintObjectRechtsGleis2.SelectStateBrush = SelectStateBrush;
                         m_PaintObjectRechtsGleis2.ShowOverlay = ShowOverlayGleis2;
