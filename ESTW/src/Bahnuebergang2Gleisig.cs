@@ -450,7 +450,7 @@ namespace ESTW
                     // RotationFixPoint.
                     myMatrix.Translate(RotationFixPoint.X, RotationFixPoint.Y, MatrixOrder.Append); //offset of origin with rotation
                     myMatrix.Rotate((float)RotationAngle);
-                    myMatrix.Scale((float)ScaleFactor, (float)ScaleFactor);
+                    myMatrix.Scale(ScaleFactor, ScaleFactor);
                     // Make a array of points.
                     Point[] points = {
                             new Point(-50, -45),
@@ -630,7 +630,7 @@ namespace ESTW
                             {
                                 // Percent50 alternates SelectStateColor and BackColor pixels, so
                                 // the background shows through half of the area.
-                                using (HatchBrush myBrush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
+                                using (HatchBrush myBrush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, BackColor))
                                 {
                                     g.FillPath(myBrush, gp3);
                                     g.FillPath(myBrush, gp1);
