@@ -204,11 +204,11 @@ namespace ESTWSpurplanEditor
         /// </summary>
         public void SetObjRef(IIconSelection obj)
         {
-            bool flag = m_objRef != obj;
+            bool bObjChanged = m_objRef != obj;
             if (obj != null)
             {
                 m_objRef = obj as ESTWRootWeichengruppe;
-                if (flag)
+                if (bObjChanged)
                 {
                     this.GetValuesFromObj();
                     Program.m_mainForm.spurGruppenAnsicht.SetParent(this);
@@ -339,18 +339,18 @@ namespace ESTWSpurplanEditor
                     // An unspecified CdB position selects undef, which is always the first item.
                     if (m_objRef.VorzugslageCdBSpecified)
                     {
-                        int num2 = listBoxVorzugslageCdB.FindString(this.m_objRef.VorzugslageCdB.ToString());
-                        if (num2 >= 0)
+                        int index = listBoxVorzugslageCdB.FindString(this.m_objRef.VorzugslageCdB.ToString());
+                        if (index >= 0)
                         {
-                            listBoxVorzugslageCdB.SelectedIndex = num2;
+                            listBoxVorzugslageCdB.SelectedIndex = index;
                         }
                     }
                     else
                     {
-                        int num2 = listBoxVorzugslageCdB.FindString(ESTWRootWeichengruppeVorzugslage.undef.ToString());
-                        if (num2 >= 0)
+                        int index = listBoxVorzugslageCdB.FindString(ESTWRootWeichengruppeVorzugslage.undef.ToString());
+                        if (index >= 0)
                         {
-                            listBoxVorzugslageCdB.SelectedIndex = num2;
+                            listBoxVorzugslageCdB.SelectedIndex = index;
                         }
                     }
                     // -1 can only remain when the stored state is missing from the list, since
@@ -598,10 +598,10 @@ namespace ESTWSpurplanEditor
                     // FindString matches a prefix, ignores case and returns the first hit.
                     // Including the closing bracket stops an ID from matching a longer ID that
                     // starts with the same characters.
-                    int num = this.listBoxHWPort.FindString("[" + this.m_objRef.HWPort + "]");
-                    if (num >= 0)
+                    int index = this.listBoxHWPort.FindString("[" + this.m_objRef.HWPort + "]");
+                    if (index >= 0)
                     {
-                        this.listBoxHWPort.SelectedIndex = num;
+                        this.listBoxHWPort.SelectedIndex = index;
                         this.buttonGoto.Enabled = true;
                     }
                     else
@@ -629,10 +629,10 @@ namespace ESTWSpurplanEditor
                 }
                 if (!string.IsNullOrEmpty(this.m_objRef.HWPortEndlageLinksKreuzungPosErreicht))
                 {
-                    int num = listBoxLinksKreuzungPosErreicht.FindString("[" + this.m_objRef.HWPortEndlageLinksKreuzungPosErreicht + "]");
-                    if (num > 0)
+                    int index = listBoxLinksKreuzungPosErreicht.FindString("[" + this.m_objRef.HWPortEndlageLinksKreuzungPosErreicht + "]");
+                    if (index > 0)
                     {
-                        listBoxLinksKreuzungPosErreicht.SelectedIndex = num;
+                        listBoxLinksKreuzungPosErreicht.SelectedIndex = index;
                         buttonGoto3.Enabled = true;
                     }
                     else
@@ -659,10 +659,10 @@ namespace ESTWSpurplanEditor
                 }
                 if (!string.IsNullOrEmpty(m_objRef.HWPortRechtsAbzweigPosErreicht))
                 {
-                    int num = listBoxRechtsAbzweigPosErreicht.FindString("[" + m_objRef.HWPortRechtsAbzweigPosErreicht + "]");
-                    if (num > 0)
+                    int index = listBoxRechtsAbzweigPosErreicht.FindString("[" + m_objRef.HWPortRechtsAbzweigPosErreicht + "]");
+                    if (index > 0)
                     {
-                        listBoxRechtsAbzweigPosErreicht.SelectedIndex = num;
+                        listBoxRechtsAbzweigPosErreicht.SelectedIndex = index;
                         buttonGoto4.Enabled = true;
                     }
                     else
@@ -692,10 +692,10 @@ namespace ESTWSpurplanEditor
                 }
                 if (!string.IsNullOrEmpty(this.m_objRef.Gleisfreimeldung))
                 {
-                    int num = this.listBoxGleisfreimeldung.FindString("[" + this.m_objRef.Gleisfreimeldung + "]");
-                    if (num > 0)
+                    int index = this.listBoxGleisfreimeldung.FindString("[" + this.m_objRef.Gleisfreimeldung + "]");
+                    if (index > 0)
                     {
-                        this.listBoxGleisfreimeldung.SelectedIndex = num;
+                        this.listBoxGleisfreimeldung.SelectedIndex = index;
                         this.buttonGoto2.Enabled = true;
                     }
                     else
@@ -722,18 +722,18 @@ namespace ESTWSpurplanEditor
                 }
                 if (this.m_objRef.VorzugslageSpecified)
                 {
-                    int num = this.listBoxVorzugslage.FindString(this.m_objRef.Vorzugslage.ToString());
-                    if (num >= 0)
+                    int index = this.listBoxVorzugslage.FindString(this.m_objRef.Vorzugslage.ToString());
+                    if (index >= 0)
                     {
-                        this.listBoxVorzugslage.SelectedIndex = num;
+                        this.listBoxVorzugslage.SelectedIndex = index;
                     }
                 }
                 else
                 {
-                    int num = this.listBoxVorzugslage.FindString(ESTWRootWeichengruppeVorzugslage.undef.ToString());
-                    if (num >= 0)
+                    int index = this.listBoxVorzugslage.FindString(ESTWRootWeichengruppeVorzugslage.undef.ToString());
+                    if (index >= 0)
                     {
-                        this.listBoxVorzugslage.SelectedIndex = num;
+                        this.listBoxVorzugslage.SelectedIndex = index;
                     }
                 }
                 // The dependency on another switch exists only for a Gleissperre. For all other
@@ -751,25 +751,25 @@ namespace ESTWSpurplanEditor
                     {
                         // A negative result is treated as not found and leaves only undef in the
                         // state list.
-                        int num10 = Form1.m_estwRoot.FindWeiche(this.m_objRef.Weichenabhaengigkeit);
-                        if (num10 >= 0 && Form1.m_estwRoot.AllWeichengruppen != null)
+                        int weicheIndex = Form1.m_estwRoot.FindWeiche(this.m_objRef.Weichenabhaengigkeit);
+                        if (weicheIndex >= 0 && Form1.m_estwRoot.AllWeichengruppen != null)
                         {
-                            ESTWRootWeichengruppe estwRootWeichengruppe = Form1.m_estwRoot.AllWeichengruppen[num10];
-                            string[] allStates2 = estwRootWeichengruppe.GetAllStates();
-                            int num11 = allStates2.Length;
+                            ESTWRootWeichengruppe estwRootWeichengruppe = Form1.m_estwRoot.AllWeichengruppen[weicheIndex];
+                            string[] abhaengigeStates = estwRootWeichengruppe.GetAllStates();
+                            int num11 = abhaengigeStates.Length;
                             for (int k = 0; k < num11; k++)
                             {
-                                string item = allStates2[k];
+                                string item = abhaengigeStates[k];
                                 this.listBoxAbhaengigkeitsStellung.Items.Add(item);
                             }
                         }
                     }
                     if (this.m_objRef.AbhaengigkeitsStellungSpecified)
                     {
-                        int num = this.listBoxAbhaengigkeitsStellung.FindString(this.m_objRef.AbhaengigkeitsStellung.ToString());
-                        if (num >= 0)
+                        int index = this.listBoxAbhaengigkeitsStellung.FindString(this.m_objRef.AbhaengigkeitsStellung.ToString());
+                        if (index >= 0)
                         {
-                            this.listBoxAbhaengigkeitsStellung.SelectedIndex = num;
+                            this.listBoxAbhaengigkeitsStellung.SelectedIndex = index;
                         }
                     }
                     else
@@ -789,21 +789,21 @@ namespace ESTWSpurplanEditor
                         int num15 = Form1.m_estwRoot.AllWeichengruppen.Length;
                         for (int l = 0; l < num15; l++)
                         {
-                            ESTWRootWeichengruppe estwRootWeichengruppe2 = Form1.m_estwRoot.AllWeichengruppen[l];
+                            ESTWRootWeichengruppe weichengruppe = Form1.m_estwRoot.AllWeichengruppen[l];
                             // The group being edited is left out, so it cannot be its own
                             // dependency.
-                            if (m_objRef.ID != estwRootWeichengruppe2.ID)
+                            if (m_objRef.ID != weichengruppe.ID)
                             {
-                                this.listBoxWeichenabhaengigkeit.Items.Add("[" + estwRootWeichengruppe2.ID + "] " + estwRootWeichengruppe2.Name);
+                                this.listBoxWeichenabhaengigkeit.Items.Add("[" + weichengruppe.ID + "] " + weichengruppe.Name);
                             }
                         }
                     }
                     if (!string.IsNullOrEmpty(m_objRef.Weichenabhaengigkeit))
                     {
-                        int num = listBoxWeichenabhaengigkeit.FindString("[" + m_objRef.Weichenabhaengigkeit + "]");
-                        if (num >= 0)
+                        int index = listBoxWeichenabhaengigkeit.FindString("[" + m_objRef.Weichenabhaengigkeit + "]");
+                        if (index >= 0)
                         {
-                            listBoxWeichenabhaengigkeit.SelectedIndex = num;
+                            listBoxWeichenabhaengigkeit.SelectedIndex = index;
                         }
                         else
                         {
@@ -1201,13 +1201,13 @@ namespace ESTWSpurplanEditor
                 // below are cleared instead when nothing or "Keine Verwendung" is selected.
                 if (this.listBoxHWPort.SelectedIndex >= 0)
                 {
-                    string text = this.listBoxHWPort.SelectedItem.ToString();
-                    this.m_objRef.HWPort = text.Substring(1, 6);
+                    string strItem = this.listBoxHWPort.SelectedItem.ToString();
+                    this.m_objRef.HWPort = strItem.Substring(1, 6);
                 }
                 if (listBoxLinksKreuzungPosErreicht.SelectedIndex > 0)
                 {
-                    var text = listBoxLinksKreuzungPosErreicht.SelectedItem.ToString();
-                    m_objRef.HWPortEndlageLinksKreuzungPosErreicht = text.Substring(1, 6);
+                    var strItem = listBoxLinksKreuzungPosErreicht.SelectedItem.ToString();
+                    m_objRef.HWPortEndlageLinksKreuzungPosErreicht = strItem.Substring(1, 6);
                 }
                 else
                 {
@@ -1215,8 +1215,8 @@ namespace ESTWSpurplanEditor
                 }
                 if (listBoxRechtsAbzweigPosErreicht.SelectedIndex > 0)
                 {
-                    var text = listBoxRechtsAbzweigPosErreicht.SelectedItem.ToString();
-                    m_objRef.HWPortRechtsAbzweigPosErreicht = text.Substring(1, 6);
+                    var strItem = listBoxRechtsAbzweigPosErreicht.SelectedItem.ToString();
+                    m_objRef.HWPortRechtsAbzweigPosErreicht = strItem.Substring(1, 6);
                 }
                 else
                 {
@@ -1229,8 +1229,8 @@ namespace ESTWSpurplanEditor
                 {
                     if (this.listBoxGleisfreimeldung.SelectedIndex > 0)
                     {
-                        string text = this.listBoxGleisfreimeldung.SelectedItem.ToString();
-                        this.m_objRef.Gleisfreimeldung = text.Substring(1, 4);
+                        string strItem = this.listBoxGleisfreimeldung.SelectedItem.ToString();
+                        this.m_objRef.Gleisfreimeldung = strItem.Substring(1, 4);
                     }
                     else
                     {
@@ -1301,18 +1301,18 @@ namespace ESTWSpurplanEditor
                     this.m_objRef.AbhaengigkeitsStellung = ESTWRootWeichengruppeVorzugslage.undef;
                     if (this.listBoxWeichenabhaengigkeit.SelectedIndex > 0)
                     {
-                        string text3 = this.listBoxWeichenabhaengigkeit.SelectedItem.ToString();
-                        int num3 = text3.IndexOf("]");
+                        string strItem = this.listBoxWeichenabhaengigkeit.SelectedItem.ToString();
+                        int strPos = strItem.IndexOf("]");
                         // The switch ID is read up to the first "]", so it can have any length,
                         // unlike the port IDs.
-                        this.m_objRef.Weichenabhaengigkeit = text3.Substring(1, num3 - 1);
+                        this.m_objRef.Weichenabhaengigkeit = strItem.Substring(1, strPos - 1);
                     }
                     if (this.listBoxAbhaengigkeitsStellung.SelectedIndex > 0)
                     {
-                        string text4 = this.listBoxAbhaengigkeitsStellung.SelectedItem.ToString();
+                        string strItem = this.listBoxAbhaengigkeitsStellung.SelectedItem.ToString();
                         // The item comes from the other switch's GetAllStates and must parse as
                         // ESTWRootWeichengruppeVorzugslage.
-                        ESTWRootWeichengruppeVorzugslage abhaengigkeitsStellung = (ESTWRootWeichengruppeVorzugslage)Enum.Parse(typeof(ESTWRootWeichengruppeVorzugslage), text4);
+                        ESTWRootWeichengruppeVorzugslage abhaengigkeitsStellung = (ESTWRootWeichengruppeVorzugslage)Enum.Parse(typeof(ESTWRootWeichengruppeVorzugslage), strItem);
                         this.m_objRef.AbhaengigkeitsStellung = abhaengigkeitsStellung;
                         this.m_objRef.AbhaengigkeitsStellungSpecified = true;
                     }
@@ -1598,9 +1598,9 @@ namespace ESTWSpurplanEditor
             listBoxAbhaengigkeitsStellung.Items.Add(ESTWRootWeichengruppeVorzugslage.undef.ToString());
             if (listBoxWeichenabhaengigkeit.SelectedIndex > 0)
             {
-                string text = listBoxWeichenabhaengigkeit.SelectedItem.ToString();
-                int num = text.IndexOf("]");
-                string key = text.Substring(1, num - 1);
+                string strItem = listBoxWeichenabhaengigkeit.SelectedItem.ToString();
+                int strPos = strItem.IndexOf("]");
+                string key = strItem.Substring(1, strPos - 1);
                 int id = Form1.m_estwRoot.FindWeiche(key);
                 if (id >= 0 && Form1.m_estwRoot.AllWeichengruppen != null)
                 {
@@ -1684,9 +1684,9 @@ namespace ESTWSpurplanEditor
         /// </summary>
         private void buttonGoto_Click(object sender, EventArgs e)
         {
-            string text = listBoxHWPort.SelectedItem.ToString();
-            int num = text.IndexOf("]");
-            m_frmForm1.SelectTreeView(text.Substring(1, num - 1));
+            string strItem = listBoxHWPort.SelectedItem.ToString();
+            int strPos = strItem.IndexOf("]");
+            m_frmForm1.SelectTreeView(strItem.Substring(1, strPos - 1));
         }
 
         private void buttonGoto2_EnabledChanged(object sender, EventArgs e)
@@ -1703,9 +1703,9 @@ namespace ESTWSpurplanEditor
 
         private void buttonGoto2_Click(object sender, EventArgs e)
         {
-            string text = listBoxGleisfreimeldung.SelectedItem.ToString();
-            int num = text.IndexOf("]");
-            m_frmForm1.SelectTreeView(text.Substring(1, num - 1));
+            string strItem = listBoxGleisfreimeldung.SelectedItem.ToString();
+            int strPos = strItem.IndexOf("]");
+            m_frmForm1.SelectTreeView(strItem.Substring(1, strPos - 1));
         }
 
         private void radioButtonDKW_CheckedChanged(object sender, EventArgs e)
@@ -1915,16 +1915,16 @@ namespace ESTWSpurplanEditor
 
         private void buttonGoto3_Click(object sender, EventArgs e)
         {
-            string text = listBoxLinksKreuzungPosErreicht.SelectedItem.ToString();
-            int num = text.IndexOf("]");
-            m_frmForm1.SelectTreeView(text.Substring(1, num - 1));
+            string strItem = listBoxLinksKreuzungPosErreicht.SelectedItem.ToString();
+            int strPos = strItem.IndexOf("]");
+            m_frmForm1.SelectTreeView(strItem.Substring(1, strPos - 1));
         }
 
         private void buttonGoto4_Click(object sender, EventArgs e)
         {
-            string text = listBoxRechtsAbzweigPosErreicht.SelectedItem.ToString();
-            int num = text.IndexOf("]");
-            m_frmForm1.SelectTreeView(text.Substring(1, num - 1));
+            string strItem = listBoxRechtsAbzweigPosErreicht.SelectedItem.ToString();
+            int strPos = strItem.IndexOf("]");
+            m_frmForm1.SelectTreeView(strItem.Substring(1, strPos - 1));
         }
 
         private void buttonGoto3_EnabledChanged(object sender, EventArgs e)
