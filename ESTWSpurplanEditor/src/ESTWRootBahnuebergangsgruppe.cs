@@ -584,8 +584,7 @@ namespace ESTWSpurplanEditor {
             for (uint i = 1; i <= 999; i++) {
                 uint cnt = 0;
                 string validId = "BUE" + i.ToString("000");
-                int num = Form1.m_estwRoot.AllBahnuebergangsgruppen.Length;
-                for (int ist = 0; ist < num; ist++) {
+                for (int ist = 0; ist < Form1.m_estwRoot.AllBahnuebergangsgruppen.Length; ist++) {
                     if (Form1.m_estwRoot.AllBahnuebergangsgruppen[ist].ID == validId) {
                         cnt++;
                     }
@@ -1087,8 +1086,7 @@ namespace ESTWSpurplanEditor {
             if (null == gleiskontaktgruppen) {
                 throw new System.ArgumentNullException();
             }
-            int num = gleiskontaktgruppen.Length;
-            for (int i = 0; i < num; i++) {
+            for (int i = 0; i < gleiskontaktgruppen.Length; i++) {
                 if (Form1.m_estwRoot.FindGleiskontaktGruppe(gleiskontaktgruppen[i]) < 0) {
                     // error
                     return false;
@@ -1101,8 +1099,7 @@ namespace ESTWSpurplanEditor {
             if (null == gleisfreimeldegruppen) {
                 throw new System.ArgumentNullException();
             }
-            int num = gleisfreimeldegruppen.Length;
-            for (int i = 0; i < num; i++) {
+            for (int i = 0; i < gleisfreimeldegruppen.Length; i++) {
                 if (Form1.m_estwRoot.FindGfmGruppe(gleisfreimeldegruppen[i]) < 0) {
                     // error
                     return false;
@@ -1129,8 +1126,7 @@ namespace ESTWSpurplanEditor {
             if (null == p) {
                 throw new System.ArgumentNullException();
             }
-            int num = p.Length;
-            for (int i = 0; i < num; i++) {
+            for (int i = 0; i < p.Length; i++) {
                 if (Form1.m_estwRoot.FindSignal(p[i]) < 0) {
                     // error
                     return false;

@@ -485,8 +485,7 @@ namespace ESTWSpurplanEditor
             {
                 int cnt = 0;
                 string strGrId = "G" + schleife.ToString("000");
-                int num = Form1.m_estwRoot.AllGleisgruppen.Length;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < Form1.m_estwRoot.AllGleisgruppen.Length; i++)
                 {
                     if (Form1.m_estwRoot.AllGleisgruppen[i].ID == strGrId)
                     {
@@ -959,8 +958,7 @@ namespace ESTWSpurplanEditor
             {
                 throw new System.ArgumentNullException();
             }
-            int num = p.Length; 
-            for (int schleife = 0; schleife < num; schleife++)
+            for (int schleife = 0; schleife < p.Length; schleife++)
             {
                 if (Form1.m_estwRoot.FindSignal(p[schleife]) < 0)
                 {

@@ -520,8 +520,7 @@ namespace ESTWSpurplanEditor
             {
                 int cnt = 0;
                 string strGrId = "W" + schleife.ToString("000");
-                int num = Form1.m_estwRoot.AllWeichengruppen.Length;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < Form1.m_estwRoot.AllWeichengruppen.Length; i++)
                 {
                     if (Form1.m_estwRoot.AllWeichengruppen[i].ID == strGrId)
                     {

@@ -330,8 +330,7 @@ namespace ESTWSpurplanEditor
                     listBoxVorzugslageCdB.Items.Clear();
                     string[] tabEnumNames = this.m_objRef.GetAllStates();
                     listBoxVorzugslageCdB.Items.Add(ESTWRootWeichengruppeVorzugslage.undef.ToString());
-                    int num = tabEnumNames.Length;
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < tabEnumNames.Length; i++)
                     {
                         string item = tabEnumNames[i];
                         this.listBoxVorzugslageCdB.Items.Add(item);
@@ -714,8 +713,7 @@ namespace ESTWSpurplanEditor
                 // states the group itself reports.
                 string[] allStates = this.m_objRef.GetAllStates();
                 this.listBoxVorzugslage.Items.Add(ESTWRootWeichengruppeVorzugslage.undef.ToString());
-                int num7 = allStates.Length;
-                for (int j = 0; j < num7; j++)
+                for (int j = 0; j < allStates.Length; j++)
                 {
                     string item = allStates[j];
                     this.listBoxVorzugslage.Items.Add(item);
@@ -756,8 +754,7 @@ namespace ESTWSpurplanEditor
                         {
                             ESTWRootWeichengruppe estwRootWeichengruppe = Form1.m_estwRoot.AllWeichengruppen[weicheIndex];
                             string[] abhaengigeStates = estwRootWeichengruppe.GetAllStates();
-                            int num11 = abhaengigeStates.Length;
-                            for (int k = 0; k < num11; k++)
+                            for (int k = 0; k < abhaengigeStates.Length; k++)
                             {
                                 string item = abhaengigeStates[k];
                                 this.listBoxAbhaengigkeitsStellung.Items.Add(item);
@@ -786,8 +783,7 @@ namespace ESTWSpurplanEditor
                     this.listBoxWeichenabhaengigkeit.Items.Add("Keine Verwendung");
                     if (Form1.m_estwRoot.AllWeichengruppen != null)
                     {
-                        int num15 = Form1.m_estwRoot.AllWeichengruppen.Length;
-                        for (int l = 0; l < num15; l++)
+                        for (int l = 0; l < Form1.m_estwRoot.AllWeichengruppen.Length; l++)
                         {
                             ESTWRootWeichengruppe weichengruppe = Form1.m_estwRoot.AllWeichengruppen[l];
                             // The group being edited is left out, so it cannot be its own
@@ -1606,8 +1602,7 @@ namespace ESTWSpurplanEditor
                 {
                     ESTWRootWeichengruppe estwRootWeichengruppe = Form1.m_estwRoot.AllWeichengruppen[id];
                     string[] allStates = estwRootWeichengruppe.GetAllStates();
-                    int num2 = allStates.Length;
-                    for (int i = 0; i < num2; i++)
+                    for (int i = 0; i < allStates.Length; i++)
                     {
                         string item = allStates[i];
                         listBoxAbhaengigkeitsStellung.Items.Add(item);
