@@ -22,7 +22,7 @@ namespace ESTWSpurplanEditor
       UpdateRunning++;
 
       // Gitter zeichnen ausschalten
-      var bool1 = ShowGrid;
+      var showGridBefore = ShowGrid;
       // The grid is switched off while redrawing and set back to its saved value afterwards.
       ShowGrid = false;
       
@@ -65,7 +65,7 @@ namespace ESTWSpurplanEditor
       }
 
       // Gitter wieder anschalten, falls es ursprünglich an war
-      ShowGrid = bool1;
+      ShowGrid = showGridBefore;
 
       UpdateRunning--;
     }
