@@ -77,13 +77,13 @@ namespace ESTWSpurplanEditor
 				GC.Collect();
 				Form1.RaiseFatalError("OUT OF MEMORY", exception.ToString());
 			}
-			catch (Exception exception2)
+			catch (Exception exception)
 			{
 				bytes = null;
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
 				GC.Collect();
-				Form1.RaiseFatalError("UNEXPECTED END", exception2.ToString());
+				Form1.RaiseFatalError("UNEXPECTED END", exception.ToString());
 			}
 			finally
 			{
@@ -113,24 +113,24 @@ namespace ESTWSpurplanEditor
 					ulong before_avVirtual = memStatus.ullAvailVirtual;
 					ulong before_avPhysical = memStatus.ullAvailPhys;
 
-					string s_beforeVirtual = "Available virtual memory before HeapCompact: "
+					string beforeVirtual = "Available virtual memory before HeapCompact: "
 						+ before_avVirtual.ToString(CultureInfo.CurrentUICulture)
 						+ " bytes\n";
-					string s_beforePhysical = "Available physical memory before HeapCompact: "
+					string beforePhysical = "Available physical memory before HeapCompact: "
 						+ before_avPhysical.ToString(CultureInfo.CurrentUICulture)
 						+ " bytes\n";
 
 					// Flags 0 compacts the default process heap.
 					HeapCompact(GetProcessHeap(), 0x00);
 					// Stay empty if the second status query fails.
-					string s_afterVirtual= string.Empty;
-					string s_afterPhysical=string.Empty;
+					string afterVirtual= string.Empty;
+					string afterPhysical=string.Empty;
 					if (GlobalMemoryStatusEx(ref memStatus) > 0)
 					{
-						s_afterVirtual = "Available virtual memory after HeapCompact: "
+						afterVirtual = "Available virtual memory after HeapCompact: "
 							+ memStatus.ullAvailVirtual.ToString(CultureInfo.CurrentUICulture)
 							+ " bytes\n";
-						s_afterPhysical = "Available physical memory after HeapCompact: "
+						afterPhysical = "Available physical memory after HeapCompact: "
 							+ memStatus.ullAvailPhys.ToString(CultureInfo.CurrentUICulture)
 							+ " bytes\n";
 					}
@@ -140,12 +140,12 @@ namespace ESTWSpurplanEditor
 					// second query failed, the fields still hold the first readings and the
 					// difference is 0.
 					long difference_virtual = (long)memStatus.ullAvailVirtual - (long)before_avVirtual;
-                    string s_differenceVirtual = "Difference Virtual: "
+                    string differenceVirtual = "Difference Virtual: "
                         + difference_virtual.ToString(CultureInfo.CurrentUICulture)
                         + "\n\n";
 
 					long difference_physical = (long)memStatus.ullAvailPhys - (long)before_avPhysical;
-					string s_differencePhysical = "Difference Physical: "
+					string differencePhysical = "Difference Physical: "
 						+ difference_physical.ToString(CultureInfo.CurrentUICulture);
 				}
 			}
