@@ -484,58 +484,58 @@ namespace ESTWSpurplanEditor
                     if (obj is ESTWRootBlockabschnitt)
                     {
                         ESTWRootBlockabschnitt objRef = obj as ESTWRootBlockabschnitt;
-                        ESTWRootBlockabschnittTeilaufloesung[] strTeilaufloesung = objRef.Fahrwegaufloesung;
-                        if (strTeilaufloesung != null)
+                        ESTWRootBlockabschnittTeilaufloesung[] teilaufloesungen = objRef.Fahrwegaufloesung;
+                        if (teilaufloesungen != null)
                         {
-                            int iLength = strTeilaufloesung.Length;
+                            int iLength = teilaufloesungen.Length;
                             strItems = new string[iLength];
                             for (int i = 0; i < iLength; ++i)
                             {
                                 // Items use the same "[ID] text" form, so the ID can be cut out
                                 // again on apply and found by prefix.
-                                strItems[i] = "[" + strTeilaufloesung[i].ID + "] " + strTeilaufloesung[i].Item;
+                                strItems[i] = "[" + teilaufloesungen[i].ID + "] " + teilaufloesungen[i].Item;
                             }
                         }
                     }
                     else if (obj is ESTWRootRangierstrasse)
                     {
                         ESTWRootRangierstrasse objRef = obj as ESTWRootRangierstrasse;
-                        ESTWRootRangierstrasseTeilaufloesung[] strTeilaufloesung = objRef.Fahrwegaufloesung;
-                        if (strTeilaufloesung != null)
+                        ESTWRootRangierstrasseTeilaufloesung[] teilaufloesungen = objRef.Fahrwegaufloesung;
+                        if (teilaufloesungen != null)
                         {
-                            int iLength = strTeilaufloesung.Length;
+                            int iLength = teilaufloesungen.Length;
                             strItems = new string[iLength];
                             for (int i = 0; i < iLength; ++i)
                             {
-                                strItems[i] = "[" + strTeilaufloesung[i].ID + "] " + strTeilaufloesung[i].Item;
+                                strItems[i] = "[" + teilaufloesungen[i].ID + "] " + teilaufloesungen[i].Item;
                             }
                         }
                     }
                     else if (obj is ESTWRootMittelweichenTeilFahrstrasse)
                     {
                         ESTWRootMittelweichenTeilFahrstrasse objRef = obj as ESTWRootMittelweichenTeilFahrstrasse;
-                        ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[] strTeilaufloesung = objRef.Fahrwegaufloesung;
-                        if (strTeilaufloesung != null)
+                        ESTWRootMittelweichenTeilFahrstrasseTeilaufloesung[] teilaufloesungen = objRef.Fahrwegaufloesung;
+                        if (teilaufloesungen != null)
                         {
-                            int iLength = strTeilaufloesung.Length;
+                            int iLength = teilaufloesungen.Length;
                             strItems = new string[iLength];
                             for (int i = 0; i < iLength; ++i)
                             {
-                                strItems[i] = "[" + strTeilaufloesung[i].ID + "] " + strTeilaufloesung[i].Item;
+                                strItems[i] = "[" + teilaufloesungen[i].ID + "] " + teilaufloesungen[i].Item;
                             }
                         }
                     }
                     else if (obj is ESTWRootZugstrasse)
                     {
                         ESTWRootZugstrasse objRef = obj as ESTWRootZugstrasse;
-                        ESTWRootZugstrasseTeilaufloesung[] strTeilaufloesung = objRef.Fahrwegaufloesung;
-                        if (strTeilaufloesung != null)
+                        ESTWRootZugstrasseTeilaufloesung[] teilaufloesungen = objRef.Fahrwegaufloesung;
+                        if (teilaufloesungen != null)
                         {
-                            int iLength = strTeilaufloesung.Length;
+                            int iLength = teilaufloesungen.Length;
                             strItems = new string[iLength];
                             for (int i = 0; i < iLength; ++i)
                             {
-                                strItems[i] = "[" + strTeilaufloesung[i].ID + "] " + strTeilaufloesung[i].Item;
+                                strItems[i] = "[" + teilaufloesungen[i].ID + "] " + teilaufloesungen[i].Item;
                             }
                         }
                     }
@@ -2676,12 +2676,12 @@ namespace ESTWSpurplanEditor
                     || (e.Data.GetDataPresent(typeof(ESTWRootRelaisBlockgruppe))))
                     {
                         // finde Typ von der von dem Fahrstrassenelement im gleichen Fahrweg angewendeten FW Elemente
-                        object obj2 = Form1.m_estwRoot.GetObjFRomId(m_strFahrstrId);
-                        if (obj2 is ESTWRootBlockabschnitt)
+                        object fahrstrasse = Form1.m_estwRoot.GetObjFRomId(m_strFahrstrId);
+                        if (fahrstrasse is ESTWRootBlockabschnitt)
                         {
                             // keine Aktion
                         }
-                        else if (obj2 is ESTWRootZugstrasse)
+                        else if (fahrstrasse is ESTWRootZugstrasse)
                         {
                             // keine Aktion
                         }
