@@ -655,10 +655,10 @@ namespace ESTWSpurplanEditor
 								ESTWRootBahnuebergangsgruppe rootrbg = Form1.m_estwRoot.AllBahnuebergangsgruppen[index];
 								if (!string.IsNullOrEmpty(rootrbg.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
-									PointF[] point3 = null;
-									PointF[] point4 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
+									PointF[] points3 = null;
+									PointF[] points4 = null;
 									string x_s = "";
 									string y_s = "";
 									// Each of the four connection-point lists stays null when its
@@ -670,7 +670,7 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												// x_s and y_s are reused for every point and
@@ -685,7 +685,7 @@ namespace ESTWSpurplanEditor
 													// float.Parse uses the current culture, so the
 													// decimal separator of the stored text must match
 													// it.
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -697,14 +697,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -716,14 +716,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point3 = new PointF[cps];
+											points3 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint3.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -735,14 +735,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point4 = new PointF[cps];
+											points4 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint4.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -753,7 +753,7 @@ namespace ESTWSpurplanEditor
 									// The interlocking-wide Stellbefehl is passed next to the
 									// group's own.
 									this.AddLupeBerueBahnuebergangsgruppe(elm.Ref, x, y, winkel,
-										rootrbg.Name, rootrbg.IsZweigleisig(), point1, point2, point3, point4,
+										rootrbg.Name, rootrbg.IsZweigleisig(), points1, points2, points3, points4,
 										rootrbg.Stellbefehl, Form1.m_estwRoot.Stellbefehl, rootrbg.StellbefehlGleis1, rootrbg.StellbefehlGleis2,
 										rootrbg.IsSelbstblockGleis1, rootrbg.IsSelbstblockGleis2, true, true, rootrbg.KmText, rootrbg.BueType1nach2,
 										rootrbg.BueType2nach1, rootrbg.BueType3nach4, rootrbg.BueType4nach3, rootrbg.Schranken);
@@ -790,8 +790,8 @@ namespace ESTWSpurplanEditor
 								ESTWRootGleisgruppe rootgl = Form1.m_estwRoot.AllGleisgruppen[index];
 								if (!string.IsNullOrEmpty(rootgl.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
 									string x_s = "";
 									string y_s = "";
 									if (elm.ConnectionPoint1 != null)
@@ -800,14 +800,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint1.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -819,14 +819,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -850,7 +850,7 @@ namespace ESTWSpurplanEditor
 
 									// The two string fields are passed only as present or absent,
 									// not as their values.
-									this.AddLupeGleisElement(elm.Ref, x, y, winkel, rootgl.Name, point1, point2, isblindegf,
+									this.AddLupeGleisElement(elm.Ref, x, y, winkel, rootgl.Name, points1, points2, isblindegf,
 										rootgl.IsSelbstblock, rootgl.IsStrecke, !string.IsNullOrEmpty(rootgl.Gleisfreimeldung), !string.IsNullOrEmpty(rootgl.Zugnummer), rootgl.ShowVerschlussSymbolLinks, rootgl.ShowVerschlussSymbolRechts,
 										rootgl.ShowGFMSymbol1, rootgl.ShowGFMSymbol2, rootgl.Stellbefehl, rootgl.IsForeignESTW, rootgl.OnlyShowZN);
 								}
@@ -955,10 +955,10 @@ namespace ESTWSpurplanEditor
 								ESTWRootWeichengruppe rootwg = Form1.m_estwRoot.AllWeichengruppen[index];
 								if (!string.IsNullOrEmpty(rootwg.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
-									PointF[] point3 = null;
-									PointF[] point4 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
+									PointF[] points3 = null;
+									PointF[] points4 = null;
 									string x_s = "";
 									string y_s = "";
 									if (elm.ConnectionPoint1 != null)
@@ -967,14 +967,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint1.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -986,14 +986,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1005,14 +1005,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point3 = new PointF[cps];
+											points3 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint3.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1024,14 +1024,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point4 = new PointF[cps];
+											points4 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint4.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1076,7 +1076,7 @@ namespace ESTWSpurplanEditor
 									}
 
 									this.AddLupeWeichenElement(elm.Ref, x, y, winkel, rootwg.Type, rootwg.Einbaurichtung, rootwg.Name,
-										point1, point2, point3, point4, isblindegf, rootwg.IsStrecke, crossingSwitchTyp_t, driveCount, rootwg.Stellbefehl,
+										points1, points2, points3, points4, isblindegf, rootwg.IsStrecke, crossingSwitchTyp_t, driveCount, rootwg.Stellbefehl,
 										rootwg.SupportGFMWeichenSpitze, rootwg.SupportGFMWeichenVorSchenkelLinks, rootwg.SupportGFMWeichenVorSchenkelRechts,
 										rootwg.SupportGFMWeichenVorMittellage, rootwg.SupportGFMStrang1, rootwg.SupportGFMStrang2, rootwg.SupportGFMStrang3,
 										rootwg.SupportGFMStrang4, rootwg.ShowWeichenVorspitzeGFMSymbol, rootwg.ShowWeichenVorSchenkelLinksGFMSymbol,
@@ -1724,10 +1724,10 @@ namespace ESTWSpurplanEditor
 								ESTWRootBahnuebergangsgruppe rootrbg = Form1.m_estwRoot.AllBahnuebergangsgruppen[index];
 								if (!string.IsNullOrEmpty(rootrbg.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
-									PointF[] point3 = null;
-									PointF[] point4 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
+									PointF[] points3 = null;
+									PointF[] points4 = null;
 									string x_s = "";
 									string y_s = "";
 									if (elm.ConnectionPoint1 != null)
@@ -1736,14 +1736,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint1.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1755,14 +1755,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1774,14 +1774,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point3 = new PointF[cps];
+											points3 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint3.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1793,14 +1793,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point4 = new PointF[cps];
+											points4 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint4.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1810,7 +1810,7 @@ namespace ESTWSpurplanEditor
 									// Level crossings use the same method as in the "LB" branch,
 									// with the same fixed arguments.
 									this.AddLupeBerueBahnuebergangsgruppe(elm.Ref, x, y, winkel,
-										rootrbg.Name, rootrbg.IsZweigleisig(), point1, point2, point3, point4,
+										rootrbg.Name, rootrbg.IsZweigleisig(), points1, points2, points3, points4,
 										rootrbg.Stellbefehl, Form1.m_estwRoot.Stellbefehl, rootrbg.StellbefehlGleis1,
 										rootrbg.StellbefehlGleis2, rootrbg.IsSelbstblockGleis1, rootrbg.IsSelbstblockGleis2, true, true, rootrbg.KmText,
 										rootrbg.BueType1nach2, rootrbg.BueType2nach1, rootrbg.BueType3nach4, rootrbg.BueType4nach3, rootrbg.Schranken);
@@ -1847,8 +1847,8 @@ namespace ESTWSpurplanEditor
 								ESTWRootGleisgruppe rootgl = Form1.m_estwRoot.AllGleisgruppen[index];
 								if (!string.IsNullOrEmpty(rootgl.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
 									string x_s = "";
 									string y_s = "";
 									if (elm.ConnectionPoint1 != null)
@@ -1857,14 +1857,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint1.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1876,14 +1876,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -1902,7 +1902,7 @@ namespace ESTWSpurplanEditor
 										}
 									}
 
-									this.AddBerueGleisElement(elm.Ref, x, y, winkel, rootgl.Name, point1, point2, isblindegf,
+									this.AddBerueGleisElement(elm.Ref, x, y, winkel, rootgl.Name, points1, points2, isblindegf,
 										rootgl.IsSelbstblock, rootgl.IsStrecke, !string.IsNullOrEmpty(rootgl.Gleisfreimeldung), !string.IsNullOrEmpty(rootgl.Zugnummer), rootgl.ShowVerschlussSymbolLinks,
 										rootgl.ShowVerschlussSymbolRechts, rootgl.ShowGFMSymbol1, rootgl.ShowGFMSymbol2, rootgl.Stellbefehl, rootgl.IsForeignESTW, rootgl.OnlyShowZN);
 								}
@@ -2008,10 +2008,10 @@ namespace ESTWSpurplanEditor
 								ESTWRootWeichengruppe rootwg = Form1.m_estwRoot.AllWeichengruppen[index];
 								if (!string.IsNullOrEmpty(rootwg.Name))
 								{
-									PointF[] point1 = null;
-									PointF[] point2 = null;
-									PointF[] point3 = null;
-									PointF[] point4 = null;
+									PointF[] points1 = null;
+									PointF[] points2 = null;
+									PointF[] points3 = null;
+									PointF[] points4 = null;
 									string x_s = "";
 									string y_s = "";
 									if (elm.ConnectionPoint1 != null)
@@ -2020,14 +2020,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point1 = new PointF[cps];
+											points1 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint1.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points1[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -2039,14 +2039,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point2 = new PointF[cps];
+											points2 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint2.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points2[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -2058,14 +2058,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point3 = new PointF[cps];
+											points3 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint3.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points3[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -2077,14 +2077,14 @@ namespace ESTWSpurplanEditor
 
 										if (cps > 0)
 										{
-											point4 = new PointF[cps];
+											points4 = new PointF[cps];
 											for (int p = 0; p < cps; p++)
 											{
 												elm.ConnectionPoint4.GetPos(p, ref x_s, ref y_s);
 
 												if (!string.IsNullOrEmpty(x_s) && !string.IsNullOrEmpty(y_s))
 												{
-													point4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
+													points4[p] = new PointF(float.Parse(x_s), float.Parse(y_s));
 												}
 											}
 										}
@@ -2123,7 +2123,7 @@ namespace ESTWSpurplanEditor
 									}
 
 									this.AddBerueWeichenElement(elm.Ref, x, y, winkel, rootwg.Type, rootwg.Einbaurichtung, rootwg.Name,
-										point1, point2, point3, point4, isblindegf, rootwg.IsStrecke, crossingSwitchTyp_t,
+										points1, points2, points3, points4, isblindegf, rootwg.IsStrecke, crossingSwitchTyp_t,
 										driveCount, rootwg.Stellbefehl, rootwg.SupportGFMWeichenSpitze,
 										rootwg.SupportGFMWeichenVorSchenkelLinks, rootwg.SupportGFMWeichenVorSchenkelRechts,
 										rootwg.SupportGFMWeichenVorMittellage, rootwg.SupportGFMStrang1, rootwg.SupportGFMStrang2,
