@@ -289,7 +289,7 @@ namespace ESTWSpurplanEditor
             this.lupeEingabefeld1.EventCloseLe += new System.EventHandler(this.lupeEingabefeld1_EventClose);
             this.lupeEingabefeld1.EventMouseMove += new System.Windows.Forms.MouseEventHandler(this.lupeEingabefeld1_EventMouseMove);
             this.lupeEingabefeld1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lupeEingabefeld1.MonitorBildType = (ESTW.ClientServerInterfaces.MonitorBildType)1;
+            this.lupeEingabefeld1.MonitorBildType = ESTW.ClientServerInterfaces.MonitorBildType.MagnifyDisplay;
             // 
             // MonitorbildEditor
             // 
