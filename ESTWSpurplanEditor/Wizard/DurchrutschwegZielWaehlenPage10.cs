@@ -59,13 +59,13 @@ namespace Wizard
                     return false;
                 IFahrstrassengruppe startPunkt = this.FahrstrWizard.StartPunkt;
                 IFahrstrassengruppe zielPunkt = this.FahrstrWizard.ZielPunkt;
-                this.labelZielpunkt.Text = string.Format("Durchrutschweg-Zielpunkt {0} --> {1}", (object) startPunkt.Name, (object) zielPunkt.Name);
+                this.labelZielpunkt.Text = string.Format("Durchrutschweg-Zielpunkt {0} --> {1}", startPunkt.Name, zielPunkt.Name);
                 this.SetWizardButtons();
                 return true;
             }
             catch (Exception ex)
             {
-                int num = (int) MessageBox.Show((IWin32Window) this, ex.ToString(), "Fataler Fehler");
+                MessageBox.Show(this, ex.ToString(), "Fataler Fehler");
                 return false;
             }
         }
@@ -107,7 +107,7 @@ namespace Wizard
             }
             catch (Exception ex)
             {
-                int num = (int) MessageBox.Show((IWin32Window) this, ex.ToString(), "Fataler Fehler");
+                MessageBox.Show(this, ex.ToString(), "Fataler Fehler");
                 RestoreContents();
                 return "DurchrutschwegZielWaehlenPage10";
             }
@@ -118,11 +118,9 @@ namespace Wizard
             this.m_strZielSelection = (string) this.listBoxZielpunkt.SelectedItem;
             if (this.m_strZielSelection != null)
             {
-              string strZielSelection = this.m_strZielSelection;
-              char[] chArray = new char[1]{ ']' };
               // Entries read "[ID] Stellbefehl: …". Dropping the first character and cutting at
               // the first ']' gives the ID, e.g. "[A5] Stellbefehl: x" becomes "A5".
-              string id = strZielSelection.Substring(1).Split(chArray)[0];
+              string id = this.m_strZielSelection.Substring(1).Split(']')[0];
               // An ID that resolves to no object, or to one of another type, sets the target to
               // null.
               this.FahrstrWizard.DWegZielPunkt = Form1.m_estwRoot.GetObjFRomId(id) as ESTWRootFahrstrassengruppe;
@@ -136,7 +134,7 @@ namespace Wizard
             // The list is refilled first so the stored entry can be found again. If it is gone,
             // nothing is selected.
             this.FillDWegZielPoints();
-            this.listBoxZielpunkt.SelectedItem = (object) this.m_strZielSelection;
+            this.listBoxZielpunkt.SelectedItem = this.m_strZielSelection;
         }
 
         public override void ResetContents()
@@ -158,13 +156,13 @@ namespace Wizard
                 // Only points with a non-empty set command and either flank-protection type are
                 // offered.
                 if (!string.IsNullOrEmpty(Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl) && (Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.Fahrstrasse_DWeg || Form1.m_estwRoot.AllFahrstrassengruppen[index].Type == ESTWRootFahrstrassengruppeType.Stellwerksuebergang))
-                  this.listBoxZielpunkt.Items.Add((object) ("[" + Form1.m_estwRoot.AllFahrstrassengruppen[index].ID + "] Stellbefehl: " + Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl));
+                  this.listBoxZielpunkt.Items.Add("[" + Form1.m_estwRoot.AllFahrstrassengruppen[index].ID + "] Stellbefehl: " + Form1.m_estwRoot.AllFahrstrassengruppen[index].Stellbefehl);
             }
         }
 
         private bool AskDeleteAlreadyCreatedData()
         {
-          return MessageBox.Show((IWin32Window) this, "Sollen bereits bestehende Eingaben auf den Folgeseiten gelöscht werden?", "Gefahr für Datenverlust", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+          return MessageBox.Show(this, "Sollen bereits bestehende Eingaben auf den Folgeseiten gelöscht werden?", "Gefahr für Datenverlust", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
         }
 
         private void listBoxZielpunkt_SelectedIndexChanged(object sender, EventArgs e)
