@@ -26,8 +26,7 @@ public sealed class SummerAttribute: ObjectAttribute, ISoundAttribute
 
     public override object Clone()
     {
-        var with2 = new SummerAttribute(this);
-        return with2;
+        return new SummerAttribute(this);
     }
 
     public bool Summer
