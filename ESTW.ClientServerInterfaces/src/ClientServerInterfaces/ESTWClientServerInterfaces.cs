@@ -135,7 +135,7 @@ namespace ESTW.ClientServerInterfaces
                 return tmpList.ToArray();
             }
             else
-                return new string[] { (string)"" };
+                return new string[] { "" };
         }
 
         public override string ToString()
