@@ -334,7 +334,7 @@ namespace ESTW
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
             g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
-            g.SmoothingMode = (SmoothingMode)SmoothingMode.AntiAlias;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
 
             if (ShowHitAreas)
             {
@@ -349,7 +349,7 @@ namespace ESTW
                     g.FillRectangle(brush, rect);
                 }
             }
-            g.SmoothingMode = (SmoothingMode)SmoothingMode.None;
+            g.SmoothingMode = SmoothingMode.None;
         }
 
         public override Rectangle GetRectangleOverlayBorders
@@ -632,7 +632,7 @@ namespace ESTW
         {
             Graphics g = eventArgs.Graphics;
 
-            g.SmoothingMode = (SmoothingMode)SmoothingMode.AntiAlias;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
@@ -1140,7 +1140,7 @@ namespace ESTW
                     g.FillRectangle(brush, rect);
                 }
             }
-            g.SmoothingMode = (SmoothingMode)SmoothingMode.None;
+            g.SmoothingMode = SmoothingMode.None;
         }
 
         /// <summary>
