@@ -388,13 +388,13 @@ namespace ESTW
             {
                 using (HatchBrush hatchbrush = new HatchBrush(HatchStyle.Percent50, Color.Pink))
                 {
-                    Rectangle trc = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
+                    Rectangle trc = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
                     graphics.FillRectangle(hatchbrush, trc);
                 }
 
                 using (HatchBrush hatchbrush = new HatchBrush(HatchStyle.Percent50, Color.LightGreen))
                 {
-                    Rectangle trc = new Rectangle((System.Drawing.Point)this.SymbolHitOffsetPoint, (System.Drawing.Size)this.SymbolHitSize);
+                    Rectangle trc = new Rectangle(this.SymbolHitOffsetPoint, this.SymbolHitSize);
                     graphics.FillRectangle(hatchbrush, trc);
                 }
             }
@@ -529,13 +529,13 @@ namespace ESTW
             {
                 using (HatchBrush hatchbrush = new HatchBrush(HatchStyle.Percent50, Color.Pink))
                 {
-                    Rectangle trc = new Rectangle((System.Drawing.Point)this.TextHitOffsetPoint, (System.Drawing.Size)this.TextHitSize);
+                    Rectangle trc = new Rectangle(this.TextHitOffsetPoint, this.TextHitSize);
                     graphics.FillRectangle(hatchbrush, trc);
                 }
 
                 using (HatchBrush hatchbrush = new HatchBrush(HatchStyle.Percent50, Color.LightGreen))
                 {
-                    Rectangle trc = new Rectangle((System.Drawing.Point)this.SymbolHitOffsetPoint, (System.Drawing.Size)this.SymbolHitSize);
+                    Rectangle trc = new Rectangle(this.SymbolHitOffsetPoint, this.SymbolHitSize);
                     graphics.FillRectangle(hatchbrush, trc);
                 }
             }
@@ -791,7 +791,7 @@ namespace ESTW
             MouseButtons mouseButton = e.Button;
 
             // Get hit area in device coordinates
-            Rectangle rectHit = new Rectangle((System.Drawing.Point)this.SymbolHitOffsetPoint, (System.Drawing.Size)this.SymbolHitSize);
+            Rectangle rectHit = new Rectangle(this.SymbolHitOffsetPoint, this.SymbolHitSize);
 
             // transform logical mouseposition to device coordinates
             System.Drawing.Point[] devicePoints = new System.Drawing.Point[1];
@@ -894,7 +894,7 @@ namespace ESTW
                     menuItemEntry.ToolTipText = "Fahrstraße Einzelelement hilfsauflösen";
                 }
 
-                this.m_menu.Show(this.m_layerControl, (System.Drawing.Point)pt);
+                this.m_menu.Show(this.m_layerControl, pt);
                 this.StateProvider.ContextMenuVisible = true;
             }
         }

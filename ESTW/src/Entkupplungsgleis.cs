@@ -253,11 +253,11 @@ namespace ESTW
             using (GraphicsPath path = new GraphicsPath())
             {
                 // Set up the path
-                path.AddPolygon(new System.Drawing.Point[] { (System.Drawing.Point)new Point(42, 21),
-                            (System.Drawing.Point)new Point(68, 21), 
-                            (System.Drawing.Point)new Point(61, 26), 
-                            (System.Drawing.Point)new Point(49, 26), 
-                            (System.Drawing.Point)new Point(42, 21) });
+                path.AddPolygon(new System.Drawing.Point[] { new Point(42, 21),
+                            new Point(68, 21), 
+                            new Point(61, 26), 
+                            new Point(49, 26), 
+                            new Point(42, 21) });
 
                 using (SolidBrush brush = new SolidBrush(trapezcolor))
                 {
@@ -449,13 +449,13 @@ namespace ESTW
             {
                 using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, Color.Pink))
                 {
-                    var rect = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
+                    var rect = new Rectangle(TextHitOffsetPoint, TextHitSize);
                     graphics.FillRectangle(brush, rect);
                 }
 
                 using (HatchBrush brush2 = new HatchBrush(HatchStyle.Percent50, Color.LightBlue))
                 {
-                    var rect2 = new Rectangle((System.Drawing.Point)ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)ArrangeRailwayHitSize);
+                    var rect2 = new Rectangle(ArrangeRailwayHitOffsetPoint, ArrangeRailwayHitSize);
                     graphics.FillRectangle(brush2, rect2);
                 }
             }
@@ -752,8 +752,8 @@ namespace ESTW
         {
             MouseButtons btn = e.Button;
 
-            Rectangle rectText = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
-            Rectangle rectOverlay = new Rectangle((System.Drawing.Point)ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)ArrangeRailwayHitSize);
+            Rectangle rectText = new Rectangle(TextHitOffsetPoint, TextHitSize);
+            Rectangle rectOverlay = new Rectangle(ArrangeRailwayHitOffsetPoint, ArrangeRailwayHitSize);
 
             System.Drawing.Point[] points = new System.Drawing.Point[1];
             using (Graphics gfx = CreateGraphics())
@@ -872,7 +872,7 @@ namespace ESTW
                     sub.BackColor = Color.LightGray;
                     sub.ToolTipText = "Fahrstraße Einzelelement hilfsauflösen";
                 }
-                m_menu.Show(m_layerControl, (System.Drawing.Point)pt);
+                m_menu.Show(m_layerControl, pt);
                 // This flag stays set until the menu's Closed handler clears it.
                 StateProvider.ContextMenuVisible = true;
 

@@ -244,19 +244,19 @@ namespace ESTW
             {
                 using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.Pink))
                 {
-                    Rectangle rect = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
+                    Rectangle rect = new Rectangle(TextHitOffsetPoint, TextHitSize);
                     grfx.FillRectangle(hatchbrush, rect);
                 }
 
                 using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.LightBlue))
                 {
-                    Rectangle rect = new Rectangle((System.Drawing.Point)ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)ArrangeRailwayHitSize);
+                    Rectangle rect = new Rectangle(ArrangeRailwayHitOffsetPoint, ArrangeRailwayHitSize);
                     grfx.FillRectangle(hatchbrush, rect);
                 }
 
                 using (HatchBrush hatchbrush = new HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.LightGreen))
                 {
-                    Rectangle rect = new Rectangle((System.Drawing.Point)SymbolHitOffsetPoint, (System.Drawing.Size)SymbolHitSize);
+                    Rectangle rect = new Rectangle(SymbolHitOffsetPoint, SymbolHitSize);
                     grfx.FillRectangle(hatchbrush, rect);
                 }
             }

@@ -521,9 +521,9 @@ namespace ESTW
         private void Kreuzungsgruppe_MouseDown(object sender, MouseEventArgs e)
         {
             MouseButtons mouseEventButtons = e.Button;
-            System.Drawing.Rectangle wcThtittextRect = new System.Drawing.Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
-            System.Drawing.Rectangle wcThtittextRectFLine = new System.Drawing.Rectangle((System.Drawing.Point)ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)ArrangeRailwayHitSize);
-            System.Drawing.Rectangle wcThtsancRect = new System.Drawing.Rectangle((System.Drawing.Point)m_overlayOffsetPoint, (System.Drawing.Size)m_overlaySize);
+            System.Drawing.Rectangle wcThtittextRect = new System.Drawing.Rectangle(TextHitOffsetPoint, TextHitSize);
+            System.Drawing.Rectangle wcThtittextRectFLine = new System.Drawing.Rectangle(ArrangeRailwayHitOffsetPoint, ArrangeRailwayHitSize);
+            System.Drawing.Rectangle wcThtsancRect = new System.Drawing.Rectangle(m_overlayOffsetPoint, m_overlaySize);
             System.Drawing.Point[] arrPoints = new System.Drawing.Point[1];
             // The click arrives in device coordinates, but the hit rectangles are kept in the
             // symbol's own world space. Rebuilding the paint transform (translate to the rotation

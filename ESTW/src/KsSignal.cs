@@ -669,9 +669,9 @@ namespace ESTW
                         // (58,18).
                         var pts = new[]
                         {
-                            (System.Drawing.Point)new Point((rightBlinkerLightRect.X + 1 + 11 - xOffset), (rightBlinkerLightRect.Y - 1 + xOffset)),
-                            (System.Drawing.Point)new Point((rightBlinkerLightRect.X + 1 + 11 - xOffset), (rightBlinkerLightRect.Y + rightBlinkerLightRect.Height + xOffset)),
-                            (System.Drawing.Point)new Point(rightBlinkerLightRect.X + 1 - xOffset - yOffset, (rightBlinkerLightRect.Y + (rightBlinkerLightRect.Height / 2) + xOffset))
+                            new Point((rightBlinkerLightRect.X + 1 + 11 - xOffset), (rightBlinkerLightRect.Y - 1 + xOffset)),
+                            new Point((rightBlinkerLightRect.X + 1 + 11 - xOffset), (rightBlinkerLightRect.Y + rightBlinkerLightRect.Height + xOffset)),
+                            new Point(rightBlinkerLightRect.X + 1 - xOffset - yOffset, (rightBlinkerLightRect.Y + (rightBlinkerLightRect.Height / 2) + xOffset))
                         };
                         graphicsPath.AddPolygon(pts);
 
@@ -696,9 +696,9 @@ namespace ESTW
                             // the overlay height grows by 16 for such signals.
                             var pts = new[]
                             {
-                                (System.Drawing.Point)new Point(mastBottomRect.X, mastBottomRect.Y + mastBottomRect.Height + 2),
-                                (System.Drawing.Point)new Point(mastBottomRect.X, mastBottomRect.Y + mastBottomRect.Height + 2 + 14),
-                                (System.Drawing.Point)new Point(mastBottomRect.X + 13, mastBottomRect.Y + mastBottomRect.Height + 2 + 7),
+                                new Point(mastBottomRect.X, mastBottomRect.Y + mastBottomRect.Height + 2),
+                                new Point(mastBottomRect.X, mastBottomRect.Y + mastBottomRect.Height + 2 + 14),
+                                new Point(mastBottomRect.X + 13, mastBottomRect.Y + mastBottomRect.Height + 2 + 7),
                             };
                             graphicsPath.AddPolygon(pts);
 
@@ -1605,9 +1605,9 @@ namespace ESTW
         {
             var mb = e.Button;
             // The hit rectangles are in local, unrotated units, as set by the paint handlers.
-            var textHitRect = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
-            var symbolHitRect = new Rectangle((System.Drawing.Point)SymbolHitOffsetPoint, (System.Drawing.Size)SymbolHitSize);
-            var arrangeRailwayRect = new Rectangle((System.Drawing.Point)ArrangeRailwayHitOffsetPoint, (System.Drawing.Size)ArrangeRailwayHitSize);
+            var textHitRect = new Rectangle(TextHitOffsetPoint, TextHitSize);
+            var symbolHitRect = new Rectangle(SymbolHitOffsetPoint, SymbolHitSize);
+            var arrangeRailwayRect = new Rectangle(ArrangeRailwayHitOffsetPoint, ArrangeRailwayHitSize);
             System.Drawing.Point[] pts;
             // The click is converted from device to world coordinates with the same translate,
             // rotate and scale as painting, so it can be tested against the local hit rectangles
@@ -2331,7 +2331,7 @@ namespace ESTW
                     }
                 }
 
-                m_menu.Show(m_layerControl, (System.Drawing.Point)pt);
+                m_menu.Show(m_layerControl, pt);
                 // Reset by OnContextmenueClosed when the menu closes.
                 StateProvider.ContextMenuVisible = true;
             }

@@ -352,13 +352,13 @@ namespace ESTW
       {
         using (HatchBrush hatchBrush = new(HatchStyle.Percent50, Color.Pink))
         {
-          Rectangle rect = new((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
+          Rectangle rect = new(TextHitOffsetPoint, TextHitSize);
           graphics.FillRectangle(hatchBrush, rect);
         }
 
         using (HatchBrush hatchBrush = new(HatchStyle.Percent50, (Color)EstwColor.ArrangeRailway))
         {
-          Rectangle rect = new((System.Drawing.Point)m_arrangeRailwayHitOffsetPoint, (System.Drawing.Size)m_arrangeRailwayHitSize);
+          Rectangle rect = new(m_arrangeRailwayHitOffsetPoint, m_arrangeRailwayHitSize);
           graphics.FillRectangle(hatchBrush, rect);
         }
       }
@@ -754,8 +754,8 @@ namespace ESTW
     private void Weichengruppe_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
       MouseButtons mousebutton = e.Button;
-      var TextHitRect = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
-      var OverlayRect = new Rectangle((System.Drawing.Point)m_overlayOffsetPoint, (System.Drawing.Size)m_overlaySize);
+      var TextHitRect = new Rectangle(TextHitOffsetPoint, TextHitSize);
+      var OverlayRect = new Rectangle(m_overlayOffsetPoint, m_overlaySize);
       System.Drawing.Point[] mousePoint = new System.Drawing.Point[1];
       using (Graphics gr = CreateGraphics())
       {
@@ -989,7 +989,7 @@ namespace ESTW
           }
         }
 
-        m_menu.Show(m_layerControl, (System.Drawing.Point)pt);
+        m_menu.Show(m_layerControl, pt);
         // This tells the state provider that a menu is open. OnContextmenueClosed clears it again.
         StateProvider.ContextMenuVisible = true;
       }

@@ -580,13 +580,13 @@ namespace ESTW
                 {
                     using (var hb = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.Pink))
                     {
-                        Rectangle r = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
+                        Rectangle r = new Rectangle(TextHitOffsetPoint, TextHitSize);
                         g.FillRectangle(hb, r);
                     }
 
                     using (var hb = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.LightGreen))
                     {
-                        Rectangle r = new Rectangle((System.Drawing.Point)SymbolHitOffsetPoint, (System.Drawing.Size)SymbolHitSize);
+                        Rectangle r = new Rectangle(SymbolHitOffsetPoint, SymbolHitSize);
                         g.FillRectangle(hb, r);
                     }
                 }
@@ -1653,13 +1653,13 @@ namespace ESTW
                 {
                     using (var hb = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.Pink))
                     {
-                        Rectangle r = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
+                        Rectangle r = new Rectangle(TextHitOffsetPoint, TextHitSize);
                         g.FillRectangle(hb, r);
                     }
 
                     using (var hb = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.LightGreen))
                     {
-                        Rectangle r = new Rectangle((System.Drawing.Point)SymbolHitOffsetPoint, (System.Drawing.Size)SymbolHitSize);
+                        Rectangle r = new Rectangle(SymbolHitOffsetPoint, SymbolHitSize);
                         g.FillRectangle(hb, r);
                     }
                 }
@@ -2819,8 +2819,8 @@ namespace ESTW
         {
             System.Windows.Forms.MouseButtons button = e.Button;
 
-            Rectangle hitText = new Rectangle((System.Drawing.Point)TextHitOffsetPoint, (System.Drawing.Size)TextHitSize);
-            Rectangle hitSymbol = new Rectangle((System.Drawing.Point)m_overlayOffsetPoint, (System.Drawing.Size)m_overlaySize);
+            Rectangle hitText = new Rectangle(TextHitOffsetPoint, TextHitSize);
+            Rectangle hitSymbol = new Rectangle(m_overlayOffsetPoint, m_overlaySize);
 
             System.Drawing.Point[] p = new System.Drawing.Point[1];
             ESTW.ClientServerInterfaces.ESTWStellwerk.IWeichenDataprovider dataProvider;
@@ -3334,7 +3334,7 @@ namespace ESTW
                         }
                     }
 
-                    m_menu.Show(m_layerControl, (System.Drawing.Point)pt);
+                    m_menu.Show(m_layerControl, pt);
                     StateProvider.ContextMenuVisible = true;
                 }
 
