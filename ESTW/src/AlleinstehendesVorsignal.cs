@@ -824,7 +824,7 @@ namespace ESTW
                         // The highlight is switched on before the menu opens and is switched off
                         // again by OnContextmenueClick or OnContextmenueClosed.
                         this.ShowSelectState = true;
-                        this.ShowContextMenue((Point)e.Location);
+                        this.ShowContextMenue(e.Location);
                     }
                     // left mouse button clicked
                     else if (mouseButton == MouseButtons.Left)

@@ -781,7 +781,7 @@ namespace ESTW
                         // the menu or clicking an item clears it again.
                         this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (btn == MouseButtons.Left)
                     {
@@ -796,7 +796,7 @@ namespace ESTW
                     {
                         this.SelectStateBrush = SelectStateBrushType.Hatch;
                         this.ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (btn == MouseButtons.Left)
                     {

@@ -560,7 +560,7 @@ namespace ESTW
                         SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
-                        this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
+                        this.ShowContextMenue(e.Location, strContextMenueInputline);
                     }
                     else if (mouseEventButtons == MouseButtons.Left)
                     {
@@ -577,7 +577,7 @@ namespace ESTW
                         SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
                         string strContextMenueInputline = m_strSchenkelStellbefehl;
-                        this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
+                        this.ShowContextMenue(e.Location, strContextMenueInputline);
                     }
                     else if (mouseEventButtons == MouseButtons.Left)
                     {
@@ -603,7 +603,7 @@ namespace ESTW
                             {
                                 SelectStateBrush = SelectStateBrushType.Hatch;
                                 ShowSelectState = true;
-                                this.ShowContextMenue((Point)e.Location, strContextMenueInputline);
+                                this.ShowContextMenue(e.Location, strContextMenueInputline);
                             }
                             else if (mouseEventButtons == MouseButtons.Left)
                             {

@@ -1659,7 +1659,7 @@ namespace ESTW
                     if (mb == MouseButtons.Right)
                     {
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (mb == MouseButtons.Left)
                     {
@@ -1726,7 +1726,7 @@ namespace ESTW
                     if (mb == MouseButtons.Right)
                     {
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (mb == MouseButtons.Left)
                     {
@@ -1787,7 +1787,7 @@ namespace ESTW
                     if (mb == MouseButtons.Right)
                     {
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (mb == MouseButtons.Left)
                     {

@@ -783,7 +783,7 @@ namespace ESTW
           {
             SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
-            ShowContextMenue((Point)e.Location);
+            ShowContextMenue(e.Location);
           }
           else if (mousebutton == MouseButtons.Left)
           {
@@ -796,7 +796,7 @@ namespace ESTW
           {
             SelectStateBrush = SelectStateBrushType.Hatch;
             ShowSelectState = true;
-            ShowContextMenue((Point)e.Location);
+            ShowContextMenue(e.Location);
           }
           else if (mousebutton == MouseButtons.Left)
           {

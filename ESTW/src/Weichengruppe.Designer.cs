@@ -2847,7 +2847,7 @@ namespace ESTW
                     {
                         SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (button == MouseButtons.Left)
                     {
@@ -2860,7 +2860,7 @@ namespace ESTW
                     {
                         SelectStateBrush = SelectStateBrushType.Hatch;
                         ShowSelectState = true;
-                        ShowContextMenue((Point)e.Location);
+                        ShowContextMenue(e.Location);
                     }
                     else if (button == MouseButtons.Left)
                     {
