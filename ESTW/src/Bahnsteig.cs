@@ -352,7 +352,7 @@ namespace ESTW
             get
             {
                 // Selection and overlay areas use the local platform box, not the rotated bounds.
-                return (Point)GetRectangleBahnsteig().Location;
+                return GetRectangleBahnsteig().Location;
             }
 
             set
@@ -367,7 +367,7 @@ namespace ESTW
         {
             get
             {
-                return (Point)GetRectangleBahnsteig().Location;
+                return GetRectangleBahnsteig().Location;
             }
 
             set
@@ -382,7 +382,7 @@ namespace ESTW
         {
             get
             {
-                return (Size)GetRectangleBahnsteig().Size;
+                return GetRectangleBahnsteig().Size;
             }
 
             set
@@ -397,7 +397,7 @@ namespace ESTW
         {
             get
             {
-                return (Size)GetRectangleBahnsteig().Size;
+                return GetRectangleBahnsteig().Size;
             }
 
             set

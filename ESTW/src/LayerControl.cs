@@ -191,7 +191,7 @@ namespace ESTW {
 
 				// The UiBase is moved one pixel right and back again, so its Location setter runs
 				// twice and it ends at its original position.
-				Point ptp = (Point)paintobject.UiBase.Location;
+				Point ptp = paintobject.UiBase.Location;
 
 				ptp.X += 1;
 				paintobject.UiBase.Location = ptp;
