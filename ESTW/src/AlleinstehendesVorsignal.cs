@@ -216,7 +216,7 @@ namespace ESTW
                 Rectangle rect = new Rectangle((15 - 30), 8, (3 * 30 - 2), 19);
                 if (this.SelectStateBrush == SelectStateBrushType.Hatch && this.ShowSelectState)
                 {
-                    using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, (Color)this.BackColor))
+                    using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)this.SelectStateColor, this.BackColor))
                     {
                         graphics.FillRectangle(brush, rect);
                     }

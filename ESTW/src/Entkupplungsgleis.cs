@@ -480,7 +480,7 @@ namespace ESTW
                 // fills the box solid.
                 if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
                 {
-                    using (HatchBrush dbrushtextbackground = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
+                    using (HatchBrush dbrushtextbackground = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, BackColor))
                     {
                         graphics.FillRectangle(dbrushtextbackground, rectangleTextDsp);
                     }

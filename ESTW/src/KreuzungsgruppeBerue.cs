@@ -342,7 +342,7 @@ namespace ESTW {
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsAB_A);
                     if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
-                        using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
+                        using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, BackColor)) {
                             g.FillPath(brush, path1);
                         }
                     }
@@ -364,7 +364,7 @@ namespace ESTW {
                 using (GraphicsPath path1 = new GraphicsPath()) {
                     path1.AddPolygon(ptsCD_B);
                     if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState) {
-                        using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor)) {
+                        using (HatchBrush brush = new HatchBrush(HatchStyle.Percent50, (Color)SelectStateColor, BackColor)) {
                             g.FillPath(brush, path1);
                         }
                     }

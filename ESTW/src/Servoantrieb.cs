@@ -408,7 +408,7 @@ namespace ESTW
           // look is used for any other brush type.
           if (SelectStateBrush == SelectStateBrushType.Hatch && ShowSelectState)
           {
-            using (HatchBrush selecter = new(HatchStyle.Percent50, (Color)SelectStateColor, (Color)BackColor))
+            using (HatchBrush selecter = new(HatchStyle.Percent50, (Color)SelectStateColor, BackColor))
             {
               graphics.FillPath(selecter, graphicsPath);
             }
