@@ -57,7 +57,7 @@ namespace ESTW {
 					g.ResetTransform();
 					g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 					g.RotateTransform(RotationAngle);
-					g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+					g.ScaleTransform(ScaleFactor, ScaleFactor);
 					//transform the signal
 					System.Drawing.Drawing2D.Matrix m = g.Transform;
 					g.Dispose();
@@ -104,7 +104,7 @@ namespace ESTW {
 					g.ResetTransform();
 					g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 					g.RotateTransform(RotationAngle);
-					g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+					g.ScaleTransform(ScaleFactor, ScaleFactor);
 					//transform the signal
 					var m = g.Transform;
 					g.Dispose();
@@ -138,7 +138,7 @@ namespace ESTW {
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 			var type = GetColor();
 
 			Rectangle oRectangle_1 = new Rectangle(54, 10, 16, 16);
@@ -178,7 +178,7 @@ namespace ESTW {
 				g.ResetTransform();
 				g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 				g.RotateTransform(RotationAngle);
-				g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 				// Same size as m_selectStateSize (88x20). It starts at x = -15 so that the label
 				// area is covered as well as the symbol.
 				Rectangle r = new Rectangle(-15, 9, 88, 20);
@@ -201,7 +201,7 @@ namespace ESTW {
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 			Rectangle r;
 			var sText = Text;
 			// These start boxes matter only for Y and Height. The next step overwrites Width and X
@@ -263,7 +263,7 @@ namespace ESTW {
 				int translateY = (int)((SignalFont.Size - 1.0) * cos * ScaleFactor);
 				g.TranslateTransform(pts[0].X - translateX, pts[0].Y + translateY);
 				g.RotateTransform((180 - RotationAngle) * -1);
-				g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 				// Once the origin is at the anchor, X = 1 places the text just inside it. The
 				// original negative X would push it off the anchor.
 				r.X = 1;
@@ -309,7 +309,7 @@ namespace ESTW {
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 			var type = GetColor();
 
 			Rectangle oRectangle_1 = new Rectangle(54, 10, 16, 16);
@@ -379,7 +379,7 @@ namespace ESTW {
 					int translateY = (int)((UiBase.SignalFont.Size - 1.0) * cos * ScaleFactor);
 					g.TranslateTransform(pts[0].X - translateX, pts[0].Y + translateY);
 					g.RotateTransform((180 - RotationAngle) * -1);
-					g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+					g.ScaleTransform(ScaleFactor, ScaleFactor);
 					r.X = 1;
 				}
 
@@ -491,7 +491,7 @@ namespace ESTW {
 				g.ResetTransform();
 				g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 				g.RotateTransform(RotationAngle);
-				g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 				//Transform hit to object space
 				pt[0] = e.Location;
 				g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Device, pt);

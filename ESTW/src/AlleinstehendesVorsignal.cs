@@ -70,7 +70,7 @@ namespace ESTW
                     graphics.ResetTransform();
                     graphics.TranslateTransform(this.RotationFixPoint.X, this.RotationFixPoint.Y);
                     graphics.RotateTransform((float)RotationAngle);
-                    graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                    graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                     System.Drawing.Drawing2D.Matrix m = graphics.Transform;
                     graphics.Dispose();
 
@@ -148,7 +148,7 @@ namespace ESTW
                     graphics.ResetTransform();
                     graphics.TranslateTransform(this.RotationFixPoint.X, this.RotationFixPoint.Y);
                     graphics.RotateTransform((float)this.RotationAngle);
-                    graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                    graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                     System.Drawing.Drawing2D.Matrix m = graphics.Transform;
                     graphics.Dispose();
 
@@ -209,7 +209,7 @@ namespace ESTW
                 graphics.ResetTransform();
                 graphics.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
                 graphics.RotateTransform((float)this.RotationAngle);
-                graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
                 // The highlight spans x -15 to 73 and y 8 to 27 in symbol coordinates, covering
                 // both the label and the signal symbol.
@@ -238,7 +238,7 @@ namespace ESTW
             graphics.ResetTransform();
             graphics.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
             graphics.RotateTransform((float)this.RotationAngle);
-            graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+            graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
             // The mast is 4 wide and 14 high at (38,11); the arm at (42,15) is 8 by 6.
             Rectangle mast = new Rectangle(38, 11, 4, 14);
@@ -283,7 +283,7 @@ namespace ESTW
             graphics.ResetTransform();
             graphics.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
             graphics.RotateTransform((float)this.RotationAngle);
-            graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+            graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
             Rectangle label;
 
@@ -358,7 +358,7 @@ namespace ESTW
                 // This applies RotationAngle - 180, which turns the text upright relative to the
                 // symbol.
                 graphics.RotateTransform((float)((180 - RotationAngle) * -1));
-                graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                 // In the flipped frame the label starts at the pivot, so only a 1 pixel margin is
                 // kept.
                 label.X = 1;
@@ -411,7 +411,7 @@ namespace ESTW
             graphics.ResetTransform();
             graphics.TranslateTransform(this.RotationFixPoint.X, this.RotationFixPoint.Y);
             graphics.RotateTransform((float)this.RotationAngle);
-            graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+            graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
             Rectangle mast = new Rectangle(38, 11, 4, 14);
             Rectangle signalAtMast = new Rectangle(42, (11 + 4), 8, (14 - 8));
@@ -496,7 +496,7 @@ namespace ESTW
                 int deltaYOffset = (int)((SignalFont.Size - 1) * cosinus * this.ScaleFactor);
                 graphics.TranslateTransform(p[0].X - deltaXOffset, p[0].Y + deltaYOffset);
                 graphics.RotateTransform((float)((180 - RotationAngle) * -1));
-                graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                 label.X = 1;
             }
 
@@ -800,7 +800,7 @@ namespace ESTW
                 graphics.ResetTransform();
                 graphics.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
                 graphics.RotateTransform((float)this.RotationAngle);
-                graphics.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                graphics.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                 // The mouse position is run through the inverse of the paint transform (device to
                 // world), so the hit test uses unrotated, unscaled symbol coordinates.
                 devicePoints[0] = e.Location;

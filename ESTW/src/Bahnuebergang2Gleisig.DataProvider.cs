@@ -428,7 +428,7 @@ namespace ESTW
             newGraphic.ResetTransform();
             newGraphic.TranslateTransform(this.RotationFixPoint.X, this.RotationFixPoint.Y);
             newGraphic.RotateTransform((float)this.RotationAngle);
-            newGraphic.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            newGraphic.ScaleTransform(ScaleFactor, ScaleFactor);
 
             var transform = newGraphic.Transform;
 

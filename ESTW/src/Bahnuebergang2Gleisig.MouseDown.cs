@@ -48,7 +48,7 @@ namespace ESTW
                     RotationFixPoint.X + Location.X,
                     RotationFixPoint.Y + Location.Y);
                 canv.RotateTransform((float) RotationAngle);
-                canv.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                canv.ScaleTransform(ScaleFactor, ScaleFactor);
                 aMousePoint[0] = e.Location;
                 canv.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
                     System.Drawing.Drawing2D.CoordinateSpace.Device, aMousePoint);

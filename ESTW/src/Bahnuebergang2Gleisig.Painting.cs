@@ -21,7 +21,7 @@ namespace ESTW
             graph.TranslateTransform(this.RotationFixPoint.X + this.Location.X,
                 this.RotationFixPoint.Y + this.Location.Y);
             graph.RotateTransform(this.RotationAngle);
-            graph.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+            graph.ScaleTransform(ScaleFactor, ScaleFactor);
             EstwColor color = OverlayColor;
             // The Weichenlaufkette outlines are painted in yellow first. A track overlay that is
             // shown afterwards paints over its track in OverlayColor.
@@ -51,7 +51,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
             g.RotateTransform(this.RotationAngle);
-            g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             // Erstmal Text zeichnen
             Rectangle drawRect;
@@ -127,7 +127,7 @@ namespace ESTW
                 // element. For example, at 180 the net rotation is 0 and the text stays horizontal
                 // and upright.
                 g.RotateTransform((180 - RotationAngle) * -1);
-                g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+                g.ScaleTransform(ScaleFactor, ScaleFactor);
             }
 
             // The name is drawn when it is not blinking, or when it is blinking and in the visible
@@ -216,7 +216,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(this.RotationFixPoint.X + this.Location.X, this.RotationFixPoint.Y + this.Location.Y);
             g.RotateTransform(this.RotationAngle);
-            g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
             // A track-1 frame is drawn when the track is selected or a marker text exists. Without
             // a selection it is filled gray.
             if ((ShowGleis1SelectState || MerkerTextObGleis1Exist))

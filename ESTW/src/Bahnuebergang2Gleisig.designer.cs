@@ -24,7 +24,7 @@ namespace ESTW
 			e.RotateTransform((float)RotationAngle);
 
 			// scale
-			e.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			e.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			var TCP_Gleis1_Anlage = new PointF(-9, 0);
 			var TCP_Gleis1_Anlage_Listen = new PointF(-6, 0);

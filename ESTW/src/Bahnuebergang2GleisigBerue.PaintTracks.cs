@@ -38,7 +38,7 @@ namespace ESTW
             // the calls would rotate around a different centre or scale the offset as well.
             myGraphics.RotateTransform((float)RotationAngle);
 
-            myGraphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            myGraphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
             // Punktdefinitionen
             System.Drawing.PointF l1P1 = new PointF(-9, 0f);

@@ -297,7 +297,7 @@ namespace ESTW
                         gr.ResetTransform();
                         gr.TranslateTransform(RotationFixPoint.X, (float)RotationFixPoint.Y);
                         gr.RotateTransform((float)RotationAngle);
-                        gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                        gr.ScaleTransform(ScaleFactor, ScaleFactor);
 
                         Matrix myTransform = gr.Transform;
 
@@ -374,7 +374,7 @@ namespace ESTW
                 gr.ResetTransform();
                 gr.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 gr.RotateTransform(RotationAngle);
-                gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                gr.ScaleTransform(ScaleFactor, ScaleFactor);
 
                 Rectangle rect = new Rectangle(-20, -13, 40, 26);
 
@@ -403,7 +403,7 @@ namespace ESTW
             gr.ResetTransform();
             gr.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             gr.RotateTransform(RotationAngle);
-            gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            gr.ScaleTransform(ScaleFactor, ScaleFactor);
 
             var ownColor = GetGwbOwnPermissionColor();
             var neighborColor = GetGwbNeighborPermissionColor();
@@ -709,7 +709,7 @@ namespace ESTW
                 gr.ResetTransform();
                 gr.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 gr.RotateTransform(RotationAngle);
-                gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                gr.ScaleTransform(ScaleFactor, ScaleFactor);
                 pt[0] = e.Location;
                 // The click point is mapped from device into the element's unrotated, unscaled
                 // coordinates. This lets the fixed hit rectangle (-15,-10, 30×20) be tested at any

@@ -104,7 +104,7 @@ namespace ESTW
             graph.ResetTransform();
             graph.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
             graph.RotateTransform((float)RotationAngle);
-            graph.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            graph.ScaleTransform(ScaleFactor, ScaleFactor);
 
             Matrix m = graph.Transform;
             // Both diagonals of the 16 x 18 background square are transformed, because after a
@@ -189,7 +189,7 @@ namespace ESTW
         // RotationFixPoint. The corners used in GetRectangleZfmFuemGwb depend on this same order.
         gr.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
         gr.RotateTransform((float)RotationAngle);
-        gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+        gr.ScaleTransform(ScaleFactor, ScaleFactor);
 
         // der Hintergrund ist schwarz, bei angezeigter Auswahl mit BlockColor wird er weiß gezeichnet.
         EstwColor ecHintergrundRechteck = EstwColor.BlackColor;

@@ -237,7 +237,7 @@ namespace ESTW
 						myGraphics.ResetTransform();
 						myGraphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 						myGraphics.RotateTransform(RotationAngle);
-						myGraphics.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+						myGraphics.ScaleTransform(ScaleFactor, ScaleFactor);
 						Matrix myMatrix = myGraphics.Transform;
 						System.Drawing.Point[] pts = new System.Drawing.Point[4];
 						// Two diagonals of the local box from (-16,-22) to (16,22). Each diagonal
@@ -410,7 +410,7 @@ namespace ESTW
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			EstwColor color = OverlayColor;
 			if ( ShowWeichenlaufkette )
@@ -442,7 +442,7 @@ namespace ESTW
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 			// wenn Markierung anzuzeigen ist
 			if ( ShowSelectState || MerkerTextObExist )
 			{
@@ -584,7 +584,7 @@ namespace ESTW
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             // Debug aid: pink shows the text hit area and light green the symbol hit area, both in
@@ -725,7 +725,7 @@ namespace ESTW
 			g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform(RotationAngle);
-			g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             // vorspitze - vorschenkelgerade
             // vorspitze - vorschenkelabzweig
@@ -1304,7 +1304,7 @@ namespace ESTW
 			myGraphics.ResetTransform();
 			myGraphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 			myGraphics.RotateTransform(RotationAngle);
-			myGraphics.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+			myGraphics.ScaleTransform(ScaleFactor, ScaleFactor);
 			System.Drawing.Drawing2D.Matrix myMatrix = myGraphics.Transform;
 			PointF[] pts = new PointF[1];
 			pts[0] = point;
@@ -2426,7 +2426,7 @@ namespace ESTW
 				g.ResetTransform();
 				g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 				g.RotateTransform(RotationAngle);
-				g.ScaleTransform((float) ScaleFactor, (float) ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 				points[0] = e.Location;
 				// Mapping Device to World applies the inverse of the paint transform, so the click
 				// lands in the same local units as the hit rectangles, whatever the rotation and

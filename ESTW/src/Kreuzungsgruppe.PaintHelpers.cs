@@ -286,7 +286,7 @@ namespace ESTW
 				int offsetY = (int)((UiBase.SignalFont.Size - 1f) * cosy * (double)this.ScaleFactor);
 				g.TranslateTransform((float)(this.m_pts[0].X - offsetX), (float)(this.m_pts[0].Y + offsetY));
 				g.RotateTransform((float)((180 - this.RotationAngle) * -1));
-				g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+				g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 				// In the new local frame the label starts just right of the pivot, so X is reset
 				// to 1. This relies on the rectangle being recomputed on the next paint.
 				mAB = g.Transform;
@@ -294,7 +294,7 @@ namespace ESTW
 				g.ResetTransform();
 				g.TranslateTransform((float)(this.m_pts[1].X - offsetX), (float)(this.m_pts[1].Y + offsetY));
 				g.RotateTransform((float)((180 - this.RotationAngle) * -1));
-				g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+				g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 				this.m_rcCD.X = 1;
 				mCD = g.Transform;
 				g.Transform = mAB;

@@ -27,7 +27,7 @@ namespace ESTW
                            this.RotationFixPoint.Y + this.Location.Y);
 
       g.RotateTransform((float)this.RotationAngle);
-      g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+      g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
       #region Koordinaten
 

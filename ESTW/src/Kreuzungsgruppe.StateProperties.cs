@@ -737,7 +737,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform((float)RotationFixPoint.X + Location.X, (float)RotationFixPoint.Y + Location.Y);
             g.RotateTransform((float)RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             transformPoints[0] = e.Location;
 

@@ -626,7 +626,7 @@ namespace ESTW
 						g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 						g.RotateTransform((float)RotationAngle);
 
-						g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+						g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 						using (Matrix matrix = g.Transform)
 						{
@@ -720,7 +720,7 @@ namespace ESTW
 				g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 
 				g.RotateTransform((float)RotationAngle);
-				g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+				g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 				PaintText(g);
 			}
@@ -737,7 +737,7 @@ namespace ESTW
 			g.ResetTransform();
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform((float)RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			EstwColor overlay_color = OverlayColor;
 

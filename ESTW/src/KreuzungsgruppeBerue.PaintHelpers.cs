@@ -289,7 +289,7 @@ namespace ESTW
                 // At 180 degrees this gives a rotation of 0 in a reset space, so the text stays
                 // upright while the symbol is turned.
                 g.RotateTransform((180 - this.RotationAngle) * -1);
-                g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
 
                 // In the rotated space the box's own X no longer applies, so the label starts just
                 // right of the anchor. This permanently changes m_rcAB until the next paint
@@ -301,7 +301,7 @@ namespace ESTW
                 g.ResetTransform();
                 g.TranslateTransform(m_pts[1].X - ValoutA, m_pts[1].Y + ValoutB);
                 g.RotateTransform((180 - this.RotationAngle) * -1);
-                g.ScaleTransform((float)this.ScaleFactor, (float)this.ScaleFactor);
+                g.ScaleTransform(this.ScaleFactor, this.ScaleFactor);
                 m_rcCD.X = 1;
             }
             if (DriveCount == 2 || DriveCount == 1 && !ShowTextOnRightSide || DriveCount == 0 && !ShowTextOnRightSide)
@@ -579,7 +579,7 @@ namespace ESTW
             g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
             Matrix matrix = g.Transform;
 
             PointF[] pts = new PointF[1];

@@ -535,7 +535,7 @@ namespace ESTW
                 graphics.ResetTransform();
                 graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 graphics.RotateTransform((float)RotationAngle);
-                graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                 arrPoints[0] = e.Location;
                 graphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, arrPoints);
             }

@@ -510,7 +510,7 @@ namespace ESTW {
                 // OnPaint_OverlayBorders.
                 g.TranslateTransform(RotationFixPoint.X, (float)RotationFixPoint.Y);
                 g.RotateTransform((float)RotationAngle);
-                g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                g.ScaleTransform(ScaleFactor, ScaleFactor);
 
                 PaintText(g);
             }            
@@ -536,7 +536,7 @@ namespace ESTW {
                     // rotated, then moved to RotationFixPoint. Swapping the calls changes the box.
                     g.TranslateTransform(RotationFixPoint.X, (float)RotationFixPoint.Y);
                     g.RotateTransform((float)RotationAngle);
-                    g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    g.ScaleTransform(ScaleFactor, ScaleFactor);
                     Matrix matrix = g.Transform;
                     // Both diagonals of the local 32×28 box are transformed because after a
                     // rotation one diagonal alone can miss the outer corners. Example at 90° with
@@ -617,7 +617,7 @@ namespace ESTW {
             gg.ResetTransform();
             gg.TranslateTransform(RotationFixPoint.X + Location.X, (float)(RotationFixPoint.Y + Location.Y));
             gg.RotateTransform((float)RotationAngle);
-            gg.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            gg.ScaleTransform(ScaleFactor, ScaleFactor);
 
             EstwColor color = OverlayColor;
 

@@ -547,7 +547,7 @@ namespace ESTW {
 			gfx.ResetTransform();
 			// Paint objects are drawn in unscaled coordinates, and the transform maps them to the
 			// scaled control.
-			gfx.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			gfx.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			if( m_PaintObjects.Count > 0 ) {
 				int nCnt = m_PaintObjects.Count;
@@ -573,7 +573,7 @@ namespace ESTW {
 		public override void OnPaint_Tracks( object sender, PaintEventArgs eventArgs ) {
 			Graphics gfx = eventArgs.Graphics;
 			gfx.ResetTransform();
-			gfx.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			gfx.ScaleTransform(ScaleFactor, ScaleFactor);
 			if( m_PaintObjects.Count > 0 ) {
 				int nCnt = m_PaintObjects.Count;
 				for( int i = 0; i < nCnt; i++ ) {

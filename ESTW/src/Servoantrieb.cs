@@ -112,7 +112,7 @@ namespace ESTW
           // rotated about RotationFixPoint and scaled first.
           g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
           g.RotateTransform((float)base.RotationAngle);
-          g.ScaleTransform((float)base.ScaleFactor, (float)base.ScaleFactor);
+          g.ScaleTransform(base.ScaleFactor, base.ScaleFactor);
           Matrix M = g.Transform;
           // These are the four corners of the local box (-50,-2)-(22,22), given as two diagonals.
           // Under rotation, either diagonal alone can give a box that is too thin. Uniting both
@@ -202,7 +202,7 @@ namespace ESTW
       // position is the same as the cached box after its Location offset.
       graphics.TranslateTransform((float)RotationFixPoint.X + Location.X, (float)RotationFixPoint.Y + Location.Y);
       graphics.RotateTransform((float)RotationAngle);
-      graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+      graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
       EstwColor Verschlussmelderfarbe = GetVerschlussmelderFarbe();
       EstwColor textColor = GetTextColor();
@@ -390,7 +390,7 @@ namespace ESTW
       graphics.ResetTransform();
       graphics.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
       graphics.RotateTransform((float)RotationAngle);
-      graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+      graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 
       // The overlay shows the selection when one is active, and shows grey when the Merker holds
       // an "OB" entry.
@@ -762,7 +762,7 @@ namespace ESTW
         gr.ResetTransform();
         gr.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
         gr.RotateTransform((float)RotationAngle);
-        gr.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+        gr.ScaleTransform(ScaleFactor, ScaleFactor);
         mousePoint[0] = e.Location;
         // This maps the click from device pixels back into the element's local coordinates, the
         // inverse of the paint transform. Only after this can it be compared with the local hit

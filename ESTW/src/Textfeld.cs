@@ -72,7 +72,7 @@ namespace ESTW
 					graphics.ResetTransform();
 					graphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
 					graphics.RotateTransform((float)RotationAngle);
-					graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+					graphics.ScaleTransform(ScaleFactor, ScaleFactor);
 					System.Drawing.Drawing2D.Matrix toControlTransform = graphics.Transform;
 					graphics.Dispose();
 
@@ -195,7 +195,7 @@ namespace ESTW
 			// coordinates.
 			g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
 			g.RotateTransform((float)RotationAngle);
-			g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+			g.ScaleTransform(ScaleFactor, ScaleFactor);
 
 			Rectangle m_rectText = GetRectangleText();
 

@@ -259,7 +259,7 @@ namespace ESTW
                     // translation instead. Both give the same screen rectangle.
                     graphics.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
                     graphics.RotateTransform(RotationAngle);
-                    graphics.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    graphics.ScaleTransform(ScaleFactor, ScaleFactor);
                     Matrix transform = graphics.Transform;
                     // These are the two diagonals of the symbol box, (-16,-16)-(16,12) and
                     // (-16,12)-(16,-16). Transforming both diagonals lets the union cover the box
@@ -333,7 +333,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             if (ShowHitAreas)
@@ -364,7 +364,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             EstwColor colorOverlay = OverlayColor;
 
@@ -387,7 +387,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             // The selection shape is filled when the switch is selected. It is also filled when
             // the Merker contains an OB entry, in which case a solid grey fill marks it.
@@ -636,7 +636,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             PointF pt_weichenspitze = new PointF(0, 0);
             PointF pt_weichenschenkel_rechts = new PointF(0, 0);
@@ -1082,7 +1082,7 @@ namespace ESTW
                 int offsetY = (int)((SignalFont.Size - 1f) * cos * ScaleFactor);
                 g.TranslateTransform(points[0].X - offsetX, points[0].Y + offsetY);
                 g.RotateTransform((180 - RotationAngle) * -1);
-                g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                g.ScaleTransform(ScaleFactor, ScaleFactor);
                 // In the flipped transform the anchor is already the origin, so the box starts
                 // just right of it.
                 signalNameRectangle.X = 1;
@@ -1346,7 +1346,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
             Matrix transform = g.Transform;
             PointF[] points = new PointF[] { point };
             transform.TransformPoints(points);
@@ -2065,7 +2065,7 @@ namespace ESTW
                 g.ResetTransform();
                 g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 g.RotateTransform(RotationAngle);
-                g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                g.ScaleTransform(ScaleFactor, ScaleFactor);
                 points[0] = e.Location;
                 g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, points);
             }

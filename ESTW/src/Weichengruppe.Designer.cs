@@ -372,7 +372,7 @@ namespace ESTW
                             g.ResetTransform();
                             g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
                             g.RotateTransform(RotationAngle);
-                            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
                             System.Drawing.Drawing2D.Matrix mtx = g.Transform;
 
@@ -461,7 +461,7 @@ namespace ESTW
             g.ResetTransform();
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
@@ -552,7 +552,7 @@ namespace ESTW
                     g.TranslateTransform(pt[0].X - offset, pt[0].Y + offset2);
                     g.RotateTransform((180 - RotationAngle) * -1);
 
-                    g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    g.ScaleTransform(ScaleFactor, ScaleFactor);
 
                     rect.X = 1;
                 }
@@ -617,7 +617,7 @@ namespace ESTW
             // Drehen und skalieren des Koordinatensystem
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             EstwColor color = OverlayColor;
 
@@ -642,7 +642,7 @@ namespace ESTW
             // Drehen und skalieren des Koordinatensystem
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             // Selektion sichtbar
             if (ShowSelectState || MerkerTextObExist)
@@ -910,7 +910,7 @@ namespace ESTW
             // Drehen und skalieren des Koordinatensystem
             g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             PointF overlayPointGeraderStrang = new PointF(0, 0);
             PointF p3 = new PointF(0, 0);
@@ -1607,7 +1607,7 @@ namespace ESTW
                     g.TranslateTransform(pt[0].X - offset, pt[0].Y + offset2);
                     g.RotateTransform((180 - RotationAngle) * -1);
 
-                    g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                    g.ScaleTransform(ScaleFactor, ScaleFactor);
 
                     rect.X = 1;
                 }
@@ -1981,7 +1981,7 @@ namespace ESTW
             // Drehen und skalieren des Koordinatensystem
             g.TranslateTransform(RotationFixPoint.X, RotationFixPoint.Y);
             g.RotateTransform(RotationAngle);
-            g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+            g.ScaleTransform(ScaleFactor, ScaleFactor);
 
             System.Drawing.Drawing2D.Matrix mtx = g.Transform;
             PointF[] pt ={
@@ -2832,7 +2832,7 @@ namespace ESTW
                 // Drehen und skalieren des Koordinatensystem
                 g.TranslateTransform(RotationFixPoint.X + Location.X, RotationFixPoint.Y + Location.Y);
                 g.RotateTransform(RotationAngle);
-                g.ScaleTransform((float)ScaleFactor, (float)ScaleFactor);
+                g.ScaleTransform(ScaleFactor, ScaleFactor);
 
                 p[0] = e.Location;
                 g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Device, p);

@@ -109,7 +109,7 @@ namespace ESTW
                         gr.ResetTransform();
                         gr.TranslateTransform(m_rotationFixPoint.X, m_rotationFixPoint.Y);
                         gr.RotateTransform(m_rotationAngle);
-                        gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+                        gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
                         // Maps local symbol coordinates through the same translate, rotate and
                         // scale order used for painting, so the box matches what is drawn.
@@ -267,7 +267,7 @@ namespace ESTW
                         gr.ResetTransform();
                         gr.TranslateTransform(m_rotationFixPoint.X, m_rotationFixPoint.Y);
                         gr.RotateTransform(m_rotationAngle);
-                        gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+                        gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
                         Matrix mx = gr.Transform;
                         gr.Dispose();
@@ -323,7 +323,7 @@ namespace ESTW
                 gr.ResetTransform();
                 gr.TranslateTransform(m_rotationFixPoint.X + Location.X, m_rotationFixPoint.Y + Location.Y);
                 gr.RotateTransform(m_rotationAngle);
-                gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+                gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
 
                 Rectangle rectBackground;
@@ -362,7 +362,7 @@ namespace ESTW
                 gr.ResetTransform();
                 gr.TranslateTransform(m_rotationFixPoint.X + Location.X, m_rotationFixPoint.Y + Location.Y);
                 gr.RotateTransform(m_rotationAngle);
-                gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+                gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
                 
                 using (Pen pen = new Pen(OverlayColor))
                 {
@@ -412,7 +412,7 @@ namespace ESTW
             gr.ResetTransform();
             gr.TranslateTransform(m_rotationFixPoint.X + Location.X, m_rotationFixPoint.Y + Location.Y);
             gr.RotateTransform(m_rotationAngle);
-            gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+            gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
             // prepare text string
             Rectangle r;
@@ -498,7 +498,7 @@ namespace ESTW
             gr.ResetTransform();
             gr.TranslateTransform(m_rotationFixPoint.X + Location.X, m_rotationFixPoint.Y + Location.Y);
             gr.RotateTransform(m_rotationAngle);
-            gr.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+            gr.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
             EstwColor ESTWColorOfSignalsign = GetSignalsignColorFromSignalsign(this.Signalsign);
             EstwColor ESTWColorOfSperrsignalsign = GetSperrsignalColorFromSignalsign(this.Signalsign);
@@ -1164,7 +1164,7 @@ namespace ESTW
                 g.ResetTransform();
                 g.TranslateTransform(m_rotationFixPoint.X + Location.X, m_rotationFixPoint.Y + Location.Y);
                 g.RotateTransform(m_rotationAngle);
-                g.ScaleTransform((float)m_scaleFactor, (float)m_scaleFactor);
+                g.ScaleTransform(m_scaleFactor, m_scaleFactor);
 
                 pts[0] = e.Location;
                 g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, pts);
