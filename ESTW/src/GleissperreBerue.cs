@@ -659,7 +659,7 @@ namespace ESTW
 				m_PaintObjectGsVorSchenkelGerade.SupportGfm = SupportGfmGsVorSchenkelGerade ;
 				// As soon as a data provider is attached, the paint object does not show its own
 				// GFM symbol.
-				if ( (object)DataProvider != null  )
+				if ( DataProvider != null  )
 				{
 					m_PaintObjectGsVorSchenkelGerade.ShowGfmSymbol = false;
 				}
@@ -700,7 +700,7 @@ namespace ESTW
 				m_PaintObjectGsVorspitze.OverlayColor = OverlayColor;
 				m_PaintObjectGsVorspitze.ShowWeichenlaufkette = ShowWeichenlaufkette;
 				m_PaintObjectGsVorspitze.SupportGfm = SupportGfmGsSpitze;
-				if ( (object)DataProvider != null  )
+				if ( DataProvider != null  )
 				{
 					m_PaintObjectGsVorspitze.ShowGfmSymbol = false;
 				}
