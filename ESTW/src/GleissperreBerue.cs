@@ -2498,8 +2498,8 @@ namespace ESTW
 				// ArrangeRailwayStartpoint without its Endpoint flag, or when the mode is None.
 				// Most of the entries below also require an empty input line, so they are offered
 				// only when no command is being typed.
-				bool isEsbManuel = ( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) == ((int)ContextMenuTypes.CompleteRailwayStartpoint) ) ||
-					( ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayEndpoint) ) == 0 && ( ((int)StateProvider.GetCurrentContextMenuType()) & ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) == ((int)ContextMenuTypes.ArrangeRailwayStartpoint) ) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
+				bool isEsbManuel = ( ( StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayEndpoint ) == 0 && ( StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.CompleteRailwayStartpoint ) == ContextMenuTypes.CompleteRailwayStartpoint ) ||
+					( ( StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayEndpoint ) == 0 && ( StateProvider.GetCurrentContextMenuType() & ContextMenuTypes.ArrangeRailwayStartpoint ) == ContextMenuTypes.ArrangeRailwayStartpoint ) || StateProvider.GetCurrentContextMenuType() == ContextMenuTypes.None;
 
 				// WU
 				if ( StateProvider.Monitorbild.MonitorBildType == MonitorBildType.RangeOverview && isEsbManuel && string.IsNullOrEmpty ( StateProvider.InputLine ) )

@@ -512,7 +512,7 @@ namespace ESTW
                 // A solid selection fill is drawn in the selection colour. For a switch that is
                 // not part of a route, the extension tracks are then drawn black so that they stay
                 // visible on it.
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorSchenkelLinks.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -558,7 +558,7 @@ namespace ESTW
                 m_PaintObjectWeichenVorSchenkelRechts.Selection = ShowSelectState;
                 m_PaintObjectWeichenVorSchenkelRechts.BackColor = BackColor;
                 m_PaintObjectWeichenVorSchenkelRechts.SelectStateColor = SelectStateColor;
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorSchenkelRechts.StrangFarbe = EstwColor.BlackColor;
                 }
@@ -601,7 +601,7 @@ namespace ESTW
                 m_PaintObjectWeichenVorspitze.Selection = ShowSelectState;
                 m_PaintObjectWeichenVorspitze.BackColor = BackColor;
                 m_PaintObjectWeichenVorspitze.SelectStateColor = SelectStateColor;
-                if (ShowSelectState && (int)SelectStateBrush == (int)SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
+                if (ShowSelectState && SelectStateBrush == SelectStateBrushType.Solid && !UsedByCompleteRailway && !UsedByArrangeRailway)
                 {
                     m_PaintObjectWeichenVorspitze.StrangFarbe = EstwColor.BlackColor;
                 }
