@@ -19,7 +19,7 @@ namespace ESTW
 
         private SignalSign m_Vorsignal;
         private BlinkEventHandler m_SignalSignBlinkEventHandler;
-        private SignalstoerungState m_bVorsignalStoerung;
+        private SignalstoerungState m_VorsignalStoerung;
         private bool m_bShowHitAreas;
         private readonly ContextMenuStrip m_menu;
         private bool m_bIsLinksVomGleis;
@@ -710,21 +710,21 @@ namespace ESTW
         {
             get
             {
-                return this.m_bVorsignalStoerung;
+                return this.m_VorsignalStoerung;
             }
             set
             {
-                if (this.m_bVorsignalStoerung != value)
+                if (this.m_VorsignalStoerung != value)
                 {
-                    this.m_bVorsignalStoerung = value;
+                    this.m_VorsignalStoerung = value;
 
                     // Every fault state that blinks subscribes to the shared static blink event
                     // once; the null check stops a second subscription when switching between
                     // blinking states.
-                    if (this.m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED
+                    if (this.m_VorsignalStoerung == SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_VorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_VorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_VorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED
                         )
                     {
                         // Because the event is static, a handler left attached would keep this
@@ -739,7 +739,7 @@ namespace ESTW
                     {
                         // Only Off unsubscribes, and only Off forces the blink phase back to
                         // visible so the symbol does not stay transparent.
-                        if (this.m_bVorsignalStoerung == SignalstoerungState.OFF)
+                        if (this.m_VorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {

@@ -25,7 +25,7 @@ namespace ESTW
         private bool m_bTextBlinking;
         private BlinkEventHandler m_TextBlinkEventHandler;
         private BlinkEventHandler m_SignalSignBlinkEventHandler;
-        private SignalstoerungState m_bVorsignalStoerung;
+        private SignalstoerungState m_VorsignalStoerung;
 
         private bool m_bShowHitAreas;
 
@@ -539,7 +539,7 @@ namespace ESTW
                     m_Signalsign = value;
                     // The blink subscription is only dropped here while there is no fault. During
                     // a fault the new sign keeps blinking.
-                    if (m_bVorsignalStoerung == SignalstoerungState.OFF)
+                    if (m_VorsignalStoerung == SignalstoerungState.OFF)
                     {
                         if (m_SignalSignBlinkEventHandler != null)
                         {
@@ -585,19 +585,19 @@ namespace ESTW
         [DefaultValue(SignalstoerungState.OFF)]
         public SignalstoerungState VorsignalStoerung
         {
-            get { return m_bVorsignalStoerung; }
+            get { return m_VorsignalStoerung; }
             set
             {
-                if (m_bVorsignalStoerung != value)
+                if (m_VorsignalStoerung != value)
                 {
-                    m_bVorsignalStoerung = value;
+                    m_VorsignalStoerung = value;
                     // The ERROR and MISTAKE states start lamp blinking, and a non-null
                     // handler guards against a double subscription. Only Off stops it. Any other
                     // state leaves the current subscription as it is.
-                    if ((m_bVorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) ||
-                        (m_bVorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
+                    if ((m_VorsignalStoerung == SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_VorsignalStoerung == SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_VorsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_VorsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -607,7 +607,7 @@ namespace ESTW
                     }
                     else
                     {
-                        if (m_bVorsignalStoerung == SignalstoerungState.OFF)
+                        if (m_VorsignalStoerung == SignalstoerungState.OFF)
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {

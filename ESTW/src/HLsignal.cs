@@ -27,8 +27,8 @@ namespace ESTW
     private SelfPositioningServiceState m_SelfPositioningServiceState = SelfPositioningServiceState.OFF;
     private bool m_bBlinkState = true;
     private BlinkEventHandler m_SignalSignBlinkEventHandler;
-    private SignalstoerungState m_bHauptsignalStoerung;
-    private SignalstoerungState m_bSperrsignalStoerung;
+    private SignalstoerungState m_HauptsignalStoerung;
+    private SignalstoerungState m_SperrsignalStoerung;
     private bool m_bSignalLock;
     private bool m_bShowHitAreas;
     private bool m_bUseBhaCmd;
@@ -1122,7 +1122,7 @@ namespace ESTW
           }
           // After an aspect change with no fault on either part, the fault blink handler is
           // removed and the sign is shown steady.
-          if (m_bHauptsignalStoerung == SignalstoerungState.OFF && m_bSperrsignalStoerung == SignalstoerungState.OFF)
+          if (m_HauptsignalStoerung == SignalstoerungState.OFF && m_SperrsignalStoerung == SignalstoerungState.OFF)
           {
             if (this.m_SignalSignBlinkEventHandler != null)
             {
@@ -1362,19 +1362,19 @@ namespace ESTW
     {
       get
       {
-        return m_bHauptsignalStoerung;
+        return m_HauptsignalStoerung;
       }
 
       set
       {
-        if (m_bHauptsignalStoerung != value)
+        if (m_HauptsignalStoerung != value)
         {
-          m_bHauptsignalStoerung = value;
+          m_HauptsignalStoerung = value;
 
           // ERROR_SIGNALED, ERROR_RECEIPTED, MISTAKE_SIGNALED and MISTAKE_RECEIPTED start the symbol blinking. Both fault properties share one
           // handler, so it is added once only.
-          if ((m_bHauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
-            || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bHauptsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
+          if ((m_HauptsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_HauptsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_HauptsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_HauptsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1386,7 +1386,7 @@ namespace ESTW
           {
             // The handler is removed only when neither part has a fault. Clearing one fault while
             // the other persists keeps the blinking.
-            if (m_bHauptsignalStoerung == SignalstoerungState.OFF && m_bSperrsignalStoerung == SignalstoerungState.OFF)
+            if (m_HauptsignalStoerung == SignalstoerungState.OFF && m_SperrsignalStoerung == SignalstoerungState.OFF)
             {
               if (this.m_SignalSignBlinkEventHandler != null)
               {
@@ -1413,17 +1413,17 @@ namespace ESTW
     {
       get
       {
-        return m_bSperrsignalStoerung;
+        return m_SperrsignalStoerung;
       }
 
       set
       {
-        if (m_bSperrsignalStoerung != value)
+        if (m_SperrsignalStoerung != value)
         {
-          m_bSperrsignalStoerung = value;
+          m_SperrsignalStoerung = value;
 
-          if ((m_bSperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
-            || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_bSperrsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
+          if ((m_SperrsignalStoerung == SignalstoerungState.ERROR_SIGNALED) || (m_SperrsignalStoerung == SignalstoerungState.ERROR_RECEIPTED)
+            || (m_SperrsignalStoerung == SignalstoerungState.MISTAKE_SIGNALED) || (m_SperrsignalStoerung == SignalstoerungState.MISTAKE_RECEIPTED))
           {
             if (m_SignalSignBlinkEventHandler == null)
             {
@@ -1433,7 +1433,7 @@ namespace ESTW
           }
           else
           {
-            if (m_bHauptsignalStoerung == SignalstoerungState.OFF && m_bSperrsignalStoerung == SignalstoerungState.OFF)
+            if (m_HauptsignalStoerung == SignalstoerungState.OFF && m_SperrsignalStoerung == SignalstoerungState.OFF)
             {
               if (this.m_SignalSignBlinkEventHandler != null)
               {

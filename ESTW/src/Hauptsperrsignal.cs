@@ -25,9 +25,9 @@ namespace ESTW
         private bool m_bBlinkState = true;
         private UiBase.BlinkEventHandler m_TextBlinkEventHandler;
         private UiBase.BlinkEventHandler m_SignalSignBlinkEventHandler;
-        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_bHauptsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
-        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_bVorsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
-        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_bSperrsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
+        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_HauptsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
+        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_VorsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
+        private ClientServerInterfaces.ESTWStellwerk.SignalstoerungState m_SperrsignalStoerung = ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF;
         private bool m_bWeichenImFahrwegExist = true;
         private bool m_bSignalLock = false;
         private bool m_bShowHitAreas = false;
@@ -1147,10 +1147,10 @@ namespace ESTW
                     // or a turquoise substitute is shown. It is released only when all three
                     // faults are OFF and no turquoise aspect remains, and the blink phase then
                     // goes back to lit.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                    if (this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1162,9 +1162,9 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                        if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
@@ -1417,10 +1417,10 @@ namespace ESTW
                     this.m_Ersatzsignal = value;
                     // Same blink subscription rule as in the Signalsign setter, checked again
                     // because the turquoise substitute may come from either property.
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                    if (this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend || 
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1432,9 +1432,9 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                        if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
@@ -1542,19 +1542,19 @@ namespace ESTW
         [System.ComponentModel.Browsable(true)]
         public ClientServerInterfaces.ESTWStellwerk.SignalstoerungState HauptsignalStoerung
         {
-            get { return this.m_bHauptsignalStoerung; }
+            get { return this.m_HauptsignalStoerung; }
             set
             {
-                if (this.m_bHauptsignalStoerung != value)
+                if (this.m_HauptsignalStoerung != value)
                 {
-                    this.m_bHauptsignalStoerung = value;
+                    this.m_HauptsignalStoerung = value;
                     // These fault states need the blink tick. The handler is removed only when all
                     // three faults are OFF. Unlike the distant signal setter, a turquoise aspect
                     // is not checked here.
-                    if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
+                    if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1564,9 +1564,9 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)
+                        if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {
@@ -1594,16 +1594,16 @@ namespace ESTW
         [System.ComponentModel.Browsable(true)]
         public ESTW.ClientServerInterfaces.ESTWStellwerk.SignalstoerungState VorsignalStoerung
         {
-            get { return this.m_bVorsignalStoerung; }
+            get { return this.m_VorsignalStoerung; }
             set
             {
-                if (this.m_bVorsignalStoerung != value)
+                if (this.m_VorsignalStoerung != value)
                 {
-                    this.m_bVorsignalStoerung = value;
-                    if (this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
+                    this.m_VorsignalStoerung = value;
+                    if (this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED ||
                         this.Signalsign == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend ||
                         this.Ersatzsignal == ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1615,9 +1615,9 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                        if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
                             this.Signalsign != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             this.Ersatzsignal != ClientServerInterfaces.ESTWStellwerk.SignalSign.ZS_1_blinkend)
                         {
@@ -1647,17 +1647,17 @@ namespace ESTW
         [System.ComponentModel.Browsable(true)]
         public ESTW.ClientServerInterfaces.ESTWStellwerk.SignalstoerungState SperrsignalStoerung
         {
-            get { return this.m_bSperrsignalStoerung; }
+            get { return this.m_SperrsignalStoerung; }
             set
             {
-                if (this.m_bSperrsignalStoerung != value)
+                if (this.m_SperrsignalStoerung != value)
                 {
-                    this.m_bSperrsignalStoerung = value;
+                    this.m_SperrsignalStoerung = value;
                     // Same rule as for the main signal fault.
-                    if (this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
-                        this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
+                    if (this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED ||
+                        this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED ||
+                        this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED ||
+                        this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (this.m_SignalSignBlinkEventHandler == null)
                         {
@@ -1667,9 +1667,9 @@ namespace ESTW
                     }
                     else
                     {
-                        if (this.m_bHauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bVorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
-                            this.m_bSperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)
+                        if (this.m_HauptsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_VorsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF &&
+                            this.m_SperrsignalStoerung == ClientServerInterfaces.ESTWStellwerk.SignalstoerungState.OFF)
                         {
                             if (this.m_SignalSignBlinkEventHandler != null)
                             {

@@ -20,8 +20,8 @@ namespace ESTW
     public sealed class KsSignal : UiBase
     {
         private ESTWStellwerk.SignalSign m_Ersatzsignal = ESTWStellwerk.SignalSign.ZS_1_AUS;
-        private ESTWStellwerk.SignalstoerungState m_bHauptsignalStoerung;
-        private ESTWStellwerk.SignalstoerungState m_bSperrsignalStoerung;
+        private ESTWStellwerk.SignalstoerungState m_HauptsignalStoerung;
+        private ESTWStellwerk.SignalstoerungState m_SperrsignalStoerung;
         private bool m_bIsSelbstblockSignal;
         private bool m_bIsLinksVomGleis;
         private bool m_bBlinkState = true;
@@ -556,7 +556,7 @@ namespace ESTW
                     // follow the blink phase. On a main-lock signal the listed aspects are drawn
                     // steadily.
                     if (Signalsign == ESTWStellwerk.SignalSign.HP_0 || Signalsign == ESTWStellwerk.SignalSign.KS_1 || Signalsign == ESTWStellwerk.SignalSign.KS_2 || Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht || Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend || Signalsign == ESTWStellwerk.SignalSign.ZS_6)
-                        if (m_bBlinkState || (!IsHauptsperrsignal && m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1) ||
+                        if (m_bBlinkState || (!IsHauptsperrsignal && m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.HP_Kennlicht) || (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1) ||
                             (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_1_blinkend) ||
                             (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.ZS_6) ||
                             (IsHauptsperrsignal && Signalsign == ESTWStellwerk.SignalSign.KS_2))
@@ -577,7 +577,7 @@ namespace ESTW
                     // The left light is drawn in both branches. Whether it is visible during a
                     // fault is decided by signalColor, which is transparent in the off phase of
                     // the blink.
-                    if (m_bBlinkState || (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF))
+                    if (m_bBlinkState || (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF))
                     {
                         g.SmoothingMode = SmoothingMode.None;
                         g.FillRectangle(brush, blinkerLampCutRect);
@@ -1019,10 +1019,10 @@ namespace ESTW
                 if (m_Signalsign != value)
                 {
                     m_Signalsign = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
+                    if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1036,8 +1036,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                        if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                            (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
@@ -1304,10 +1304,10 @@ namespace ESTW
                 if (m_Ersatzsignal != value)
                 {
                     m_Ersatzsignal = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
+                    if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1319,8 +1319,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                        if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                            (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
@@ -1410,7 +1410,7 @@ namespace ESTW
         {
             get
             {
-                return (m_bHauptsignalStoerung);
+                return (m_HauptsignalStoerung);
             }
 
             set
@@ -1418,13 +1418,13 @@ namespace ESTW
                 // Any of the four red or yellow states needs the blink subscription. OFF removes
                 // it only when the lock signal fault is also OFF and no blinking substitute signal
                 // is active.
-                if (m_bHauptsignalStoerung != value)
+                if (m_HauptsignalStoerung != value)
                 {
-                    m_bHauptsignalStoerung = value;
-                    if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
-                        (m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
+                    m_HauptsignalStoerung = value;
+                    if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        (m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED) ||
                         (Ersatzsignal == ESTWStellwerk.SignalSign.ZS_1_blinkend) ||
                         Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend)
                     {
@@ -1436,8 +1436,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                        if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                            (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
                             Ersatzsignal != ESTWStellwerk.SignalSign.ZS_1_blinkend &&
                             !(Signalsign == ESTWStellwerk.SignalSign.ZS_1_blinkend))
                         {
@@ -1469,20 +1469,20 @@ namespace ESTW
         {
             get
             {
-                return (m_bSperrsignalStoerung);
+                return (m_SperrsignalStoerung);
             }
 
             set
             {
-                if (m_bSperrsignalStoerung != value)
+                if (m_SperrsignalStoerung != value)
                 {
-                    m_bSperrsignalStoerung = value;
+                    m_SperrsignalStoerung = value;
                     // A lock signal fault in any red or yellow state also needs the shared blink
                     // subscription. It is removed here as soon as both fault states are OFF.
-                    if ((m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
-                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
-                        (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
-                        m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
+                    if ((m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_SIGNALED) ||
+                        (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.ERROR_RECEIPTED) ||
+                        (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_SIGNALED) ||
+                        m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.MISTAKE_RECEIPTED)
                     {
                         if (m_SignalSignBlinkEventHandler == null)
                         {
@@ -1492,8 +1492,8 @@ namespace ESTW
                     }
                     else
                     {
-                        if ((m_bHauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
-                            (m_bSperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF))
+                        if ((m_HauptsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF) &&
+                            (m_SperrsignalStoerung == ESTWStellwerk.SignalstoerungState.OFF))
                         {
                             if (m_SignalSignBlinkEventHandler != null)
                             {
