@@ -217,7 +217,7 @@ namespace ESTWSpurplanEditor
                     errorProvider.SetError(listBoxHWPort, "Auswahl fehlt");
                 }
                 else if (listBoxHWPort.SelectedIndex >= 0 
-                       && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, listBoxHWPort.SelectedItem.ToString().IndexOf("]") - 1)))
+                       && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1).Split(']')[0]))
                 {
                     errorProvider.SetError(listBoxHWPort, "HWPort wird mehrfach verwendet");
                 }
@@ -348,7 +348,7 @@ namespace ESTWSpurplanEditor
                 buttonGoto.Enabled = false;
             }
             else if (listBoxHWPort.SelectedIndex >= 0
-                   && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1, listBoxHWPort.SelectedItem.ToString().IndexOf("]") - 1)))
+                   && !m_objRef.IsUniqueHwPort(listBoxHWPort.SelectedItem.ToString().Substring(1).Split(']')[0]))
             {
                 errorProvider.SetError(listBoxHWPort, "HWPort wird mehrfach verwendet");
                 // A duplicate port is only flagged. The jump button stays usable so the other user
