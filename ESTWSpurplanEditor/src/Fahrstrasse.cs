@@ -895,9 +895,9 @@ namespace ESTWSpurplanEditor
                         string[] strArr = new string[nSelected];
                         for (int i = 0; i < nSelected; i++)
                         {
-                            // The ID between the brackets is kept, the same IndexOf("]") cut as
+                            // The ID between the brackets is kept, the same cut at "]" as
                             // for single selections; "[M001] X" gives "M001".
-                            strArr[i] = ((string)lstSelected[i]).Substring(1, ((string)lstSelected[i]).IndexOf("]") - 1);
+                            strArr[i] = ((string)lstSelected[i]).Substring(1).Split(']')[0];
                         }
                         m_objRef.MittelweichenTeilfahrstr = strArr;
                     }
@@ -938,7 +938,7 @@ namespace ESTWSpurplanEditor
                             // Same rule as for the partial routes: the ID between the brackets is
                             // kept. An empty selection stores an empty array here, not null as for
                             // the partial routes.
-                            strArrLupenbilder[i] = ((string)selColLst[i]).Substring(1, ((string)selColLst[i]).IndexOf("]") - 1);
+                            strArrLupenbilder[i] = ((string)selColLst[i]).Substring(1).Split(']')[0];
                         }
                         m_objRef.Lupenbilder = strArrLupenbilder;
                     }
