@@ -507,8 +507,8 @@ namespace ESTW
          set 
          { 
             // This evaluates blinking with the incoming value for this half (and, with one drive, for
-            // the mirrored half) and the current values of the other inputs. The symbol stops blinking only when all four are in the
-            // normal state.
+            // the mirrored half) and the current values of the other inputs. The symbol stops
+            // blinking only when all four are in the normal state.
             if (AufgefahrenAB_A == false && AufgefahrenCD_B == false && value == true && (DriveCount == 1 || WeichenueberwachungCD_B == true))
             {
                m_bSymbolBlinking = false;
