@@ -151,7 +151,7 @@ namespace ESTWSpurplanEditor
                 estwRootWeichengruppe.NextGruppeSchlitten1 = new NextGruppeType();
                 estwRootWeichengruppe.NextGruppeSchlitten1.Item = data.ID;
                 estwRootWeichengruppe.NextGruppeSchlitten1.ItemElementName = CreateItemChoiceTypeFromObj(data);
-                estwRootWeichengruppe.NextGruppeSchlitten1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, data, ConnectionPoint.CPSchlitten1);
+                estwRootWeichengruppe.NextGruppeSchlitten1.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, data, ConnectionPoint.CPSchlitten1);
 
                 var estwRootRichtungswechselgruppe = data as ESTWRootRichtungswechselgruppe;
                 if (estwRootRichtungswechselgruppe != null)

@@ -109,6 +109,23 @@ namespace ESTW.Tests
             Assert.Equal(ConnectionPoint.CP1, next.VerbindungMit);
         }
 
+        /// <summary>A track dropped on a lower carriage box of a turntable joins at its end on that box's side.</summary>
+        [Theory]
+        [InlineData("pictureBoxLinksUnten_DragDrop", ConnectionPoint.CPSchlitten1)]
+        public void TrackView_DropOfATrackOnALowerBoxOfATurntable_LinksTheTrackEndOfThatSide(string strHandler, ConnectionPoint cp)
+        {
+            ESTWRootWeichengruppe weiche = Form1.m_estwRoot.AllWeichengruppen[0];
+            weiche.Type = ESTWRootWeichengruppeType.Drehscheibe;
+            Select("Weiche0");
+            ESTWRootGleisgruppe gleis = Form1.m_estwRoot.AllGleisgruppen[0];
+            typeof(SpurGruppenAnsicht).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_form.spurGruppenAnsicht,
+                new object[] { null, new DragEventArgs(new DataObject(gleis), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) });
+
+            NextGruppeType next = (cp == ConnectionPoint.CPSchlitten1) ? gleis.NextGruppe2 : gleis.NextGruppe1;
+            Assert.Equal("W001", next.Item);
+            Assert.Equal(cp, next.VerbindungMit);
+        }
+
         [Fact]
         public void WeichengruppePanel_Apply_WritesTheGauge()
         {
