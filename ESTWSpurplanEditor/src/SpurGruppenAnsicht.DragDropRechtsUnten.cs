@@ -164,7 +164,7 @@ namespace ESTWSpurplanEditor
                                     weiche.NextGruppeSchlitten2 = new NextGruppeType();
                                     weiche.NextGruppeSchlitten2.Item = obj.ID;
                                     weiche.NextGruppeSchlitten2.ItemElementName = CreateItemChoiceTypeFromObj(obj);
-                                    weiche.NextGruppeSchlitten2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpLinksUnten, obj, ConnectionPoint.CPSchlitten2);
+                                    weiche.NextGruppeSchlitten2.VerbindungMit = AddCpInNextGruppe(ConnectionPointPosition.CpRechtsUnten, obj, ConnectionPoint.CPSchlitten2);
                                     var ric = obj as ESTWRootRichtungswechselgruppe;
                                     if (ric != null)
                                     {

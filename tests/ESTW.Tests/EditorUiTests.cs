@@ -112,6 +112,7 @@ namespace ESTW.Tests
         /// <summary>A track dropped on a lower carriage box of a turntable joins at its end on that box's side.</summary>
         [Theory]
         [InlineData("pictureBoxLinksUnten_DragDrop", ConnectionPoint.CPSchlitten1)]
+        [InlineData("pictureBoxRechtsUnten_DragDrop", ConnectionPoint.CPSchlitten2)]
         public void TrackView_DropOfATrackOnALowerBoxOfATurntable_LinksTheTrackEndOfThatSide(string strHandler, ConnectionPoint cp)
         {
             ESTWRootWeichengruppe weiche = Form1.m_estwRoot.AllWeichengruppen[0];
