@@ -209,10 +209,9 @@ namespace Wizard
  
 						IFahrwegelement[] result = this.FahrstrWizard.CreateFahrwegelement(signal, m_currentSuchrichtung, m_currentWeichenstellung, m_bHaltfallverhinderung, false, false, bHaltpruefung, ESTWRootRangierstrasseBahnuebergangBUEZustand.undef, m_currentSignalbegriff, SwitchState.Undefined, Erlaubnistyp.inRichtung1, null, null, null, false, null, m_geschwindigkeitBeiFahrtbegriff, m_geschwindigkeitBeiHaltbegriff, m_antrieb, m_antrieb2, m_currentWeichenstellung);
 
-						// In shunting and intermediate-point part routes, only the listed special
-						// signal types are kept, and a GeschwindigkeitsVoranzeiger is kept even if its type is
-						// listed. Every other signal is still walked through, but it adds no path
-						// element.
+						// In shunting and intermediate-point part routes, the listed special signal
+						// types and a GeschwindigkeitsVoranzeiger are skipped: they are still walked
+						// through, but they add no path element. Every other signal is kept.
 						if (((this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueMittelweichenteilfahrstr) || (this.FahrstrWizard.GetGesamtfunktion() == GesamtfunktionsauswahlPage2.Gesamtfunktion.NeueRangierstr))
 							&& (!((signal.Type != ESTWRootSignalgruppeType.Vorsichtsignal)
 								&& (signal.Type != ESTWRootSignalgruppeType.Vorsignal_am_Mast)
