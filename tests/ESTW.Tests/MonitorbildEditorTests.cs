@@ -157,6 +157,22 @@ namespace ESTW.Tests
             Assert.NotNull(Element(editor, "W001"));
         }
 
+        /// <summary>A track lock and points added to the Lupenbild carry their commands.</summary>
+        [Theory]
+        [InlineData(ESTWRootSchaltmittelType.Impulsausgabe)]
+        [InlineData(ESTWRootSchaltmittelType.Umschalter)]
+        public void Schaltmittel_AddedToALupenbild_GetsItsCommands(ESTWRootSchaltmittelType smType)
+        {
+            Call(m_form, "Oeffnen", m_strDatei);
+            MonitorbildEditor editor = OpenEditor();
+
+            Call(editor, "AddLupeSchaltmittel", "SM001", 100, 100, 0, "SM1", smType, "41", "1");
+
+            var provider = Assert.IsAssignableFrom<ISchaltmittelgruppeDataprovider>(Element(editor, "SM001").DataProvider);
+            Assert.Equal("41", provider.Stellbefehl);
+            Assert.Equal("1", provider.EstwStellbefehl);
+        }
+
         [Fact]
         public void TrackBufferStopAndSperrsignal_OnALupenbild_EachShownAsItsControlInsideItsRectangle()
         {
