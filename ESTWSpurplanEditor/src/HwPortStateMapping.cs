@@ -1787,9 +1787,11 @@ namespace ESTWSpurplanEditor
                     HwPortStatePanel panel = tableLayoutPanel.Controls[index: i] as HwPortStatePanel;
                     if (panel != null)
                     {
-                        // Every panel's StateName must be a SignalSign name here.
-                        // Enum.Parse throws for any other name, such as a "Zustand N" placeholder.
-                        SignalSign begriff = (SignalSign)Enum.Parse(typeof(SignalSign), panel.StateName);
+                        // As on load, names that are not SignalSign member names, such as a
+                        // "Zustand N" placeholder, get the undef picture.
+                        SignalSign begriff = SignalSign.undef;
+                        if (Enum.IsDefined(typeof(SignalSign), panel.StateName))
+                            begriff = (SignalSign)Enum.Parse(typeof(SignalSign), panel.StateName);
                         panel.Picture = sg.GetStatePicture(begriff, ms_showMechSignalbilder);
                         // The default array is indexed by control position. It must have at least
                         // as many entries as there are panels, or this throws

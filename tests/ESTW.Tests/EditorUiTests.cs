@@ -163,5 +163,24 @@ namespace ESTW.Tests
             Assert.Equal(PCChannelType.COM1, channels[0].PCChannel);
             Assert.Equal(PCChannelType.COM2, channels[1].PCChannel);
         }
+
+        [Fact]
+        public void HwPortStateMapping_MechCheckbox_WithAStateThatIsNoSignalAspect_SetsTheNewDefaults()
+        {
+            ESTWRootSignalgruppe sg = new ESTWRootSignalgruppe { Type = ESTWRootSignalgruppeType.Hauptsignal };
+            using (HwPortStateMapping dlg = new HwPortStateMapping())
+            {
+                dlg.Wertebereich = HWPortWertebereich.Statisch_Ausgaenge_2.ToString();
+                dlg.RefObject = sg;
+                dlg.StateNames = new[] { "HP_0", "HP_1", "HP_2", "Zustand 4" };
+                dlg.Show();
+                CheckBox mech = Find<CheckBox>(dlg, "checkBoxMech");
+
+                mech.Checked = !mech.Checked;
+                HwPortStatePanel panel = (HwPortStatePanel)Find<TableLayoutPanel>(dlg, "tableLayoutPanel").Controls[1];
+                Assert.Equal(sg.GetDefaultValues(mech.Checked)[1], panel.Value);
+                mech.Checked = !mech.Checked;
+            }
+        }
     }
 }
