@@ -638,21 +638,20 @@ namespace ESTWSpurplanEditor
                         int nIndex = listBoxSignalgruppe.FindString("[" + m_objRef.TransmitSignalbegriff[nCnt] + "]");
                         // Index 0 is the "[nicht vorhanden]" placeholder, so only hits above 0
                         // count as a real distant signal. A stored ID that is not in the list
-                        // selects the placeholder instead.
+                        // selects nothing.
                         if (nIndex > 0)
                         {
                             listBoxSignalgruppe.SetSelected(nIndex, true);
                             bFound = true;
                         }
-                        else
-                        {
-                            listBoxSignalgruppe.SelectedIndex = m_nVhSignalIndex;
-                        }
                     }
-                    // The error mark is set only when none of the stored IDs was found in the
-                    // list.
+                    // The placeholder and the error mark are set only when none of the stored IDs
+                    // was found in the list.
                     if (!bFound)
+                    {
+                        listBoxSignalgruppe.SelectedIndex = m_nVhSignalIndex;
                         errorProvider.SetError(listBoxSignalgruppe, "Auswahl fehlt");
+                    }
                 }
                 else
                 {

@@ -12,11 +12,15 @@ namespace ESTW.Tests
     /// <summary>The panels and the track view in the main window as Program creates it.</summary>
     public class EditorUiTests : IDisposable
     {
-        /// <summary>The Intellibox driver DLL001 without channels, G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
+        /// <summary>The Intellibox driver DLL001 without channels, the main signal S001 linked to the gone S009 and the distant signal S002, G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
         private const string Plan = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <ESTWRoot Name=""Musterbahnhof"" Kurzbezeichnung=""MBF"" Stellbefehl=""1"" GUID=""6f1c2b1e-1111-4a2b-9c3d-0123456789ab""
           ESTWSimulation=""true"" OberleitungExist=""true"" SupportSelbstStellbetrieb=""false"" SupportZuglenkung=""false"">
   <AllHWDLLs><HWDLL ID=""DLL001"" Name=""Intellibox"" Type=""HWIntellibox""/></AllHWDLLs>
+  <AllSignalgruppen>
+    <Signalgruppe Type=""Hauptsignal"" ID=""S001"" Name=""A"" Stellbefehl=""41""><TransmitSignalbegriff>S009</TransmitSignalbegriff><TransmitSignalbegriff>S002</TransmitSignalbegriff></Signalgruppe>
+    <Signalgruppe Type=""Vorsignal_alleinstehend"" ID=""S002"" Name=""a"" Stellbefehl=""42""/>
+  </AllSignalgruppen>
   <AllGleisgruppen>
     <Gleisgruppe ID=""G001"" Name=""Gleis 1"" Stellbefehl=""11"" Einbaurichtung=""1nach2"">
       <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade><LOKSteuerung Spurbreite=""SpurH0""/></Gleisgruppe>
@@ -181,6 +185,16 @@ namespace ESTW.Tests
                 Assert.Equal(sg.GetDefaultValues(mech.Checked)[1], panel.Value);
                 mech.Checked = !mech.Checked;
             }
+        }
+
+        [Fact]
+        public void SignalgruppePanel_Apply_WithOneDistantSignalGone_KeepsTheOtherLink()
+        {
+            Control panel = Select("Signale0");
+            Find<TextBox>(panel, "textBoxName").Text = "A1";
+            Find<Button>(panel, "buttonApply").PerformClick();
+
+            Assert.Equal(new[] { "S002" }, Form1.m_estwRoot.AllSignalgruppen[0].TransmitSignalbegriff);
         }
     }
 }
