@@ -24,8 +24,7 @@ namespace ESTWSpurplanEditor
         private string m_Id = null;
         private string m_Text = null;
         /// <summary>
-        /// These defaults match the values the Darstellung and Feldanzahl setters skip when
-        /// flagging changes.
+        /// The Feldanzahl default matches the value its setter skips when flagging changes.
         /// </summary>
         private BahnsteigDarstellung m_Darstellung = BahnsteigDarstellung.ZweiBahnsteigkanten;
         private int m_iFeldanzahl = 10;
@@ -85,10 +84,8 @@ namespace ESTWSpurplanEditor
             {
                 if (m_Darstellung != value)
                 {
-                    // Only a switch away from ZweiBahnsteigkanten sets the flag; switching back to it
-                    // stores the style without flagging.
-                    if (value != BahnsteigDarstellung.ZweiBahnsteigkanten)
-                        IsBahnsteigChanged = true;
+                    // Every switch sets the flag, also a switch back to ZweiBahnsteigkanten.
+                    IsBahnsteigChanged = true;
 
                     m_Darstellung = value;
                 }
@@ -105,7 +102,7 @@ namespace ESTWSpurplanEditor
             {
                 if (m_iFeldanzahl != value)
                 {
-                    // Same rule as Darstellung: 10 to 12 sets the flag, 12 back to 10 does not.
+                    // 10 to 12 sets the flag, 12 back to 10 does not.
                     if (value != 10)
                         IsBahnsteigChanged = true;
 

@@ -233,5 +233,23 @@ namespace ESTW.Tests
                 Assert.Equal(EstwColor.YellowColor.ArgBvalue, bmp.GetPixel(130, 160).ToArgb());
             }
         }
+
+        /// <summary>A platform loaded as BahnsteigOben with 12 fields and set back to a default is written into the plan on close.</summary>
+        [Theory]
+        [InlineData("Darstellung", BahnsteigDarstellung.ZweiBahnsteigkanten, "ZweiBahnsteigkanten")]
+        public void Bahnsteig_SetBackToTheDefault_IsWrittenIntoThePlanOnClose(string strProperty, object value, string strExpected)
+        {
+            const string strSignale = "</Signaldarstellung></Signal></Signalgruppen>";
+            File.WriteAllText(m_strDatei, Plan.Replace(strSignale, strSignale + "<Bahnsteige><Bahnsteig Ref=\"BS01\"><X>100</X><Y>400</Y><Winkel>0</Winkel>"
+                + "<Bahnsteigdarstellung>1</Bahnsteigdarstellung><Feldanzahl>12</Feldanzahl><Text>Bstg 1</Text></Bahnsteig></Bahnsteige>"));
+            Call(m_form, "Oeffnen", m_strDatei);
+            MonitorbildEditor editor = OpenEditor();
+
+            typeof(Bahnsteig).GetProperty(strProperty).SetValue(Element(editor, "BS01"), value);
+            Call(editor, "lupeEingabefeld1_EventClose", null, EventArgs.Empty);
+
+            ESTWRootMonitorbildBahnsteig bahnsteig = Form1.m_estwRoot.AllMonitorbilder[0].Bahnsteige[0];
+            Assert.Equal(strExpected, strProperty == "Darstellung" ? bahnsteig.Bahnsteigdarstellung : bahnsteig.Feldanzahl);
+        }
     }
 }
