@@ -24,7 +24,7 @@ namespace ESTWSpurplanEditor
         private string m_Id = null;
         private string m_Text = null;
         /// <summary>
-        /// The Feldanzahl default matches the value its setter skips when flagging changes.
+        /// The values of a new platform.
         /// </summary>
         private BahnsteigDarstellung m_Darstellung = BahnsteigDarstellung.ZweiBahnsteigkanten;
         private int m_iFeldanzahl = 10;
@@ -102,9 +102,8 @@ namespace ESTWSpurplanEditor
             {
                 if (m_iFeldanzahl != value)
                 {
-                    // 10 to 12 sets the flag, 12 back to 10 does not.
-                    if (value != 10)
-                        IsBahnsteigChanged = true;
+                    // Every change sets the flag, also one back to 10.
+                    IsBahnsteigChanged = true;
 
                     m_iFeldanzahl = value;
                 }

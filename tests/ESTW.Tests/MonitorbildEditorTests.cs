@@ -237,6 +237,7 @@ namespace ESTW.Tests
         /// <summary>A platform loaded as BahnsteigOben with 12 fields and set back to a default is written into the plan on close.</summary>
         [Theory]
         [InlineData("Darstellung", BahnsteigDarstellung.ZweiBahnsteigkanten, "ZweiBahnsteigkanten")]
+        [InlineData("Feldanzahl", 10, "10")]
         public void Bahnsteig_SetBackToTheDefault_IsWrittenIntoThePlanOnClose(string strProperty, object value, string strExpected)
         {
             const string strSignale = "</Signaldarstellung></Signal></Signalgruppen>";
