@@ -551,8 +551,10 @@ namespace ESTWSpurplanEditor
 					DialogResult result = frm.ShowDialog(m_frmForm1);
 					if (result == DialogResult.OK)
 					{
-						objChannel.IsTfzKommunikation = frm.IsTfzKommunikation;
-						objChannel.PCChannel = frm.PCChannel;
+						// The values go into a new channel, so the node's own one stays as it is
+						// until Apply.
+						objChannel = new ESTWRootHWDLLChannel { Name = objChannel.Name, IsTfzKommunikation = frm.IsTfzKommunikation, PCChannel = frm.PCChannel };
+						m_Channels[listBoxChannel.SelectedIndex] = objChannel;
 						ValueChanged = true;
 					};
 				};

@@ -196,5 +196,34 @@ namespace ESTW.Tests
 
             Assert.Equal(new[] { "S002" }, Form1.m_estwRoot.AllSignalgruppen[0].TransmitSignalbegriff);
         }
+
+        [Fact]
+        public void HwdllPanel_ModifyChannelThenCancel_KeepsTheChannelOfThePlan()
+        {
+            Control panel = Select("HWDLL0");
+            Find<Button>(panel, "buttonAddChannel").PerformClick();
+            Find<Button>(panel, "buttonApply").PerformClick();
+            Find<ListBox>(panel, "listBoxChannel").SelectedIndex = 0;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm is HwdllChannelParameterDlg)
+                    {
+                        timer.Stop();
+                        Find<CheckBox>(frm, "checkBoxTfzKommunikation").Checked = false;
+                        frm.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            Find<Button>(panel, "buttonModifyChannel").PerformClick();
+            timer.Stop();
+            Find<Button>(panel, "buttonCancel").PerformClick();
+
+            Assert.True(Form1.m_estwRoot.AllHWDLLs[0].Channels[0].IsTfzKommunikation);
+        }
     }
 }
