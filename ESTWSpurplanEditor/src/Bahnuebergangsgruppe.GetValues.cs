@@ -401,8 +401,8 @@ namespace ESTWSpurplanEditor
                     }
                 }
                 // The multi-selection is built up by adding one entry per stored ID. An ID that
-                // cannot be found selects the placeholder at index 0 instead, so a partly
-                // resolvable list can show the placeholder together with real entries.
+                // cannot be found selects nothing; the placeholder at index 0 is selected only
+                // when none of them is found.
                 if (m_objRef.TransmitSignalbegriff != null && m_objRef.TransmitSignalbegriff.Length > 0)
                 {
                     bool bSelected = false;
@@ -415,15 +415,15 @@ namespace ESTWSpurplanEditor
                             listBoxSignalgruppe.SetSelected(nName, true);
                             bSelected = true;
                         }
-                        else
-                        {
-                            listBoxSignalgruppe.SelectedIndex = m_nVhSignalIndex;
-                        }
                     }
-                    // The error is only set when none of the stored IDs matched. A list with one
-                    // match and other stale IDs is shown without an error.
+                    // The placeholder and the error are only set when none of the stored IDs
+                    // matched. A list with one match and other stale IDs is shown without an
+                    // error.
                     if (!bSelected)
+                    {
+                        listBoxSignalgruppe.SelectedIndex = m_nVhSignalIndex;
                         errorProvider.SetError(listBoxSignalgruppe, "Auswahl fehlt");
+                    }
                 }
                 else
                     listBoxSignalgruppe.SelectedIndex = m_nVhSignalIndex;

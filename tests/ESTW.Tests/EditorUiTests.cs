@@ -12,7 +12,7 @@ namespace ESTW.Tests
     /// <summary>The panels and the track view in the main window as Program creates it.</summary>
     public class EditorUiTests : IDisposable
     {
-        /// <summary>The Intellibox driver DLL001 without channels, the main signal S001 linked to the gone S009 and the distant signal S002, G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
+        /// <summary>The Intellibox driver DLL001 without channels, the main signal S001 and the level crossing BUE1, each linked to the gone S009 and to the distant signal S002 or the monitoring signal S003, G001 with a free left side, the three-way switch W001 and the route group F001.</summary>
         private const string Plan = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <ESTWRoot Name=""Musterbahnhof"" Kurzbezeichnung=""MBF"" Stellbefehl=""1"" GUID=""6f1c2b1e-1111-4a2b-9c3d-0123456789ab""
           ESTWSimulation=""true"" OberleitungExist=""true"" SupportSelbstStellbetrieb=""false"" SupportZuglenkung=""false"">
@@ -20,7 +20,12 @@ namespace ESTW.Tests
   <AllSignalgruppen>
     <Signalgruppe Type=""Hauptsignal"" ID=""S001"" Name=""A"" Stellbefehl=""41""><TransmitSignalbegriff>S009</TransmitSignalbegriff><TransmitSignalbegriff>S002</TransmitSignalbegriff></Signalgruppe>
     <Signalgruppe Type=""Vorsignal_alleinstehend"" ID=""S002"" Name=""a"" Stellbefehl=""42""/>
+    <Signalgruppe Type=""BUEUeberwachungssignal"" ID=""S003"" Name=""Bue"" Stellbefehl=""43""/>
   </AllSignalgruppen>
+  <AllBahnuebergangsgruppen>
+    <Bahnuebergangsgruppe ID=""BUE1"" Name=""BUE 1"" Stellbefehl=""51""><BueType2nach1>UES</BueType2nach1><TransmitSignalbegriff>S009</TransmitSignalbegriff><TransmitSignalbegriff>S003</TransmitSignalbegriff>
+      <LOKSteuerungGleis1 Spurbreite=""SpurH0""/><LOKSteuerungGleis2 Spurbreite=""SpurH0""/></Bahnuebergangsgruppe>
+  </AllBahnuebergangsgruppen>
   <AllGleisgruppen>
     <Gleisgruppe ID=""G001"" Name=""Gleis 1"" Stellbefehl=""11"" Einbaurichtung=""1nach2"">
       <Gleislaenge>100</Gleislaenge><KmhMaxGerade>40</KmhMaxGerade><LOKSteuerung Spurbreite=""SpurH0""/></Gleisgruppe>
@@ -187,14 +192,17 @@ namespace ESTW.Tests
             }
         }
 
-        [Fact]
-        public void SignalgruppePanel_Apply_WithOneDistantSignalGone_KeepsTheOtherLink()
+        [Theory]
+        [InlineData("Signale0", "S002")]
+        [InlineData("Bahnuebergang0", "S003")]
+        public void SignalOrLevelCrossingPanel_Apply_WithOneLinkedSignalGone_KeepsTheOtherLink(string strKey, string strSignal)
         {
-            Control panel = Select("Signale0");
+            Control panel = Select(strKey);
             Find<TextBox>(panel, "textBoxName").Text = "A1";
             Find<Button>(panel, "buttonApply").PerformClick();
 
-            Assert.Equal(new[] { "S002" }, Form1.m_estwRoot.AllSignalgruppen[0].TransmitSignalbegriff);
+            Assert.Equal(new[] { strSignal }, strKey == "Signale0" ? Form1.m_estwRoot.AllSignalgruppen[0].TransmitSignalbegriff
+                : Form1.m_estwRoot.AllBahnuebergangsgruppen[0].TransmitSignalbegriff);
         }
 
         [Fact]
