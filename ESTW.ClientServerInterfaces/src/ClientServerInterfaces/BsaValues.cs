@@ -24,7 +24,7 @@ namespace ESTW.ClientServerInterfaces
         {
             // After Dispose or deserialization the field is null, so a fresh lock is created here
             // rather than a null lock being returned.
-            m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+            if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
             return m_rwl;
         }
 
@@ -144,7 +144,7 @@ namespace ESTW.ClientServerInterfaces
                 {
                     // Recreates the lock if Dispose cleared it or the instance was deserialized
                     // without it.
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     // TryEnterReadLock with a 10 ms timeout is retried until it succeeds, so this
                     // getter blocks until the lock is free and never returns without having read
@@ -174,7 +174,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -205,7 +205,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -229,7 +229,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -260,7 +260,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -286,7 +286,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -317,7 +317,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -341,7 +341,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -372,7 +372,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -396,7 +396,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -424,7 +424,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -448,7 +448,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -476,7 +476,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -500,7 +500,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -528,7 +528,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -552,7 +552,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -580,7 +580,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -604,7 +604,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -632,7 +632,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -656,7 +656,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -686,7 +686,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -710,7 +710,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -738,7 +738,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -762,7 +762,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -790,7 +790,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -814,7 +814,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -842,7 +842,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -866,7 +866,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
@@ -893,7 +893,7 @@ namespace ESTW.ClientServerInterfaces
                 BsaState retValue = BsaState.Undefined;
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool gelesen = false;
                     while (!gelesen)
                     {
@@ -917,7 +917,7 @@ namespace ESTW.ClientServerInterfaces
             {
                 try
                 {
-                    m_rwl = m_rwl ?? new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    if (m_rwl == null) System.Threading.Interlocked.CompareExchange(ref m_rwl, new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion), null);
                     bool geschrieben = false;
                     while (!geschrieben)
                     {
