@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization.Formatters.Binary;
 using ESTW.ClientServerInterfaces.FahrzeugSteuerung;
 using ESTW.Loksteuerung;
 using Xunit;
@@ -57,6 +59,29 @@ namespace ESTW.Tests
         {
             return new Triebfahrzeug(id, "BR 218", 1640, 500, 0, default(EpocheType), "", "", SpurbreiteType.SpurH0, default(StandortType), false,
                 1971, 0, "", 0, "", "", "", false, default(TfzType), true, 0, FahrzeugRichtungType.Kupplung1nach2, 0, false, 1, 0, Estw);
+        }
+
+        private static T SerializedCopy<T>(T fahrzeug)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(stream, fahrzeug);
+                stream.Position = 0;
+                return (T)formatter.Deserialize(stream);
+            }
+        }
+
+        [Fact]
+        public void DeserializedVehicle_ReadersWork()
+        {
+            Triebfahrzeug lok = SerializedCopy(Lok("TFZ1"));
+
+            Assert.Equal(Estw, lok.Estwguid);
+            Assert.Equal(0, lok.BetriebsstundenSeitLetzterWartung);
+            Assert.Equal(2, lok.Bremsstellungen.Length);
+            Assert.Null(lok.GetSound(default(GeraeuschType)));
+            Assert.Empty(lok.GetAlleGeraeusche());
         }
 
         [Fact]

@@ -278,6 +278,11 @@ namespace ESTW.Loksteuerung
 			{
 				try
 				{
+					if (m_rwl == null)
+					{
+						m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+					}
+
 					bool lockTaken = false;
 					do
 					{
@@ -334,6 +339,11 @@ namespace ESTW.Loksteuerung
 			{
 				try
 				{
+					if (m_rwl == null)
+					{
+						m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+					}
+
 					bool lockTaken = false;
 					do
 					{
@@ -1182,6 +1192,11 @@ namespace ESTW.Loksteuerung
 			{
 				try
 				{
+					if (m_rwl == null)
+					{
+						m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+					}
+
 					bool lockTaken = false;
 					do
 					{
@@ -1499,6 +1514,11 @@ namespace ESTW.Loksteuerung
 			{
 				try
 				{
+					if (m_rwl == null)
+					{
+						m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+					}
+
 					bool lockTaken = false;
 					do
 					{
@@ -3538,6 +3558,11 @@ namespace ESTW.Loksteuerung
 		{
 			try
 			{
+				if (m_rwl == null)
+				{
+					m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+				}
+
 				bool lockTaken = false;
 				do
 				{
@@ -3569,6 +3594,11 @@ namespace ESTW.Loksteuerung
 		{
 			try
 			{
+				if (m_rwl == null)
+				{
+					m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+				}
+
 				bool lockTaken = false;
 				do
 				{
@@ -3591,6 +3621,11 @@ namespace ESTW.Loksteuerung
 		{
 			try
 			{
+				if (m_rwl == null)
+				{
+					m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+				}
+
 				bool lockTaken = false;
 				do
 				{
@@ -3720,6 +3755,11 @@ namespace ESTW.Loksteuerung
 			{
 				try
 				{
+					if (m_rwl == null)
+					{
+						m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+					}
+
 					bool lockTaken = false;
 					do
 					{
@@ -3880,6 +3920,11 @@ namespace ESTW.Loksteuerung
 		{
 			try
 			{
+				if (m_rwl == null)
+				{
+					m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+				}
+
 				bool lockTaken = false;
 				do
 				{
@@ -3910,6 +3955,11 @@ namespace ESTW.Loksteuerung
 		{
 			try
 			{
+				if (m_rwl == null)
+				{
+					m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+				}
+
 				bool lockTaken = false;
 				do
 				{
