@@ -85,6 +85,20 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void DeserializedVehicle_OwnMembersOfLokAndWagenWork()
+        {
+            Triebfahrzeug lok = SerializedCopy(Lok("TFZ1"));
+            Wagen wagen = SerializedCopy(new Wagen("WGN1", "Bt", 2640, 500, 0, default(EpocheType), "", "", SpurbreiteType.SpurH0, default(StandortType), false,
+                1980, 0, "", 0, "", "", "", false, false, default(WagenGattungType), 0, false, false, "", default(System.Drawing.Point),
+                FahrzeugRichtungType.Kupplung1nach2, false, 0, Estw));
+
+            lok.SandBehaelterVolumen = 50;
+            Assert.Equal(50, lok.SandBehaelterVolumen);
+            Assert.Equal(0, lok.KraftstoffBehaelterIststand);
+            Assert.Equal(default(LastwechselType), wagen.Lastwechsel);
+        }
+
+        [Fact]
         public void LichtUmschalten_FrontShowsHeadlightsRearTailLightsAndACoupledEndStaysDark()
         {
             Wagen steuerwagen = new Wagen("WGN1", "Bt", 2640, 500, 0, default(EpocheType), "", "", SpurbreiteType.SpurH0, default(StandortType), false,

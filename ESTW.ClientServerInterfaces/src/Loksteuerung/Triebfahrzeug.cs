@@ -719,6 +719,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -864,6 +869,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -911,6 +921,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -937,6 +951,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -960,6 +978,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -990,6 +1012,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1020,6 +1046,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1042,6 +1072,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1057,6 +1092,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1083,6 +1122,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1109,6 +1152,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1124,6 +1172,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1150,6 +1202,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1165,6 +1222,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1188,6 +1249,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1215,6 +1280,11 @@ namespace ESTW.Loksteuerung
             IFahrzeugInstanz lokInstanz = null;
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
+
                 bool bIsSet = false;
                 do
                 {
@@ -1276,6 +1346,11 @@ namespace ESTW.Loksteuerung
             IFahrzeugInstanz instanz;
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
+
                 bool bIsSet = false;
                 do
                 {
@@ -1329,6 +1404,11 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
+
                 bool bIsSet = false;
                 do
                 {
@@ -1367,6 +1447,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1382,6 +1467,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1405,6 +1494,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1428,6 +1521,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1451,6 +1548,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1474,6 +1575,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1496,6 +1601,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1511,6 +1621,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1559,6 +1674,10 @@ namespace ESTW.Loksteuerung
                 try
                 {
 
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1582,6 +1701,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1605,6 +1728,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1628,6 +1755,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1651,6 +1782,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1674,6 +1809,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1701,6 +1840,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1724,6 +1867,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1747,6 +1894,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1770,6 +1921,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1793,6 +1948,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1816,6 +1975,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1842,6 +2005,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1867,6 +2034,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1883,6 +2055,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1909,6 +2085,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bIsSet = false;
                     do
                     {
@@ -1924,6 +2105,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -1947,6 +2132,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -2100,6 +2289,10 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (m_rwl == null)
+                    {
+                        m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                    }
 
                     bool bIsSet = false;
                     do
@@ -2154,6 +2347,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2206,6 +2403,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2266,6 +2467,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2327,6 +2532,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2363,6 +2572,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2393,6 +2606,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2414,6 +2631,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2444,6 +2665,10 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
 
                 bool bIsSet = false;
                 do
@@ -2765,6 +2990,11 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
+
                 bool bIsSet = false;
                 do
                 {
@@ -2941,6 +3171,11 @@ namespace ESTW.Loksteuerung
         {
             try
             {
+                if (m_rwl == null)
+                {
+                    m_rwl = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+                }
+
                 bool bIsSet = false;
                 do
                 {

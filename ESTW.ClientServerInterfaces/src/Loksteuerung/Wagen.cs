@@ -582,11 +582,14 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (this.m_rwl == null)
+                    {
+                        this.m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bCouldLock = false;
                     do
                     {
-                        // Unlike the setters, this getter does not create the lock. It relies on
-                        // m_rwl already being set.
                         if (this.m_rwl.TryEnterReadLock(10))
                         {
                             bCouldLock = true;
@@ -1560,6 +1563,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (this.m_rwl == null)
+                    {
+                        this.m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bCouldLock = false;
                     do
                     {
@@ -1702,6 +1710,11 @@ namespace ESTW.Loksteuerung
             {
                 try
                 {
+                    if (this.m_rwl == null)
+                    {
+                        this.m_rwl = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+                    }
+
                     bool bCouldLock = false;
                     do
                     {
