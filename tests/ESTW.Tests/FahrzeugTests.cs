@@ -116,6 +116,18 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void UpdateBeleuchtung_WithoutATrain_LeavesTheLightsUnchanged()
+        {
+            Triebfahrzeug lok = Lok("TFZ1");
+            lok.AddBeleuchtung(null, null, null, new Beleuchtung(), new Beleuchtung(), null, null, null, null, LichtZustandType.Zugschluss, LichtZustandType.Abblendlicht, 0);
+            lok.Instanz = new Fake<ITriebfahrzeugInstanz>().Object;
+
+            lok.UpdateBeleuchtung();
+
+            Assert.Equal(new[] { LichtZustandType.Zugschluss, LichtZustandType.Abblendlicht }, new[] { lok.BeleuchtungZustand1, lok.BeleuchtungZustand2 });
+        }
+
+        [Fact]
         public void SetAktFahrtrichtung_ReachesTheDecoderMirroredWhenTheLocoRunsTurnedInTheTrain()
         {
             Triebfahrzeug lok = Lok("TFZ1");

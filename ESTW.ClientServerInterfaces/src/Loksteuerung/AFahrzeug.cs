@@ -412,12 +412,12 @@ namespace ESTW.Loksteuerung
         }
 
         /// <summary>
-        /// Without an instance there is no train to take a direction from, so the lights are left
-        /// unchanged. This reads Instanz.Zug.ZugDaten without checking that Zug is present.
+        /// Without an instance or a train there is no direction to take, so the lights are left
+        /// unchanged.
         /// </summary>
         public void UpdateBeleuchtung()
         {
-            if (this.Instanz != null)
+            if (this.Instanz != null && this.Instanz.Zug != null)
             {
                 LichtUmschalten(this.Instanz.Zug.ZugDaten.FahrtRichtung);
             }
