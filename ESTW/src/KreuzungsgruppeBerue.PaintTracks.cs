@@ -453,11 +453,7 @@ namespace ESTW
                                         grayPen.DashStyle = DashStyle.Solid;
                                     }
 
-                                    // Unlike the other arms, this condition has no run-through
-                                    // blink term. With route protection and a non-Mount_linksobenrechtsunten mount, a
-                                    // run-through AB_A half shows this arm only through the
-                                    // unmonitored part of the condition.
-                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
+                                    if ((this.WeichenueberwachungAB_A && !AufgefahrenAB_A) || (AufgefahrenAB_A && this.m_bBlinkState) || (!this.WeichenueberwachungAB_A && (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) || this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
                                     {
                                         colorbackup = bluePen.Color;
 
