@@ -934,9 +934,10 @@ namespace ESTW
                           }
 
                           if ((this.WeichenueberwachungAB_A && !this.AufgefahrenAB_A) ||
-                              (!this.WeichenueberwachungAB_A &&
-                               (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
-                                this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben)))
+                              ((this.AufgefahrenAB_A && this.m_bBlinkState) ||
+                               (!this.WeichenueberwachungAB_A &&
+                                (!(!this.m_bBlinkState && this.Illumination != KreuzungsweichenAusleuchtung.Kreuzung3und4schraeg) ||
+                                 this.Illumination == KreuzungsweichenAusleuchtung.Abzweig1und3oben))))
                           {
                             Color vSchenkel2 = penStrang2.Color;
 

@@ -118,6 +118,26 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void Crossing_RunThroughUnderRouteProtection_ShowsTheArmInTheBlinkPhase()
+        {
+            using (LayerControl layer = NewLayerControl())
+            {
+                Kreuzungsgruppe kreuzung = Place(new Kreuzungsgruppe(), layer, new Point(0, 0), new KreuzungsDataprovider());
+                kreuzung.Mountdirection = MountDirection.Mount_linksuntenrechtsoben;
+                kreuzung.RoadProtection = true;
+                kreuzung.AufgefahrenAB_A = true;
+                // the A/B half's protection pair on the straight arm runs at y = -4 and y = +4 from x = 24 to 37
+                Point fix = kreuzung.RotationFixPoint;
+
+                using (Bitmap bmp = Draw(layer))
+                {
+                    Assert.True(IsPainted(bmp, fix.X + 30, fix.Y - 4));
+                    Assert.True(IsPainted(bmp, fix.X + 30, fix.Y + 4));
+                }
+            }
+        }
+
+        [Fact]
         public void FirstPictureClosed_SecondPictureStillCreatesPaintObjects()
         {
             LayerControl first = NewLayerControl();
