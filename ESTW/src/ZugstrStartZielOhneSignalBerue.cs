@@ -445,6 +445,22 @@ namespace ESTW
 					g.FillRectangle(brush, symbolHitRect);
 				}
 			}
+
+			// connect to static blinking event
+			if (m_TextBlinkEventHandler == null)
+			{
+				m_TextBlinkEventHandler = new BlinkEventHandler(this.ZugstrStartZielOhneSignal_EventBlink);
+				UiBase.EventBlink += m_TextBlinkEventHandler;
+			}
+		}
+
+		/// <summary>
+		/// Stores the shared blink phase and repaints, so the INITIOATION symbol blinks.
+		/// </summary>
+		void ZugstrStartZielOhneSignal_EventBlink(object sender, BlinkEventArgs e)
+		{
+			m_bBlinkState = e.BlinkStateOn;
+			this.Invalidate();
 		}
 
 		public override void OnPaint_SignalSymbols(object sender, PaintEventArgs eventArgs)

@@ -138,6 +138,42 @@ namespace ESTW.Tests
         }
 
         [Fact]
+        public void TrainRouteBerue_SelfPositioningStarting_SymbolFollowsTheBlinkPhase()
+        {
+            using (LayerControl layer = NewLayerControl())
+            {
+                ZugstrStartZielOhneSignalBerue berue = Place(new ZugstrStartZielOhneSignalBerue(), layer, new Point(0, 0), new HauptsperrsignalDataprovider());
+                berue.SelfPositioningService = SelfPositioningServiceState.INITIOATION;
+                // the outline's left edge runs from (-4,-7) to (-4,7)
+                Point edge = new Point(berue.RotationFixPoint.X - 4, berue.RotationFixPoint.Y);
+                Draw(layer).Dispose();
+
+                var painted = new Dictionary<bool, bool>();
+                UiBase.BlinkEventHandler handler = (sender, e) =>
+                {
+                    using (Bitmap bmp = Draw(layer)) painted[e.BlinkStateOn] = IsPainted(bmp, edge.X, edge.Y);
+                };
+                UiBase.EventBlink += handler;
+                try
+                {
+                    DateTime end = DateTime.Now.AddSeconds(5);
+                    while (painted.Count < 2 && DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                }
+                finally
+                {
+                    UiBase.EventBlink -= handler;
+                }
+
+                Assert.True(painted[true]);
+                Assert.False(painted[false]);
+            }
+        }
+
+        [Fact]
         public void FirstPictureClosed_SecondPictureStillCreatesPaintObjects()
         {
             LayerControl first = NewLayerControl();
